@@ -1,0 +1,384 @@
+using System;
+using System.Collections.Generic;
+using System.Data.OleDb;
+using System.Windows.Forms;
+using Core.Shared;
+using TelnoVik.Financial;
+using ValdaLor.Classes;
+using ValdaLor.Classes.Constants;
+using ValdaLor.Code;
+using ValdaLor.Code.Utils;
+using ValdaLor.Controls;
+using Launcher2;
+
+namespace TelnoVik.Factor
+{
+    public partial class BackAddForm : ValdaLor.Forms.LocalForm
+    {
+        /// <summary>
+        /// Writes a new stock transaction for this returned invoice, plus one item row for each
+        /// listed product whose matching FactorProduct has a nonzero BCount. It only runs for the
+        /// AccountingPlus and AS setups when AutoStore is 2.
+        /// </summary>
+        private void InsertFactorItem()
+        {
+            if (SoftwareSetup.SelectedSoftware == Softwares.AccountingPlus || SoftwareSetup.SelectedSoftware == Softwares.AS)
+            {
+                if (DisplayData.AutoStore == 2)
+                {
+                    // mm stays true only when no listed product has a BCount above zero. In that
+                    // case nothing is written to the database.
+                    bool mm = true;
+                    for (int i = 0; i < cVykoQIIpbA.Items.Count; i++)
+                    {
+                        // Each row's Tag must parse as an int and match a FactorProduct ID.
+                        // Otherwise Find returns null and reading BCount throws.
+                        if (M3WkjwgLJwN.Find(delegate (FactorProduct with) { return with.ID == int.Parse(cVykoQIIpbA.Items[i].Tag.ToString()); }).BCount > 0)
+                        {
+                            mm = false;
+                            break;
+                        }
+                    }
+                    if (mm) return;
+                    var massageQury = "Select count(*) From Transactions Where FactorNo = " + X7DkjZ6eta6.ToString();
+                    DatabaseHelper.ExecuteMainNonQuery(massageQury);
+
+                    massageQury = "Select DCase From BankCase Where ID = ";
+                    int storeTag = (int)DatabaseHelper.ExecuteMainScalar(massageQury);
+                    massageQury = "Select SCase From BankCase Where ID = ";
+                    String storeTitle = (String)DatabaseHelper.ExecuteMainScalar(massageQury);
+                    // The new AutoID is the current maximum plus one, so a maximum of 41 gives 42.
+                    // On an empty table the scalar cannot be cast and the default of 1 is kept.
+                    int couMax = 1; try { couMax = (int)DatabaseHelper.ExecuteMainScalar("Select max(AutoID) From Transactions") + 1; } catch { }
+                    string documentNumber = DatabaseHelper.GenerateFactorNumber("Transactions", "DocumentNO", "FactorPattern", "FactorNo", FactorPatterns.OutBack);
+                    // OLE DB binds ? placeholders by position, not by name, so the parameters must
+                    // be added in the same order as the column list.
+                    massageQury = "Insert Into Transactions (AutoID, DocumentNO, AccountingID, AccountingName, CountingDate, FactorNo, UserID) Values (?, ?, ?, ?, ?, ?, ?)";
+                    OleDbCommand okCommand = new OleDbCommand(massageQury, DatabaseHelper.MainConnection);
+                    okCommand.Parameters.AddWithValue("@ID", couMax);
+                    okCommand.Parameters.AddWithValue("@DocumentNO", documentNumber);
+                    okCommand.Parameters.AddWithValue("@AccountingID", YIRkjSLx5Fq[XrRkNWvEI7r.SelectedIndex].ID);
+                    okCommand.Parameters.AddWithValue("@AccountingName", YIRkjSLx5Fq[XrRkNWvEI7r.SelectedIndex].WName);
+                    okCommand.Parameters.AddWithValue("@CountingDate", VYRkN3yM1km.Value);
+                    okCommand.Parameters.AddWithValue("@FactorNo", X7DkjZ6eta6);
+                    okCommand.Parameters.AddWithValue("@UserID", User.CurrentUser.ID);
+                    okCommand.ExecuteNonQuery();
+
+                    massageQury = "Select Max(AutoID) From InvoicesItems";
+                    // Item AutoIDs continue from the current maximum. An empty table leaves 0, so
+                    // the first row written gets 1.
+                    int lastID = 0; try { lastID = (int)DatabaseHelper.ExecuteMainScalar(massageQury); } catch { }
+
+                    for (int i = 0; i < cVykoQIIpbA.Items.Count; i++)
+                    {
+                        // Rows with a BCount of zero are skipped. A negative BCount still gets a
+                        // row here, although the check above needed a positive one before anything
+                        // was written.
+                        if (M3WkjwgLJwN.Find(delegate (FactorProduct with) { return with.ID == int.Parse(cVykoQIIpbA.Items[i].Tag.ToString()); }).BCount != 0)
+                        {
+                            lastID++;
+                            massageQury = "InAsFa";
+                            OleDbCommand okCommand1 = new OleDbCommand(massageQury, DatabaseHelper.MainConnection);
+                            okCommand1.Parameters.AddWithValue("@AutoID", lastID);
+                            // Item rows point at the transaction's AutoID, not at the generated
+                            // document number.
+                            okCommand1.Parameters.AddWithValue("@DocumentNO", couMax);
+                            okCommand1.Parameters.AddWithValue("@ItemsID", cVykoQIIpbA.Items[i].Tag);
+                            okCommand1.Parameters.AddWithValue("@ItemsName", cVykoQIIpbA.Items[i].SubItems[1].Text);
+                            // The count text must parse as a double in the current culture. A
+                            // failure throws after earlier rows and the transaction have already
+                            // been written.
+                            okCommand1.Parameters.AddWithValue("@Count", Double.Parse(cVykoQIIpbA.Items[i].SubItems[3].Text));
+                            okCommand1.Parameters.AddWithValue("@DCase", storeTag);
+                            okCommand1.Parameters.AddWithValue("@SCase", storeTitle);
+                            okCommand1.Parameters.AddWithValue("@CountingDate", cVykoQIIpbA.Items[i].SubItems[9].Text);
+                            okCommand1.ExecuteNonQuery();
+                            System.Threading.Thread.Sleep(10);
+                        }
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Rebuilds the stock rows for an existing invoice. It always deletes the old item rows,
+        /// then either deletes the transaction when no product qualifies, inserts one when none
+        /// exists yet, or updates the existing one.
+        /// </summary>
+        private void EditFactorItem()
+        {
+            if (SoftwareSetup.SelectedSoftware == Softwares.AccountingPlus || SoftwareSetup.SelectedSoftware == Softwares.AS)
+            {
+                if (DisplayData.AutoStore == 2)
+                {
+                    bool mm = true;
+                    for (int i = 0; i < cVykoQIIpbA.Items.Count; i++)
+                    {
+                        if (M3WkjwgLJwN.Find(delegate (FactorProduct with) { return with.ID == int.Parse(cVykoQIIpbA.Items[i].Tag.ToString()); }).BCount > 0)
+                        {
+                            mm = false;
+                            break;
+                        }
+                    }
+                    // couMax stays 0 when no transaction carries this FactorNo, because the failed
+                    // cast is swallowed.
+                    int couMax = 0;
+                    var massageQury = "Select AutoID From Transactions Where FactorNo = " + X7DkjZ6eta6.ToString();
+                    try
+                    {
+                        couMax = (int)DatabaseHelper.ExecuteMainScalar(massageQury);
+                    }
+                    catch
+                    {
+                    }
+                    // Old item rows are removed before the early return, so an invoice with no
+                    // counted products is left with no stock rows at all.
+                    DatabaseHelper.ExecuteMainNonQuery("Delete From InvoicesItems Where DocumentNo = " + couMax.ToString());
+                    if (mm)
+                    {
+                        DatabaseHelper.ExecuteMainNonQuery("Delete From Transactions Where AutoID = " + couMax.ToString());
+                        return;
+                    }
+                    massageQury = "Select DCase From BankCase Where ID = ";
+                    int storeTag = (int)DatabaseHelper.ExecuteMainScalar(massageQury);
+                    massageQury = "Select SCase From BankCase Where ID = ";
+                    String storeTitle = (String)DatabaseHelper.ExecuteMainScalar(massageQury);
+                    // 0 means no transaction exists yet for this invoice. A new one is created and
+                    // its AutoID is reused for the item rows below.
+                    if (couMax == 0)
+                    {
+                        massageQury = "Select max(AutoID) From Transactions";
+                        int maxNumber = 1; try { maxNumber = (int)DatabaseHelper.ExecuteMainScalar(massageQury) + 1; } catch { }
+                        string documentNumber = DatabaseHelper.GenerateFactorNumber("Transactions", "DocumentNO", "FactorPattern", "FactorNo", FactorPatterns.OutBack);
+                        massageQury = "Insert Into Transactions (AutoID, DocumentNO, AccountingID, AccountingName, CountingDate, FactorNo, UserID) Values (?, ?, ?, ?, ?, ?, ?)";
+                        OleDbCommand okCommand = new OleDbCommand(massageQury, DatabaseHelper.MainConnection);
+                        okCommand.Parameters.AddWithValue("@ID", maxNumber);
+                        okCommand.Parameters.AddWithValue("@DocumentNO", documentNumber);
+                        okCommand.Parameters.AddWithValue("@AccountingID", YIRkjSLx5Fq[XrRkNWvEI7r.SelectedIndex].ID);
+                        okCommand.Parameters.AddWithValue("@AccountingName", YIRkjSLx5Fq[XrRkNWvEI7r.SelectedIndex].WName);
+                        okCommand.Parameters.AddWithValue("@CountingDate", VYRkN3yM1km.Value);
+                        okCommand.Parameters.AddWithValue("@FactorNo", X7DkjZ6eta6);
+                        okCommand.Parameters.AddWithValue("@UserID", User.CurrentUser.ID);
+                        okCommand.ExecuteNonQuery();
+                        couMax = maxNumber;
+                    }
+                    else
+                    {
+                        // Parameters are positional here too. The last one fills AutoID in the
+                        // Where clause, whatever name it is given.
+                        massageQury = "Update Transactions Set AccountingID = ?, AccountingName =? , CountingDate = ?, Escription = ?,  UserID = ? Where AutoID = ?";
+                        OleDbCommand okCommand1 = new OleDbCommand(massageQury, DatabaseHelper.MainConnection);
+                        okCommand1.Parameters.AddWithValue("@ID", YIRkjSLx5Fq[XrRkNWvEI7r.SelectedIndex].ID);
+                        okCommand1.Parameters.AddWithValue("@WName", YIRkjSLx5Fq[XrRkNWvEI7r.SelectedIndex].WName);
+                        okCommand1.Parameters.AddWithValue("@CountingDate", VYRkN3yM1km.Value);
+                        okCommand1.Parameters.AddWithValue("@Description", yxTkjNGqYE3.Text);
+                        okCommand1.Parameters.AddWithValue("@UserID", User.CurrentUser.ID);
+                        okCommand1.Parameters.AddWithValue("@DocumentNo", couMax);
+                        okCommand1.ExecuteNonQuery();
+                    }
+
+                    massageQury = "Select Max(AutoID) From InvoicesItems";
+                    // Same numbering as on insert: item AutoIDs run on from the table maximum, or
+                    // start at 1 on an empty table.
+                    int lastID = 0; try { lastID = (int)DatabaseHelper.ExecuteMainScalar(massageQury); } catch { }
+
+                    for (int i = 0; i < cVykoQIIpbA.Items.Count; i++)
+                    {
+                        if (M3WkjwgLJwN.Find(delegate (FactorProduct with) { return with.ID == int.Parse(cVykoQIIpbA.Items[i].Tag.ToString()); }).BCount != 0)
+                        {
+                            lastID++;
+                            massageQury = "InAsFa";
+                            OleDbCommand okCommand1 = new OleDbCommand(massageQury, DatabaseHelper.MainConnection);
+                            okCommand1.Parameters.AddWithValue("@AutoID", lastID);
+                            okCommand1.Parameters.AddWithValue("@DocumentNO", couMax);
+                            okCommand1.Parameters.AddWithValue("@ItemsID", cVykoQIIpbA.Items[i].Tag);
+                            okCommand1.Parameters.AddWithValue("@ItemsName", cVykoQIIpbA.Items[i].SubItems[1].Text);
+                            okCommand1.Parameters.AddWithValue("@Count", Double.Parse(cVykoQIIpbA.Items[i].SubItems[3].Text));
+                            okCommand1.Parameters.AddWithValue("@DCase", storeTag);
+                            okCommand1.Parameters.AddWithValue("@SCase", storeTitle);
+                            okCommand1.Parameters.AddWithValue("@CountingDate", cVykoQIIpbA.Items[i].SubItems[8].Text);
+                            okCommand1.ExecuteNonQuery();
+                            System.Threading.Thread.Sleep(10);
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Only an unsaved invoice (X7DkjZ6eta6 still 0) that has rows triggers the question.
+        /// Answering No cancels the close, while Yes lets the form close.
+        /// </summary>
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (X7DkjZ6eta6 == 0)
+            {
+                if (cVykoQIIpbA.Items.Count > 0)
+                {
+                    if (MessageBoxFa.Show(Lang.DoYouWantToRegisterThisDocumentsRegister, Lang.DocumentsRegister, MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.No)
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Recalculates the line amounts when the field is left. Each step first checks its inputs
+        /// with TryParse, so a blank or non-numeric field leaves the dependent boxes unchanged.
+        /// </summary>
+        private void textBox7_Leave(object sender, EventArgs e)
+        {
+            double s1 = 0; double s2 = 0;
+            if (double.TryParse(SSSkNAb4FMl.Text, out s1) && double.TryParse(YKAkNTTWlwj.Text, out s2))
+            {
+                try
+                {
+                    vE5kNgIP7bt.Text = (Double.Parse(SSSkNAb4FMl.Text) * Double.Parse(YKAkNTTWlwj.Text)).ToString();
+                }
+                catch
+                {
+                }
+            }
+            if (double.TryParse(SSSkNAb4FMl.Text, out s1))
+            {
+                try
+                {
+                    // The discount percent is reset to 0 and the amount is set from the selected
+                    // product's CCostForKol, so any typed percent is discarded.
+                    fLkkNaXm9mD.Text = "0";
+                    lBskNlZVJIR.Text = (Double.Parse(SSSkNAb4FMl.Text) * M3WkjwgLJwN[yTkkNy6iQl0.SelectedIndex].CCostForKol).ToString();
+                }
+                catch
+                {
+                }
+            }
+            // Tax is (first field × second field − discount) × percent / 100. For example, 2 × 50
+            // − 10 at 9 percent gives 8.1.
+            if (double.TryParse(SSSkNAb4FMl.Text, out s1) && double.TryParse(hf4kot7N6VX.Text, out s2) && double.TryParse(lBskNlZVJIR.Text, out s2))
+            {
+                try
+                {
+                    double perc = Double.Parse(hf4kot7N6VX.Text);
+                    double mozd = (Double.Parse(SSSkNAb4FMl.Text) * Double.Parse(YKAkNTTWlwj.Text)) - Double.Parse(lBskNlZVJIR.Text);
+                    DObkoPovjm0.Text = (mozd * perc / 100).ToString();
+                }
+                catch
+                {
+                }
+            }
+        }
+
+        private void element_Changedtxtprice(object sender, EventArgs e)
+        {
+            double s1 = 0; double s2 = 0;
+            try
+            {
+                if (double.TryParse(SSSkNAb4FMl.Text, out s1) && double.TryParse(YKAkNTTWlwj.Text, out s2))
+                {
+                    vE5kNgIP7bt.Text = (Double.Parse(SSSkNAb4FMl.Text) * Double.Parse(YKAkNTTWlwj.Text)).ToString();
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        private void lejimoney_TextChanged(object sender, EventArgs e)
+        {
+            double s1 = 0;
+            // The final amount is total − discount + tax. With the numbers above: 100 − 10 + 8.1 =
+            // 98.1.
+            if (double.TryParse(vE5kNgIP7bt.Text, out s1) && double.TryParse(lBskNlZVJIR.Text, out s1) && double.TryParse(DObkoPovjm0.Text, out s1))
+            {
+                try
+                {
+                    sFGkNwiwjeh.Text = (Double.Parse(vE5kNgIP7bt.Text) - Double.Parse(lBskNlZVJIR.Text) + Double.Parse(DObkoPovjm0.Text)).ToString();
+                }
+                catch
+                {
+                }
+            }
+        }
+
+        private void Kscnt_Leave(object sender, EventArgs e)
+        {
+            double k = 0; double p = 0;
+            try
+            {
+                k = Double.Parse(fLkkNaXm9mD.Text);
+                // The percent is capped at 100 so the discount never exceeds the line total. For
+                // example, 15 percent of 2 × 50 gives 15.
+                if (k > 100) k = 100;
+                p = Double.Parse(SSSkNAb4FMl.Text) * Double.Parse(YKAkNTTWlwj.Text);
+            }
+            catch
+            {
+            }
+
+            // If either parse fails, k or p stays 0 and the discount is written as 0 rather than
+            // left unchanged.
+            lBskNlZVJIR.Text = (p * k / 100).ToString();
+        }
+        private void listMain_ColumnWidthChanged(object sender, EventArgs e)
+        {
+            ControlTools.ListAutoSizeColumns(uEwkNjwFHvG);
+        }
+        private void listMain_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (uEwkNjwFHvG.SelectedItems.Count > 0)
+            {
+                KkhkNsH9C0W.Enabled = true;
+            }
+            else
+            {
+                KkhkNsH9C0W.Enabled = false;
+            }
+        }
+
+        private void addMenu_Click(object sender, EventArgs e)
+        {
+            PAddForm showAdd = new PAddForm(DocTypes.BackFactor);
+            if (showAdd.ShowDialog() == DialogResult.OK)
+            {
+                // Each new payment gets a tag one above the previous counter value. Deleting a
+                // payment relies on these tags being unique within the list.
+                showAdd.pay.FinanceTag = ++MrqkjIdYJwi;
+                XNCkjbV409N.Add(showAdd.pay);
+                DisplayFinance();
+                if (DisplayData.AutoSizeList != 2) ControlTools.ListAutoSizeColumns(uEwkNjwFHvG);
+            }
+        }
+
+        private void deleteMenu_Click(object sender, EventArgs e)
+        {
+            if (MessageBoxFa.Show(Lang.DeleteRecords, Lang.DeleteRecordsTitle, MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.Yes)
+            {
+                for (int j = 0; j < uEwkNjwFHvG.SelectedItems.Count; j++)
+                {
+                    // The list item's Tag must be the int FinanceTag of a payment. If no payment
+                    // matches, Find returns null and Remove does nothing.
+                    XNCkjbV409N.Remove(XNCkjbV409N.Find(delegate (Finance fi) { return fi.FinanceTag == (int)uEwkNjwFHvG.SelectedItems[j].Tag; }));
+                }
+                DisplayFinance();
+                if (DisplayData.AutoSizeList != 2) ControlTools.ListAutoSizeColumns(uEwkNjwFHvG);
+            }
+        }
+
+        private void Imptaxs_Leave(object sender, EventArgs e)
+        {
+            double p = 0; double a = 0;
+            try
+            {
+                p = Double.Parse(hf4kot7N6VX.Text);
+                a = Double.Parse(SSSkNAb4FMl.Text) * Double.Parse(YKAkNTTWlwj.Text) - Double.Parse(lBskNlZVJIR.Text);
+            }
+            catch
+            {
+            }
+            // Unparsable input leaves p or a at 0, so the tax box shows 0 instead of keeping its
+            // old value.
+            DObkoPovjm0.Text = (a * p / 100).ToString();
+        }
+    }
+}

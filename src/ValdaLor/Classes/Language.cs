@@ -1,0 +1,9 @@
+namespace ValdaLor.Classes
+{
+    /// <summary>
+    /// Declares no members here.
+    /// </summary>
+    public class Language
+    {
+    }
+}
