@@ -2,7 +2,6 @@ using System;
 using System.Data.OleDb;
 using System.Linq;
 using System.Windows.Forms;
-using EasyDateTime;
 using Core.Shared;
 
 namespace AccessSync

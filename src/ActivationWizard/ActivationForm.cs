@@ -18,7 +18,6 @@ namespace ActivationWizard
     using Navigation;
     using PersianDateUtils;
     using StringTable;
-    using ValidationResult;
 
     internal class ActivationForm : LocalForm
     {

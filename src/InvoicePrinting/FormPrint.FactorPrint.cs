@@ -7,7 +7,6 @@ using System.Linq;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Runtime.CompilerServices;
-using EasyDateTime;
 using ValdaLor.Code;
 using App.Printing;
 using Helpers;

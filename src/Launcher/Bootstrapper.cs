@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using TelnoVik;
 using ValdaLor.Classes;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using Core.Shared;

@@ -1,6 +1,6 @@
 using ValdaLor.Classes;
 using ValdaLor.Code;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
 using System;

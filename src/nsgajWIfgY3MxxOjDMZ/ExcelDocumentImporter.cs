@@ -6,7 +6,7 @@ namespace nsgajWIfgY3MxxOjDMZ {
     using System.Collections.Generic;
     using System.Data.OleDb;
 
-    internal class ExcelDocumentImporter {
+    internal class RecordImporter {
         private static string currentTableName;
         private static ValdaLor.Code.DocTypes currentDocType;
 
@@ -281,7 +281,7 @@ namespace nsgajWIfgY3MxxOjDMZ {
             return true;
         }
 
-        public static void ImportPrefixedDocuments(string TableName, ValdaLor.Code.DocTypes docType) {
+        public static void ImportEntries(string TableName, ValdaLor.Code.DocTypes docType) {
             currentTableName = TableName;
             currentDocType = docType;
             // Seven header columns, matching the seven fields below. The empty cell is again in

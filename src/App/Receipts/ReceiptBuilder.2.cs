@@ -13,7 +13,7 @@ namespace App.Receipts
     /// Builds the printable markup of an invoice or receipt as one string. All layout decisions
     /// come from the shop display settings and the paper size chosen by the caller.
     /// </summary>
-    internal class ReceiptBuilder : PrintDocumentBuilder
+    internal partial class ReceiptBuilder : PrintDocumentBuilder
     {
         /// <summary>
         /// ItemsList, CompanyDataList and HeaderListName are read by fixed index, so their

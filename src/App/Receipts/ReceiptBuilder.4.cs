@@ -8,7 +8,7 @@ using Launcher2;
 
 namespace App.Receipts
 {
-    internal class ReceiptBuilder : PrintDocumentBuilder
+    internal partial class ReceiptBuilder : PrintDocumentBuilder
     {
         /// <summary>
         /// فاكتور

@@ -11,7 +11,7 @@ using ReportBuilder4;
 
 namespace App.Receipts
 {
-    internal class ReceiptBuilder : PrintDocumentBuilder
+    internal partial class ReceiptBuilder : PrintDocumentBuilder
     {
         /// <summary>
         /// Builds the receipt markup in one pass. The header, the column titles, the item rows, the

@@ -5,7 +5,7 @@ namespace App.Receipts
     using StringTable;
     using System.Data.OleDb;
 
-    internal class ReceiptBuilder : PrintDocumentBuilder
+    internal partial class ReceiptBuilder : PrintDocumentBuilder
     {
         public static string QueryReportRows(int id, int reportType)
         {

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using Core.Shared;
 using DailyLedger;
 using ValdaLor.Classes;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;

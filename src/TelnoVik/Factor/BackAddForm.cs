@@ -5,9 +5,9 @@ using System.Windows.Forms;
 using Core.Shared;
 using TelnoVik.Financial;
 using ValdaLor.Classes;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using ValdaLor.Code;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 using ValdaLor.Controls;
 using Launcher2;
 

@@ -1,4 +1,4 @@
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 using System.Windows.Forms;
 
 namespace TelnoVik.Factor

@@ -8,7 +8,7 @@ namespace TelnoVik.Factor
     using Core.Shared;
     using ValdaLor.Classes;
     using ValdaLor.Code;
-    using ValdaLor.Code.Utils;
+    using static ValdaLor.Code.Utils;
     using ValdaLor.Controls;
     using ValdaLor.Forms;
     using Launcher2;

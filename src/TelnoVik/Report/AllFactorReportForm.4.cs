@@ -6,7 +6,6 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using Core.Shared;
-using EasyDateTime;
 using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;

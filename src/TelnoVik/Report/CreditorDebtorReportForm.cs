@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Core.Shared;
 using TelnoVik.Properties;
-using EasyDateTime;
 using ValdaLor;
 using ValdaLor.Classes;
 using ValdaLor.Code;

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ValdaLor.Classes;
 using ValdaLor.Controls;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 using Core.Shared;
 using PersianDateUtils;
 

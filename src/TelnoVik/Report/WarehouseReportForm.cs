@@ -4,7 +4,7 @@ using System.Data.OleDb;
 using System.Windows.Forms;
 using ValdaLor.Classes;
 using ValdaLor.Code;
-using DisplayData = ValdaLor.Code.Utils.DisplayData;
+using static ValdaLor.Code.Utils;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
 using Core.Shared;

@@ -7,7 +7,7 @@ using TelnoVik.Tools;
 using System.Data.OleDb;
 using System.Drawing;
 using ValdaLor.Code;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using ValdaLor.Forms;
 using System.Globalization;
 using Core.Shared;

@@ -16,7 +16,7 @@ namespace TelnoVik.Storehouse
     using System.Drawing;
     using System.Text;
     using System.Windows.Forms;
-    using DisplayData = ValdaLor.Code.Utils.DisplayData;
+    using static ValdaLor.Code.Utils;
     using Utils = ValdaLor.Code.Utils;
 
     /// <summary>

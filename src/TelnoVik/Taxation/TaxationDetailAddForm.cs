@@ -2,7 +2,6 @@ using System;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using Core.Shared;
-using EasyDateTime;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;

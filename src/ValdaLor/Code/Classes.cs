@@ -1,7 +1,7 @@
 namespace ValdaLor.Code
 {
     using Core.Shared;
-    using ValdaLor.Classes.Constants;
+    using static ValdaLor.Classes.Constants;
     using Launcher2;
     using System;
     using System.Collections.Generic;

@@ -9,7 +9,7 @@ using ReportBuilder4;
 using App.Receipts;
 using PersianDateUtils;
 using Launcher2;
-using DisplayData = ValdaLor.Code.Utils.DisplayData;
+using static ValdaLor.Code.Utils;
 
 namespace ValdaLor.SettingsUC
 {

@@ -1,0 +1,9 @@
+// Stand-in for the hidden string table LocalizedText.StringLookup, which is not in the repository.
+// It holds no texts and decodes nothing: each call answers its own key as text.
+namespace LocalizedText
+{
+    public static class StringLookup
+    {
+        public static string vFFg9nOlbaS(int key) => key.ToString();
+    }
+}
