@@ -39,9 +39,9 @@ namespace TelnoVik.Report {
             selectDateComboBox.SelectedIndex = 0;
             // Index 1 turns off showSrarFace in both builders, so the paper choice decides that
             // flag for every report.
-            if (ValdaLor.Code.Utils.DisplayData.PaperSize == ValdaLor.Code.Utils.PaperSizeList.A4) {
+            if (ValdaLor.Code.Utils.DisplayData.PaperSize == ValdaLor.Code.Utils.PaperSizeList.A5) {
                 PaperSizeComboBox.SelectedIndex = 1;
-            } else if (ValdaLor.Code.Utils.DisplayData.PaperSize == ValdaLor.Code.Utils.PaperSizeList.A5) {
+            } else if (ValdaLor.Code.Utils.DisplayData.PaperSize == ValdaLor.Code.Utils.PaperSizeList.A4) {
                 PaperSizeComboBox.SelectedIndex = 0;
             }
             group1ComboBox.Items.Clear();
@@ -71,7 +71,7 @@ namespace TelnoVik.Report {
             // the pickers off Persian display.
             startDateToolEnDaTi.Value = DateTime.Today.AddYears(-1);
             FinalDateToolEnDaTi.Value = DateTime.Today;
-            if (ValdaLor.Code.Utils.DisplayData.DateLanguage == ValdaLor.Code.Utils.DisplayData.DateLanguageList.English) {
+            if (ValdaLor.Code.Utils.DisplayData.DateLanguage == ValdaLor.Code.DateTypes.Miladi) {
                 startDateToolEnDaTi.UsePersianFormat = false;
                 FinalDateToolEnDaTi.UsePersianFormat = false;
             }

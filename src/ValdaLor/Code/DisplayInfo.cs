@@ -40,6 +40,7 @@ namespace ValdaLor.Code
         public string RoundText = "";
         public int FormatMoney = 1000;
         public int FormatValue = 1000;
+        public string CurrencyFormat = "#,##0";
 
         public string Currency = "";
         public string Line = "";

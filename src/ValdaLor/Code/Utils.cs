@@ -33,6 +33,8 @@ namespace ValdaLor.Code
         public static string[] SepCols = { "%$&" };
         public const string SepRow = "|*#";
         public const string SepCol = "%$&";
+        public const string Sep1 = SepRow, Sep2 = SepCol;
+        public static class PaperSizeList { public const int A5 = 1, A4 = 2; }
         public static bool AutoExit = false;
         public static PrivateFontCollection YekanFonts = new PrivateFontCollection();
         public static PrivateFontCollection YekanEnFonts = new PrivateFontCollection();

@@ -10,8 +10,8 @@ namespace ValdaLor.Controls
 
     public enum MBFDialogResult { None, OK, Yes, No }
 
-    // Right-to-left Persian message box. It may be called from any thread: off the UI thread it
-    // runs on the thread of an open form when there is one, else in its own modal loop.
+    // Right-to-left Persian message box. It may be called from any thread: a thread with no
+    // message loop hands it to the thread of an open form, else it runs its own modal loop.
     public class MessageBoxFa : Form
     {
         private MBFDialogResult result = MBFDialogResult.None;
@@ -23,10 +23,16 @@ namespace ValdaLor.Controls
 
         public static MBFDialogResult Show(string text, string caption, MessageBoxFaButtons buttons, MessageBoxFaIcon icon)
         {
-            Form owner = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
-            if (owner != null && owner.InvokeRequired && !owner.IsDisposed)
+            if (!Application.MessageLoop)
             {
-                try { return (MBFDialogResult)owner.Invoke(new Func<MBFDialogResult>(() => Show(text, caption, buttons, icon))); }
+                Form owner = null;
+                try
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f.IsHandleCreated && !f.IsDisposed && f.InvokeRequired) { owner = f; break; }
+                    if (owner != null)
+                        return (MBFDialogResult)owner.Invoke(new Func<MBFDialogResult>(() => Show(text, caption, buttons, icon)));
+                }
                 catch (ObjectDisposedException) { }
                 catch (InvalidOperationException) { }
             }

@@ -1,0 +1,7 @@
+namespace ValdaLor.Forms
+{
+    // Base of the salary and fee screens.
+    public class LocalSoftForm : LocalForm
+    {
+    }
+}
