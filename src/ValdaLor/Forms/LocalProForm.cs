@@ -20,8 +20,8 @@ namespace ValdaLor.Forms
             lblFormName = new Label { Name = "lblFormName", Location = new Point(0, 0), Size = new Size(400, 50), BackColor = Color.White, TextAlign = ContentAlignment.MiddleCenter };
             btnClose = new Button { Name = "btnClose", Location = new Point(350, 0), Size = new Size(50, 50), BackColor = Color.White, FlatStyle = FlatStyle.Flat, Text = "X", TabStop = false };
             lblSep = new Label { Name = "lblSep", Location = new Point(0, 50), Size = new Size(400, 1), BackColor = Color.Gray };
-            Controls.Add(lblFormName);
             Controls.Add(btnClose);
+            Controls.Add(lblFormName);
             Controls.Add(lblSep);
         }
 
