@@ -59,6 +59,19 @@ namespace System.Data.OleDb
             Inner = null;
         }
 
+        // "Tables": TABLE_NAME and TABLE_TYPE (TABLE or VIEW) of each table, as OleDb lists them.
+        public override DataTable GetSchema(string collectionName)
+        {
+            if (collectionName != "Tables") throw new NotSupportedException(collectionName);
+            DataTable table = new DataTable("Tables");
+            table.Columns.Add("TABLE_NAME");
+            table.Columns.Add("TABLE_TYPE");
+            using (SqliteCommand c = new SqliteCommand("SELECT name, upper(type) FROM sqlite_master WHERE type IN ('table', 'view') AND name NOT LIKE 'sqlite_%' ORDER BY name", Inner))
+            using (SqliteDataReader r = c.ExecuteReader())
+                while (r.Read()) table.Rows.Add(r.GetString(0), r.GetString(1));
+            return table;
+        }
+
         public override void ChangeDatabase(string databaseName) { throw new NotSupportedException(); }
 
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { return Inner.BeginTransaction(isolationLevel); }
