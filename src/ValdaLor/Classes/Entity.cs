@@ -1,3 +1,5 @@
+using ValdaLor.Entities;
+
 namespace ValdaLor.Classes
 {
     /// <summary>

@@ -1,11 +1,8 @@
-namespace ValdaLor.Code
+namespace ValdaLor.Entities
 {
     /// <summary>
     /// عنصر يمكن تخزينه في قاعدة البيانات
     /// </summary>
-    /// <remarks>
-    /// ويؤدي وظائف البحث
-    /// </remarks>
     public interface IEntity
     {
         /// <summary>
@@ -17,11 +14,5 @@ namespace ValdaLor.Code
         /// الاسم
         /// </summary>
         string Name { get; set; }
-
-        /// <summary>
-        /// البحث عن كلمة أو رقم داخل العنصر
-        /// </summary>
-        /// <returns>في حالة وجودها إعادة القيمة الصحيحة</returns>
-        bool Search(string text);
     }
 }
