@@ -71,7 +71,7 @@
  				AccountComboBox.Items.Add(lastEntry);
  			}
  			reader.Close();
- 			patternTitleBox.Text = DatabaseHelper.GenerateFactorNumber("DF_ReturnBackPattern", "VoucherForPersonItem", "ITNumber", "ITID", Constants.FactorPatterns.BuyBack);
+ 			patternTitleBox.Text = DatabaseHelper.GenerateFactorNumber("VoucherForPersonItem", "ITNumber", "DF_ReturnBackPattern", "ITID", Constants.FactorPatterns.BuyBack);
  			if (SoftwareSetup.SelectedSoftware != Constants.Softwares.Factor && SoftwareSetup.SelectedSoftware != Constants.Softwares.Taxpayer && SoftwareSetup.SelectedSoftware != Constants.Softwares.Asset)
  			{
  				oleDbCommand = new OleDbCommand("SELECT BankID, BankName FROM Banks", DatabaseHelper.MainConnection);

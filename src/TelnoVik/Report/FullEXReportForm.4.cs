@@ -339,9 +339,9 @@ namespace TelnoVik.Report
         {
             string Str = "";
             // Each case matches on the title's hash alone, and the note beside it gives the title.
-            // A new title needs its value from HashUtil.ComputeStringHash, and every character
+            // A new title needs its value from StringHasher.ComputeStringHash, and every character
             // counts, spaces included.
-            switch (HashUtil.ComputeStringHash(Title))
+            switch (StringHasher.ComputeStringHash(Title))
             {
                 case 1797281506 /*تست*/:
                     Str = "0";

@@ -240,7 +240,7 @@ namespace ValdaLor.Classes
             User result = null;
             Utils.OpenConnection();
             OleDbCommand cmd = new OleDbCommand(
-                string.Format("Select * From {0}User{1} Where  [ID] = {2} ", "{", "}", id),
+                string.Format("Select * From {0}User{1} Where  [ID] = {2} ", "[", "]", id),
                 DatabaseHelper.MainConnection);
             OleDbDataReader read = cmd.ExecuteReader();
             if (read.Read()) result = ReadItem(read);
@@ -334,7 +334,7 @@ namespace ValdaLor.Classes
             if (result == UserDeleteState.OK)
             {
                 DatabaseHelper.ExecuteMainNonQuery(string.Format("Delete From [User] Where [ID]={0}", id));
-                DatabaseHelper.ExecuteMainNonQuery(string.Format("Delete From [{0}] where [{1}]={2}", "UserAccess", "UserID", id));
+                DatabaseHelper.ExecuteMainNonQuery(string.Format("Delete From [{0}] where [{1}]={2}", "AS_USER_ACCESS", "U_ID", id));
             }
             DatabaseHelper.MainConnection.Close();
             return result;

@@ -33,6 +33,21 @@ namespace ValdaLor.Code
         public static string[] SepCols = { "%$&" };
         public const string SepRow = "|*#";
         public const string SepCol = "%$&";
+
+        // The invoice list's SQL pieces and column names. Their text is not in the source (the
+        // rest of that SQL is hidden too), so, like the hidden strings, each answers its own name.
+        public static string TagSelect = "TagSelect", TagFromFactor = "TagFromFactor", TagOrderByDate = "TagOrderByDate",
+            TagFactorDate = "TagFactorDate", TagDataCompleted = "TagDataCompleted", TagDataNotCompleted = "TagDataNotCompleted",
+            TagID = "TagID", TagIsCompleted = "TagIsCompleted", TagDebit = "TagDebit", TagDiscount = "TagDiscount",
+            TagTax = "TagTax", TagTaxValue = "TagTaxValue", TagDiscountTax = "TagDiscountTax", TagDebitTax = "TagDebitTax";
+
+        /// <summary>
+        /// Ends a query with the marker GetDateCmd replaces by its date condition.
+        /// </summary>
+        public static string WhereDateCmdPostfix()
+        {
+            return " @date";
+        }
         public static bool AutoExit = false;
         public static PrivateFontCollection YekanFonts = new PrivateFontCollection();
         public static PrivateFontCollection YekanEnFonts = new PrivateFontCollection();
