@@ -9,7 +9,7 @@ using ValdaLor.EasyMaskedTextBox;
 
 namespace ValdaLor.Controls {
     /// <summary>
-    /// 对可用的控件进行验证的扩展器,目前支持以下控件:EasyMultiColumnComboBox,EasyTimePicker,EasyDateTime,TextBox,ComboBox,DataGridView,ListView,ListBox,TreeView,NumericUpDown
+    /// 对可用的控件进行验证的扩展器,目前支持以下控件:EasyDateTime,TextBox,ComboBox,DataGridView,ListView,ListBox,TreeView,NumericUpDown
     /// </summary>
     [ProvideProperty("Required", typeof(Control))]
     [ProvideProperty("RequiredErrorMessage", typeof(Control))]
@@ -97,7 +97,7 @@ namespace ValdaLor.Controls {
         /// properties.
         /// </summary>
         bool IExtenderProvider.CanExtend(object extendee) {
-            return (extendee is EasyMultiColumnComboBox || extendee is EasyTimePicker || extendee is EasyDateTime
+            return (extendee is EasyDateTime
                 || extendee is TextBox || extendee is ComboBox || extendee is DataGridView || extendee is ListView || extendee is ListBox || extendee is TreeView || extendee is NumericUpDown) && !(extendee is IValidatorPro);
         }
 
