@@ -97,6 +97,11 @@ namespace ValdaLor {
             }
         }
 
+        /// <summary>The field keeps the size it is given (a tool strip asks for it).</summary>
+        public override Size GetPreferredSize(Size proposedSize) {
+            return this.Size;
+        }
+
         protected override void OnEnabledChanged(EventArgs e) {
             base.OnEnabledChanged(e);
             this.dropButton.Invalidate();
@@ -219,6 +224,7 @@ namespace ValdaLor {
     public class ToolStripEasyDateTime : ToolStripControlHost {
         public ToolStripEasyDateTime()
             : base(new EasyDateTime()) {
+            this.Size = new Size(100, 22);
         }
 
         private EasyDateTime DateTimeControl {
