@@ -17,7 +17,7 @@ namespace ValdaLor.AnalogClock {
 
     public enum BorderStyles { None, FixedSingle, Bevel }
 
-    /// <summary>How a part is painted: Brush fills it; Full also outlines it with a pen of Width.</summary>
+    /// <summary>How a part is painted: Brush fills it; Full also outlines it, with a pen of Width on hands and the centre.</summary>
     public class PaintAttributes {
         public PaintAttributes(PaintObject paintObject, float width) {
             this.PaintObject = paintObject;
@@ -52,7 +52,7 @@ namespace ValdaLor.AnalogClock {
     /// <summary>
     /// A dial mark. Angle is in degrees, clockwise from 9 o'clock (90 is 12 o'clock). The mark sits at
     /// RelativeRadius of the dial's radius, RelativeSize across; a star's waist is
-    /// (100 - StarPercent)% of its size.
+    /// (100 - StarPercent)% of its size. A Full outline is BorderWidth wide.
     /// </summary>
     public class Marker {
         public Marker(string name, float angle, Color color, MarkerStyle style, bool visible, float starPercent, float borderWidth, float relativeSize, float relativeRadius, PaintAttributes paintAttributes, SmoothMode smoothMode, object tag) {
@@ -92,7 +92,6 @@ namespace ValdaLor.AnalogClock {
             this.Font = font;
             this.Color = color;
             this.ShadowOffset = shadowOffset;
-            this.Index = index;
             this.Visible = visible;
             this.Shadow = shadow;
             this.Style = style;
@@ -107,7 +106,6 @@ namespace ValdaLor.AnalogClock {
         public Font Font;
         public Color Color;
         public Point ShadowOffset;
-        public int Index;
         public bool Visible, Shadow;
         public SymbolStyle Style;
         public TextRenderingHint TextRenderingHint;
@@ -177,12 +175,12 @@ namespace ValdaLor.AnalogClock {
             return new PointF(centre.X - (float)(distance * Math.Cos(a)), centre.Y - (float)(distance * Math.Sin(a)));
         }
 
-        private static void Paint(Graphics g, PaintAttributes attributes, Color color, Action<Brush> fill, Action<Pen> outline) {
+        private static void Paint(Graphics g, PaintAttributes attributes, Color color, float width, Action<Brush> fill, Action<Pen> outline) {
             using (Brush brush = new SolidBrush(color)) {
                 fill(brush);
             }
             if (attributes != null && attributes.PaintObject == PaintObject.Full) {
-                using (Pen pen = new Pen(ControlPaint.Dark(color), attributes.Width)) {
+                using (Pen pen = new Pen(ControlPaint.Dark(color), width)) {
                     outline(pen);
                 }
             }
@@ -204,11 +202,11 @@ namespace ValdaLor.AnalogClock {
                 PointF p = At(c, m.Angle, m.RelativeRadius * r - size);
                 if (m.Style == MarkerStyle.Pie) {
                     RectangleF box = new RectangleF(p.X - size / 2, p.Y - size / 2, size, size);
-                    Paint(g, m.PaintAttributes, m.Color, b => g.FillEllipse(b, box), pen => g.DrawEllipse(pen, box));
+                    Paint(g, m.PaintAttributes, m.Color, m.BorderWidth, b => g.FillEllipse(b, box), pen => g.DrawEllipse(pen, box));
                 } else {
                     float waist = size / 2 * (100 - m.StarPercent) / 100;
                     PointF[] star = { At(p, m.Angle, size), At(p, m.Angle + 90, waist), At(p, m.Angle, -size), At(p, m.Angle - 90, waist) };
-                    Paint(g, m.PaintAttributes, m.Color, b => g.FillPolygon(b, star), pen => g.DrawPolygon(pen, star));
+                    Paint(g, m.PaintAttributes, m.Color, m.BorderWidth, b => g.FillPolygon(b, star), pen => g.DrawPolygon(pen, star));
                 }
             }
             foreach (Symbol s in this.Symbols.Where(s => s != null && s.Visible)) {
@@ -234,16 +232,19 @@ namespace ValdaLor.AnalogClock {
             this.DrawHand(g, c, r, this.SecondHand, 90 + now.Second * 6);
             float dot = Math.Max(2, this.CenterPoint.RelativeRadius * r);
             RectangleF centre = new RectangleF(c.X - dot, c.Y - dot, 2 * dot, 2 * dot);
-            Paint(g, this.CenterPoint.PaintAttributes, this.CenterPoint.Color, b => g.FillEllipse(b, centre), pen => g.DrawEllipse(pen, centre));
+            Paint(g, this.CenterPoint.PaintAttributes, this.CenterPoint.Color, this.CenterPoint.PaintAttributes.Width, b => g.FillEllipse(b, centre), pen => g.DrawEllipse(pen, centre));
         }
 
         private void DrawHand(Graphics g, PointF c, float r, ClockHand hand, float angle) {
             PointF tip = At(c, angle, hand.RelativeRadius * r), tail = At(c, angle, -0.1f * r);
-            Paint(g, hand.PaintAttributes, hand.Color, b => {
-                using (Pen pen = new Pen(b, hand.Width) { StartCap = LineCap.Round, EndCap = LineCap.Triangle }) {
-                    g.DrawLine(pen, tail, tip);
+            if (hand.PaintAttributes != null && hand.PaintAttributes.PaintObject == PaintObject.Full) {
+                using (Pen outline = new Pen(ControlPaint.Dark(hand.Color), hand.Width + 2 * hand.PaintAttributes.Width) { StartCap = LineCap.Round, EndCap = LineCap.Triangle }) {
+                    g.DrawLine(outline, tail, tip);
                 }
-            }, pen => { });
+            }
+            using (Pen pen = new Pen(hand.Color, hand.Width) { StartCap = LineCap.Round, EndCap = LineCap.Triangle }) {
+                g.DrawLine(pen, tail, tip);
+            }
         }
     }
 }
