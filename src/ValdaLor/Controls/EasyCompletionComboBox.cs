@@ -79,7 +79,7 @@ namespace ValdaLor.Controls {
 
         public CompletionList(ComboBox combo) {
             this.combo = combo;
-            this.list = new ListBox { BorderStyle = BorderStyle.None, IntegralHeight = false, DrawMode = DrawMode.OwnerDrawFixed };
+            this.list = new SuggestionListBox { BorderStyle = BorderStyle.None, IntegralHeight = false, DrawMode = DrawMode.OwnerDrawFixed };
             this.dropDown = new ToolStripDropDown { AutoClose = false, Padding = Padding.Empty };
             this.dropDown.Items.Add(new ToolStripControlHost(this.list) { Margin = Padding.Empty, Padding = Padding.Empty });
             this.list.DrawItem += this.List_DrawItem;
@@ -106,7 +106,7 @@ namespace ValdaLor.Controls {
                 try {
                     this.regex = new Regex(text, RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
                 } catch (ArgumentException) {
-                    this.regex = new Regex(Regex.Escape(text), RegexOptions.IgnoreCase);
+                    this.regex = new Regex(Regex.Escape(text), RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
                 }
             }
             this.matches.Clear();
@@ -143,13 +143,13 @@ namespace ValdaLor.Controls {
             if (e.KeyCode == Keys.Down || e.KeyCode == Keys.Up) {
                 int i = this.list.SelectedIndex + (e.KeyCode == Keys.Down ? 1 : -1);
                 this.list.SelectedIndex = Math.Max(0, Math.Min(this.list.Items.Count - 1, i));
-                e.Handled = true;
+                e.Handled = e.SuppressKeyPress = true;
             } else if (e.KeyCode == Keys.Enter) {
                 this.Pick();
-                e.Handled = true;
+                e.Handled = e.SuppressKeyPress = true;
             } else if (e.KeyCode == Keys.Escape) {
                 this.dropDown.Close();
-                e.Handled = true;
+                e.Handled = e.SuppressKeyPress = true;
             }
         }
 
@@ -159,6 +159,14 @@ namespace ValdaLor.Controls {
                 this.combo.SelectAll();
             }
             this.dropDown.Close();
+            this.combo.Focus();
+        }
+
+        /// <summary>Takes no focus, so the text keeps it while a suggestion is clicked.</summary>
+        private class SuggestionListBox : ListBox {
+            public SuggestionListBox() {
+                this.SetStyle(ControlStyles.Selectable, false);
+            }
         }
 
         /// <summary>Draws a suggestion; with HighlightMatches the matched text gets its own back colour.</summary>
