@@ -101,5 +101,15 @@ namespace TelnoVik.Tests
                 Assert.Equal(1, removed);
             }
         }
+    
+        // A currency label shows the currency of the settings; one that names another unit keeps it (IncAddForm).
+        [Fact]
+        public void CurrencyLabelShowsTheSettingsCurrency()
+        {
+            CurrencyLabel.Currency = "ریال";
+            Assert.Equal("ریال", new CurrencyLabel { Text = "تومان" }.Text);
+            Assert.Equal("ریال", new CurrencyLabel { Text = "" }.Text);
+            Assert.Equal("ساعت", new CurrencyLabel { Text = "ساعت" }.Text);
+        }
     }
 }
