@@ -607,10 +607,10 @@ StringTable.GetString2(1573173967 ^ 1573235259) };
             switch (server)
             {
                 case 1:
-                    response = new EasyWS.ir.valdalor.product_desk.DeskWebService().DeskActive(StringTable.GetString2(-58935414 ^ -58957794), machineCode, serial, SoftwareSetup.ProductId, this.agentCode);
+                    response = new EasyWS.ir.valdalor.product_desk.DeskWebService().DeskActive(StringTable.GetString2(-58935414 ^ -58957794), machineCode, serial, SoftwareSetup.ProductCode, this.agentCode);
                     break;
                 case 2:
-                    response = new EasyWS.ir.valdalors_desk.DeskWebService().DeskActive(StringTable.GetString2(-1239388477 ^ -1239369385), machineCode, serial, SoftwareSetup.ProductId, this.agentCode);
+                    response = new EasyWS.ir.valdalors_desk.DeskWebService().DeskActive(StringTable.GetString2(-1239388477 ^ -1239369385), machineCode, serial, SoftwareSetup.ProductCode, this.agentCode);
                     break;
             }
 
@@ -792,10 +792,10 @@ StringTable.GetString2(1573173967 ^ 1573235259) };
             switch (server)
             {
                 case 1:
-                    response = new EasyWS.ir.valdalor.product_desk.DeskWebService().DeskCustomerPermanent(StringTable.GetString2(unchecked(-1577891880 - -1941986335) ^ 364082275), machineCode, serial, SoftwareSetup.ProductId);
+                    response = new EasyWS.ir.valdalor.product_desk.DeskWebService().DeskCustomerPermanent(StringTable.GetString2(unchecked(-1577891880 - -1941986335) ^ 364082275), machineCode, serial, SoftwareSetup.ProductCode);
                     break;
                 case 2:
-                    response = new EasyWS.ir.valdalors_desk.DeskWebService().DeskCustomerPermanent(StringTable.GetString2(unchecked(-942488866 + -1906898420) ^ 1445534590), machineCode, serial, SoftwareSetup.ProductId);
+                    response = new EasyWS.ir.valdalors_desk.DeskWebService().DeskCustomerPermanent(StringTable.GetString2(unchecked(-942488866 + -1906898420) ^ 1445534590), machineCode, serial, SoftwareSetup.ProductCode);
                     break;
             }
 
@@ -856,10 +856,10 @@ StringTable.GetString2(1573173967 ^ 1573235259) };
             switch (server)
             {
                 case 1:
-                    response = new EasyWS.ir.valdalor.product_desk.DeskWebService().DeskCustomerCheck(StringTable.GetString2(206248768 ^ 206294228), machineCode, this.customerCodeText.Text, this.passwordText.Text, SoftwareSetup.ProductId, this.agentCode);
+                    response = new EasyWS.ir.valdalor.product_desk.DeskWebService().DeskCustomerCheck(StringTable.GetString2(206248768 ^ 206294228), machineCode, this.customerCodeText.Text, this.passwordText.Text, SoftwareSetup.ProductCode, this.agentCode);
                     break;
                 case 2:
-                    response = new EasyWS.ir.valdalors_desk.DeskWebService().DeskCustomerCheck(StringTable.GetString2(1985665206 ^ 1985613602), machineCode, this.customerCodeText.Text, this.passwordText.Text, SoftwareSetup.ProductId, this.agentCode);
+                    response = new EasyWS.ir.valdalors_desk.DeskWebService().DeskCustomerCheck(StringTable.GetString2(1985665206 ^ 1985613602), machineCode, this.customerCodeText.Text, this.passwordText.Text, SoftwareSetup.ProductCode, this.agentCode);
                     break;
             }
 

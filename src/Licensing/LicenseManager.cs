@@ -328,6 +328,7 @@ namespace Licensing
         }
 
         public static string CachedMachineCode = "";
+        public string ProcessorID => CachedMachineCode;
 
         public ValidationResult ValidateActivationCode(string code, string storedCode)
         {

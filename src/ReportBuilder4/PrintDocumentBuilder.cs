@@ -546,7 +546,7 @@ namespace ReportBuilder4 {
         public static string BuildFooter(string PrintDateFonts)
         {
             StringBuilder builder = new StringBuilder();
-            if (!Launcher.Bootstrapper.License.IsRegistered)
+            if (!Launcher.Bootstrapper.License.IsPermanent)
             {
                 builder.Append("<td align=left style=\"font-family:1; font-size:10pt\">" + PrintDateFonts + "</font></td>");
                 builder.Append("<td align=right style=\"font-family:1; font-size:10pt\">");

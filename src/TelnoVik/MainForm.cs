@@ -314,14 +314,14 @@ public partial class MainForm : ValdaLor.Forms.LocalForm
 		toolStripItem.Text += PersianDateHelper.JalaliDate(DateTime.Today) + " - " + PersianDateHelper.PersianDayOfWeek(DateTime.Today);
 		this.RefreshUserLabel();
 		this.RefreshNameLabel();
-		TimeSpan dateExprieTimeSpan = new TimeSpan(Launcher.Bootstrapper.Keys.ExpireDate.Ticks);
+		TimeSpan dateExprieTimeSpan = new TimeSpan(Launcher.Bootstrapper.License.ExpiryDate.Ticks);
 		// Days truncates toward zero. An expiry 10 days and 5 hours ahead gives 10. An expiry 5
 		// hours ahead gives 0. Once expiry has passed by more than a day the value goes negative.
 		int days = dateExprieTimeSpan.Subtract(new TimeSpan(DateTime.Now.Ticks)).Days;
 		// A permanent licence hides all expiry UI whatever days holds. Otherwise the label text is
 		// replaced only when fewer than 32 days remain, so with 32 or more days it keeps its
 		// designer text.
-		if (Launcher.Bootstrapper.Keys.IsForever)
+		if (Launcher.Bootstrapper.License.IsPermanent)
 		{
 			this.licenseMenuItem.Visible = false;
 			this.upgradeToolButton.Visible = false;

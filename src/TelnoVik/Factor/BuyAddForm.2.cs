@@ -224,7 +224,7 @@ namespace TelnoVik.Factor
 			string result;
 			// Array.Find returns null when no section has that index, and reading AutoSend on it
 			// would then throw.
-			SMSSection section = Array.Find(SoftwareSetup.SmsSections, (SMSSection C) => C.Index == 17);
+			SMSSection section = Array.Find(SoftwareSetup.SmsSections, (SMSSection C) => C.ID == 17);
 			if (section.AutoSend)
 			{
 				string[] mainPhones = new string[]{
@@ -241,8 +241,8 @@ namespace TelnoVik.Factor
 				result = "";
 				SMS.SendAutoSectionSMS(37, text, mainPhones, out result);
 			}
-			SMSSection financeSection = Array.Find(SoftwareSetup.SmsSections, (SMSSection C) => C.Index == 1);
-			section = Array.Find(SoftwareSetup.SmsSections, (SMSSection C) => C.Index == 2);
+			SMSSection financeSection = Array.Find(SoftwareSetup.SmsSections, (SMSSection C) => C.ID == 1);
+			section = Array.Find(SoftwareSetup.SmsSections, (SMSSection C) => C.ID == 2);
 			// The finance and cheque section lookups happen once, outside the loop, and apply to
 			// every finance.
 			foreach (Finance finance in this.existingFinances)

@@ -80,7 +80,7 @@ namespace ValdaLor.Classes
         public static void SendVersion()
         {
             var result = false;
-            var userID = int.Parse(SoftwareSetup.UserID);
+            var userID = int.Parse(SoftwareSetup.UserName);
             var version = Assembly.GetExecutingAssembly().GetName().Version.ToString();
 
             // The upload runs on a background thread so the caller is not blocked; result is read

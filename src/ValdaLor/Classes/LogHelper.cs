@@ -196,7 +196,7 @@ namespace ValdaLor.Classes
             {
                 var logWebService = new LogWebService();
                 ok = logWebService.
-                    AddLogVersion("TelnoVik", Bootstrapper.License.ProcessorID, int.Parse(SoftwareSetup.UserID), "TelnoVik", text, createDate, productID, version, userID);
+                    AddLogVersion("TelnoVik", Bootstrapper.License.ProcessorID, int.Parse(SoftwareSetup.UserName), "TelnoVik", text, createDate, productID, version, userID);
             }
             catch (Exception)
             { }
@@ -207,7 +207,7 @@ namespace ValdaLor.Classes
                 try
                 {
                     var logWebService = new EasyWS.ir.valdalors_log.LogWebService();
-                    ok = logWebService.AddLogVersion("TelnoVik", Bootstrapper.License.ProcessorID, int.Parse(SoftwareSetup.UserID), "TelnoVik", text, createDate, productID, version, userID);
+                    ok = logWebService.AddLogVersion("TelnoVik", Bootstrapper.License.ProcessorID, int.Parse(SoftwareSetup.UserName), "TelnoVik", text, createDate, productID, version, userID);
                 }
                 catch (Exception)
                 { }

@@ -218,7 +218,7 @@ namespace ValdaLor.Forms {
         }
         //========================================================================================
         private bool SendScore(int newWS) {
-            string k = Launcher.Bootstrapper.Keys.UserName;
+            string k = Launcher.Bootstrapper.License.StoredMachineCode;
             var rsl = false;
             if(newWS == 1) {
                 EasyWS.ir.valdalor.product.WebService ws = new EasyWS.ir.valdalor.product.WebService();
@@ -335,7 +335,7 @@ namespace ValdaLor.Forms {
         }
         //========================================================================================
         private bool SendScore2(int newWS) {
-            string k = Launcher.Bootstrapper.Keys.UserName;
+            string k = Launcher.Bootstrapper.License.StoredMachineCode;
             var rsl = false;
             if(newWS == 1) {
                 EasyWS.ir.valdalor.product.WebService ws = new EasyWS.ir.valdalor.product.WebService();
