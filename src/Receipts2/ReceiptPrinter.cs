@@ -766,7 +766,7 @@ namespace Receipts2
                 sb.Append(StringTable.StringTable.GetString2(121189729 ^ 121238085));
                 // The time is taken from DateTime.Now with a fixed format string. The date is
                 // DateTime.Today turned into a Persian date. Both are digit-localised.
-                sb.Append(StringTable.StringTable.GetString2(-395201980 << 6 ^ 476862140) + PersianDateHelper.LocalizeNumber(DateTime.Now.ToString(StringTable.StringTable.GetString2(-1263446301 ^ -1263408327))) + StringTable.StringTable.GetString2(1893170179 ^ 1893186497) + PersianDateHelper.LocalizeNumber(PersianDateHelper.ToPersianDate(DateTime.Today)));
+                sb.Append(StringTable.StringTable.GetString2(-395201980 << 6 ^ 476862140) + PersianDateHelper.LocalizeNumber(DateTime.Now.ToString(StringTable.StringTable.GetString2(-1263446301 ^ -1263408327))) + StringTable.StringTable.GetString2(1893170179 ^ 1893186497) + PersianDateHelper.LocalizeNumber(PersianDateHelper.FormatPersianDateNumeric(DateTime.Today)));
                 sb.Append(StringTable.StringTable.GetString2(690454965 << 6 ^ 1239481120));
             }
 
@@ -1428,7 +1428,7 @@ namespace Receipts2
 
                 sb.Append(StringTable.StringTable.GetString2(1573173967 ^ 1573158055) + fontColor + StringTable.StringTable.GetString2(unchecked(-533574636 - 1722370307) ^ 2039072227) + fontStyle + StringTable.StringTable.GetString2(-1263446301 ^ -1263431187));
                 sb.Append(StringTable.StringTable.GetString2(-566376396 ^ -566423792));
-                sb.Append(StringTable.StringTable.GetString2(-1707147642 ^ -1707198150) + PersianDateHelper.LocalizeNumber(DateTime.Now.ToString(StringTable.StringTable.GetString2(unchecked(-1246454453 - 1363828325) ^ 1684702012))) + StringTable.StringTable.GetString2(unchecked(-1970451356 - 279807643) ^ 2044658187) + PersianDateHelper.LocalizeNumber(PersianDateHelper.ToPersianDate(DateTime.Today)));
+                sb.Append(StringTable.StringTable.GetString2(-1707147642 ^ -1707198150) + PersianDateHelper.LocalizeNumber(DateTime.Now.ToString(StringTable.StringTable.GetString2(unchecked(-1246454453 - 1363828325) ^ 1684702012))) + StringTable.StringTable.GetString2(unchecked(-1970451356 - 279807643) ^ 2044658187) + PersianDateHelper.LocalizeNumber(PersianDateHelper.FormatPersianDateNumeric(DateTime.Today)));
                 sb.Append(StringTable.StringTable.GetString2(844478017 << 6 ^ -1788017120));
             }
 

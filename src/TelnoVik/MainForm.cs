@@ -311,7 +311,7 @@ public partial class MainForm : ValdaLor.Forms.LocalForm
 		ToolStripItem toolStripItem = this.dateStatusLabel;
 		// This appends to the label's designer text, so it must run only once. ChangeDate replaces
 		// the whole text instead, dropping any designer prefix.
-		toolStripItem.Text += PersianDateHelper.JalaliDate(DateTime.Today) + " - " + PersianDateHelper.PersianDayOfWeek(DateTime.Today);
+		toolStripItem.Text += PersianDateHelper.FormatPersianDateWithMonthName(DateTime.Today) + " - " + PersianDateHelper.GetDayOfWeekName(DateTime.Today);
 		this.RefreshUserLabel();
 		this.RefreshNameLabel();
 		TimeSpan dateExprieTimeSpan = new TimeSpan(Launcher.Bootstrapper.License.ExpiryDate.Ticks);
@@ -510,7 +510,7 @@ public partial class MainForm : ValdaLor.Forms.LocalForm
 	/// </summary>
 	public void ChangeDate()
 	{
-		this.dateStatusLabel.Text = PersianDateHelper.JalaliDate(DateTime.Today) + " - " + PersianDateHelper.PersianDayOfWeek(DateTime.Today);
+		this.dateStatusLabel.Text = PersianDateHelper.FormatPersianDateWithMonthName(DateTime.Today) + " - " + PersianDateHelper.GetDayOfWeekName(DateTime.Today);
 	}
 
 	/// <summary>

@@ -521,7 +521,7 @@ namespace TelnoVik.Charting
                     }
                     else
                     {
-                        item[1] = PersianDateUtils.PersianDateHelper.GetSeasonTitle(dataList[ItemCount].season);
+                        item[1] = PersianDateUtils.PersianDateHelper.SpellTensWithOnes(dataList[ItemCount].season);
                     }
                 }
                 else if (tsComBoPeriodType.SelectedIndex == 3)

@@ -14,6 +14,8 @@ using Launcher2;
 
 namespace TelnoVik.Report
 {
+	using StringTable;
+
     // ReSharper disable once InconsistentNaming
     public partial class FullEXReportForm : LocalForm
     {

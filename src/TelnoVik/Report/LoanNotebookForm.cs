@@ -15,6 +15,8 @@ using ReportFormatting;
 
 namespace TelnoVik.Report
 {
+	using StringTable;
+
 	/// <summary>
 	/// Form that renders one loan's installment notebook as HTML in a WebBrowser and offers print,
 	/// preview, page setup, Excel and PDF export from that same content.

@@ -62,9 +62,9 @@ namespace ValdaLor.Controls {
                         // Digits before the first '.' form the whole part and digits after it form
                         // the fraction. Further '.' and all other characters are dropped. A '-'
                         // counts only when the text starts with one. Each character goes through
-                        // NormalizeDigit before the 0-9 test.
+                        // ToLatinDigit before the 0-9 test.
                         for (int i = 0; i < text3.Length; i++) {
-                            char c = PersianDateHelper.NormalizeDigit(text3[i]);
+                            char c = PersianDateHelper.ToLatinDigit(text3[i]);
                             if (flag) {
                                 if (c >= '0' && c <= '9') {
                                     text += c;

@@ -68,7 +68,7 @@ namespace ValdaLor.SettingsUC
             this.Parent = parent;
             this.Info = this.Parent.Info;
 
-            this.lblDate.Text = "Today is" + PersianDateHelper.GetPersianDayString(DateTime.Today) + " " + PersianDateHelper.GetGregDayString(DateTime.Today);
+            this.lblDate.Text = "Today is" + PersianDateHelper.FormatPersianDateNumeric(DateTime.Today) + " " + PersianDateHelper.FormatGregorianDate(DateTime.Today);
 
             this.cboSoftwareFont.SelectedIndex = Utils.DisplayData.SoftwareFontIndex;
 

@@ -25,7 +25,7 @@ namespace ValdaLor.ToolsUC
             // The offset is taken once for the current moment, so a later daylight-saving change
             // is not reflected until Init runs again.
             analogClock.UtcOffset = TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now);
-            shamsiDateLabel.Text = PersianDateHelper.ToPShamsi(DateTime.Today) + "-" + PersianDateHelper.ToPMiladi(DateTime.Today);
+            shamsiDateLabel.Text = PersianDateHelper.FormatPersianDateNumeric(DateTime.Today) + "-" + PersianDateHelper.FormatGregorianDate(DateTime.Today);
             longDateLabel.Text = DateTime.Today.ToLongDateString();
             qamariDateLabel.Text = Zaman.GetQamariDay(DateTime.Today) + "-" + Zaman.GetLongQamariDate(DateTime.Today);
         }
