@@ -300,6 +300,7 @@ namespace TelnoVik.Factor
         private string BuildSortExpression()
         {
             CustomSort cs = CustomSort.Get(this.Text);
+            if (cs == null) { return ""; }
             string s1 = cs.Level1Name;
             string s2 = cs.Level2Name;
             // A trailing bracketed part is cut off together with the character just before the

@@ -180,6 +180,10 @@ namespace TelnoVik.Products
         private string GetOrderByClause()
         {
             CustomSort cs = CustomSort.Get(Text);
+            if (cs == null)
+            {
+                return "";
+            }
 
             string c1 = cs.Level1Name;
             string c2 = cs.Level2Name;
