@@ -1,0 +1,46 @@
+using System;
+using System.IO;
+using Core.Shared;
+using ValdaLor.Classes;
+using Xunit;
+
+namespace TelnoVik.Tests
+{
+    public class FrameworkTests
+    {
+        private static void OpenEmptyDatabase()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "fw-" + Guid.NewGuid().ToString("N") + ".db");
+            File.WriteAllBytes(path, new byte[0]);
+            DatabaseHelper.MainConnection.Close();
+            DatabaseHelper.MainConnection.ConnectionString = "Data Source=" + path;
+            DatabaseHelper.MainConnection.Open();
+            DatabaseHelper.ExecuteMainNonQuery("CREATE TABLE IF NOT EXISTS [CustomSort] ([ID] INTEGER PRIMARY KEY, [FormName] TEXT, [Level1Name] TEXT, [Level1Asc] BOOLEAN DEFAULT 0, [Level2Name] TEXT, [Level2Asc] BOOLEAN DEFAULT 0, [UseCustomShow] BOOLEAN DEFAULT 0)");
+            DatabaseHelper.MainConnection.Close();
+        }
+
+        // A form saves its sort under its title the way the report forms do (insert when there is
+        // none, else update the row found), and one row per title is kept.
+        [Fact]
+        public void SortIsSavedOncePerFormTitle()
+        {
+            OpenEmptyDatabase();
+            Assert.Null(CustomSort.Get("Products"));
+            foreach (string level1 in new[] { "Name", "Code" })
+            {
+                CustomSort saved = CustomSort.Get("Products");
+                CustomSort sort = new CustomSort(0, "Products") { Level1Name = level1, Level1Asc = false, Level2Name = "Unit", Level2Asc = true, UseCustomShow = true };
+                if (saved == null) sort.ID = CustomSort.Insert(sort);
+                else { sort.ID = saved.ID; CustomSort.Update(sort); }
+            }
+            CustomSort read = CustomSort.Get("Products");
+            Assert.Equal("Code", read.Level1Name);
+            Assert.False(read.Level1Asc);
+            Assert.True(read.Level2Asc && read.UseCustomShow);
+            DatabaseHelper.MainConnection.Open();
+            Assert.Equal(1, Convert.ToInt32(DatabaseHelper.ExecuteMainScalar("SELECT COUNT(*) FROM CustomSort")));
+            DatabaseHelper.MainConnection.Close();
+            Assert.Null(CustomSort.Get("Persons"));
+        }
+    }
+}
