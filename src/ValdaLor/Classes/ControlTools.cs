@@ -35,16 +35,17 @@ namespace ValdaLor.Classes
             foreach (Control child in c.Controls) SetFont(child, f);
         }
 
-        // Each column takes the wider of its header and its widest cell.
+        // Each column takes the width of its widest text, header or cell, plus a margin.
         public static void ListAutoSizeColumns(ListView list)
         {
             list.BeginUpdate();
             foreach (ColumnHeader col in list.Columns)
             {
-                col.AutoResize(ColumnHeaderAutoResizeStyle.ColumnContent);
-                int content = col.Width;
-                col.AutoResize(ColumnHeaderAutoResizeStyle.HeaderSize);
-                if (content > col.Width) col.Width = content;
+                int width = TextRenderer.MeasureText(col.Text, list.Font).Width;
+                foreach (ListViewItem item in list.Items)
+                    if (col.Index < item.SubItems.Count)
+                        width = System.Math.Max(width, TextRenderer.MeasureText(item.SubItems[col.Index].Text, item.Font).Width);
+                col.Width = width + 16;
             }
             list.EndUpdate();
         }
