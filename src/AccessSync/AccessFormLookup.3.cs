@@ -231,5 +231,13 @@ namespace AccessSync
                 MainConnection.Close();
             }
         }
+
+        /// <summary>
+        /// Reloads the signed-in user's rights, which the screens read from User.CurrentUser.
+        /// </summary>
+        private static void RefreshAccessForms()
+        {
+            if (User.CurrentUser.ID > 0) User.CurrentUser.AccessList = UserAccess.GetList(User.CurrentUser.ID);
+        }
     }
 }

@@ -135,5 +135,20 @@ namespace AccessSync
             }
         }
 
+
+        /// <summary>
+        /// Gives the administrator (user 1) a rights row, with the rights the form offers, for
+        /// every form that has none, then reloads the signed-in user's rights.
+        /// </summary>
+        private static void UpdateFormRecords()
+        {
+            System.Collections.Generic.List<ValdaLor.Classes.UserAccess> rows = ValdaLor.Classes.UserAccess.GetList(1);
+            System.Collections.Generic.List<ValdaLor.Classes.UserAccess> missing = new System.Collections.Generic.List<ValdaLor.Classes.UserAccess>();
+            foreach (ValdaLor.Classes.AccessForm form in ValdaLor.Classes.UserAccess.AccessForms)
+                if (form != null && !rows.Exists(r => r.FormTag == form.Tag))
+                    missing.Add(new ValdaLor.Classes.UserAccess { FormID = form.Id, FormTag = form.Tag, Value = form.AccessValue });
+            ValdaLor.Classes.UserAccess.InsertGroup(missing, 1);
+            RefreshAccessForms();
+        }
     }
 }

@@ -350,5 +350,60 @@ namespace AccessSync
 								}
 						}
 				}
+
+				/// <summary>
+				/// Adds to the open database what schema.sql holds and it lacks (tables, saved queries,
+				/// first rows).
+				/// </summary>
+				private static void SyncDatabase()
+				{
+						ApplySchema(MainConnection);
+				}
+
+				/// <summary>
+				/// Runs the upgrade steps for the database's version. Each step opens and closes the
+				/// connection itself, so it is closed for them and opened again for RunSetup.
+				/// </summary>
+				private static void UpgradeDatabase()
+				{
+						MainConnection.Close();
+						try
+						{
+								DispatchActions();
+						}
+						finally
+						{
+								ValdaLor.Code.Utils.OpenConnection();
+						}
+				}
+
+				/// <summary>
+				/// The version stored in the database, read as CheckSchemaVersion reads it, with the same
+				/// default when it cannot be read.
+				/// </summary>
+				public static string GetDatabaseVersion()
+				{
+						string text = StringTable.StringTable.GetString2(1942778350 ^ 1942887120);
+						bool opened = AutoIdentity();
+						try
+						{
+								text = new OleDbCommand(StringTable.StringTable.GetString2(172830038 ^ 172967430), MainConnection).ExecuteScalar().ToString();
+						}
+						catch
+						{
+						}
+						CloseIfOpened(opened);
+						return text;
+				}
+
+				/// <summary>
+				/// True when version a (major.minor[.build[.revision]]) is older than version b; false when
+				/// either is not a version.
+				/// </summary>
+				public static bool IsVersionOlder(string a, string b)
+				{
+						Version va, vb;
+						return Version.TryParse(a, out va) && Version.TryParse(b, out vb) && va < vb;
+				}
 		}
 }

@@ -15,7 +15,7 @@ namespace Core.Shared
     /// Lookups and writers open the main connection when it is closed and close it again only
     /// when they opened it, so a caller's open connection stays open.
     /// </summary>
-    public class DatabaseHelper
+    public partial class DatabaseHelper
     {
         public static OleDbConnection MainConnection = new OleDbConnection();
 
