@@ -21,7 +21,6 @@ namespace Launcher
         {
             Text = "ورود به برنامه";
             RightToLeft = RightToLeft.Yes;
-            RightToLeftLayout = true;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterScreen;
             MaximizeBox = MinimizeBox = false;

@@ -20,7 +20,6 @@ namespace Launcher
             StartPosition = FormStartPosition.CenterScreen;
             ShowInTaskbar = false;
             RightToLeft = RightToLeft.Yes;
-            RightToLeftLayout = true;
             BackColor = Color.White;
             ClientSize = new Size(360, 120);
             Controls.Add(new Label

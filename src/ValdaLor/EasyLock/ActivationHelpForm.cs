@@ -10,7 +10,6 @@ namespace ValdaLor.EasyLock
         {
             Text = "راهنما";
             RightToLeft = RightToLeft.Yes;
-            RightToLeftLayout = true;
             StartPosition = FormStartPosition.CenterParent;
             ClientSize = new Size(600, 420);
             MinimizeBox = MaximizeBox = false;
@@ -34,7 +33,6 @@ namespace ValdaLor.EasyLock
         {
             Text = "کد نمایندگی";
             RightToLeft = RightToLeft.Yes;
-            RightToLeftLayout = true;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterParent;
             MinimizeBox = MaximizeBox = false;
