@@ -25,7 +25,7 @@ using Updates;
 
 namespace ValdaLor.Code
 {
-    public class Utils
+    public partial class Utils
     {
         public static DisplayInfo DisplayData = null;
 
