@@ -1,5 +1,6 @@
 using System;
 using ValdaLor.Entities;
+using ValdaLor.Classes;
 using System.Linq;
 using System.Data;
 using ValdaLor.Code;
