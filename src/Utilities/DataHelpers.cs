@@ -1,4 +1,5 @@
 using System;
+using ValdaLor.Classes;
 using ValdaLor.Entities;
 using System.Linq;
 using System.Data;

@@ -273,7 +273,7 @@ namespace Core.Shared
         /// </summary>
         internal static string SchemaFile
         {
-            get { return Path.Combine(Path.GetDirectoryName(typeof(DatabaseHelper).Assembly.Location), "schema.sql"); }
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql"); }
         }
 
         /// <summary>
@@ -293,9 +293,18 @@ namespace Core.Shared
             Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(file)));
             File.WriteAllBytes(file, new byte[0]);
             OleDbConnection connection = new OleDbConnection("Data Source=" + file);
-            connection.Open();
-            try { ApplySchema(connection); }
-            finally { connection.Close(); }
+            try
+            {
+                connection.Open();
+                ApplySchema(connection);
+                connection.Close();
+            }
+            catch
+            {
+                connection.Close();
+                File.Delete(file);
+                throw;
+            }
         }
 
         /// <summary>
