@@ -1,7 +1,7 @@
 // Stands in for the Access engine's command: the Access dialect the program's SQL uses is put
-// into SQLite's (TOP n, DELETE *, #date#, Now(), Date(), IsNull(x), N'..', XOR, & and string +),
-// parameter markers (?, @name, [@name]) bind by position as OleDb does, and the work is handed on
-// to Mono.Data.Sqlite.
+// into SQLite's (TOP n, DELETE *, #date#, Now(), Date(), IsNull(x), N'..', XOR, & and string +,
+// tables named CHECK or UNION), parameter markers (?, @name, [@name]) bind by position as OleDb
+// does, and the work is handed on to Mono.Data.Sqlite.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -129,6 +129,11 @@ namespace System.Data.OleDb
                 if (s == "&") { t[i] = "||"; continue; }
                 if (s == "+" && (Neighbour(t, i, -1).StartsWith("'") || Neighbour(t, i, 1).StartsWith("'"))) { t[i] = "||"; continue; }
                 if (u == "XOR") { t[i] = "<>"; continue; }
+                if ((u == "CHECK" || u == "UNION") && Neighbour(t, i, -1).ToUpperInvariant() is string q && (q == "FROM" || q == "JOIN" || q == "INTO" || q == "UPDATE"))
+                {
+                    t[i] = "[" + s + "]"; // a table named like an SQLite keyword
+                    continue;
+                }
                 if (u == "TOP" && Neighbour(t, i, -1).ToUpperInvariant() is string p && (p == "SELECT" || p == "DISTINCT"))
                 {
                     int n = Next(t, i);

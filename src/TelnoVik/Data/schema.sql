@@ -17,7 +17,7 @@ CREATE TABLE IF NOT EXISTS [AEIncome] ([IncCode] INT DEFAULT 0, [IncName] TEXT);
 CREATE TABLE IF NOT EXISTS [Area] ([id] TEXT);
 CREATE TABLE IF NOT EXISTS [AreaAdmin] ([id] INTEGER PRIMARY KEY, [id2] TEXT, [name] TEXT);
 CREATE TABLE IF NOT EXISTS [AS_BankAccount] ([ID] TEXT, [TempID] TEXT);
-CREATE TABLE IF NOT EXISTS [AS_EmployeeWorkshop] ([ID] INTEGER PRIMARY KEY);
+CREATE TABLE IF NOT EXISTS [AS_EmployeeWorkshop] ([ID] INTEGER PRIMARY KEY, [Title] TEXT, [Store] TEXT);
 CREATE TABLE IF NOT EXISTS [AS_Salary] ([BKAccountNO] TEXT, [BKSubsetslNO] TEXT, [BKTitle] TEXT, [BuildYearMonth] TEXT, [DGAccountID] TEXT, [EmployeeID] TEXT, [EmpName] TEXT, [FinalPrice] TEXT, [FrontNOs] TEXT, [HandName] TEXT, [ItemsCount] TEXT, [JobTitle] TEXT, [LoanPrice] DOUBLE DEFAULT 0, [LoanRemain] DOUBLE DEFAULT 0, [SID] TEXT, [Title] TEXT, [TotalAdditional] TEXT, [TotalDecrease] TEXT, [TotalDecreases] TEXT, [TotalInc] TEXT, [TotalIncome] DOUBLE DEFAULT 0, [TotalPrice] DOUBLE DEFAULT 0, [TotalTax] TEXT, [WorkDay] TEXT, [WorkshopID] TEXT);
 CREATE TABLE IF NOT EXISTS [AS_SalaryItem] ([IsAdd] BOOLEAN DEFAULT 0, [SID] TEXT, [Title] TEXT, [Value] DOUBLE DEFAULT 0);
 CREATE TABLE IF NOT EXISTS [AS_SalaryItemEmployee] ([BuildYearMonth] TEXT, [EmployeeID] TEXT, [Ordering] TEXT, [SID] TEXT, [Title] TEXT, [Value] DOUBLE DEFAULT 0);
@@ -69,6 +69,7 @@ CREATE TABLE IF NOT EXISTS [CustomerDoc] ([BCustom] TEXT, [Date_] TEXT, [Detail_
 CREATE TABLE IF NOT EXISTS [Customers] ([Address] TEXT, [CellNumber] TEXT, [ContractID] TEXT, [ContractIDFormat] TEXT, [cust_code] TEXT, [cust_id] INT DEFAULT 0, [cust_name] TEXT, [cust_name_en] TEXT, [cust_sale_person] TEXT, [CustomerID] TEXT, [DateTimeContract] DATETIME, [DateTimeExpiration] TEXT, [DateTimeExpirationExpiration] TEXT, [DateTimeFactor] DATETIME, [DateTimeFactorExpiration] DATETIME, [EquipmentCost] TEXT, [FactorID] TEXT, [FactorIDExpiration] TEXT, [FactorMoney] TEXT, [FactorMoneyExpiration] TEXT, [FactorName] TEXT, [FactorNameExpiration] TEXT, [FactorPayDesconut] TEXT, [FactorPayDesconutExpiration] TEXT, [FactorPrice] TEXT, [FactorPriceExpiration] TEXT, [Gender] TEXT, [MarketingCode] TEXT, [MarketingYear] TEXT, [Name] TEXT, [NationalCode] TEXT, [PayCount] TEXT, [PayCountExpiration] TEXT, [PayMoney] TEXT, [PayMoneyExpiration] TEXT, [PayTimer] TEXT, [PostalCode] TEXT, [TelephoneNumber] TEXT);
 CREATE TABLE IF NOT EXISTS [CustomersAndSuppliers] ([CompanyName] TEXT, [CustomerAndSupplierID] TEXT, [DriverName] TEXT, [REFwithACC] BOOLEAN DEFAULT 0, [StorehouseFromReceipt] TEXT, [StorehouseFromReceiptID] INT DEFAULT 0, [TotalWeight] TEXT, [TransitDate] DATETIME, [VehiclePlaque] TEXT);
 CREATE TABLE IF NOT EXISTS [CustomShow] ([FormName] TEXT, [ID] INTEGER PRIMARY KEY, [Name] TEXT, [ColumnName] TEXT, [ColumnNameFa] TEXT, [RegTime] DATETIME DEFAULT (datetime('now','localtime')), [EditTime] DATETIME, [EditorUserID] INT DEFAULT 0, [UserID] INT DEFAULT 0);
+CREATE TABLE IF NOT EXISTS [CustomSort] ([ID] INTEGER PRIMARY KEY, [FormName] TEXT, [Level1Name] TEXT, [Level1Asc] BOOLEAN DEFAULT 0, [Level2Name] TEXT, [Level2Asc] BOOLEAN DEFAULT 0, [UseCustomShow] BOOLEAN DEFAULT 0);
 CREATE TABLE IF NOT EXISTS [Departments] ([DepartmentName] TEXT, [ID] INTEGER PRIMARY KEY, [Name] TEXT);
 CREATE TABLE IF NOT EXISTS [DEVCDEINF] ([devcde] TEXT);
 CREATE TABLE IF NOT EXISTS [Device] ([DevNo] TEXT, [GrpNo] TEXT, [IP] TEXT, [Name] TEXT, [No] INT DEFAULT 0, [Port] TEXT);
@@ -133,7 +134,7 @@ CREATE TABLE IF NOT EXISTS [MoueinBuyPriceRowsByFinanceId] ([buy_price_for_user]
 CREATE TABLE IF NOT EXISTS [MoueinImportDetails] ([buy_price_for_user] DOUBLE DEFAULT 0, [finance_id] TEXT, [sell_price_for_user] DOUBLE DEFAULT 0);
 CREATE TABLE IF NOT EXISTS [moueinSellByFinanceId] ([BuyPriceForUser] DOUBLE DEFAULT 0, [finance_id] TEXT, [SellPriceForUser] DOUBLE DEFAULT 0);
 CREATE TABLE IF NOT EXISTS [NanhGovBorders] ([ID] TEXT);
-CREATE TABLE IF NOT EXISTS [NanhGovSurplus] ([BorderID] TEXT, [EmpID] TEXT, [ID] INTEGER PRIMARY KEY);
+CREATE TABLE IF NOT EXISTS [NanhGovSurplus] ([BorderID] TEXT, [EmpID] TEXT, [ID] INTEGER PRIMARY KEY, [year] INT DEFAULT 0, [month] INT DEFAULT 0);
 CREATE TABLE IF NOT EXISTS [NbspInf] ([devcde] TEXT, [id] TEXT, [IHRCde] TEXT);
 CREATE TABLE IF NOT EXISTS [ObjectCenter] ([ObjectCenter_ID] INT DEFAULT 0, [ObjectCenter_Name] TEXT, [serial_1349] TEXT);
 CREATE TABLE IF NOT EXISTS [Operators] ([ID] TEXT, [OpName] TEXT);
@@ -243,6 +244,7 @@ CREATE TABLE IF NOT EXISTS [tProcessSpoolPrint] ([BCHQ] TEXT, [HeadRemarks] TEXT
 CREATE TABLE IF NOT EXISTS [Trade] ([Subject] TEXT, [TradeID] INT DEFAULT 0);
 CREATE TABLE IF NOT EXISTS [Transactions] ([AccountingID] TEXT, [AccountingName] TEXT, [AutoID] TEXT, [CountingDate] TEXT, [DocumentNO] TEXT, [Escription] TEXT, [FactorNo] TEXT, [UserID] TEXT);
 CREATE TABLE IF NOT EXISTS [TransitStation] ([ID] INTEGER PRIMARY KEY, [StationName] TEXT, [TransitID] TEXT, [TransitStationName] TEXT);
+CREATE TABLE IF NOT EXISTS [Union] ([ID] INTEGER PRIMARY KEY, [UnionName] TEXT);
 CREATE TABLE IF NOT EXISTS [User] ([Default] INT DEFAULT 0, [FirstName] TEXT, [ID] INTEGER PRIMARY KEY, [IncDec] TEXT, [LastName] TEXT, [LockDateTime] TEXT, [Name] TEXT, [Password] TEXT, [SaveName] BOOLEAN DEFAULT 0, [SavePass] BOOLEAN DEFAULT 0, [User ID] TEXT, [UserID] INT DEFAULT 0, [UserName] TEXT, [RegTime] DATETIME DEFAULT (datetime('now','localtime')));
 CREATE TABLE IF NOT EXISTS [users] ([bm] TEXT, [id] TEXT, [wm] DOUBLE DEFAULT 0);
 CREATE TABLE IF NOT EXISTS [Vaams] ([Name] TEXT);
@@ -260,7 +262,7 @@ CREATE TABLE IF NOT EXISTS [WorkGroup] ([Code] INT DEFAULT 0, [Name] TEXT, [No] 
 CREATE TABLE IF NOT EXISTS [WTS_Log] ([DateAndTime] DATETIME, [Desc] TEXT, [ID] INTEGER PRIMARY KEY, [Name] TEXT, [Type] INT DEFAULT 0, [UserID] INT DEFAULT 0);
 CREATE TABLE IF NOT EXISTS [XD_StorageInstructContent] ([qzdbh] TEXT, [rh] TEXT, [ssl] TEXT, [xh] TEXT);
 CREATE TABLE IF NOT EXISTS [ysda] ([ysbh] TEXT, [ysgsmc] TEXT);
-CREATE TABLE IF NOT EXISTS [ZvlMCKGskpN5oTSwrhMLiyK8Fx4qf8R3y4C7HkFXFQd0hL4Bsx3zUW4CmlqHvu1kGHx] ([Sub_User_Id] INT DEFAULT 0);
+CREATE TABLE IF NOT EXISTS [ZvlMCKGskpN5oTSwrhMLiyK8Fx4qf8R3y4C7HkFXFQd0hL4Bsx3zUW4CmlqHvu1kGHx] ([Sub_User_Id] INT DEFAULT 0, [Cancel_Ds] BOOLEAN DEFAULT 0);
 
 -- Saved queries.
 CREATE VIEW IF NOT EXISTS [View_Log] AS SELECT L.[ID], L.[Name], L.[Type], L.[Desc], L.[UserID], L.[DateAndTime], U.[Name] AS [UserName], U.[FirstName] AS [UserFirstName], U.[LastName] AS [UserLastName] FROM [WTS_Log] L LEFT JOIN [User] U ON U.[ID] = L.[UserID];

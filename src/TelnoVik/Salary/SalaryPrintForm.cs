@@ -116,7 +116,7 @@ namespace TelnoVik.Salary
 			List<string> employeeTitles = new List<string>();
 			List<double> employeeValues = new List<double>();
 
-			command = new OleDbCommand("SELECT EmployeeWorkshop.Title, EmployeeWorkshop.Store FROM AS_Salary INNER JOIN AS_EmployeeWorkshop ON (AS_Salary.WorkshopID = EmployeeWorkshop.ID) WHERE AS_Salary.SID = @1", DatabaseHelper.MainConnection);
+			command = new OleDbCommand("SELECT EmployeeWorkshop.Title, EmployeeWorkshop.Store FROM AS_Salary INNER JOIN AS_EmployeeWorkshop AS EmployeeWorkshop ON (AS_Salary.WorkshopID = EmployeeWorkshop.ID) WHERE AS_Salary.SID = @1", DatabaseHelper.MainConnection);
 			command.Parameters.AddWithValue("@1", this.salaryId);
 			reader = command.ExecuteReader();
 			reader.Read();
