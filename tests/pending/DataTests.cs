@@ -98,6 +98,22 @@ namespace TelnoVik.Tests
             Assert.Equal(DateTime.Today, log.DateAndTime.Date);
         }
 
+        // The first start's settings rows load; a backup is a copy of the database file and, as
+        // the first one, stops the backup reminder.
+        [Fact]
+        public void SettingsLoadAndABackupStopsTheReminder()
+        {
+            Utils.DisplayData = new DisplayInfo();
+            Utils.DisplayData.Read();
+            Assert.True(DatabaseHelper.GetBackupStatus() > 0);
+
+            string copy = DatabaseHelper.CreateBackupInDefaultFolder(DatabaseHelper.BackupKind.BackupDB, "", false);
+            Assert.True(new FileInfo(copy).Length > 0);
+            Utils.DisplayData = new DisplayInfo();
+            Utils.DisplayData.Read();
+            Assert.Equal(0, DatabaseHelper.GetBackupStatus());
+        }
+
         [Fact]
         public void InvoiceNumberStaysUntilSavedThenMovesOn()
         {
