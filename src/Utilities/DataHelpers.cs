@@ -1,6 +1,7 @@
 using System;
 using ValdaLor.Classes;
 using ValdaLor.Entities;
+using ValdaLor.Classes;
 using System.Linq;
 using System.Data;
 using ValdaLor.Code;
