@@ -1,5 +1,4 @@
 using System;
-using ValdaLor.Classes;
 using ValdaLor.Entities;
 using ValdaLor.Classes;
 using System.Linq;
