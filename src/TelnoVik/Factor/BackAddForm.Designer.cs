@@ -22,6 +22,19 @@ namespace TelnoVik.Factor
         private List<Finance> XNCkjbV409N = new List<Finance>();
         private int MrqkjIdYJwi;
 
+        // Lists the payments in uEwkNjwFHvG, numbered from 1. Each item carries the payment's FinanceTag as its
+        // Tag, by which the remove handler finds the payment again.
+        private void DisplayFinance()
+        {
+            this.uEwkNjwFHvG.Items.Clear();
+            foreach (Finance finance in this.XNCkjbV409N)
+            {
+                ListViewItem item = new ListViewItem(new string[] { (this.uEwkNjwFHvG.Items.Count + 1).ToString(), Finance.GetFinanceType(finance.FinanceType), PersianDateUtils.PersianDateHelper.LocalizeDate(finance.FinanceDate), ValdaLor.Code.Utils.ToNumberStringList(finance.FinancePrice, true), finance.BankName, finance.FinanceDesc });
+                item.Tag = finance.FinanceTag;
+                this.uEwkNjwFHvG.Items.Add(item);
+            }
+        }
+
         private class FactorProduct
         {
             public int ID { get; set; }
@@ -72,6 +85,12 @@ namespace TelnoVik.Factor
             this.columnHeader9 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader10 = new System.Windows.Forms.ColumnHeader();
             this.uEwkNjwFHvG = new System.Windows.Forms.ListView();
+            this.columnHeader11 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader12 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader13 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader14 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader15 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader16 = new System.Windows.Forms.ColumnHeader();
             this.financeMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.addMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.KkhkNsH9C0W = new System.Windows.Forms.ToolStripMenuItem();
@@ -220,7 +239,7 @@ namespace TelnoVik.Factor
             // 
             // uEwkNjwFHvG
             // 
-            this.uEwkNjwFHvG.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {});
+            this.uEwkNjwFHvG.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {this.columnHeader11, this.columnHeader12, this.columnHeader13, this.columnHeader14, this.columnHeader15, this.columnHeader16});
             this.uEwkNjwFHvG.FullRowSelect = true;
             this.uEwkNjwFHvG.GridLines = true;
             this.uEwkNjwFHvG.HideSelection = false;
@@ -307,6 +326,12 @@ namespace TelnoVik.Factor
         private System.Windows.Forms.ColumnHeader columnHeader9;
         private System.Windows.Forms.ColumnHeader columnHeader10;
         private System.Windows.Forms.ListView uEwkNjwFHvG;
+        private System.Windows.Forms.ColumnHeader columnHeader11;
+        private System.Windows.Forms.ColumnHeader columnHeader12;
+        private System.Windows.Forms.ColumnHeader columnHeader13;
+        private System.Windows.Forms.ColumnHeader columnHeader14;
+        private System.Windows.Forms.ColumnHeader columnHeader15;
+        private System.Windows.Forms.ColumnHeader columnHeader16;
         private System.Windows.Forms.ContextMenuStrip financeMenu;
         private System.Windows.Forms.ToolStripMenuItem addMenuItem;
         private System.Windows.Forms.ToolStripMenuItem KkhkNsH9C0W;

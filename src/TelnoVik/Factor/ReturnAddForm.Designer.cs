@@ -41,6 +41,19 @@ namespace TelnoVik.Factor
         private double maxValue;
         private double netAmount;
 
+        // Lists the payments in FinanceListView, numbered from 1. Each item carries the payment's FinanceTag as its
+        // Tag, by which the remove handler finds the payment again.
+        private void AddFinanceToView()
+        {
+            this.FinanceListView.Items.Clear();
+            foreach (Finance finance in this.financeList)
+            {
+                ListViewItem item = new ListViewItem(new string[] { (this.FinanceListView.Items.Count + 1).ToString(), Finance.GetFinanceType(finance.FinanceType), PersianDateUtils.PersianDateHelper.LocalizeDate(finance.FinanceDate), ValdaLor.Code.Utils.ToNumberStringList(finance.FinancePrice, true), finance.BankName, finance.FinanceDesc });
+                item.Tag = finance.FinanceTag;
+                this.FinanceListView.Items.Add(item);
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -88,6 +101,12 @@ namespace TelnoVik.Factor
             this.LookupButton = new System.Windows.Forms.Button();
             this.statusLabel = new System.Windows.Forms.Label();
             this.FinanceListView = new System.Windows.Forms.ListView();
+            this.columnHeader11 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader12 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader13 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader14 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader15 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader16 = new System.Windows.Forms.ColumnHeader();
             this.addFinanceButton = new System.Windows.Forms.Button();
             this.RemoveButton = new System.Windows.Forms.Button();
             this.saveButton = new System.Windows.Forms.Button();
@@ -346,7 +365,7 @@ namespace TelnoVik.Factor
             // 
             // FinanceListView
             // 
-            this.FinanceListView.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {});
+            this.FinanceListView.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {this.columnHeader11, this.columnHeader12, this.columnHeader13, this.columnHeader14, this.columnHeader15, this.columnHeader16});
             this.FinanceListView.FullRowSelect = true;
             this.FinanceListView.GridLines = true;
             this.FinanceListView.HideSelection = false;
@@ -486,6 +505,12 @@ namespace TelnoVik.Factor
         private System.Windows.Forms.Button LookupButton;
         private System.Windows.Forms.Label statusLabel;
         private System.Windows.Forms.ListView FinanceListView;
+        private System.Windows.Forms.ColumnHeader columnHeader11;
+        private System.Windows.Forms.ColumnHeader columnHeader12;
+        private System.Windows.Forms.ColumnHeader columnHeader13;
+        private System.Windows.Forms.ColumnHeader columnHeader14;
+        private System.Windows.Forms.ColumnHeader columnHeader15;
+        private System.Windows.Forms.ColumnHeader columnHeader16;
         private System.Windows.Forms.Button addFinanceButton;
         private System.Windows.Forms.Button RemoveButton;
         private System.Windows.Forms.Button saveButton;
