@@ -24,6 +24,31 @@ namespace TelnoVik.Factor
         private int FactorId;
         private int BdD6kyitaHv;
 
+        // Saves like PrintButtonClick, then shows the saved invoice in the print form instead of printing it.
+        private void PreviewButtonClick(object sender, EventArgs e)
+        {
+            this.SaveFactor();
+            new FactorPrintForm(this.FactorId, this.PrintTemplateComboBox.SelectedIndex + 1, ValdaLor.Code.DocTypes.SellFactor).ShowDialog();
+        }
+
+        // Removes the selected line. Its net (column 8) comes off MaxPrice first, the rows are numbered
+        // again and the totals recalculated.
+        private void DeleteItemButtonClick(object sender, EventArgs e)
+        {
+            this.MaxPrice -= double.Parse(this.ItemListView.SelectedItems[0].SubItems[8].Text);
+            this.ItemListView.SelectedItems[0].Remove();
+            for (int i = 0; i < this.ItemListView.Items.Count; i++)
+            {
+                this.ItemListView.Items[i].SubItems[0].Text = (i + 1).ToString();
+            }
+            this.UpdateNavigationButtons(sender, e);
+            this.RecalculateTotal(sender, e);
+            if (ValdaLor.Code.Utils.DisplayData.AutoSizeList != 2)
+            {
+                ControlTools.ListAutoSizeColumns(this.ItemListView);
+            }
+        }
+
         // A product, customer or reference row shown in the combo boxes.
         public class FactorRow
         {
@@ -121,6 +146,7 @@ namespace TelnoVik.Factor
             this.PaymentCountLabel = new System.Windows.Forms.Label();
             this.saveButton = new System.Windows.Forms.Button();
             this.printButton = new System.Windows.Forms.Button();
+            this.previewButton = new System.Windows.Forms.Button();
             this.newButton = new System.Windows.Forms.Button();
             this.cancelButton = new System.Windows.Forms.Button();
             this.PrintBrowser = new System.Windows.Forms.WebBrowser();
@@ -472,6 +498,7 @@ namespace TelnoVik.Factor
             this.DeleteButton.TabIndex = 36;
             this.DeleteButton.UseVisualStyleBackColor = true;
             this.DeleteButton.Enabled = false;
+            this.DeleteButton.Click += new System.EventHandler(this.DeleteItemButtonClick);
             // 
             // MoveToTopButton
             // 
@@ -635,21 +662,30 @@ namespace TelnoVik.Factor
             this.printButton.UseVisualStyleBackColor = true;
             this.printButton.Click += new System.EventHandler(this.PrintButtonClick);
             // 
+            // previewButton
+            // 
+            this.previewButton.Location = new System.Drawing.Point(531, 634);
+            this.previewButton.Name = "previewButton";
+            this.previewButton.Size = new System.Drawing.Size(75, 23);
+            this.previewButton.TabIndex = 53;
+            this.previewButton.UseVisualStyleBackColor = true;
+            this.previewButton.Click += new System.EventHandler(this.PreviewButtonClick);
+            // 
             // newButton
             // 
-            this.newButton.Location = new System.Drawing.Point(531, 634);
+            this.newButton.Location = new System.Drawing.Point(448, 634);
             this.newButton.Name = "newButton";
             this.newButton.Size = new System.Drawing.Size(75, 23);
-            this.newButton.TabIndex = 53;
+            this.newButton.TabIndex = 54;
             this.newButton.UseVisualStyleBackColor = true;
             this.newButton.Click += new System.EventHandler(this.SaveShortcut);
             // 
             // cancelButton
             // 
-            this.cancelButton.Location = new System.Drawing.Point(448, 634);
+            this.cancelButton.Location = new System.Drawing.Point(365, 634);
             this.cancelButton.Name = "cancelButton";
             this.cancelButton.Size = new System.Drawing.Size(75, 23);
-            this.cancelButton.TabIndex = 54;
+            this.cancelButton.TabIndex = 55;
             this.cancelButton.UseVisualStyleBackColor = true;
             this.cancelButton.Click += new System.EventHandler(this.CancelButtonClick);
             // 
@@ -727,6 +763,7 @@ namespace TelnoVik.Factor
             this.Controls.Add(this.DetailsPanel);
             this.Controls.Add(this.saveButton);
             this.Controls.Add(this.printButton);
+            this.Controls.Add(this.previewButton);
             this.Controls.Add(this.newButton);
             this.Controls.Add(this.cancelButton);
             this.Controls.Add(this.PrintBrowser);
@@ -803,6 +840,7 @@ namespace TelnoVik.Factor
         private System.Windows.Forms.Label PaymentCountLabel;
         private System.Windows.Forms.Button saveButton;
         private System.Windows.Forms.Button printButton;
+        private System.Windows.Forms.Button previewButton;
         private System.Windows.Forms.Button newButton;
         private System.Windows.Forms.Button cancelButton;
         private System.Windows.Forms.WebBrowser PrintBrowser;
