@@ -24,6 +24,12 @@ namespace TelnoVik.Factor
         private int FactorId;
         private int BdD6kyitaHv;
 
+        // Stores the payments of the invoice just saved under its customer ("Factor" is the sale document in Finance).
+        private void SaveFinances()
+        {
+            Finance.FinanceAdd("Factor", this.FactorId, this.Finances, this.CustomerList[this.CustomerComboBox.SelectedIndex].Id, this.CustomerList[this.CustomerComboBox.SelectedIndex].Name);
+        }
+
         // Saves like PrintButtonClick, then shows the saved invoice in the print form instead of printing it.
         private void PreviewButtonClick(object sender, EventArgs e)
         {
