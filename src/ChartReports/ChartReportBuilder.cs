@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using ValdaLor.Code;
 using ValdaLor.Classes;
-using ValdaLor.Classes.Chart;
+using static ValdaLor.Classes.Chart;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -365,9 +365,9 @@ namespace ChartReports
                 {
                     for (int i = 0; i < dataPoints.Count - 1; i++)
                     {
-                        tableHtml = tableHtml + "<tr><th>" + PersianDateUtils.PersianDateHelper.LocalizeNumber(PersianDateUtils.PersianDateHelper.SISeEfflDU(dataPoints[i].season)) + "</th><td>" + dataPoints[i].amount.ToString() + "</td></tr>";
+                        tableHtml = tableHtml + "<tr><th>" + PersianDateUtils.PersianDateHelper.LocalizeNumber(PersianDateUtils.PersianDateHelper.SpellTensWithOnes(dataPoints[i].season)) + "</th><td>" + dataPoints[i].amount.ToString() + "</td></tr>";
                     }
-                    tableHtml = tableHtml + "<tr><th>" + PersianDateUtils.PersianDateHelper.LocalizeNumber(PersianDateUtils.PersianDateHelper.SISeEfflDU(dataPoints[dataPoints.Count - 1].season)) + "</th><td>" + dataPoints[dataPoints.Count - 1].amount.ToString() + "</td></tr>";
+                    tableHtml = tableHtml + "<tr><th>" + PersianDateUtils.PersianDateHelper.LocalizeNumber(PersianDateUtils.PersianDateHelper.SpellTensWithOnes(dataPoints[dataPoints.Count - 1].season)) + "</th><td>" + dataPoints[dataPoints.Count - 1].amount.ToString() + "</td></tr>";
                 }
             }
             else if (chartDateType == 4)

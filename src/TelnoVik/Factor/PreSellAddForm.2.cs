@@ -87,7 +87,7 @@ namespace TelnoVik.Factor
 				// AddWithValue calls must match the placeholder order in the command text.
 				oc.Parameters.AddWithValue(global::StringTable.StringTable.GetString2(unchecked(-837138938 - 974358897) ^ -1810049435), code2);
 				oc.Parameters.AddWithValue(global::StringTable.StringTable.GetString2(-1747812338 ^ -1748440308), billNumberBox.Text);
-				oc.Parameters.AddWithValue(global::StringTable.StringTable.GetString2(740378338 ^ 740509774), customerList[customerCombo.SelectedIndex].ID);
+				oc.Parameters.AddWithValue(global::StringTable.StringTable.GetString2(740378338 ^ 740509774), customerList[customerCombo.SelectedIndex].Id);
 				oc.Parameters.AddWithValue(global::StringTable.StringTable.GetString2(-1392940562 << 6 ^ 1046235862), customerList[customerCombo.SelectedIndex].GroupID);
 				oc.Parameters.AddWithValue(global::StringTable.StringTable.GetString2(-1073899485 ^ -1075317953), billDatePicker.Value);
 				oc.Parameters.AddWithValue(global::StringTable.StringTable.GetString2(-58935414 ^ -60367688), double.Parse(paidBox.Text));
@@ -111,7 +111,7 @@ namespace TelnoVik.Factor
 				OleDbCommand oc;
 				oc = new OleDbCommand(global::StringTable.StringTable.GetString2(unchecked(1028852686 + 809886998) ^ 1837276402), DatabaseHelper.MainConnection);
 				oc.Parameters.AddWithValue(global::StringTable.StringTable.GetString2(unchecked(1087424773 + -1729382709) ^ -643427118), billNumberBox.Text);
-				oc.Parameters.AddWithValue(global::StringTable.StringTable.GetString2(-1392940562 << 6 ^ 1045984556), customerList[customerCombo.SelectedIndex].ID);
+				oc.Parameters.AddWithValue(global::StringTable.StringTable.GetString2(-1392940562 << 6 ^ 1045984556), customerList[customerCombo.SelectedIndex].Id);
 				oc.Parameters.AddWithValue(global::StringTable.StringTable.GetString2(-484252410 ^ -484125616), customerList[customerCombo.SelectedIndex].GroupID);
 				oc.Parameters.AddWithValue(global::StringTable.StringTable.GetString2(~388814184 ^ -389463669), billDatePicker.Value);
 				oc.Parameters.AddWithValue(global::StringTable.StringTable.GetString2(341681863 ^ 340250101), double.Parse(paidBox.Text));

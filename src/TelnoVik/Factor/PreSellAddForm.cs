@@ -273,6 +273,7 @@ namespace TelnoVik.Factor
                     customer.Name += StringTable.StringTable.GetString2(1984767224 ^ 1984727594) + holder.Reader[StringTable.StringTable.GetString2(7287340 ^ 7152532)].ToString();
                 }
                 customer.Account = holder.Reader[StringTable.StringTable.GetString2(-399707475 << 1 ^ -799279902)].ToString();
+                customer.Mobile = holder.Reader[StringTable.StringTable.GetString2(7287340 ^ 7152532)].ToString();
                 customerList.Add(customer);
 
                 customerCombo.Items.Add(customer);

@@ -510,7 +510,7 @@ namespace TelnoVik.Loan
                 rsmstext = rsmstext.Replace("#Today", PersianDateHelper.LocalizeDate(DateTime.Today));
                 // The mobile number is trimmed because stray spaces would break the recipient
                 // number.
-                msg.Add(new SMSMessage(mainreader["MemberMobile"].ToString().Trim(), mainreader["MemberName"].ToString(), rsmstext));
+                msg.Add(new SMSMessage(mainreader["MemberName"].ToString(), mainreader["MemberMobile"].ToString().Trim(), rsmstext));
             }
             mainreader.Close();
             DatabaseHelper.MainConnection.Close();

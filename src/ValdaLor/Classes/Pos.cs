@@ -505,23 +505,23 @@ namespace ValdaLor.Classes
             tmr.Start();
             if (ConType == 1)
             {
-                MellatPcPosService.SetConnectionMode(TerminalClient.ConnectionMode.Lan);
+                MellatPcPosService.SetConnectionMode(TerminalClient.ConnectionType.Tcp);
                 string[] ipa = GetIP(IP);
                 if (ipa.Length > 1)
                 {
-                    MellatPcPosService.SetIpAddress(ipa[0]);
+                    MellatPcPosService.SetHost(ipa[0]);
                     MellatPcPosService.SetPort(int.Parse(ipa[1]));
                 }
                 else
                 {
-                    MellatPcPosService.SetIpAddress(ipa[0]);
+                    MellatPcPosService.SetHost(ipa[0]);
                     // 1362 is the default port when IP has no ":port" part.
                     MellatPcPosService.SetPort(1362);
                 }
             }
             else if (ConType == 2)
             {
-                MellatPcPosService.SetConnectionMode(TerminalClient.ConnectionMode.Serial);
+                MellatPcPosService.SetConnectionMode(TerminalClient.ConnectionType.Serial);
                 MellatPcPosService.SetPortName(Com);
             }
             // The amount is taken from the context after any substitution made in PosSend.
