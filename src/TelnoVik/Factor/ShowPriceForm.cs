@@ -7,7 +7,6 @@ using System.Data.OleDb;
 
 using ValdaLor.Classes;
 using ValdaLor.Forms;
-using ValdaLor.UserControls;
 using ValdaLor.Code;
 using Core.Shared;
 using PersianDateUtils;

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using TelnoVik.Payroll;
 using Launcher2;
 
 namespace TelnoVik.Insurance

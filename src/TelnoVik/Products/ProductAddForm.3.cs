@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using ValdaLor.Forms;
 using ValdaLor.Classes;
 using ValdaLor.Controls;
-using TelnoVik.Classes;
 using System.Data.OleDb;
-using ValdaLor.MdiForms;
 using Core.Shared;
 using Launcher2;
 

@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using ValdaLor.Forms;
-using TelnoVik.PublicClass;
-using TelnoVik.Entities;
 
 namespace TelnoVik.Products
 {

@@ -10,11 +10,8 @@ using ValdaLor.Controls;
 
 using System.Resources;
 using TelnoVik.Report;
-using TelnoVik.Inventory.Code;
 using Ionic.Zip;
-using TelnoVik.Accounting;
 using Newtonsoft.Json;
-using TelnoVik.Sepidar;
 using Core.Shared;
 using PersianDateUtils;
 using Launcher2;

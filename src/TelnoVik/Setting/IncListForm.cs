@@ -3,7 +3,6 @@ using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
-using ValdaLor.Structs;
 using Launcher2;
 using PersianDateUtils;
 using System;

@@ -1,6 +1,5 @@
 using ValdaLor.Classes;
 using ValdaLor.Code;
-using ValdaLor.Code.Data;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
 using Core.Shared;

@@ -12,7 +12,6 @@ using ValdaLor.Code;
 using Core.Shared;
 using PersianDateUtils;
 using Receipts;
-using POS_PC;
 using Sadad.PcPos.Core;
 using PcPosClassLibrary;
 using Newtonsoft.Json;
