@@ -486,7 +486,7 @@ namespace TelnoVik.Charting
                     }
                     else
                     {
-                        row[1] = PersianDateHelper.GetSeasonName(chartData[i].season);
+                        row[1] = PersianDateHelper.SpellTensWithOnes(chartData[i].season);
                     }
                 }
                 else if (timeTypeComboBox.SelectedIndex == 3)

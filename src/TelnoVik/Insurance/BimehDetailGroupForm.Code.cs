@@ -9,6 +9,7 @@ using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 
+using TelnoVik.Payroll;
 using TelnoVik.Tools;
 
 using Core.Shared;

@@ -9,6 +9,7 @@ namespace TelnoVik.Payment
 	using System.Windows.Forms;
 	using ValdaLor.Controls;
 	using Core.Shared;
+	using Lookups;
 	using PersianDateUtils;
 
 	/// <summary>

@@ -1,4 +1,5 @@
 using System;
+using TelnoVik.Help;
 using TelnoVik.Factor;
 using TelnoVik.Tools;
 using TelnoVik.Report;

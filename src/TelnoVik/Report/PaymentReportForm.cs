@@ -5,6 +5,7 @@ using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
+using Lookups;
 using PersianDateUtils;
 using System;
 using System.Collections.Generic;

@@ -4,6 +4,7 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 using Core.Shared;
+using TelnoVik.Help;
 using ValdaLor;
 using ValdaLor.Classes;
 using ValdaLor.Code;

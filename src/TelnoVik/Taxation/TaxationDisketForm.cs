@@ -6,6 +6,7 @@ using System.IO;
 using ValdaLor;
 using ValdaLor.Controls;
 using Core.Shared;
+using Lookups;
 using PersianDateUtils;
 
 namespace TelnoVik.Taxation
