@@ -4,12 +4,10 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 using Microsoft.Win32;
-using ValdaLor.Enumerations;
 using ValdaLor.Code;
 using ValdaLor.Classes;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
-using ValdaLor.Plugins;
 
 namespace TelnoVik.Factor
 {

@@ -9,7 +9,6 @@ using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 
-using TelnoVik.Payroll;
 using TelnoVik.Tools;
 
 using Core.Shared;

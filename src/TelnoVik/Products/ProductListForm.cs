@@ -1,5 +1,4 @@
 using System;
-using TelnoVik.Help;
 using TelnoVik.Factor;
 using TelnoVik.Tools;
 using TelnoVik.Report;

@@ -4,7 +4,6 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 using Core.Shared;
-using TelnoVik.Help;
 using ValdaLor;
 using ValdaLor.Classes;
 using ValdaLor.Code;

@@ -2,7 +2,6 @@ namespace TelnoVik.Storehouse
 {
     using Core.Shared;
     using TelnoVik;
-    using TelnoVik.Classes;
     using TelnoVik.Properties;
     using ValdaLor.Classes;
     using ValdaLor.Controls;
