@@ -182,7 +182,7 @@ namespace ValdaLor.Forms
             // The browser only shows a styled background image; its position is fixed below the
             // page header.
             webBrowser1.Location = new Point(0, 40);
-            string backImage = Setting.AppPath +  Resources.BackGroundDom.ToString();
+            string backImage = Launcher2.SoftwareSetup.AppDirectory + Path.DirectorySeparatorChar + Resources.BackGroundDom.ToString();
             string style = "<style> #body " +
                             "{" +
                             "background-image:url('" + backImage + "');" +
