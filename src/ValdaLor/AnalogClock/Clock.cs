@@ -238,7 +238,7 @@ namespace ValdaLor.AnalogClock {
         private void DrawHand(Graphics g, PointF c, float r, ClockHand hand, float angle) {
             PointF tip = At(c, angle, hand.RelativeRadius * r), tail = At(c, angle, -0.1f * r);
             if (hand.PaintAttributes != null && hand.PaintAttributes.PaintObject == PaintObject.Full) {
-                using (Pen outline = new Pen(ControlPaint.Dark(hand.Color), hand.Width + 2 * hand.PaintAttributes.Width) { StartCap = LineCap.Round, EndCap = LineCap.Triangle }) {
+                using (Pen outline = new Pen(ControlPaint.Dark(hand.Color), hand.Width + hand.PaintAttributes.Width) { StartCap = LineCap.Round, EndCap = LineCap.Triangle }) {
                     g.DrawLine(outline, tail, tip);
                 }
             }
