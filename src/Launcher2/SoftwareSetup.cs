@@ -13,7 +13,7 @@ namespace Launcher2
     /// LoadSettings must run before anything reads these fields, because until then the strings
     /// stay null and the Bitmap stays unset.
     /// </summary>
-    internal static class SoftwareSetup
+    internal static partial class SoftwareSetup
     {
         /// <summary>
         /// Holds the same value as ExecutableDirectory: both are set from

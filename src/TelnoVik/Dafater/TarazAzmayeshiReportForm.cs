@@ -10,6 +10,7 @@ using PersianDateUtils;
 using Core.Shared;
 using ReportBuilder4;
 using Launcher2;
+using TelnoVik.Properties;
 
 namespace TelnoVik.Dafater
 {

@@ -265,21 +265,21 @@ namespace TelnoVik.Factor
                             // lookups by SelectedIndex assume AvailableItems is in the same order
                             // as the combo box items.
                             ProductComboBox.SelectedItem = AvailableItems.Find(tmp => tmp.Name == BarcodeTextBox.Text);
-                            StockBox.Text = AvailableItems[ProductComboBox.SelectedIndex].GoodOutPrice.ToString();
+                            StockBox.Text = AvailableItems[ProductComboBox.SelectedIndex].Price.ToString();
                             if (double.TryParse(QuantityBox.Text, out money))
                             {
-                                // The line total is quantity times GoodSize, for example 3 × 12 =
+                                // The line total is quantity times SalePrice, for example 3 × 12 =
                                 // 36. It is left unchanged when the quantity is not yet a number.
-                                LineTotalBox.Text = (double.Parse(QuantityBox.Text) * AvailableItems[ProductComboBox.SelectedIndex].GoodSize).ToString();
+                                LineTotalBox.Text = (double.Parse(QuantityBox.Text) * AvailableItems[ProductComboBox.SelectedIndex].SalePrice).ToString();
                             }
                         }
                         else if (AvailableItems.Exists(tmp => tmp.Name == BarcodeTextBox.Text))
                         {
                             ProductComboBox.SelectedItem = AvailableItems.Find(tmp => tmp.Name == BarcodeTextBox.Text);
-                            StockBox.Text = AvailableItems[ProductComboBox.SelectedIndex].GoodOutPrice.ToString();
+                            StockBox.Text = AvailableItems[ProductComboBox.SelectedIndex].Price.ToString();
                             if (double.TryParse(QuantityBox.Text, out money))
                             {
-                                LineTotalBox.Text = (double.Parse(QuantityBox.Text) * AvailableItems[ProductComboBox.SelectedIndex].GoodSize).ToString();
+                                LineTotalBox.Text = (double.Parse(QuantityBox.Text) * AvailableItems[ProductComboBox.SelectedIndex].SalePrice).ToString();
                             }
                         }
                         else

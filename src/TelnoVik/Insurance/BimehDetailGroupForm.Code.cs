@@ -14,6 +14,7 @@ using TelnoVik.Tools;
 
 using Core.Shared;
 using Launcher2;
+using TelnoVik.Properties;
 using PersianDateUtils;
 
 namespace TelnoVik.Insurance

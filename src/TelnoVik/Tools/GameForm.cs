@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Windows.Forms;
 using ValdaLor.Forms;
-using ValdaLor.Properties;
+using TelnoVik.Properties;
 
 namespace TelnoVik.Tools
 {
