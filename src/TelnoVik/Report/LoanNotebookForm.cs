@@ -149,12 +149,12 @@ namespace TelnoVik.Report
 			// DateTime.Parse and double.Parse use the current culture, so stored values must parse
 			// under it; a null or empty field throws here.
 			string d_EndRefLimitingDate = PersianDateHelper.LocalizeDate(DateTime.Parse(oleDbDataReader[StringTable.GetString2(-130134246 >> 4 ^ -7163715)].ToString()));
-			string d_PriceRefLimitingDate = Utils.ToNumberString(double.Parse(oleDbDataReader[StringTable.GetString2(-1283141262 ^ -1282046690)].ToString()), IsPersianNumber: true);
+			string d_PriceRefLimitingDate = Utils.ToNumberString(double.Parse(oleDbDataReader[StringTable.GetString2(-1283141262 ^ -1282046690)].ToString()), true);
 			// This value is formatted without Persian digits, unlike the other amounts in the
 			// header block.
-			string d_samen = Utils.ToNumberString(double.Parse(oleDbDataReader[StringTable.GetString2(-1283141262 ^ -1282046474)].ToString()), IsPersianNumber: false);
+			string d_samen = Utils.ToNumberString(double.Parse(oleDbDataReader[StringTable.GetString2(-1283141262 ^ -1282046474)].ToString()), false);
 			string d_sabteAhval = oleDbDataReader[StringTable.GetString2(~-642583602 ^ 643586219)].ToString();
-			string d_FactorAmount = Utils.ToNumberString(double.Parse(oleDbDataReader[StringTable.GetString2(1243953438 ^ 1244949932)].ToString()), IsPersianNumber: true);
+			string d_FactorAmount = Utils.ToNumberString(double.Parse(oleDbDataReader[StringTable.GetString2(1243953438 ^ 1244949932)].ToString()), true);
 			// The first reader is closed before the second command runs on the same connection.
 			oleDbDataReader.Close();
 			d_Data = new List<string>();
@@ -180,7 +180,7 @@ namespace TelnoVik.Report
 				// three cells that are filled only for paid installments and left empty otherwise.
 				string[] array = new string[7];
 				array[0] = num3.ToString();
-				array[1] = Utils.ToNumberString(double.Parse(oleDbDataReader[StringTable.GetString2(unchecked(-837138938 - 974358897) ^ -1811274435)].ToString()), IsPersianNumber: true);
+				array[1] = Utils.ToNumberString(double.Parse(oleDbDataReader[StringTable.GetString2(unchecked(-837138938 - 974358897) ^ -1811274435)].ToString()), true);
 				array[2] = PersianDateHelper.LocalizeDate(DateTime.Parse(oleDbDataReader[StringTable.GetString2(594645269 >> 2 ^ 147663703)].ToString()));
 				// An empty value in this column marks the installment as unpaid; any non-empty
 				// value, including whitespace, counts as paid and must then parse as a date and
@@ -189,8 +189,8 @@ namespace TelnoVik.Report
 				{
 					array[3] = StringTable.GetString2(-1438627681 ^ -1437528013);
 					array[4] = PersianDateHelper.LocalizeDate(DateTime.Parse(oleDbDataReader[StringTable.GetString2(867080685 ^ 868209109)].ToString()));
-					array[5] = Utils.ToNumberString(double.Parse(oleDbDataReader[StringTable.GetString2(unchecked(-1960410022 + 1388889195) ^ -570556269)].ToString()), IsPersianNumber: true);
-					array[6] = Utils.ToNumberString(double.Parse(oleDbDataReader[StringTable.GetString2(unchecked(-533574636 - 1722370307) ^ 2040023911)].ToString()), IsPersianNumber: true);
+					array[5] = Utils.ToNumberString(double.Parse(oleDbDataReader[StringTable.GetString2(unchecked(-1960410022 + 1388889195) ^ -570556269)].ToString()), true);
+					array[6] = Utils.ToNumberString(double.Parse(oleDbDataReader[StringTable.GetString2(unchecked(-533574636 - 1722370307) ^ 2040023911)].ToString()), true);
 					// Paid installments add to the paid total, unpaid ones to the unpaid total, so
 					// every row counts toward exactly one of the two sums.
 					num += double.Parse(oleDbDataReader[StringTable.GetString2(-1601474887 ^ -1600510257)].ToString());
@@ -214,8 +214,8 @@ namespace TelnoVik.Report
 				}
 				a_Data.Add(d_Receipt);
 			}
-			list_data[1] = Utils.ToNumberString(num, IsPersianNumber: true);
-			list_data[2] = Utils.ToNumberString(num2, IsPersianNumber: true);
+			list_data[1] = Utils.ToNumberString(num, true);
+			list_data[2] = Utils.ToNumberString(num2, true);
 			oleDbDataReader.Close();
 			DatabaseHelper.MainConnection.Close();
 			printPreviewControl1.Refresh();

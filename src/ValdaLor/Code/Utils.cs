@@ -664,7 +664,7 @@ namespace ValdaLor.Code
             }
         }
 
-        public static string ToNumberString(double value, bool money)
+        public static string ToNumberString(double value, bool money = false)
         {
             return ToNumberString(value, money, Utils.DisplayData);
         }

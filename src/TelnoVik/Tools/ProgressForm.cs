@@ -1,0 +1,40 @@
+using System.Drawing;
+using System.Windows.Forms;
+using ValdaLor.Forms;
+
+namespace TelnoVik.Tools
+{
+    /// <summary>
+    /// A small window with a progress bar that long loops (group salary, insurance and tax rows,
+    /// restore, device import) show, step once per row and close at the end.
+    /// </summary>
+    public class ProgressForm : LocalForm
+    {
+        private readonly ProgressBar progressBar = new ProgressBar { Dock = DockStyle.Fill, Step = 1 };
+
+        public ProgressForm()
+        {
+            FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            ControlBox = false;
+            ShowInTaskbar = false;
+            TopMost = true;
+            ClientSize = new Size(360, 24);
+            Controls.Add(progressBar);
+        }
+
+        public int ProgressMax
+        {
+            get { return progressBar.Maximum; }
+            set { progressBar.Maximum = value; }
+        }
+
+        /// <summary>
+        /// One step forward. The callers loop on the UI thread, so the bar is repainted here.
+        /// </summary>
+        public void IncreaseProgress()
+        {
+            progressBar.PerformStep();
+            progressBar.Refresh();
+        }
+    }
+}
