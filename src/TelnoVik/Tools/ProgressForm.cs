@@ -10,7 +10,7 @@ namespace TelnoVik.Tools
     /// </summary>
     public class ProgressForm : LocalForm
     {
-        private readonly ProgressBar progressBar = new ProgressBar { Dock = DockStyle.Fill, Step = 1 };
+        protected readonly ProgressBar progressBar = new ProgressBar { Dock = DockStyle.Fill, Step = 1 };
 
         public ProgressForm()
         {
@@ -20,6 +20,15 @@ namespace TelnoVik.Tools
             TopMost = true;
             ClientSize = new Size(360, 24);
             Controls.Add(progressBar);
+        }
+
+        /// <summary>
+        /// The callers go on working on the UI thread right after Show, so the window paints now.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            base.SetVisibleCore(value);
+            if (value) Refresh();
         }
 
         public int ProgressMax
