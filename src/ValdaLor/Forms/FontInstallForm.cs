@@ -29,18 +29,18 @@ namespace ValdaLor.Forms
             using (OpenFileDialog dialog = new OpenFileDialog { Multiselect = true, Filter = "Fonts|*.ttf;*.otf" })
             {
                 if (dialog.ShowDialog(this) != DialogResult.OK) return;
-                Install(dialog.FileNames);
+                Install(dialog.FileNames, Environment.GetFolderPath(Environment.SpecialFolder.Fonts));
             }
             DialogResult = DialogResult.OK;
         }
 
         /// <summary>
-        /// Copies the font files into the user's font folder (~/.fonts under Mono), where newly
-        /// started programs find them; a file of the same name is replaced.
+        /// Copies the font files into the font folder (the user's, ~/.fonts under Mono, where newly
+        /// started programs find them), which is made when missing; a file of the same name is replaced.
         /// </summary>
-        internal static void Install(string[] files)
+        internal static void Install(string[] files, string folder)
         {
-            string folder = Environment.GetFolderPath(Environment.SpecialFolder.Fonts, Environment.SpecialFolderOption.Create);
+            Directory.CreateDirectory(folder);
             foreach (string file in files)
                 File.Copy(file, Path.Combine(folder, Path.GetFileName(file)), true);
         }
