@@ -14,8 +14,7 @@ namespace TelnoVik.Tools
 
         public ProgressForm()
         {
-            FormBorderStyle = FormBorderStyle.FixedToolWindow;
-            ControlBox = false;
+            FormBorderStyle = FormBorderStyle.None;
             ShowInTaskbar = false;
             TopMost = true;
             ClientSize = new Size(360, 24);
