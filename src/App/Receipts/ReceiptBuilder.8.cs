@@ -69,6 +69,7 @@ namespace App.Receipts
             public double DueAmount;
             public double TotalAmount;
             public string Unit;
+            public string TimeCount;
             public int RowId;
             public string Reference;
             public string Remark;
