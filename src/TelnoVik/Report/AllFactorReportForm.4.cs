@@ -104,7 +104,7 @@ namespace TelnoVik.Report
                     {
                         AccountItem hh = new AccountItem();
                         hh.Label = h.Detail;
-                        hh.Value = h.Index;
+                        hh.Id = h.Index;
                         codeFilterBox.Items.Add(hh);
                     }
 
@@ -132,7 +132,7 @@ namespace TelnoVik.Report
                         {
                             AccountItem hh = new AccountItem();
                             hh.Label = m.Detail;
-                            hh.Value = m.Index;
+                            hh.Id = m.Index;
                             codeFilterBox.Items.Add(hh);
                         }
                     }
@@ -158,7 +158,7 @@ namespace TelnoVik.Report
                         {
                             AccountItem hh = new AccountItem();
                             hh.Label = o.Detail;
-                            hh.Value = o.Index;
+                            hh.Id = o.Index;
                             codeFilterBox.Items.Add(hh);
                         }
                     }
@@ -386,7 +386,7 @@ namespace TelnoVik.Report
             // IDBuyGood is unboxed directly to int. A column stored with another numeric type
             // would throw InvalidCastException at this point.
             OleDbDataReader r = new OleDbCommand(
-                "Select * from tbl_BuyGoods where IDGroup=" + L.Value, DatabaseHelper.MainConnection).ExecuteReader();
+                "Select * from tbl_BuyGoods where IDGroup=" + L.Id, DatabaseHelper.MainConnection).ExecuteReader();
             while (r.Read())
             {
                 AccountItem ll = new AccountItem();

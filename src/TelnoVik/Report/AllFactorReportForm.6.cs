@@ -55,6 +55,7 @@ namespace TelnoVik.Report {
       public double Exposure;
       public double Weight;
       public double Amount;
+      public double Yield;
       public string Benchmark;
       public double Volatility;
       public double Beta;

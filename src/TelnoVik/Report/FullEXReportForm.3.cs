@@ -46,7 +46,7 @@ namespace TelnoVik.Report
 				try
 				{
 					CodeItem loh = (CodeItem)codeFilterBox.SelectedItem;
-					boxWhereTime = " And DOC_BOX_INFO.OUT_DBI_ID=" + loh.Id.ToString() + "";
+					boxWhereTime = " And DOC_BOX_INFO.OUT_DBI_ID=" + loh.Code.ToString() + "";
 					boxTitle = " And OUT_IN_BOXES.OUT6RYtAkJZ=" + loh.Title;
 				}
 				catch { }
@@ -59,7 +59,7 @@ namespace TelnoVik.Report
 				try
 				{
 					CodeItem loh = (CodeItem)employeeBox.SelectedItem;
-					boxWhereProv = " And DOC_BOX_INFO.IN_DBI_ID=" + loh.Id.ToString() + "";
+					boxWhereProv = " And DOC_BOX_INFO.IN_DBI_ID=" + loh.Code.ToString() + "";
 					provTitle = " And IN_IN_BOXES.OUT6RYtAkJZ=" + loh.Title;
 				}
 				catch { }

@@ -62,7 +62,7 @@ namespace TelnoVik.Report
                     // If the selected item is not a CodeItem, the cast throws and the list loads
                     // without a group filter.
                     CodeItem group = ((CodeItem)codeFilterBox.SelectedItem);
-                    TStr = "AND GrpID1=  " + group.Id;
+                    TStr = "AND GrpID1=  " + group.Code;
                 }
                 catch
                 { }
@@ -75,7 +75,7 @@ namespace TelnoVik.Report
             while (Cursor.Read())
             {
                 CodeItem person = new CodeItem();
-                person.Id = (int)Cursor["OUT6R"];
+                person.Code = (int)Cursor["OUT6R"];
                 person.Title = Cursor["hwd6R"].ToString();
                 // The mobile number is added to the title only when ShowMobile is 2 and the value
                 // is not empty.

@@ -237,7 +237,7 @@ namespace TelnoVik.Report
             var pgdr = new OleDbCommand(StringTable.GetString2(1974873054 >> 2 ^ 493086325) + folderMode + StringTable.GetString2(120645507 >> 3 ^ 15233074), DatabaseHelper.MainConnection).ExecuteReader();
             while (pgdr.Read())
             {
-                var ci = new CodeItem { Id = (int)pgdr["id"], Title = pgdr["title"].ToString() };
+                var ci = new CodeItem { Code = (int)pgdr["id"], Title = pgdr["title"].ToString() };
                 codeFilterBox.Items.Add(ci);
             }
             pgdr.Close();
