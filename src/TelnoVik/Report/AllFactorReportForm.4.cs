@@ -391,7 +391,7 @@ namespace TelnoVik.Report
             {
                 AccountItem ll = new AccountItem();
                 ll.Label = r["Name"].ToString();
-                ll.Value = (int)r["IDBuyGood"];
+                ll.Id = (int)r["IDBuyGood"];
                 detailGroupBox.Items.Add(ll);
             }
 
