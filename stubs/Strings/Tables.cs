@@ -83,6 +83,7 @@ namespace TelnoVik
     internal static class TableConstans
     {
         internal const string PersonColumns = nameof(PersonColumns);
+        internal const string PersonGroupEnglish = nameof(PersonGroupEnglish);
         internal const string PersonGroupFarsi = nameof(PersonGroupFarsi);
         internal const string PersonsPersonCode = nameof(PersonsPersonCode);
         internal const string PrecodeColumns = nameof(PrecodeColumns);
@@ -143,6 +144,15 @@ namespace TelnoVik
     internal static class DrararelDigitalKeys
     {
         internal const string UserId = nameof(UserId);
+    }
+}
+
+// CreditorAddGroupForm.WC_: the name part shared by the filler tables of the creditor SQL.
+namespace TelnoVik.Financial
+{
+    public partial class CreditorAddGroupForm
+    {
+        private const string WC_ = nameof(WC_);
     }
 }
 

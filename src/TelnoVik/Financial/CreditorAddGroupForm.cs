@@ -13,7 +13,7 @@ using PersianDateUtils;
 
 namespace TelnoVik.Financial
 {
-    public class CreditorAddGroupForm : LocalForm
+    public partial class CreditorAddGroupForm : LocalForm
     {
         private System.ComponentModel.IContainer components = null;
         private GroupBox groupBox1;

@@ -474,7 +474,7 @@ namespace TelnoVik.Report
             // GetDateCmd receives the date column name and the two bounds along with the SQL text.
             // GetSortStr() is appended last, so ORDER BY follows all the conditions.
             OleDbDataReader MyTable = ValdaLor.Code.Utils.GetDateCmd("SELECT LimitCode,LimitPrice,PersonsFullName," +
-                                            GroupsLee.PersonGroupEnglish + GroupsLee.PersonColumns + ", " + GroupsLee.PersonGroupFarsi +
+                                            TableConstans.PersonGroupEnglish + TableConstans.PersonColumns + ", " + TableConstans.PersonGroupFarsi +
                                             ", LimitDate, PersonsPersonCode,PersonsFirstName,PersonsLastName,PersonsFatherName,PersonShenasname,PersonsAddress, PersonsPostalCode" +
                                             ", PersonsStateName, PersonsRegionName , PersonsTel" +
                                             ", PersonGroup.PersonsCode,LimitSCode,LimitKind " +
