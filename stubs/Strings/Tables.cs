@@ -145,6 +145,33 @@ namespace TelnoVik
     {
         internal const string UserId = nameof(UserId);
     }
+
+    // Lang: messages of the return form (BackAddForm).
+    internal static class Lang
+    {
+        internal const string DeleteRecords = nameof(DeleteRecords);
+        internal const string DeleteRecordsTitle = nameof(DeleteRecordsTitle);
+        internal const string DocumentsRegister = nameof(DocumentsRegister);
+        internal const string DoYouWantToRegisterThisDocumentsRegister = nameof(DoYouWantToRegisterThisDocumentsRegister);
+    }
+
+    // TaxTexts: the tax caption the invoice list replaces with the configured one.
+    internal static class TaxTexts
+    {
+        internal const string MALIAT_BARARZESH_EFZODEH = nameof(MALIAT_BARARZESH_EFZODEH);
+    }
+
+    // MenuTags: access tags of the menu screens.
+    internal static class MenuTags
+    {
+        internal const string Persons = nameof(Persons);
+    }
+
+    // LocalDataStringCollection: the report template path of the production receipts.
+    internal static class LocalDataStringCollection
+    {
+        internal const string ReportPath = nameof(ReportPath);
+    }
 }
 
 // CreditorAddGroupForm.WC_: the name part shared by the filler tables of the creditor SQL.

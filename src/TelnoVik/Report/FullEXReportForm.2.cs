@@ -300,7 +300,7 @@ namespace TelnoVik.Report
             } else FooterEnda = null;
             // The browser is refreshed first, and then the HTML is assigned to DocumentText.
             reportBrowser.Refresh();
-            reportBrowser.DocumentText = ReportRendering.ReportHtmlWriter.BuildTableWithFooter(ewh, checkedColumnNames, rowData, FooterEnda, first, FooterEndaSep);
+            reportBrowser.DocumentText = ReportBuilder4.PrintDocumentBuilder.BuildTableWithFooter(ewh, checkedColumnNames, rowData, FooterEnda, first, FooterEndaSep);
         }
     }
 }
