@@ -20,6 +20,11 @@ namespace TelnoVik.Factor
 		public string XDdd6A65jpV;
 		public string Gw2d6qlaywL;
 
+		// The save code reads the id, name and phone of the row under these names.
+		public int Id => QBGdk5vESu5;
+		public string Name => cwtdksbeqa8;
+		public string Phone => Gw2d6qlaywL;
+
 		public override string ToString() => cwtdksbeqa8;
 	}
 }
