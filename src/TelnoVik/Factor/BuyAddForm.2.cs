@@ -61,10 +61,10 @@ namespace TelnoVik.Factor
 				if (SoftwareSetup.SelectedSoftware != Constants.Softwares.Factor && SoftwareSetup.SelectedSoftware != Constants.Softwares.Taxpayer && this.kindCombo.SelectedIndex == 1)
 				{
 					LookupRow bank = (LookupRow)this.bankCombo.SelectedItem;
-					bankID = bank.QBGdk5vESu5;
-					bankName = bank.cwtdksbeqa8;
+					bankID = bank.Id;
+					bankName = bank.Name;
 					// A bank entry with Id 0 overrides the relation value and sets it to 1.
-					if (bank.QBGdk5vESu5 == 0)
+					if (bank.Id == 0)
 					{
 						associatedWithRelation = 1;
 					}
