@@ -132,7 +132,7 @@ namespace TelnoVik.Backup
             MailMessage msg = new MailMessage();
             msg.To.Add(mailReceiver);
             msg.From = new MailAddress(mailSender);
-            string dateTime = PersianDateHelper.ToPersianDigits(PersianDateHelper.ToPersianDateTime(DateTime.Now));
+            string dateTime = PersianDateHelper.ToPersianDigits(PersianDateHelper.LocalizeDateTime(DateTime.Now));
             msg.Subject = "پشتیبان اوراست " + SoftwareSetup.ServerPort + " در " + dateTime;
             string body = "سامانه اوراست " + dateTime + " " + SoftwareSetup.ServerPort + "<br/>";
             msg.Body = body;

@@ -241,7 +241,7 @@ namespace TelnoVik.Work
                     DateTime date = (DateTime)reader[StringTable.StringTable.GetString2(1087003882 ^ -259550990 ^ -1337585818)];
                     values[0] = reader[StringTable.StringTable.GetString2(unchecked(2121285757 - -567432351) ^ -1606291396)].ToString();
                     values[1] = PersianDateHelper.LocalizeDate(date);
-                    values[2] = PersianDateHelper.GetWeekdayName(date);
+                    values[2] = PersianDateHelper.GetDayOfWeekName(date);
                     values[3] = this.GetShiftName((int)reader[StringTable.StringTable.GetString2(1573173967 ^ 1573023185)]);
                     if (reader[StringTable.StringTable.GetString2(973781915 ^ 973171491)].ToString() != "")
                     {

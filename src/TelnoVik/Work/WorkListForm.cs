@@ -207,7 +207,7 @@ namespace TelnoVik.Work
                 DateTime Dt = (DateTime)R["Date"];
                 I[0] = R["PersonnelCode"].ToString() + " - " + R["FullName"].ToString();
                 I[1] = PersianDateHelper.LocalizeDate(Dt);
-                I[2] = PersianDateHelper.LocalizeDayName(Dt);
+                I[2] = PersianDateHelper.GetDayOfWeekName(Dt);
                 I[3] = GetDeviceName((int)R["Device"]);
                 // An empty string from ToString() marks a DBNull column, so the cast to int runs
                 // only when a value is present.
