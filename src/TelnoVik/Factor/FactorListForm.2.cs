@@ -92,7 +92,7 @@ namespace TelnoVik.Factor
                     this.addButton2.Enabled = this.refreshButton2.Enabled = true;
                 this.moveDownButton.Enabled = this.excelButton.Enabled = this.addButton3.Enabled =
                     this.copyButton2.Enabled = true;
-                this.deleteButton2.Enabled = this.Uisk1OrbT1V.Enabled = this.detailsButton.Enabled =
+                this.deleteButton2.Enabled = this.deleteSelectedButton.Enabled = this.detailsButton.Enabled =
                     this.editButton.Enabled = this.copyButton.Enabled = true;
                 // These editions and pre-sale invoices keep every other button enabled but never
                 // allow editing.
@@ -120,7 +120,7 @@ namespace TelnoVik.Factor
                     this.addButton2.Enabled = this.refreshButton2.Enabled = false;
                 this.moveDownButton.Enabled = this.excelButton.Enabled = this.addButton3.Enabled =
                     this.copyButton2.Enabled = false;
-                this.deleteButton2.Enabled = this.Uisk1OrbT1V.Enabled = this.detailsButton.Enabled =
+                this.deleteButton2.Enabled = this.deleteSelectedButton.Enabled = this.detailsButton.Enabled =
                     this.editButton.Enabled = this.copyButton.Enabled = false;
             }
         }
@@ -410,7 +410,7 @@ namespace TelnoVik.Factor
                 }
                 else if (e.Control && e.KeyCode == Keys.C)
                 {
-                    this.ezbCopy_Click(sender,e);
+                    this.EditToolStripMenuItem1_Click(sender,e);
                 }
                 else if (e.Control && e.KeyCode == Keys.M)
                 {

@@ -130,7 +130,7 @@ namespace TelnoVik.Factor
             // invoice is disabled until a row is picked again.
             this.closeButton.Enabled = this.addButton.Enabled = this.flagButton.Enabled = this.addButton2.Enabled = this.refreshButton2.Enabled = false;
             this.moveDownButton.Enabled = this.excelButton.Enabled = this.addButton3.Enabled = this.copyButton2.Enabled = false;
-            this.deleteButton2.Enabled = this.Uisk1OrbT1V.Enabled = this.detailsButton.Enabled = this.editButton.Enabled = this.copyButton.Enabled = false;
+            this.deleteButton2.Enabled = this.deleteSelectedButton.Enabled = this.detailsButton.Enabled = this.editButton.Enabled = this.copyButton.Enabled = false;
         }
 
         private void OnToggleFilterClick(object sender, EventArgs e)

@@ -117,7 +117,7 @@ namespace TelnoVik.Factor
             ((System.Windows.Forms.ToolStripItem)settingsButton2).Text = StringTable.StringTable.GetString2(unchecked(-381207570 - -1736924280) ^ 1355019650);
             ((System.Windows.Forms.ToolStripItem)settingsButton2).TextImageRelation = TextImageRelation.ImageAboveText;
             ((System.Windows.Forms.ToolStripItem)settingsButton2).ToolTipText = StringTable.StringTable.GetString2(-1500320458 ^ -1499496248);
-            ((System.Windows.Forms.ToolStripItem)settingsButton2).Click += new EventHandler(FactorSettingsClick);
+            ((System.Windows.Forms.ToolStripItem)settingsButton2).Click += new EventHandler(ezbViewSetting_Click);
             // factorListView
             factorListView.Columns.AddRange(new ColumnHeader[] {
             taxColumn,
@@ -266,7 +266,7 @@ namespace TelnoVik.Factor
             ((System.Windows.Forms.ToolStripItem)attachButton).Size = new Size(65, 22);
             ((System.Windows.Forms.ToolStripItem)attachButton).Text = StringTable.StringTable.GetString2(206248768 ^ 205980730);
             ((System.Windows.Forms.ToolStripItem)attachButton).Visible = false;
-            ((System.Windows.Forms.ToolStripItem)attachButton).Click += new EventHandler(SearchClick);
+            ((System.Windows.Forms.ToolStripItem)attachButton).Click += new EventHandler(toolStripTxtSearch_TextChanged);
             // typeFilterLabel
             ((System.Windows.Forms.ToolStripItem)typeFilterLabel).Name = StringTable.StringTable.GetString2(872718484 ^ 872988444);
             ((System.Windows.Forms.ToolStripItem)typeFilterLabel).Size = new Size(20, 22);
@@ -490,7 +490,7 @@ namespace TelnoVik.Factor
             ((System.Windows.Forms.ToolStripItem)copyButton2).Text = StringTable.StringTable.GetString2(1084379799 >> 6 ^ 17711388);
             ((System.Windows.Forms.ToolStripItem)copyButton2).TextImageRelation = TextImageRelation.ImageAboveText;
             ((System.Windows.Forms.ToolStripItem)copyButton2).ToolTipText = StringTable.StringTable.GetString2(~388814184 ^ -387980547);
-            ((System.Windows.Forms.ToolStripItem)copyButton2).Click += new EventHandler(CopyFactorClick);
+            ((System.Windows.Forms.ToolStripItem)copyButton2).Click += new EventHandler(EditToolStripMenuItem1_Click);
             // detailsButton
             ((System.Windows.Forms.ToolStripItem)detailsButton).Enabled = false;
             ((System.Windows.Forms.ToolStripItem)detailsButton).Image = TelnoVik.Properties.Resources.FolderPrintGreen_48;

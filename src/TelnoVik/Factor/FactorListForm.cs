@@ -52,6 +52,7 @@ namespace TelnoVik.Factor
         private ToolStripButton settingsButton2;
         private ColumnHeader warehouseColumn;
         private ToolStripButton addButton3;
+        private ToolStripButton deleteSelectedButton;
         private ToolStripButton excelButton;
         private ToolStripStatusLabel statusUserLabel;
         private ToolStripStatusLabel statusDateLabel;

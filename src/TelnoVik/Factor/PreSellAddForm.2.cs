@@ -255,9 +255,9 @@ namespace TelnoVik.Factor
 					e.ValidateOK = false;
 					return;
 				}
-				// A payment equal to maxPaid is accepted. Only amounts strictly greater are
+				// A payment equal to itemsTotal is accepted. Only amounts strictly greater are
 				// refused.
-				if (double.Parse(paidBox.Text) > maxPaid) {
+				if (double.Parse(paidBox.Text) > itemsTotal) {
 					e.ErrorString = global::StringTable.StringTable.GetString2(1409158987 ^ 1409155893);
 					e.ValidateOK = false;
 					return;

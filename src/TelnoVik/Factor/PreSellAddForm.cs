@@ -19,6 +19,23 @@ namespace TelnoVik.Factor
         private double amount;
 
         /// <summary>
+        /// Holds the reader HandleFormLoad reuses for each query.
+        /// </summary>
+        private class ReaderHolder
+        {
+            public OleDbDataReader Reader;
+
+            /// <summary>
+            /// The buyer of the header row the reader is on. The buyer column is read under the
+            /// same key as the person id column of the customer list.
+            /// </summary>
+            public bool MatchesBuyer(CustomerItem customer)
+            {
+                return customer.Id == (int)Reader[StringTable.StringTable.GetString2(-1601474887 ^ -1601602149)];
+            }
+        }
+
+        /// <summary>
         /// A new invoice number is proposed first. The header load below overwrites it for an
         /// existing sale in the header mode.
         /// </summary>
@@ -49,7 +66,7 @@ namespace TelnoVik.Factor
         private Label totalLabel;
         private Button addItemButton;
         private Button removeItemButton;
-        private TextBox factorNumberBox;
+        private TextBox billNumberBox;
         /// <summary>
         /// Line items load whenever saleId is non-zero, whatever the mode. So each mode shows the
         /// stored lines, and only the header fill depends on the mode.
@@ -279,7 +296,7 @@ namespace TelnoVik.Factor
             }
             holder.Reader.Close();
 
-            factorNumberBox.Text = Core.Shared.DatabaseHelper.GenerateFactorNumber(StringTable.StringTable.GetString2(1409158987 ^ 1407478831), StringTable.StringTable.GetString2(1139403553 ^ 1140033625), StringTable.StringTable.GetString2(-1749757769 ^ -1749630241), StringTable.StringTable.GetString2(unchecked(1087424773 + -1729382709) ^ -641831662), ValdaLor.Classes.Constants.FactorPatterns.Sell);
+            billNumberBox.Text = Core.Shared.DatabaseHelper.GenerateFactorNumber(StringTable.StringTable.GetString2(1409158987 ^ 1407478831), StringTable.StringTable.GetString2(1139403553 ^ 1140033625), StringTable.StringTable.GetString2(-1749757769 ^ -1749630241), StringTable.StringTable.GetString2(unchecked(1087424773 + -1729382709) ^ -641831662), ValdaLor.Classes.Constants.FactorPatterns.Sell);
 
 
             if (saleId != 0)
@@ -289,7 +306,7 @@ namespace TelnoVik.Factor
                     command = new OleDbCommand(StringTable.StringTable.GetString2(-1392940562 << 6 ^ 1045915186) + saleId.ToString(), Core.Shared.DatabaseHelper.MainConnection);
                     holder.Reader = command.ExecuteReader();
                     holder.Reader.Read();
-                    factorNumberBox.Text = holder.Reader[StringTable.StringTable.GetString2(-357058059 ^ -357192905)].ToString();
+                    billNumberBox.Text = holder.Reader[StringTable.StringTable.GetString2(-357058059 ^ -357192905)].ToString();
                     customerCombo.Text = customerList.Find(holder.MatchesBuyer).Name;
                     billDatePicker.Value = (DateTime)holder.Reader[StringTable.StringTable.GetString2(817955613 ^ 818090357)];
                     paidBox.Text = holder.Reader[StringTable.StringTable.GetString2(1409158987 ^ 1407916105)].ToString();

@@ -75,7 +75,7 @@ namespace TelnoVik.Framework
             while (state.Reader.Read())
             {
                 PersonRecord arrayStructure = new PersonRecord();
-                arrayStructure.Code =
+                arrayStructure.Id =
                     (int)
                     state.Reader[StringTable.StringTable.GetString2(unchecked(-(-228108386)) ^
                         228097284)];
@@ -83,7 +83,7 @@ namespace TelnoVik.Framework
                     state.Reader[StringTable.StringTable.GetString2(-500968699 ^ -501021247)].ToString();
                 // The parent code goes through a string before int.Parse, so a DBNull value yields
                 // an empty string and throws FormatException.
-                arrayStructure.ParentCode =
+                arrayStructure.Rank =
                     int.Parse(
                         state.Reader[StringTable.StringTable.GetString2(unchecked(-1513597700 + 357454206) ^ -1156597916)]
                             .ToString());
@@ -113,7 +113,7 @@ namespace TelnoVik.Framework
                 while (state.Reader.Read())
                 {
                     PersonRecord arrayStructure2 = new PersonRecord();
-                    arrayStructure2.Code =
+                    arrayStructure2.Id =
                         (int)
                         state.Reader[
                             StringTable.StringTable.GetString2(-668339857 ^ 766590919 ^ -176038108)];
@@ -158,7 +158,7 @@ namespace TelnoVik.Framework
                     state.Reader[StringTable.StringTable.GetString2(-1617412706 ^ -1617827020)].ToString();
                 DetailTextBox05.Text =
                     state.Reader[StringTable.StringTable.GetString2(1985665206 ^ 1985154678)].ToString();
-                bkuk4aENVY4.Text =
+                DetailTextBox07.Text =
                     state.Reader[StringTable.StringTable.GetString2(-625316183 ^ -625755669)].ToString();
                 DetailTextBox06.Text =
                     state.Reader[StringTable.StringTable.GetString2(unchecked(-(-817955613)) ^ 818468295)].ToString();
@@ -211,7 +211,7 @@ namespace TelnoVik.Framework
                     state.Reader[StringTable.StringTable.GetString2(1080837847 ^ 1080397871)].ToString();
                 DetailTextBox23.Text = state.Reader[StringTable.StringTable.GetString2(-625316183 ^ -625756443)]
                     .ToString();
-                JupkLYatCpt.Text =
+                DetailTextBox24.Text =
                     state.Reader[StringTable.StringTable.GetString2(-1601749776 ^ -1361259728 ^ 239621968)]
                         .ToString();
                 DetailCompletion02.Text =

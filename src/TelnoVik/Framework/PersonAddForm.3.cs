@@ -24,7 +24,7 @@ namespace TelnoVik.Framework
         /// </summary>
         private void SaveButtonClick(object sender, EventArgs e)
         {
-            if (formValidator.Validate())
+            if (validator.Validate())
             {
                 // The combo box items must be in the same order as PersonRecords, because the
                 // selected index picks the record. The validator has to ensure something is

@@ -267,9 +267,9 @@ namespace TelnoVik.Framework
         {
             var control = DetailTextBox31;
             // Find returns null when nothing matches, and the next line would then throw on
-            // record.Pattern.
-            var record = LookupRecords.Find(MatchesSelectedRecord);
-            control.Text = record.Pattern.ToString(StringTable.StringTable.GetString2(unchecked(571327481 + -1657432764) ^ -1085716847));
+            // record.Rank.
+            var record = LookupRecords.Find(NameMatches);
+            control.Text = record.Rank.ToString(StringTable.StringTable.GetString2(unchecked(571327481 + -1657432764) ^ -1085716847));
         }
         private void comboBox2_SelectedIndexChanged(object sender, EventArgs e)
         {

@@ -384,7 +384,7 @@ namespace TelnoVik.Framework
             // sits right beside that box: 308 + 21 = 329, and the box starts at 335.
             this.loadCodeButton.TabIndex = 1;
             this.loadCodeButton.UseVisualStyleBackColor = true;
-            this.loadCodeButton.Click += new System.EventHandler(this.LoadCodeButtonClick);
+            this.loadCodeButton.Click += new System.EventHandler(this.bGeneratePersonId_Click);
             // 
             // referenceLabel
             // 
@@ -498,9 +498,9 @@ namespace TelnoVik.Framework
             this.DetailComboBox12.Name = StringTable.StringTable.GetString2(unchecked(-(1601474887)) ^ -1601012961);
             this.DetailComboBox12.Size = new System.Drawing.Size(165, 21);
             this.DetailComboBox12.TabIndex = 7;
-            // ComboSelectionChanged runs on every index change of this three-item list, including
+            // comboBox2_SelectedIndexChanged runs on every index change of this three-item list, including
             // changes made from code.
-            this.DetailComboBox12.SelectedIndexChanged += new System.EventHandler(this.ComboSelectionChanged);
+            this.DetailComboBox12.SelectedIndexChanged += new System.EventHandler(this.comboBox2_SelectedIndexChanged);
             // 
             // DetailComboBox05
             // 

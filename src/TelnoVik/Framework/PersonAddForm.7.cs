@@ -33,5 +33,20 @@ namespace TelnoVik.Framework
         return Name;
       }
     }
+
+    /// <summary>
+    /// Holds the reader OnFormLoad reuses for each query. MatchesRecord picks the unit record
+    /// whose id equals the unit id of the person row the reader is on; that column is read under
+    /// the same key as the id column of the unit list.
+    /// </summary>
+    private class ReaderState
+    {
+      public OleDbDataReader Reader;
+
+      public bool MatchesRecord(PersonRecord record)
+      {
+        return record.Id == (int)Reader[StringTable.StringTable.GetString2(unchecked(-(-228108386)) ^ 228097284)];
+      }
+    }
   }
 }

@@ -88,7 +88,7 @@ namespace TelnoVik.Report
 
         private void OnReportTypeChanged2(object sender, EventArgs e)
         {
-            if (this.J3LGCRdStde.SelectedIndex == 0)
+            if (this.reportTypeBox.SelectedIndex == 0)
             {
                 this.GenerateReport();
             }

@@ -95,9 +95,9 @@ namespace TelnoVik.Report {
 
             string CBCID = "", CBName = "", CBCName = "";
 
-            // The account filter is skipped entirely when CostCenterComboBox is at index 3. In
+            // The account filter is skipped entirely when reportTypeBox is at index 3. In
             // that case the index-3 branch further down sets PID instead.
-            if (CostCenterComboBox.SelectedIndex != 3 && accountComboBox.SelectedIndex > 0) {
+            if (reportTypeBox.SelectedIndex != 3 && accountComboBox.SelectedIndex > 0) {
                 if (detailGroupBox.SelectedIndex > 0) {
                     try {
                         AccountItem DetailItem = (AccountItem)(detailGroupBox.SelectedItem);
@@ -168,12 +168,12 @@ namespace TelnoVik.Report {
                 }
             }
 
-            // The CostCenterComboBox defaults apply only when no region, code or text filter set
+            // The reportTypeBox defaults apply only when no region, code or text filter set
             // PID. Any chosen filter takes precedence over them.
             if (PID == "") {
-                if (CostCenterComboBox.SelectedIndex == 2) {
+                if (reportTypeBox.SelectedIndex == 2) {
                     PID = Strings.GetString2(172830038 ^ 172187362);
-                } else if (CostCenterComboBox.SelectedIndex == 3) {
+                } else if (reportTypeBox.SelectedIndex == 3) {
                     PID = Strings.GetString2(-1617412706 ^ -1617539486);
                 }
             }

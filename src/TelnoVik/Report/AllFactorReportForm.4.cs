@@ -54,7 +54,7 @@ namespace TelnoVik.Report
         /// </summary>
         private void OnReportTypeChanged(object sender, EventArgs e)
         {
-            if (CbxFilterData.SelectedIndex == 0)
+            if (reportTypeBox.SelectedIndex == 0)
             {
                 primarySortGroup.Visible = ColumnList.Visible = true;
 
@@ -87,7 +87,7 @@ namespace TelnoVik.Report
 
             codeFilterBox.Items.Clear();
 
-            if (CbxFilterData.SelectedIndex == 1)
+            if (reportTypeBox.SelectedIndex == 1)
             {
                 // The first entry in each list is a fixed label, so index 0 always means "no
                 // specific row". The code list only gets entries for rows whose Detail is
@@ -104,7 +104,7 @@ namespace TelnoVik.Report
                     {
                         AccountItem hh = new AccountItem();
                         hh.Label = h.Detail;
-                        hh.Value = h.Index;
+                        hh.Id = h.Index;
                         codeFilterBox.Items.Add(hh);
                     }
 
@@ -112,7 +112,7 @@ namespace TelnoVik.Report
                 }
 
             }
-            else if (CbxFilterData.SelectedIndex == 2)
+            else if (reportTypeBox.SelectedIndex == 2)
             {
                 regionBox.Items.Add("نقدی");
                 codeFilterBox.Items.Add("خالی");
@@ -132,13 +132,13 @@ namespace TelnoVik.Report
                         {
                             AccountItem hh = new AccountItem();
                             hh.Label = m.Detail;
-                            hh.Value = m.Index;
+                            hh.Id = m.Index;
                             codeFilterBox.Items.Add(hh);
                         }
                     }
                 }
             }
-            else if (CbxFilterData.SelectedIndex == 3)
+            else if (reportTypeBox.SelectedIndex == 3)
             {
                 // Kind 3 disables the person and date controls again after the else branch above
                 // enabled them. This works only because this assignment runs later than that one.
@@ -158,7 +158,7 @@ namespace TelnoVik.Report
                         {
                             AccountItem hh = new AccountItem();
                             hh.Label = o.Detail;
-                            hh.Value = o.Index;
+                            hh.Id = o.Index;
                             codeFilterBox.Items.Add(hh);
                         }
                     }
@@ -386,12 +386,12 @@ namespace TelnoVik.Report
             // IDBuyGood is unboxed directly to int. A column stored with another numeric type
             // would throw InvalidCastException at this point.
             OleDbDataReader r = new OleDbCommand(
-                "Select * from tbl_BuyGoods where IDGroup=" + L.Value, DatabaseHelper.MainConnection).ExecuteReader();
+                "Select * from tbl_BuyGoods where IDGroup=" + L.Id, DatabaseHelper.MainConnection).ExecuteReader();
             while (r.Read())
             {
                 AccountItem ll = new AccountItem();
                 ll.Label = r["Name"].ToString();
-                ll.Value = (int)r["IDBuyGood"];
+                ll.Id = (int)r["IDBuyGood"];
                 detailGroupBox.Items.Add(ll);
             }
 
@@ -514,7 +514,7 @@ namespace TelnoVik.Report
         /// </summary>
         private void OnSelectAllClick(object sender, EventArgs e)
         {
-            if (CbxFilterData.SelectedIndex == 0)
+            if (reportTypeBox.SelectedIndex == 0)
             {
                 for (int i = 0; i < ColumnList.Items.Count; i++)
                 {
@@ -535,7 +535,7 @@ namespace TelnoVik.Report
 
         private void OnClearAllClick(object sender, EventArgs e)
         {
-            if (CbxFilterData.SelectedIndex == 0)
+            if (reportTypeBox.SelectedIndex == 0)
             {
                 for (int i = 0; i < ColumnList.Items.Count; i++)
                 {
@@ -561,7 +561,7 @@ namespace TelnoVik.Report
         /// </summary>
         private void ApplySavedColumnSelection(object sender, EventArgs e)
         {
-            if (CbxFilterData.SelectedIndex == 0)
+            if (reportTypeBox.SelectedIndex == 0)
             {
                 // The summary settings are keyed by the form caption and the detail settings by
                 // sortKeyName. Changing the caption therefore orphans the settings already saved
@@ -643,13 +643,13 @@ namespace TelnoVik.Report
 
         private void OnApplySortClick(object sender, EventArgs e)
         {
-            if (CbxFilterData.SelectedIndex == 0)
+            if (reportTypeBox.SelectedIndex == 0)
             {
                 SaveSortSettings();
             }
             else
             {
-                SaveCustomShowAndSortDetail(sortKeyName);
+                SaveSortSettings(sortKeyName);
             }
         }
 

@@ -54,7 +54,7 @@ namespace TelnoVik.Report {
       public string Tag;
       public double Exposure;
       public double Weight;
-      public double Amount;
+      public double Yield;
       public string Benchmark;
       public double Volatility;
       public double Beta;

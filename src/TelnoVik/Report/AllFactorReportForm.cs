@@ -24,7 +24,7 @@ namespace TelnoVik.Report
         private ToolStripSeparator mainSeparator;
         private ToolStripButton refreshToolButton;
         private ToolStripComboBox ModeBox;
-        private ToolStripButton optionsToolButton;
+        private ToolStripButton excelToolButton;
         private SaveFileDialog saveFileDialog;
         private SplitContainer mainSplitContainer;
         private CheckedListBox ColumnList;
@@ -33,7 +33,7 @@ namespace TelnoVik.Report
         private ToolStripLabel productLabel;
         private EasyCompletionToolStripComboBox SecondPartyBox;
         private ToolStripLabel groupLabel;
-        private ToolStripComboBox cmbOrder;
+        private ToolStripComboBox reportTypeBox;
         private ToolStripButton filterToolButton;
         private ToolStripLabel personLabel;
         private EasyCompletionToolStripComboBox FirstPartyBox;
@@ -94,7 +94,7 @@ namespace TelnoVik.Report
 
         public AllFactorReportForm(DocTypes fm)
         {
-            InitializeComponent();
+            InitializeComponent4();
             ControlTools.SetFormFont(this);
 
             closeButton.Font = ControlTools.GetSoftwareFont();
@@ -174,7 +174,7 @@ namespace TelnoVik.Report
                 EndDatePicker.UsePersianFormat = false;
             }
 
-            cmbOrder.SelectedIndex = 0;
+            reportTypeBox.SelectedIndex = 0;
 
             // Every column starts checked; a saved custom-show list unchecks some of them later in
             // FillSortByCombos, so this must run first or the saved choices would be overwritten.

@@ -206,7 +206,7 @@ namespace TelnoVik.Report
                     {
                         i = checkedListBox1.Items.IndexOf(item.ColumnNameFa);
                         if (i >= 0)
-                            checkedListBox1.SetCheckState(i, CheckState.Unchecked);
+                            checkedListBox1.SetItemCheckState(i, CheckState.Unchecked);
                     }
                                     
             }
@@ -729,7 +729,7 @@ namespace TelnoVik.Report
             {
                 int i = checkedListBox1.Items.IndexOf(item.ColumnNameFa);
                 if (i >= 0)
-                    checkedListBox1.SetCheckState(i, CheckState.Unchecked);
+                    checkedListBox1.SetItemCheckState(i, CheckState.Unchecked);
             }
         }
 

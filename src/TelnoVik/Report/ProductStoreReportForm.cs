@@ -25,7 +25,7 @@ namespace TelnoVik.Report
 			this.createReportButton.Font = ControlTools.GetSoftwareFont();
 			this.sortTableLayoutPanel.Font = DisplayData.SoftwareFont;
 
-			DisplayData.OpenConnection();
+			OpenConnection();
 			// The product columns are appended after the 11 fixed column entries created in
 			// InitializeComponent. A product at position p in products is therefore checklist item
 			// 11 + p, and allValues uses the same index.
@@ -114,7 +114,7 @@ namespace TelnoVik.Report
 			item.Name = "همه";
 			item.Id = 0;
 			this.mainGroupComboBox.Items.Add(item);
-			DisplayData.OpenConnection();
+			OpenConnection();
 			OleDbDataReader reader = new OleDbCommand("select * from maxproduct order by ix", DatabaseHelper.MainConnection).ExecuteReader();
 			while (reader.Read())
 			{
@@ -410,7 +410,7 @@ namespace TelnoVik.Report
 				"",
 				""
 			};
-			DisplayData.OpenConnection();
+			OpenConnection();
 			for (int productIndex = 0; productIndex < this.products.Count; productIndex++)
 			{
 				string quantityColumn = "sr=" + this.products[productIndex].Id.ToString();
@@ -537,9 +537,9 @@ namespace TelnoVik.Report
 					}
 					for (int j = 0; j < this.products.Count; j++)
 					{
-						allValues[column++] = DisplayData.ToNumberString(this.reportRows[i].Values[j], false);
+						allValues[column++] = ToNumberString(this.reportRows[i].Values[j], false);
 					}
-					allValues[column++] = DisplayData.ToNumberString(this.reportRows[i].Total, false);
+					allValues[column++] = ToNumberString(this.reportRows[i].Total, false);
 					int selectedColumn = 0;
 					string[] selectedValues = new string[this.columnNames.Count];
 					for (int k = 0; k < this.columnsCheckedListBox.Items.Count; k++)
@@ -558,7 +558,7 @@ namespace TelnoVik.Report
 			// row.
 			if (this.columnsCheckedListBox.GetItemChecked(this.columnsCheckedListBox.Items.Count - 1) & sameGroup)
 			{
-				footer[1] = DisplayData.ToNumberString(grandTotal, false);
+				footer[1] = ToNumberString(grandTotal, false);
 			}
 			else
 			{
@@ -578,7 +578,7 @@ namespace TelnoVik.Report
 			item.Name = "همه";
 			item.Id = 0;
 			this.subGroupComboBox.Items.Add(item);
-			DisplayData.OpenConnection();
+			OpenConnection();
 			// Reloads the sub-groups of the chosen main group. Main Id 0 lists only the subproduct
 			// rows whose parent is 0. The "همه" entry with Id 0 is always first and gets selected.
 			OleDbDataReader reader = new OleDbCommand("select * from subproduct where parent=" + mainGroup.Id.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
@@ -604,7 +604,7 @@ namespace TelnoVik.Report
 			}
 			if (this.saveExcelDialog.ShowDialog() == DialogResult.OK)
 			{
-				DisplayData.ExportExcel(this.saveExcelDialog.FileName, this.columnNames, this.tableRows);
+				ExportExcel(this.saveExcelDialog.FileName, this.columnNames, this.tableRows);
 			}
 		}
 
@@ -615,7 +615,7 @@ namespace TelnoVik.Report
 				MessageBoxFa.Show("ابتدا گزارش را در مانتور چاپ کنید !", "", MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
 				return;
 			}
-			DisplayData.ExportPdf(this.reportBrowser);
+			ExportPdf(this.reportBrowser);
 		}
 
 		private void FilterTypeComboBox_SelectedIndexChanged(object sender, EventArgs e)
@@ -648,12 +648,12 @@ namespace TelnoVik.Report
 		/// </summary>
 		private bool IsExcluded(double value, double reference)
 		{
-			double number = double.Parse(DisplayData.ToNumberStringList(value, false).Replace(",", ""));
+			double number = double.Parse(ToNumberStringList(value, false).Replace(",", ""));
 			if (value < 0.0)
 			{
 				number *= -1.0;
 			}
-			double referenceNumber = double.Parse(DisplayData.ToNumberStringList(reference, false).Replace(",", ""));
+			double referenceNumber = double.Parse(ToNumberStringList(reference, false).Replace(",", ""));
 			if (reference < 0.0)
 			{
 				referenceNumber *= -1.0;

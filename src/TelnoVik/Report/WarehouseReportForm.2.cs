@@ -49,7 +49,7 @@ namespace TelnoVik.Report
 
             // Index 1 of this combo turns the flag off, and the flag is passed unchanged to
             // BuildTableWithFooter.
-            if (BFWT7AwnsyC.SelectedIndex == 1)
+            if (outputModeCombo.SelectedIndex == 1)
                 flag = false;
 
             // Each filter below fills a pair of strings. The first pair member ends up in the SQL

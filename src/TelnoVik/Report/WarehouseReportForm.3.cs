@@ -205,12 +205,12 @@ namespace TelnoVik.Report
             if (secondToolStrip.Visible)
             {
                 secondToolStrip.Visible = filterToolStrip.Visible = false;
-                PXtT7lrigLk.Image = Resources.down_1_16;
+                toggleToolbarsButton.Image = Resources.down_1_16;
             }
             else
             {
                 secondToolStrip.Visible = filterToolStrip.Visible = true;
-                PXtT7lrigLk.Image = Resources.up_1_16;
+                toggleToolbarsButton.Image = Resources.up_1_16;
             }
         }
 

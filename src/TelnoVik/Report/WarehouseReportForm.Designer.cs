@@ -33,7 +33,7 @@ namespace TelnoVik.Report
 
 		    bool checked_title = true;
 
-		    if (BFWT7AwnsyC.SelectedIndex == 1)
+		    if (outputModeCombo.SelectedIndex == 1)
             {
     		    checked_title = false;
             }

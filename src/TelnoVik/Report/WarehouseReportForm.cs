@@ -14,7 +14,7 @@ namespace TelnoVik.Report
     public partial class WarehouseReportForm : LocalForm
     {
         List<string> TextLines;
-        List<string[]> mtablesValues;
+        List<string[]> UfrTwRadknA;
         #region Furn
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.ToolStripButton exportButton;
@@ -22,7 +22,7 @@ namespace TelnoVik.Report
         private System.Windows.Forms.ToolStripButton refreshButton;
         private System.Windows.Forms.ToolStrip mainToolStrip;
         private System.Windows.Forms.ToolStripSeparator toolbarSeparator;
-        private System.Windows.Forms.ToolStripComboBox PaperSizeComboBox;
+        private System.Windows.Forms.ToolStripComboBox outputModeCombo;
         private System.Windows.Forms.ToolStrip secondToolStrip;
         private System.Windows.Forms.ToolStripLabel paperSizeLabel;
         private System.Windows.Forms.SplitContainer contentSplitter;
@@ -49,14 +49,14 @@ namespace TelnoVik.Report
         private System.Windows.Forms.ToolStripButton applyButton;
         private System.Windows.Forms.ToolStripLabel warehouseLabel;
         private ValdaLor.Controls.EasyCompletionToolStripComboBox categoryFilterBox;
-        private System.Windows.Forms.ToolStripLabel categoryLabel;
+        private System.Windows.Forms.ToolStripLabel groupingLabel;
         private System.Windows.Forms.ToolStripComboBox groupingBox;
         private System.Windows.Forms.ToolStripTextBox filterTextBox;
         private System.Windows.Forms.ToolStripLabel searchLabel;
         private ValdaLor.Controls.EasyCompletionToolStripComboBox categoryCombo;
         private System.Windows.Forms.ToolStripLabel locationLabel;
         private ValdaLor.Controls.EasyCompletionToolStripComboBox binFilterBox;
-        private System.Windows.Forms.ToolStripButton searchButton;
+        private System.Windows.Forms.ToolStripButton toggleToolbarsButton;
         private System.Windows.Forms.StatusStrip statusStrip;
         private System.Windows.Forms.ToolStripButton exportExcelButton;
         private System.Windows.Forms.ToolStripButton exportPdfButton;
@@ -91,7 +91,7 @@ namespace TelnoVik.Report
         private bool detailLevel2AscendingFlag = true;
         public WarehouseReportForm(ValdaLor.Code.DocTypes fm)
         {
-            InitializeComponent();
+            InitializeComponent6();
             ValdaLor.Classes.ControlTools.SetFormFont(this);
             closeButton.Font = ControlTools.GetSoftwareFont();
             summaryLayout.Font = DisplayData.SoftwareFont;
@@ -145,11 +145,11 @@ namespace TelnoVik.Report
             // value leaves the selection as it is.
             if (DisplayData.PaperSize == 1)
             {
-                PaperSizeComboBox.SelectedIndex = 1;
+                outputModeCombo.SelectedIndex = 1;
             }
             if (DisplayData.PaperSize == 2)
             {
-                PaperSizeComboBox.SelectedIndex = 0;
+                outputModeCombo.SelectedIndex = 0;
             }
             // The default range runs from one month before today up to today.
             fromDatePicker.Value = DateTime.Today.AddMonths(-1);
@@ -492,7 +492,7 @@ namespace TelnoVik.Report
             reportViewer.ShowPrintDialog();
         }
 
-        private void PrintPreviewToolStripButton_Click(object sender, System.EventArgs e)
+        private void ShowPrintPreview(object sender, System.EventArgs e)
         {
             reportViewer.ShowPrintPreviewDialog();
         }

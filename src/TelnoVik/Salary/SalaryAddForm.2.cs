@@ -44,7 +44,7 @@ namespace TelnoVik.Salary
             bonusAmount = SumComponents(false, employeeId, allowance, 0.0, insurancePremium, 0.0);
             // The extra per-employee amount is added to gross pay only, not to taxable or
             // insurable income.
-            grossPay += GgJG8hygB0w(employeeId);
+            grossPay += ComputeMonthlyPay(employeeId);
             // Persian months run 29 to 31 days, so the day count depends on both year and month.
             int daysInMonth = PersianDateHelper.GetDaysInPersianMonth(int.Parse(yearComboBox.Text), monthComboBox.SelectedIndex + 1);
             double baseAmount = 0.0;
@@ -59,7 +59,7 @@ namespace TelnoVik.Salary
                         dailyAmount = GetDailyAllowance();
                         if (allowanceCheckBox.Checked)
                         {
-                            double workedDays = double.Parse(k44GSfpIECR.Text);
+                            double workedDays = double.Parse(otherAmountBox.Text);
                             // Pro-rates by worked days. For example, 3,100,000 over a 31-day month
                             // with 20 worked days gives 2,000,000.
                             baseAmount = baseAmount / daysInMonth * workedDays;
@@ -260,7 +260,7 @@ namespace TelnoVik.Salary
                 // one row.
                 if (isEarnings && allowanceCheckBox.Checked)
                 {
-                    double workedDays = double.Parse(k44GSfpIECR.Text);
+                    double workedDays = double.Parse(otherAmountBox.Text);
                     amount = amount / daysInMonth * workedDays;
                 }
                 columns[1] = amount.ToString(StringTable.StringTable.GetString2(783123034 ^ 783099298));

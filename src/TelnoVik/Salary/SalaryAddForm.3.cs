@@ -66,7 +66,7 @@ namespace TelnoVik.Salary
             // to the typed work days, which validation keeps between 1 and that length.
             int bts = PersianDateHelper.GetDaysInPersianMonth(int.Parse(this.yearComboBox.Text), this.monthComboBox.SelectedIndex + 1);
             if (this.allowanceCheckBox.Checked)
-                bts = int.Parse(this.txtWorkDay.Text);
+                bts = int.Parse(this.otherAmountBox.Text);
             // Example: a rate of 1500 over 30 days gives 45000.
             sum = JBGZ * bts;
             ListViewItem li = new ListViewItem(new string[] { StringTable.StringTable.GetString2(1496851848 ^ 1496726330), sum.ToString(StringTable.StringTable.GetString2(740378338 ^ 740417818)) });
@@ -235,7 +235,7 @@ namespace TelnoVik.Salary
             else if (args.Control.Name == StringTable.StringTable.GetString2(~1449846254 ^ -1449458319))
             {
                 args.PerformDefault = false;
-                if (this.txtWorkDay.Text == "")
+                if (this.otherAmountBox.Text == "")
                 {
                     args.ErrorString = StringTable.StringTable.GetString2(1257761383 ^ 1258032959);
                     args.ValidateOK = false;
@@ -243,7 +243,7 @@ namespace TelnoVik.Salary
                 }
                 // The upper bound follows the selected year and month, so changing either can make
                 // a stored value invalid.
-                if (this.txtWorkDay.GetValue() < 1 || this.txtWorkDay.GetValue() > PersianDateHelper.GetDaysInPersianMonth(int.Parse(this.yearComboBox.Text), this.monthComboBox.SelectedIndex + 1))
+                if (this.otherAmountBox.GetValue() < 1 || this.otherAmountBox.GetValue() > PersianDateHelper.GetDaysInPersianMonth(int.Parse(this.yearComboBox.Text), this.monthComboBox.SelectedIndex + 1))
                 {
                     args.ErrorString = StringTable.StringTable.GetString2(-2104748461 ^ -2104747475);
                     args.ValidateOK = false;

@@ -96,7 +96,7 @@ namespace TelnoVik.Salary
 
             string _Sumrah_Hagh_Bime_Ezafe = "";
             if (this.allowanceCheckBox.Checked)
-                _Sumrah_Hagh_Bime_Ezafe = this.k44GSfpIECR.Text;
+                _Sumrah_Hagh_Bime_Ezafe = this.otherAmountBox.Text;
 
             int _Maintain_TaxSalary = 0;
             if (this.finalCheckBox.Checked)

@@ -53,11 +53,11 @@ namespace TelnoVik.Salary
         {
             if (allowanceCheckBox.Checked)
             {
-                allowanceAmountBox.Enabled = allowanceLabel.Enabled = true;
+                otherAmountBox.Enabled = allowanceLabel.Enabled = true;
             }
             else
             {
-                allowanceAmountBox.Enabled = allowanceLabel.Enabled = false;
+                otherAmountBox.Enabled = allowanceLabel.Enabled = false;
             }
         }
         private double CalculateTieredAmount(double GrossSalary, double[] rate, double[] aralik)

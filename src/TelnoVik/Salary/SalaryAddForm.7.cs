@@ -8,7 +8,7 @@ namespace TelnoVik.Salary
         {
             public int Id;
             public string Label;
-            public string Idn;
+            public string Name;
             /// <summary>
             /// ToString supplies the text shown when an EmployeeItem is placed in a list control,
             /// so it returns Label.

@@ -63,7 +63,7 @@ namespace TelnoVik.Salary
 		private ListView deductionsList;
 		private Button clearButton;
 		private Label normalHoursLabel;
-		private Label overtimeHoursLabel;
+		private Label lateTimeLabel;
 		private Label nightHoursLabel;
 		private Label holidayHoursLabel;
 		private Label leaveHoursLabel;
@@ -86,7 +86,7 @@ namespace TelnoVik.Salary
 		private TextBox overtimeHoursBox;
 		private TextBox basicWageBox;
 		private CheckBox allowanceCheckBox;
-		private NumericTextBox allowanceBox;
+		private NumericTextBox otherAmountBox;
 		private Label allowanceLabel;
 		private TextBox noteBox;
 		private Label codeSearchLabel;
@@ -113,7 +113,7 @@ namespace TelnoVik.Salary
 		#endregion
 		public SalaryAddForm(int id, string m)
 		{
-			InitializeComponent();
+			InitializeComponent7();
 			Utils.EditListViewCurrency(ref earningsList);
 			Utils.EditListViewCurrency(ref deductionsList);
 
@@ -183,7 +183,7 @@ namespace TelnoVik.Salary
 				if (r["Reward"].ToString() != "")
 				{
 					allowanceCheckBox.Checked = true;
-					allowanceBox.Text = r["Reward"].ToString();
+					otherAmountBox.Text = r["Reward"].ToString();
 				}
 				// OverTimeHour is stored starting at 1 while the combo index starts at 0; a value
 				// outside the item range throws.
