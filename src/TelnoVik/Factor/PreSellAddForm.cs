@@ -24,15 +24,6 @@ namespace TelnoVik.Factor
         private class ReaderHolder
         {
             public OleDbDataReader Reader;
-
-            /// <summary>
-            /// The buyer of the header row the reader is on. The buyer column is read under the
-            /// same key as the person id column of the customer list.
-            /// </summary>
-            public bool MatchesBuyer(CustomerItem customer)
-            {
-                return customer.Id == (int)Reader[StringTable.StringTable.GetString2(-1601474887 ^ -1601602149)];
-            }
         }
 
         /// <summary>

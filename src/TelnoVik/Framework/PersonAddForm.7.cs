@@ -35,18 +35,11 @@ namespace TelnoVik.Framework
     }
 
     /// <summary>
-    /// Holds the reader OnFormLoad reuses for each query. MatchesRecord picks the unit record
-    /// whose id equals the unit id of the person row the reader is on; that column is read under
-    /// the same key as the id column of the unit list.
+    /// Holds the reader OnFormLoad reuses for each query.
     /// </summary>
     private class ReaderState
     {
       public OleDbDataReader Reader;
-
-      public bool MatchesRecord(PersonRecord record)
-      {
-        return record.Id == (int)Reader[StringTable.StringTable.GetString2(unchecked(-(-228108386)) ^ 228097284)];
-      }
     }
   }
 }

@@ -457,7 +457,7 @@ namespace TelnoVik.Products
             string cmdtxt = strcmd+cpNewTable.Id.ToString()+" where StatusKind=0";
             if (Constants.Softwares.Order == SoftwareSetup.SelectedSoftware)
             {
-                string strcmdFood = "选择 KID,KName from ";
+                string strcmdFood = "select KID,KName from ";
                 cpNewTable = makerList[makerComboBox.SelectedIndex];
                 cmdtxt = strcmdFood + cpNewTable.Id.ToString() + " where StatusKind=0";
             }
