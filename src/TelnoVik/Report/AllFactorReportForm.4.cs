@@ -54,7 +54,7 @@ namespace TelnoVik.Report
         /// </summary>
         private void OnReportTypeChanged(object sender, EventArgs e)
         {
-            if (CbxFilterData.SelectedIndex == 0)
+            if (reportTypeBox.SelectedIndex == 0)
             {
                 primarySortGroup.Visible = ColumnList.Visible = true;
 
@@ -87,7 +87,7 @@ namespace TelnoVik.Report
 
             codeFilterBox.Items.Clear();
 
-            if (CbxFilterData.SelectedIndex == 1)
+            if (reportTypeBox.SelectedIndex == 1)
             {
                 // The first entry in each list is a fixed label, so index 0 always means "no
                 // specific row". The code list only gets entries for rows whose Detail is
@@ -112,7 +112,7 @@ namespace TelnoVik.Report
                 }
 
             }
-            else if (CbxFilterData.SelectedIndex == 2)
+            else if (reportTypeBox.SelectedIndex == 2)
             {
                 regionBox.Items.Add("نقدی");
                 codeFilterBox.Items.Add("خالی");
@@ -138,7 +138,7 @@ namespace TelnoVik.Report
                     }
                 }
             }
-            else if (CbxFilterData.SelectedIndex == 3)
+            else if (reportTypeBox.SelectedIndex == 3)
             {
                 // Kind 3 disables the person and date controls again after the else branch above
                 // enabled them. This works only because this assignment runs later than that one.
@@ -514,7 +514,7 @@ namespace TelnoVik.Report
         /// </summary>
         private void OnSelectAllClick(object sender, EventArgs e)
         {
-            if (CbxFilterData.SelectedIndex == 0)
+            if (reportTypeBox.SelectedIndex == 0)
             {
                 for (int i = 0; i < ColumnList.Items.Count; i++)
                 {
@@ -535,7 +535,7 @@ namespace TelnoVik.Report
 
         private void OnClearAllClick(object sender, EventArgs e)
         {
-            if (CbxFilterData.SelectedIndex == 0)
+            if (reportTypeBox.SelectedIndex == 0)
             {
                 for (int i = 0; i < ColumnList.Items.Count; i++)
                 {
@@ -561,7 +561,7 @@ namespace TelnoVik.Report
         /// </summary>
         private void ApplySavedColumnSelection(object sender, EventArgs e)
         {
-            if (CbxFilterData.SelectedIndex == 0)
+            if (reportTypeBox.SelectedIndex == 0)
             {
                 // The summary settings are keyed by the form caption and the detail settings by
                 // sortKeyName. Changing the caption therefore orphans the settings already saved
@@ -643,13 +643,13 @@ namespace TelnoVik.Report
 
         private void OnApplySortClick(object sender, EventArgs e)
         {
-            if (CbxFilterData.SelectedIndex == 0)
+            if (reportTypeBox.SelectedIndex == 0)
             {
                 SaveSortSettings();
             }
             else
             {
-                SaveCustomShowAndSortDetail(sortKeyName);
+                SaveSortSettings(sortKeyName);
             }
         }
 

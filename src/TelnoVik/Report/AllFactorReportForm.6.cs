@@ -54,7 +54,6 @@ namespace TelnoVik.Report {
       public string Tag;
       public double Exposure;
       public double Weight;
-      public double Amount;
       public double Yield;
       public string Benchmark;
       public double Volatility;
