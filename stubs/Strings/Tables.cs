@@ -172,6 +172,18 @@ namespace TelnoVik
     {
         internal const string ReportPath = nameof(ReportPath);
     }
+    // TelnoVikMessage: messages of the send print form.
+    internal static class TelnoVikMessage
+    {
+        internal const string BillMsg15 = nameof(BillMsg15);
+        internal const string Msg5 = nameof(Msg5);
+    }
+
+    // DocumentType: the document kind the trade ledger leaves out.
+    internal static class DocumentType
+    {
+        internal const string HesabdariDaramad = nameof(HesabdariDaramad);
+    }
 }
 
 // CreditorAddGroupForm.WC_: the name part shared by the filler tables of the creditor SQL.
