@@ -179,10 +179,13 @@ namespace TelnoVik
         internal const string Msg5 = nameof(Msg5);
     }
 
-    // DocumentType: the document kind the trade ledger leaves out.
+    // DocumentType: the document kind the trade ledger leaves out (its Value is hidden).
     internal static class DocumentType
     {
-        internal const string HesabdariDaramad = nameof(HesabdariDaramad);
+        internal static class HesabdariDaramad
+        {
+            internal const string Value = nameof(HesabdariDaramad);
+        }
     }
 }
 
