@@ -31,7 +31,7 @@ namespace TelnoVik.Products
             ClientSize = new Size(500, 380);
             listView.Columns.Add("ProductTypeID", 90);
             listView.Columns.Add("ProductTypeName", 300);
-            toolBar.Items.AddRange(new ToolStripItem[] { nameBox, newButton, editButton, deleteButton });
+            toolBar.Items.AddRange(new ToolStripItem[] { newButton, editButton, deleteButton, nameBox });
             Controls.Add(listView);
             Controls.Add(toolBar);
 
