@@ -35,7 +35,8 @@ namespace TelnoVik.Products
             Controls.Add(listView);
             Controls.Add(toolBar);
 
-            access = UserAccess.GetFromTag(Name);
+            // Rights are looked up through the access form named like this class.
+            access = UserAccess.GetFromTag(UserAccess.GetTag(Name));
             ControlTools.SetFormFont(this);
             if (Utils.DisplayData.ToolbarImageSize == 1)
                 ControlTools.SetToolStripImage(toolBar);
