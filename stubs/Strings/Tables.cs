@@ -178,8 +178,12 @@ namespace TelnoVik
         internal const string BillMsg15 = nameof(BillMsg15);
         internal const string Msg5 = nameof(Msg5);
     }
+}
 
-    // DocumentType: the document kind the trade ledger leaves out (its Value is hidden).
+// DocumentType: the document kind the trade ledger leaves out (its Value is hidden). Kept in the
+// ledger's namespace: elsewhere forms have fields of that name.
+namespace TelnoVik.Dafater
+{
     internal static class DocumentType
     {
         internal static class HesabdariDaramad
