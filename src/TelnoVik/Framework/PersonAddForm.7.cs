@@ -33,5 +33,13 @@ namespace TelnoVik.Framework
         return Name;
       }
     }
+
+    /// <summary>
+    /// Holds the reader OnFormLoad reuses for each query.
+    /// </summary>
+    private class ReaderState
+    {
+      public OleDbDataReader Reader;
+    }
   }
 }
