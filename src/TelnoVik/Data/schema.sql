@@ -252,7 +252,7 @@ CREATE TABLE IF NOT EXISTS [Version] ([SendStatus] TEXT, [VName] TEXT);
 CREATE TABLE IF NOT EXISTS [VoucherForPersonItem] ([ITID] TEXT);
 CREATE TABLE IF NOT EXISTS [VoucherForPersonItemDesc] ([vfIndex] TEXT, [VFPID] TEXT, [VFPITID] TEXT);
 CREATE TABLE IF NOT EXISTS [Vouchers] ([SubID] TEXT);
-CREATE TABLE IF NOT EXISTS [WBanks] ([Accept Chashier] TEXT, [Accept ReceiptBills] TEXT, [ID] TEXT);
+CREATE TABLE IF NOT EXISTS [WBanks] ([ID] INTEGER PRIMARY KEY, [Name] TEXT, [Active] BOOLEAN DEFAULT 0, [Note] TEXT, [Accept Chashier] DOUBLE DEFAULT 0, [Accept ReceiptBills] BOOLEAN DEFAULT 0, [Accept ReleseCheck] DOUBLE DEFAULT 0, [Accept Facility] DOUBLE DEFAULT 0, [Accept Chashier2] DOUBLE DEFAULT 0, [Accept ReceiveCheck] DOUBLE DEFAULT 0, [Accept PayCheck] DOUBLE DEFAULT 0);
 CREATE TABLE IF NOT EXISTS [wearehouses] ([w_company] TEXT, [w_id] INT DEFAULT 0, [w_name] TEXT);
 CREATE TABLE IF NOT EXISTS [webgadproject_dw] ([fhfjc] TEXT, [gsbh] TEXT);
 CREATE TABLE IF NOT EXISTS [WeekDays] ([WDCode] INT DEFAULT 0, [WDName] TEXT);

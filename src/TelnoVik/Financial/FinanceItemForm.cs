@@ -35,7 +35,6 @@ namespace TelnoVik.Financial
             Name = GetType().Name;
             FormBorderStyle = FormBorderStyle.FixedSingle;
             MaximizeBox = MinimizeBox = false;
-            ClientSize = new Size(400, 300);
             foreach (string kind in kinds)
                 typeCombo.Items.Add(Finance.GetFinanceType(kind));
             typeCombo.SelectedIndex = 0;
@@ -50,6 +49,7 @@ namespace TelnoVik.Financial
             okButton.Click += OkButton_Click;
             Controls.Add(okButton);
             Controls.Add(cancelButton);
+            ClientSize = new Size(400, top + 45);
             AcceptButton = okButton;
             CancelButton = cancelButton;
             ControlTools.SetFormFont(this);

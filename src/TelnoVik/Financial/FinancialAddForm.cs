@@ -36,7 +36,6 @@ namespace TelnoVik.Financial
             Name = GetType().Name;
             FormBorderStyle = FormBorderStyle.FixedSingle;
             MaximizeBox = MinimizeBox = false;
-            ClientSize = new Size(400, 260);
             AddRow("نام", personCombo, 21);
             AddRow("تاریخ", dateBox, 22);
             AddRow("مبلغ", valueBox, 21);
@@ -46,6 +45,7 @@ namespace TelnoVik.Financial
             okButton.Click += OkButton_Click;
             Controls.Add(okButton);
             Controls.Add(cancelButton);
+            ClientSize = new Size(400, top + 45);
             AcceptButton = okButton;
             CancelButton = cancelButton;
             ControlTools.SetFormFont(this);

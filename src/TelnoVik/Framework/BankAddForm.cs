@@ -12,7 +12,7 @@ namespace TelnoVik.Framework
 {
     /// <summary>
     /// Adds (id -1) or edits one bank account of WBanks: its title, note and whether it is active.
-    /// The balance and cheque columns start at 0 and are kept by the documents.
+    /// The balance and cheque columns start at their defaults and are kept by the documents.
     /// </summary>
     public class BankAddForm : LocalForm
     {
@@ -66,32 +66,15 @@ namespace TelnoVik.Framework
                 return;
             }
             Utils.OpenConnection();
-            OleDbCommand command;
-            if (id == -1)
-            {
-                // The next ID follows the highest one; an empty table gives DBNull and the first ID 1.
-                int newId = 0;
-                try
-                {
-                    newId = (int)DatabaseHelper.ExecuteMainScalar("SELECT Max(ID) FROM WBanks");
-                }
-                catch
-                {
-                }
-                command = new OleDbCommand("INSERT INTO WBanks ([Name],[Note],[Active],[ID],[Accept Chashier],[Accept PayCheck]) VALUES (@Name,@Note,@Active,@ID,0,0)", DatabaseHelper.MainConnection);
-                command.Parameters.AddWithValue("@Name", nameBox.Text.Trim());
-                command.Parameters.AddWithValue("@Note", noteBox.Text);
-                command.Parameters.AddWithValue("@Active", activeBox.Checked);
-                command.Parameters.AddWithValue("@ID", newId + 1);
-            }
-            else
-            {
-                command = new OleDbCommand("UPDATE WBanks SET [Name]=@Name,[Note]=@Note,[Active]=@Active WHERE ID=@ID", DatabaseHelper.MainConnection);
-                command.Parameters.AddWithValue("@Name", nameBox.Text.Trim());
-                command.Parameters.AddWithValue("@Note", noteBox.Text);
-                command.Parameters.AddWithValue("@Active", activeBox.Checked);
+            // An added account takes the next AutoNumber ID.
+            OleDbCommand command = new OleDbCommand(id == -1
+                ? "INSERT INTO WBanks ([Name],[Note],[Active]) VALUES (@Name,@Note,@Active)"
+                : "UPDATE WBanks SET [Name]=@Name,[Note]=@Note,[Active]=@Active WHERE ID=@ID", DatabaseHelper.MainConnection);
+            command.Parameters.AddWithValue("@Name", nameBox.Text.Trim());
+            command.Parameters.AddWithValue("@Note", noteBox.Text);
+            command.Parameters.AddWithValue("@Active", activeBox.Checked);
+            if (id != -1)
                 command.Parameters.AddWithValue("@ID", id);
-            }
             command.ExecuteNonQuery();
             DatabaseHelper.MainConnection.Close();
             DialogResult = DialogResult.OK;

@@ -73,6 +73,7 @@ public partial class BankListForm : LocalForm
         var text = " SELECT ID,Name,Active,[Accept ReceiptBills]" + ((SoftwareSetup.SelectedSoftware != Softwares.Finance && SoftwareSetup.SelectedSoftware != Softwares.Loan) ? ",[Accept Chashier]" : "") + ((SoftwareSetup.SelectedSoftware != Softwares.Check) ? ",[Accept ReleseCheck]" : "") + ((SoftwareSetup.SelectedSoftware == Softwares.Loan || SoftwareSetup.SelectedSoftware == Softwares.AS) ? ",[Accept Facility]" : "") + ((SoftwareSetup.SelectedSoftware == Softwares.AS) ? ",[Accept Chashier2]" : "") + ",[Accept ReceiveCheck],[Accept PayCheck],[Note]";
         if (SoftwareSetup.SelectedSoftware == Softwares.Bourse)
             text = " SELECT ID,[Name],[Active],[Accept Chashier] " + ",[Accept ReleseCheck],[Accept PayCheck],[Note]";
+        text += " FROM WBanks";
 
         totalBalance = 0d;
         var oleDbDataReader = new OleDbCommand(text, DatabaseHelper.MainConnection).ExecuteReader();
