@@ -123,7 +123,7 @@ CREATE TABLE IF NOT EXISTS [ListLeave] ([Caption] TEXT, [No] TEXT);
 CREATE TABLE IF NOT EXISTS [ListMission] ([No] TEXT);
 CREATE TABLE IF NOT EXISTS [ListRobbery] ([No] TEXT);
 CREATE TABLE IF NOT EXISTS [ListVacation] ([Caption] TEXT, [No] TEXT);
-CREATE TABLE IF NOT EXISTS [Loan] ([ContractNumber] TEXT, [deferLoan] DOUBLE DEFAULT 0, [ID] TEXT, [interest] DOUBLE DEFAULT 0, [LastPayDate] DATETIME, [LoanDate] DATETIME, [PeriodSum] DOUBLE DEFAULT 0, [Person_fk] TEXT, [prin] DOUBLE DEFAULT 0, [Seller_fk] DOUBLE DEFAULT 0, [Status] TEXT, [Sum] DOUBLE DEFAULT 0, [TemporaryFund] DOUBLE DEFAULT 0);
+CREATE TABLE IF NOT EXISTS [Loan] ([ContractNumber] TEXT, [deferLoan] DOUBLE DEFAULT 0, [ID] INTEGER PRIMARY KEY, [interest] DOUBLE DEFAULT 0, [LastPayDate] DATETIME, [LoanDate] DATETIME, [PeriodSum] DOUBLE DEFAULT 0, [Person_fk] TEXT, [prin] DOUBLE DEFAULT 0, [Seller_fk] DOUBLE DEFAULT 0, [Status] TEXT, [Sum] DOUBLE DEFAULT 0, [TemporaryFund] DOUBLE DEFAULT 0);
 CREATE TABLE IF NOT EXISTS [LoanFlow] ([LoanDate] DATETIME, [LoanID] TEXT, [LoanNumber] TEXT, [MemberMobile] TEXT, [MemberName] TEXT, [Pay] TEXT, [PayDate] DATETIME);
 CREATE TABLE IF NOT EXISTS [LoanPerson] ([FirstName] TEXT, [ID] INTEGER PRIMARY KEY, [LastName] TEXT, [Mobile] TEXT, [Name] TEXT);
 CREATE TABLE IF NOT EXISTS [log] ([Id] INTEGER PRIMARY KEY, [Name] TEXT, [Phone] TEXT, [SendMode] TEXT);
@@ -181,7 +181,7 @@ CREATE TABLE IF NOT EXISTS [Salary] ([Credit] TEXT, [Debt] TEXT, [EditTime] TEXT
 CREATE TABLE IF NOT EXISTS [Salary_Month] ([FromDate] TEXT, [ID] TEXT, [Status] TEXT, [ToDate] TEXT);
 CREATE TABLE IF NOT EXISTS [Salary_Operations] ([Amount] TEXT, [Description] TEXT, [DocDate] TEXT, [ID] TEXT, [MonthID] TEXT, [Status] TEXT, [WorkerID] TEXT);
 CREATE TABLE IF NOT EXISTS [Salary_Workers] ([ID] TEXT, [Name] TEXT, [Status] TEXT);
-CREATE TABLE IF NOT EXISTS [SalaryDetails] ([DetailID] TEXT);
+CREATE TABLE IF NOT EXISTS [SalaryDetails] ([DetailID] INTEGER PRIMARY KEY, [SalaryID] INT DEFAULT 0, [IsAdded] BOOLEAN DEFAULT 0, [Amount] DOUBLE DEFAULT 0, [Comments] TEXT);
 CREATE TABLE IF NOT EXISTS [SalaryItems] ([SalaryID] TEXT, [SIDriection] BOOLEAN DEFAULT 0, [SIID] TEXT, [Value] DOUBLE DEFAULT 0);
 CREATE TABLE IF NOT EXISTS [salepersons] ([sale_person_id] TEXT, [salep_name] TEXT, [salep_serial] INT DEFAULT 0, [se_id] TEXT, [se_salepersons] TEXT);
 CREATE TABLE IF NOT EXISTS [Sanad] ([BanksInnerID] TEXT, [e_bankAccountnumbersinnerid] TEXT, [e_banksinnerid] TEXT, [e_personsinnerid] TEXT, [GDate] DATETIME, [InnerID] TEXT, [PersonsInnerID] TEXT);
