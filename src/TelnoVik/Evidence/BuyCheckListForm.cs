@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Core.Shared;
 using TelnoVik.Financial;
+using TelnoVik.PrintCheck;
 using TelnoVik.Properties;
 using TelnoVik.Report;
 using ValdaLor;

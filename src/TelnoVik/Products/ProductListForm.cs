@@ -2,6 +2,7 @@ using System;
 using TelnoVik.Factor;
 using TelnoVik.Tools;
 using TelnoVik.Report;
+using TelnoVik.Help;
 using System.Drawing;
 using ValdaLor.Forms;
 using ValdaLor.Code;

@@ -12,6 +12,7 @@ using ValdaLor.Forms;
 using Launcher2;
 using PersianDateUtils;
 using ReportBuilder4;
+using TelnoVik.Help;
 
 namespace TelnoVik.Report
 {
