@@ -73,7 +73,7 @@ namespace TelnoVik.Framework
             }
             Utils.OpenConnection();
             OleDbCommand cmd = id == 0
-                ? new OleDbCommand("INSERT INTO [Fees] ([Name],[Value],[Default],[Active],[Tag],[Paused],[ID]) VALUES (?,?,?,?,?,'0',?)", DatabaseHelper.MainConnection)
+                ? new OleDbCommand("INSERT INTO [Fees] ([Name],[Value],[Default],[Active],[Tag],[Paused],[ID]) VALUES (?,?,?,?,?,0,?)", DatabaseHelper.MainConnection)
                 : new OleDbCommand("UPDATE [Fees] SET [Name]=?,[Value]=?,[Default]=?,[Active]=?,[Tag]=? WHERE [ID]=?", DatabaseHelper.MainConnection);
             cmd.Parameters.AddWithValue("@Name", nameBox.Text.Trim());
             cmd.Parameters.AddWithValue("@Value", value);

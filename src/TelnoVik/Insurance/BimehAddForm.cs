@@ -74,7 +74,7 @@ namespace TelnoVik.Insurance
             bool isNew = mode != "edit";
             Utils.OpenConnection();
             var cmd = new OleDbCommand(isNew
-                ? "INSERT INTO Bimeh ([" + string.Join("], [", Columns) + "], Status, Id) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, '0', ?)"
+                ? "INSERT INTO Bimeh ([" + string.Join("], [", Columns) + "], Status, Id) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, 0, ?)"
                 : "UPDATE Bimeh SET [" + string.Join("] = ?, [", Columns) + "] = ? WHERE Id = ?", DatabaseHelper.MainConnection);
             for (int i = 0; i < Columns.Length; i++)
                 cmd.Parameters.AddWithValue("@" + Columns[i], boxes[i] is NumericTextBox ? (object)int.Parse(boxes[i].Text) : boxes[i].Text.Trim());

@@ -46,7 +46,7 @@ namespace TelnoVik.Insurance
             listView.Items.Clear();
             listView.Columns.Clear();
             Utils.OpenConnection();
-            var cmd = new OleDbCommand("SELECT * FROM BimehDetail WHERE (Status IS NULL OR Status <> '1')" + (bimehId == 0 ? "" : " AND BimehId = ?"), DatabaseHelper.MainConnection);
+            var cmd = new OleDbCommand("SELECT * FROM BimehDetail WHERE (Status IS NULL OR Status <> 1)" + (bimehId == 0 ? "" : " AND BimehId = ?"), DatabaseHelper.MainConnection);
             if (bimehId != 0) cmd.Parameters.AddWithValue("@BimehId", bimehId);
             OleDbDataReader dr = cmd.ExecuteReader();
             // The line's other columns are named only in hidden SQL, so every column is shown

@@ -52,7 +52,7 @@ namespace TelnoVik.Insurance
             }
             Utils.OpenConnection();
             string head = Rows("SELECT * FROM Bimeh WHERE Id = ?");
-            string body = Rows("SELECT * FROM BimehDetail WHERE BimehId = ? AND (Status IS NULL OR Status <> '1')");
+            string body = Rows("SELECT * FROM BimehDetail WHERE BimehId = ? AND (Status IS NULL OR Status <> 1)");
             DatabaseHelper.MainConnection.Close();
             File.WriteAllText(Path.Combine(pathBox.Text, "Bimeh" + bimehId + ".txt"), head, Encoding.UTF8);
             File.WriteAllText(Path.Combine(pathBox.Text, "BimehDetail" + bimehId + ".txt"), body, Encoding.UTF8);

@@ -22,13 +22,16 @@ namespace TelnoVik.PrintCheck
         private readonly List<string[]> cheques = new List<string[]>();
         private readonly PrintDocument document = new PrintDocument();
         private int page;
+        private const int ChequeHeight = 200;
 
         public CheckPrintForm(int financeId, DocTypes docType)
         {
             this.financeId = financeId;
             this.docType = docType;
             ClientSize = new Size(700, 420);
-            var preview = new PrintPreviewControl { Dock = DockStyle.Fill, Document = document, AutoZoom = true };
+            // The cheques are drawn on screen the way they are printed; a print preview would
+            // need an installed printer.
+            var preview = new Panel { Dock = DockStyle.Fill, AutoScroll = true, BackColor = Color.White };
             var toolBar = new ToolStrip();
             var printButton = new ToolStripButton("چاپ");
             toolBar.Items.Add(printButton);
@@ -42,6 +45,12 @@ namespace TelnoVik.PrintCheck
                     if (dialog.ShowDialog() == DialogResult.OK) document.Print();
             };
             LoadCheques();
+            preview.AutoScrollMinSize = new Size(0, cheques.Count * ChequeHeight);
+            preview.Paint += (s, e) =>
+            {
+                for (int i = 0; i < cheques.Count; i++)
+                    Draw(e.Graphics, new RectangleF(10, preview.AutoScrollPosition.Y + i * ChequeHeight + 10, preview.ClientSize.Width - 20, ChequeHeight - 20), cheques[i]);
+            };
         }
 
         private void LoadCheques()
@@ -72,12 +81,17 @@ namespace TelnoVik.PrintCheck
 
         private void PrintPage(object sender, PrintPageEventArgs e)
         {
-            string[] cheque = cheques[page++];
-            var format = new StringFormat(StringFormatFlags.DirectionRightToLeft);
-            float width = e.MarginBounds.Width;
-            for (int i = 0; i < cheque.Length; i++)
-                e.Graphics.DrawString(cheque[i], Font, Brushes.Black, new RectangleF(e.MarginBounds.Left, e.MarginBounds.Top + i * 40, width, 40), format);
+            Draw(e.Graphics, e.MarginBounds, cheques[page++]);
             e.HasMorePages = page < cheques.Count;
+        }
+
+        /// <summary>Due date, amount in figures, amount in words and payee, one line each.</summary>
+        private void Draw(Graphics graphics, RectangleF bounds, string[] cheque)
+        {
+            var format = new StringFormat(StringFormatFlags.DirectionRightToLeft);
+            graphics.DrawRectangle(Pens.Gray, bounds.X, bounds.Y, bounds.Width, bounds.Height);
+            for (int i = 0; i < cheque.Length; i++)
+                graphics.DrawString(cheque[i], Font, Brushes.Black, new RectangleF(bounds.X + 10, bounds.Y + 10 + i * 40, bounds.Width - 20, 40), format);
         }
     }
 }
