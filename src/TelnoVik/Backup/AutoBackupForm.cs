@@ -16,7 +16,7 @@ namespace TelnoVik.Backup
     public class AutoBackupForm : LocalForm
     {
         private readonly CheckBox autoCheckBox = new CheckBox { Text = "BackupAuto", AutoSize = true };
-        private readonly NumericUpDown daysBox = new NumericUpDown { Minimum = 1, Maximum = 365, Width = 80 };
+        private readonly NumericUpDown daysBox = new NumericUpDown { Minimum = 1, Maximum = 365, Width = 80, RightToLeft = RightToLeft.No };
         private readonly TextBox pathTextBox = new TextBox { Width = 260, AccessibleName = "BackupPath" };
 
         public AutoBackupForm()

@@ -19,10 +19,10 @@ namespace TelnoVik.Report
     public class BuyCheckReportForm : LocalForm
     {
         private readonly string financeType;
-        private readonly ToolStrip toolBar = new ToolStrip();
-        private readonly ToolStripTextBox fromBox = new ToolStripTextBox { AccessibleName = "FromDate", Width = 90 };
-        private readonly ToolStripTextBox toBox = new ToolStripTextBox { AccessibleName = "ToDate", Width = 90 };
-        private readonly ToolStripButton showButton = new ToolStripButton("نمایش");
+        private readonly FlowLayoutPanel filterBar = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
+        private readonly TextBox fromBox = new TextBox { AccessibleName = "FromDate", Width = 90 };
+        private readonly TextBox toBox = new TextBox { AccessibleName = "ToDate", Width = 90 };
+        private readonly Button showButton = new Button { Text = "نمایش", AutoSize = true };
         private readonly ListView listView = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, GridLines = true, RightToLeftLayout = true };
         private readonly StatusStrip statusStrip = new StatusStrip();
         private readonly ToolStripStatusLabel countLabel = new ToolStripStatusLabel();
@@ -39,10 +39,10 @@ namespace TelnoVik.Report
             ClientSize = new Size(900, 420);
             foreach (string column in new[] { "CheckDocNO", "FinanceNO", "PersonName", "BankName", "AccountNO", "DueDate", "CheckValue", "Notes", "PaidStatus" })
                 listView.Columns.Add(column, 90);
-            toolBar.Items.AddRange(new ToolStripItem[] { showButton, fromBox, toBox });
+            filterBar.Controls.AddRange(new Control[] { fromBox, toBox, showButton });
             statusStrip.Items.AddRange(new ToolStripItem[] { countLabel, sumLabel });
             Controls.Add(listView);
-            Controls.Add(toolBar);
+            Controls.Add(filterBar);
             Controls.Add(statusStrip);
             ControlTools.SetFormFont(this);
             Utils.EditListViewCurrency(ref listView);

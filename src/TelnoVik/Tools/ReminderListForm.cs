@@ -20,9 +20,10 @@ namespace TelnoVik.Tools
     public class ReminderListForm : LocalForm
     {
         private readonly ToolStrip toolBar = new ToolStrip();
-        private readonly ToolStripTextBox dateBox = new ToolStripTextBox { AccessibleName = "Date", Width = 90 };
-        private readonly ToolStripTextBox timeBox = new ToolStripTextBox { AccessibleName = "Time", Width = 60 };
-        private readonly ToolStripTextBox textBox = new ToolStripTextBox { AccessibleName = "NoteText", Width = 250 };
+        private readonly FlowLayoutPanel fields = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
+        private readonly TextBox dateBox = new TextBox { AccessibleName = "Date", Width = 90 };
+        private readonly TextBox timeBox = new TextBox { AccessibleName = "Time", Width = 60 };
+        private readonly TextBox textBox = new TextBox { AccessibleName = "NoteText", Width = 360 };
         private readonly ToolStripButton newButton = new ToolStripButton("ثبت جدید");
         private readonly ToolStripButton doneButton = new ToolStripButton("Done") { Enabled = false };
         private readonly ToolStripButton deleteButton = new ToolStripButton("حذف") { Enabled = false };
@@ -34,8 +35,10 @@ namespace TelnoVik.Tools
             ClientSize = new Size(700, 380);
             foreach (string column in new[] { "Date", "Time", "NoteText", "Done" })
                 listView.Columns.Add(column, column == "NoteText" ? 360 : 90);
-            toolBar.Items.AddRange(new ToolStripItem[] { newButton, doneButton, deleteButton, dateBox, timeBox, textBox });
+            toolBar.Items.AddRange(new ToolStripItem[] { newButton, doneButton, deleteButton });
+            fields.Controls.AddRange(new Control[] { dateBox, timeBox, textBox });
             Controls.Add(listView);
+            Controls.Add(fields);
             Controls.Add(toolBar);
             ControlTools.SetFormFont(this);
             if (Utils.DisplayData.ToolbarImageSize == 1)
