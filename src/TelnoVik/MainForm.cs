@@ -394,7 +394,8 @@ public partial class MainForm : ValdaLor.Forms.LocalForm
 		// When rows come back, only the first row's NoteText is shown. With no rows the label
 		// keeps its current text.
 		oleDbCommand = new OleDbCommand("SELECT * FROM ReminderItem WHERE Hidden=0 AND Note=1 AND ((Day=32 AND Month=?) OR (Day=?)) ORDER BY Day,Month", DatabaseHelper.MainConnection);
-		oleDbCommand.Parameters.AddWithValue("Month", DateTime.Today);
+		oleDbCommand.Parameters.AddWithValue("Month", PersianDateHelper.GetPersianMonth(DateTime.Today));
+		oleDbCommand.Parameters.AddWithValue("Day", new System.Globalization.PersianCalendar().GetDayOfMonth(DateTime.Today));
 		oleDbDataReader = oleDbCommand.ExecuteReader();
 		if (oleDbDataReader.HasRows)
 		{
