@@ -668,7 +668,8 @@ partial class MainForm
 			this.MenuItem054, this.MenuItem096, this.MenuItem104, this.MenuItem133, this.MenuItem158, this.MenuItem170,
 			this.MenuItem175, this.MenuItem181, this.MenuItem127, this.HelpMenuItem, this.MenuItem129, this.FileMenuItem,
 		});
-		// ClientContextMenu: the empty MDI area's menu (MainFormLoad attaches it)
+		// ClientContextMenu: the empty MDI area's menu (MainFormLoad attaches it). ApplyUserAccessRules reads
+		// the Tag of each of its items and of each toolbar button; the access tags are hidden, so these are empty.
 		this.ClientContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.MenuItem105, this.MenuItem106, this.MenuItem107, this.MenuItem108, this.MenuItem109, this.MenuItem110,
 			this.MenuItem111, this.MenuItem112, this.MenuItem113,
