@@ -44,7 +44,7 @@ namespace TelnoVik.Storehouse
         {
             // The list sums the amounts with double.Parse, so only a number is taken.
             double amount;
-            if (!double.TryParse(amountBox.Text.Trim(), out amount) || amount <= 0) return;
+            if (!double.TryParse(amountBox.Text.Trim(), out amount)) return;
             ReturnAmount = amount.ToString();
             ReturnDesc = descBox.Text.Trim();
             DialogResult = DialogResult.OK;
