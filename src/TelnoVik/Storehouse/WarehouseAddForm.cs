@@ -73,11 +73,11 @@ namespace TelnoVik.Storehouse
                 if (r.Read())
                 {
                     numberBox.Text = r["StoreDocNumber"].ToString();
-                    dateBox.Value = (DateTime)r["StoreDate"];
+                    dateBox.Value = Convert.ToDateTime(r["StoreDate"]);
                     Select(operatorBox, r["OpID"].ToString());
                     Select(refereeBox, r["RefID"].ToString());
                     refBox.Text = r["StoreRef"].ToString();
-                    docsType = (int)r["DocsType"];
+                    docsType = Convert.ToInt32(r["DocsType"]);
                 }
                 r.Close();
             }
@@ -117,7 +117,7 @@ namespace TelnoVik.Storehouse
             else
             {
                 int newId = 1;
-                try { newId = (int)new OleDbCommand("SELECT Max(StoreID) FROM " + section, DatabaseHelper.MainConnection).ExecuteScalar() + 1; }
+                try { newId = Convert.ToInt32(new OleDbCommand("SELECT Max(StoreID) FROM " + section, DatabaseHelper.MainConnection).ExecuteScalar()) + 1; }
                 catch { }
                 cmd = new OleDbCommand("INSERT INTO " + section + " (StoreDocNumber, StoreDate, OpID, RefID, StoreRef, StoreID, StoreRefID, DocsType, UserID, Stared) VALUES (@Number, @Date, @Op, @Ref, @StoreRef, @ID, @RefDoc, @DocsType, @UserID, False)", DatabaseHelper.MainConnection);
                 AddHeader(cmd);

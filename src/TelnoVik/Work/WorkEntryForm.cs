@@ -90,7 +90,7 @@ namespace TelnoVik.Work
                 if (r.Read())
                 {
                     personBox.Text = r["PersonnelCode"].ToString();
-                    dateBox.Value = (DateTime)r["Date"];
+                    dateBox.Value = Convert.ToDateTime(r["Date"]);
                     Select(deviceBox, r["Device"].ToString());
                     Select(typeBox, r[column].ToString());
                     int t;
@@ -129,7 +129,7 @@ namespace TelnoVik.Work
             if (no == 0)
             {
                 no = 1;
-                try { no = (int)new OleDbCommand("SELECT Max([No]) FROM Work", DatabaseHelper.MainConnection).ExecuteScalar() + 1; }
+                try { no = Convert.ToInt32(new OleDbCommand("SELECT Max([No]) FROM Work", DatabaseHelper.MainConnection).ExecuteScalar()) + 1; }
                 catch { }
                 OleDbCommand ins = new OleDbCommand("INSERT INTO Work ([No], PersonnelCode, [Date], Device, StatusTag, UID) VALUES (@No, @Person, @Date, @Device, 'A', @UID)", DatabaseHelper.MainConnection);
                 ins.Parameters.AddWithValue("@No", no);

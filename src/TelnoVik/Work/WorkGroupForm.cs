@@ -100,7 +100,7 @@ namespace TelnoVik.Work
                     // A member who already has a row that day keeps it.
                     if (found) continue;
                     no = 1;
-                    try { no = (int)new OleDbCommand("SELECT Max([No]) FROM Work", DatabaseHelper.MainConnection).ExecuteScalar() + 1; }
+                    try { no = Convert.ToInt32(new OleDbCommand("SELECT Max([No]) FROM Work", DatabaseHelper.MainConnection).ExecuteScalar()) + 1; }
                     catch { }
                     cmd = new OleDbCommand("INSERT INTO Work ([No], PersonnelCode, [Date], Device, EntryTime, StatusTag, UID) VALUES (@No, @Person, @Date, @Device, @Time, 'A', @UID)", DatabaseHelper.MainConnection);
                     cmd.Parameters.AddWithValue("@No", no);

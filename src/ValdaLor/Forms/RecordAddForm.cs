@@ -100,8 +100,8 @@ namespace ValdaLor.Forms
                     {
                         if (fields.FindIndex(x => x.Value == f.Value) != fields.IndexOf(f)) continue;
                         object v = r[f.Key];
-                        if (f.Value is CheckBox) ((CheckBox)f.Value).Checked = v != DBNull.Value && Convert.ToBoolean(v);
-                        else if (f.Value is DateTimePicker) { if (v is DateTime) ((DateTimePicker)f.Value).Value = (DateTime)v; }
+                        if (f.Value is CheckBox) ((CheckBox)f.Value).Checked = v.ToString() == "True" || v.ToString() == "1";
+                        else if (f.Value is DateTimePicker) { if (v != DBNull.Value) ((DateTimePicker)f.Value).Value = Convert.ToDateTime(v); }
                         else if (f.Value is ComboBox)
                         {
                             foreach (KeyValuePair<string, string> item in ((ComboBox)f.Value).Items)
@@ -146,7 +146,7 @@ namespace ValdaLor.Forms
             else
             {
                 int newId = 1;
-                try { newId = (int)new OleDbCommand("SELECT Max(" + idColumn + ") FROM " + table, DatabaseHelper.MainConnection).ExecuteScalar() + 1; }
+                try { newId = Convert.ToInt32(new OleDbCommand("SELECT Max(" + idColumn + ") FROM " + table, DatabaseHelper.MainConnection).ExecuteScalar()) + 1; }
                 catch { }
                 columns.Add(idColumn);
                 cmd.Parameters.AddWithValue("@ID", newId);
