@@ -47,9 +47,8 @@ namespace TelnoVik.Work
             AddRow(0, "PersonnelCode", personBox);
             AddRow(1, "Date", dateBox);
             AddRow(2, "Device", deviceBox);
-            if (column == "StatusTag") { }
-            else if (listTable != null) AddRow(3, column, typeBox);
-            else AddRow(3, column, timeBox);
+            if (listTable != null) AddRow(3, column, typeBox);
+            else if (column != "StatusTag") AddRow(3, column, timeBox);
 
             Button save = new Button { Text = "ثبت", Left = 110, Top = 150, Width = 80 };
             Button cancel = new Button { Text = "انصراف", Left = 20, Top = 150, Width = 80, DialogResult = DialogResult.Cancel };
