@@ -562,7 +562,7 @@ namespace TelnoVik.Framework
             personsList.Columns.Add(Utils.DisplayData.NatioalCardNumber, 100);
             personsList.Columns.Add(Utils.DisplayData.BankAccountNumber, 120);
             personsList.Columns.Add(Utils.DisplayData.AndroidName, 150);
-            personsList.Columns.Add(Utils.DisplayData.Address);
+            personsList.Columns.Add(Utils.DisplayData.PersonAddress);
             personsList.Columns.Add(Utils.DisplayData.HomePhone);
             personsList.Columns.Add(Utils.DisplayData.DateOfBirth);
             personsList.Columns.Add(Utils.DisplayData.Level, 100);
@@ -969,7 +969,7 @@ namespace TelnoVik.Framework
             this.columnHeader10.Width = 120;
             this.columnHeader11.Text = Utils.DisplayData.AndroidName;
             this.columnHeader11.Width = 150;
-            this.columnHeader12.Text = Utils.DisplayData.Address;
+            this.columnHeader12.Text = Utils.DisplayData.PersonAddress;
             this.columnHeader13.Text = Utils.DisplayData.HomePhone;
             this.columnHeader14.Text = Utils.DisplayData.DateOfBirth;
             this.columnHeader15.Text = Utils.DisplayData.Level;

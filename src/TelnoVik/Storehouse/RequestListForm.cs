@@ -147,8 +147,8 @@ namespace TelnoVik.Storehouse
             // Refresh/Apply Search Filter
             if (!string.IsNullOrEmpty(txtSearch.Text))
                 ToolStripTop_Refresh();
-            // Columns are auto-sized unless the setting asks for even widths.
-            if (Utils.DisplayData.AutoSizeList != AutoSizeColumnMethod.Evenly)
+            // Columns are auto-sized unless AutoSizeList is 2 (even widths).
+            if (Utils.DisplayData.AutoSizeList != 2)
                 ControlTools.ListAutoSizeColumns(lvwResList);
         }
 

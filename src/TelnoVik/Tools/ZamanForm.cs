@@ -43,7 +43,7 @@ public class ZamanForm : LocalProForm
         analogClock.UtcOffset = System.TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now);
         // The date labels are filled once on Load, so they go stale if the form stays open past
         // midnight.
-        lblSolarDate.Text = TextEscaper.Escaping.Os13RR2UCd(DateTime.Today) + LocalizedText.StringLookup.vFFg9nOlbaS((-1147856447 - -2108564592) ^ 961154015) + TextEscaper.Escaping.dOX3tAcwM1(DateTime.Today);
+        lblSolarDate.Text = PersianDateUtils.PersianDateHelper.FormatPersianDateNumeric(DateTime.Today) + LocalizedText.StringLookup.vFFg9nOlbaS((-1147856447 - -2108564592) ^ 961154015) + PersianDateUtils.PersianDateHelper.FormatGregorianDate(DateTime.Today);
         lblLongDate.Text = DateTime.Today.ToLongDateString();
         lblLunarDate.Text = ValdaLor.Classes.Zaman.GetQamariDay(DateTime.Today) + LocalizedText.StringLookup.vFFg9nOlbaS(-440163543 ^ -439707961) + ValdaLor.Classes.Zaman.GetLongQamariDate(DateTime.Today);
     }
