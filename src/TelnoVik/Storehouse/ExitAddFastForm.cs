@@ -106,6 +106,54 @@ namespace TelnoVik.Storehouse
             LoadExitItems();
         }
 
+        /// <summary>
+        /// Refreshes the list from its own rows: the total under the one-unit rule of
+        /// EditSelectedItem and the column widths.
+        /// </summary>
+        private void LoadExitItems()
+        {
+            // The saved lines' table and columns appear only behind hidden strings, so they are not read back.
+            totalAmount = 0d;
+            bool heightIsEqual = true;
+            foreach(ListViewItem item in exitItemsList.Items)
+            {
+                totalAmount += double.Parse(item.SubItems[3].Text);
+                if(item.SubItems[2].Text != exitItemsList.Items[0].SubItems[2].Text)
+                {
+                    heightIsEqual = false;
+                }
+            }
+            totalBox.Text = heightIsEqual ? totalAmount.ToString() : StringTable.StringTable.GetString2(1065793432 ^ 1066122304);
+            if(Utils.DisplayData.AutoSizeList != 2)
+            {
+                ControlTools.ListAutoSizeColumns(exitItemsList);
+            }
+        }
+
+        /// <summary>
+        /// Saves the exit as a new ExitStorehouse document (the columns WarehouseListForm reads)
+        /// and sets printRequested, so OnPrintClick prints it.
+        /// </summary>
+        private void SaveExit(object sender, EventArgs e)
+        {
+            // With no lines there is nothing to save, and so nothing to print.
+            if(exitItemsList.Items.Count == 0)
+            {
+                return;
+            }
+            Utils.OpenConnection();
+            exitId = DatabaseHelper.NextIdForColumn("ExitStorehouse", "StoreID");
+            OleDbCommand cmd = new OleDbCommand("INSERT INTO ExitStorehouse (StoreID, StoreDate, DocsType, UserID, Stared) VALUES (@ID, @Date, @DocsType, @UserID, False)", DatabaseHelper.MainConnection);
+            cmd.Parameters.AddWithValue("@ID", exitId);
+            cmd.Parameters.AddWithValue("@Date", DateTime.Today);
+            cmd.Parameters.AddWithValue("@DocsType", (int)DocTypes.Exit);
+            cmd.Parameters.AddWithValue("@UserID", User.CurrentUser.ID);
+            cmd.ExecuteNonQuery();
+            // The person's column and the lines' table and columns appear only behind hidden strings, so they are not stored.
+            DatabaseHelper.MainConnection.Close();
+            printRequested = true;
+        }
+
         private void OnPrintClick(object sender, EventArgs e)
         {
             // The flag is cleared before saving so that only a save in this click which sets it
@@ -128,7 +176,13 @@ namespace TelnoVik.Storehouse
             }
         }
 
-        private void PrintThePage()
+        // Shows the receipt PrintThePage builds in the print preview instead of printing it.
+        private void PrintPreview()
+        {
+            PrintThePage(true);
+        }
+
+        private void PrintThePage(bool preview = false)
         {
             List<ExitLine> lines = new List<ExitLine>();
             reportHeaders = new List<string>();
@@ -262,7 +316,14 @@ namespace TelnoVik.Storehouse
             reportBrowser.Document.OpenNew(false);
             reportBrowser.Document.Write(html);
             reportBrowser.Refresh();
-            reportBrowser.Print();
+            if(preview)
+            {
+                reportBrowser.ShowPrintPreviewDialog();
+            }
+            else
+            {
+                reportBrowser.Print();
+            }
         }
 
         private void EditSelectedItem(object sender, EventArgs e)
