@@ -71,6 +71,39 @@ namespace TelnoVik.Report
             return temp;
         }
 
+        // Reader column keys of the detail report, in the order its rows fill columnChecklist (slot 0: row number).
+        private static readonly int[] DetailFields = { 0,
+            -1073899485 ^ -1074530795, 1893170179 ^ 1893272587, 1573173967 ^ 1573571305, unchecked(1490324054 + -1726259448) ^ -236873366,
+            -702945589 ^ -703097099, -2104748461 ^ -2104704873, 973781915 ^ 973303295, unchecked(-1773616239 - 2088887090) ^ 432375167,
+            -1087557395 ^ -215485804 ^ 1275374979, 1577060571 ^ 1578006667, 1145022130 ^ 1145043578, 1163050068 ^ 1163059532,
+            -144061167 ^ -144076311, -484252410 ^ -484263464, 1297863508 ^ 1297957932, -1239388477 ^ -1238968685,
+            508958356 << 6 ^ -1786563932, unchecked(1490324054 + -1726259448) ^ -236562670, unchecked(830306330 - -655362845) ^ 1485045069, -1161429406 >> 1 ^ -580738547,
+            -702945589 ^ -703571895, 1577060571 ^ 1578006097, -1890048978 << 1 ^ 515782388, 1844724841 ^ 1845115527,
+            1087003882 ^ -259550990 ^ -1337740588, -1707147642 ^ -1708097436, -157420375 ^ -158102599 };
+
+        /// <summary>
+        /// Sort field of a summary column caption: the reader column GenerateReport fills at the
+        /// caption's place in ColumnList; "" for the row number and the computed columns.
+        /// </summary>
+        private string GetSortField(string text)
+        {
+            string[] fields = { "", Resources.SqlInvoiceCode, Resources.SqlTime, Resources.SqlPerson, Resources.SqlGoods, Resources.SqlUnit, Resources.SqlQty, Resources.SqlPriceUnit, Resources.SqlBank, Resources.SqlDueTime, Resources.SqlCarryTime, Resources.SqlExplain, Resources.SqlTax, Resources.SqlCost, Resources.SqlDiscount, Resources.SqlQty, Resources.SqlSend, Resources.SqlPrice, Resources.SqlTotal };
+            int i = this.ColumnList.Items.IndexOf(text);
+            return i > 0 && i < fields.Length ? fields[i] : "";
+        }
+
+        /// <summary>
+        /// Sort field of a detail column caption: the reader column the detail report (.3) puts at
+        /// the caption's place in columnChecklist; "" for the row number or an unknown caption.
+        /// </summary>
+        private string ExtractCode(string text)
+        {
+            int i = this.columnChecklist.Items.IndexOf(text);
+            if (i <= 0 || i >= DetailFields.Length)
+                return "";
+            return StringTable.StringTable.GetString2(DetailFields[i]);
+        }
+
         private void OnPrintClick(object sender, EventArgs e)
         {
             this.reportBrowser.ShowPrintDialog();

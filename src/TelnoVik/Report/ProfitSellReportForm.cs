@@ -490,6 +490,28 @@ namespace TelnoVik.Report {
             return "Select " + userId.ToString() + "," + Fields + " " + _SelectFields();
         }
 
+        // Field of a group caption: the reader column each statement fills at the caption's place
+        // in ColumnsCheckedListBox; "" for the row counter or an unknown caption.
+        private string ColumnField(string caption, bool summary) {
+            string[] fields = { "", "date1", "t2", "nfactors", "namenotsell", "HasInNotSell", "HasOutNotSell", "totalmelifactor", "totalelsefactor", summary ? "totalelsefactor" : "totalfactor", summary ? "totalfactor" : "totalprofitfactor", "costfactor" };
+            int i = ColumnsCheckedListBox.Items.IndexOf(caption);
+            return i > 0 && i < fields.Length ? fields[i] : "";
+        }
+
+        private string ReturnDisplayMember(string caption) { return ColumnField(caption, false); }
+
+        private string GetSelectMember(string caption) { return ColumnField(caption, false); }
+
+        private string _DisplayMember(string caption) { return ColumnField(caption, true); }
+
+        // The date ranges filter on the row date, date1; the tables and grouping of these queries
+        // are not in the code.
+        private string WherePhrase_All() { return "date1"; }
+
+        private string WherePhrase() { return "date1"; }
+
+        private string GroupPhrase() { return "date1"; }
+
         private void ExportExcelButton_Click(object sender, EventArgs e) {
             // Export needs both a rendered document and at least one column. Excel gets the stored
             // rows, not the HTML.

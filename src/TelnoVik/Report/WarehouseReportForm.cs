@@ -487,6 +487,37 @@ namespace TelnoVik.Report
             return CostCostomSortdetail;
         }
 
+        /// <summary>
+        /// Sort field of a summary column caption: the reader column the summary report fills at
+        /// the caption's place in columnCheckList; "" for the row number or an unknown caption.
+        /// </summary>
+        private string ShowCustomSortDetail(string caption)
+        {
+            var fields = new List<string> { "", StringTable.StringTable.GetString2(-1200658645 ^ -1201600227), StringTable.StringTable.GetString2(-715086434 ^ -713838708),
+                StringTable.StringTable.GetString2(-566376396 ^ -567306900), "MaterialName", "FamilyName", StringTable.StringTable.GetString2(-1707147642 ^ -1707202494),
+                StringTable.StringTable.GetString2(-1606249188 ^ -1605680264), StringTable.StringTable.GetString2(-157420375 ^ -157380215), StringTable.StringTable.GetString2(-1006833710 ^ -1007839484),
+                StringTable.StringTable.GetString2(-2123545504 ^ -2122428842), StringTable.StringTable.GetString2(-1843518062 ^ -1844486976), "RemindEntryAmount",
+                StringTable.StringTable.GetString2(-388814185 ^ -387976871), StringTable.StringTable.GetString2(-1263446301 ^ -1263465941), StringTable.StringTable.GetString2(-1449846255 ^ -1449834743),
+                StringTable.StringTable.GetString2(-1749757769 ^ -1749775281), StringTable.StringTable.GetString2(-1745065629 ^ -1745078851), StringTable.StringTable.GetString2(1409158987 ^ 1408800819),
+                StringTable.StringTable.GetString2(1087003882 ^ -259550990 ^ -1337232312), StringTable.StringTable.GetString2(1257761383 ^ 1257340355), "remainAmountCst", "yearLine", "StockAmount" };
+            // The Inventory edition has no RemindEntryAmount column (the constructor removes it).
+            if (Launcher2.SoftwareSetup.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Inventory)
+                fields.RemoveAt(12);
+            int i = columnCheckList.Items.IndexOf(caption);
+            return i > 0 && i < fields.Count ? fields[i] : "";
+        }
+
+        /// <summary>
+        /// Sort field of a detail column caption: the reader column the detail report fills at the
+        /// caption's place in columnList; "" for the row number or an unknown caption.
+        /// </summary>
+        private string ShowCustomSortDetail2(string caption)
+        {
+            string[] fields = { "", "SPDate", "SPDoc", "TNName", "SPExt", "KsbName", "TLName", "HSbName", "HesName", "SPTankh", "SPDescr", "SPMasool", "TankhVolume", "MaliVolume" };
+            int i = columnList.Items.IndexOf(caption);
+            return i > 0 && i < fields.Length ? fields[i] : "";
+        }
+
         private void ShowPrint(object sender, System.EventArgs e)
         {
             reportViewer.ShowPrintDialog();
