@@ -519,6 +519,48 @@ namespace TelnoVik.Report
         }
 
 
+        // Reader column keys of the statement (FullEXReportForm.2.cs), in columnList order after
+        // the row number; the balance column is computed and has none.
+        private static readonly int[] SummaryFields = {
+            783123034 ^ 782494828, -(-1577060571) ^ 1578304201, 1314539880 ^ 1313346608, 1065793432 ^ 1066913428,
+            844479089 ^ 843367271, -144061167 ^ -144106539, 989523572 >> 3 ^ 123112362, 1208235251 ^ 1208439251,
+            -566376396 ^ -567496478, -1087557395 ^ -215485804 ^ 1276758095, -381207570 - -1736924280 ^ 1356849460, 1243953438 ^ 1244199846,
+            1916253098 ^ 1916495972, 53269270 ^ 53252062, -1006833710 ^ -1006849334, -1263446301 ^ -1263465957,
+            1496851848 ^ 1496873302, -668339857 ^ 766590919 ^ -174171696, -1161429406 >> 1 ^ -580630687, unchecked(-1246454453 - 1363828325) ^ 1684842818,
+            unchecked(-942488866 + -1906898420) ^ 1444967078, ~1478348767 ^ -1478333156, ~1362406075 ^ -1361551592, 1409158987 ^ 1408042303 };
+
+        // Index of the column whose caption, cut as the sort builders cut it, equals key; -1 if none.
+        private static int FindCutCaption(CheckedListBox list, string key)
+        {
+            for (int i = 1; i < list.Items.Count; i++)
+            {
+                string text = list.Items[i].ToString();
+                int sp = text.IndexOf(" ");
+                if ((sp > 0 ? text.Substring(0, sp - 1) : text) == key)
+                    return i;
+            }
+            return -1;
+        }
+
+        /// <summary>Sort field of a statement column, from its cut caption; "" when none.</summary>
+        private string Get_CheckShow(string key)
+        {
+            var fields = new List<int>(SummaryFields);
+            // The inventory build has no column 12 (the constructor removes it), nor its field.
+            if (SoftwareSetup.SelectedSoftware == Constants.Softwares.Inventory)
+                fields.RemoveAt(11);
+            int i = FindCutCaption(columnList, key);
+            return i > 0 && i <= fields.Count ? StringTable.GetString2(fields[i - 1]) : "";
+        }
+
+        /// <summary>Sort field of a detail column, from its cut caption; "" when none.</summary>
+        private string Get_CheckShow2(string key)
+        {
+            string[] fields = { "", "DOC_DATE", "BOX_NO", "EMP_desc", "outDesc", "inDesc", "DBI_BARCODE", "DBI_QUANTITY", "Expr1", "DATA_ROW_ID", "DBI_BUY", "DBI_SELL", "DOC_TIMES", "TIMESDATE40", "DBI_BUY", "DBI_SELL" };
+            int i = FindCutCaption(detailColumnList, key);
+            return i > 0 && i < fields.Length ? fields[i] : "";
+        }
+
         private void PrintReport(object sender, EventArgs e)
         {
             reportBrowser.ShowPrintDialog();
