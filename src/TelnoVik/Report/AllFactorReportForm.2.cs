@@ -88,7 +88,7 @@ namespace TelnoVik.Report
         private string GetSortField(string text)
         {
             string[] fields = { "", Resources.SqlInvoiceCode, Resources.SqlTime, Resources.SqlPerson, Resources.SqlGoods, Resources.SqlUnit, Resources.SqlQty, Resources.SqlPriceUnit, Resources.SqlBank, Resources.SqlDueTime, Resources.SqlCarryTime, Resources.SqlExplain, Resources.SqlTax, Resources.SqlCost, Resources.SqlDiscount, Resources.SqlQty, Resources.SqlSend, Resources.SqlPrice, Resources.SqlTotal };
-            int i = this.ColumnList.Items.IndexOf(text);
+            int i = SortCaptions.IndexOf(this.ColumnList, text, StringTable.StringTable.GetString2(-1283141262 ^ -1283189042));
             return i > 0 && i < fields.Length ? fields[i] : "";
         }
 
@@ -98,7 +98,7 @@ namespace TelnoVik.Report
         /// </summary>
         private string ExtractCode(string text)
         {
-            int i = this.columnChecklist.Items.IndexOf(text);
+            int i = SortCaptions.IndexOf(this.columnChecklist, text, Resources.OtherText);
             if (i <= 0 || i >= DetailFields.Length)
                 return "";
             return StringTable.StringTable.GetString2(DetailFields[i]);

@@ -529,19 +529,6 @@ namespace TelnoVik.Report
             1496851848 ^ 1496873302, -668339857 ^ 766590919 ^ -174171696, -1161429406 >> 1 ^ -580630687, unchecked(-1246454453 - 1363828325) ^ 1684842818,
             unchecked(-942488866 + -1906898420) ^ 1444967078, ~1478348767 ^ -1478333156, ~1362406075 ^ -1361551592, 1409158987 ^ 1408042303 };
 
-        // Index of the column whose caption, cut as the sort builders cut it, equals key; -1 if none.
-        private static int FindCutCaption(CheckedListBox list, string key)
-        {
-            for (int i = 1; i < list.Items.Count; i++)
-            {
-                string text = list.Items[i].ToString();
-                int sp = text.IndexOf(" ");
-                if ((sp > 0 ? text.Substring(0, sp - 1) : text) == key)
-                    return i;
-            }
-            return -1;
-        }
-
         /// <summary>Sort field of a statement column, from its cut caption; "" when none.</summary>
         private string Get_CheckShow(string key)
         {
@@ -549,7 +536,7 @@ namespace TelnoVik.Report
             // The inventory build has no column 12 (the constructor removes it), nor its field.
             if (SoftwareSetup.SelectedSoftware == Constants.Softwares.Inventory)
                 fields.RemoveAt(11);
-            int i = FindCutCaption(columnList, key);
+            int i = SortCaptions.IndexOf(columnList, key, " ");
             return i > 0 && i <= fields.Count ? StringTable.GetString2(fields[i - 1]) : "";
         }
 
@@ -557,7 +544,7 @@ namespace TelnoVik.Report
         private string Get_CheckShow2(string key)
         {
             string[] fields = { "", "DOC_DATE", "BOX_NO", "EMP_desc", "outDesc", "inDesc", "DBI_BARCODE", "DBI_QUANTITY", "Expr1", "DATA_ROW_ID", "DBI_BUY", "DBI_SELL", "DOC_TIMES", "TIMESDATE40", "DBI_BUY", "DBI_SELL" };
-            int i = FindCutCaption(detailColumnList, key);
+            int i = SortCaptions.IndexOf(detailColumnList, key, " ");
             return i > 0 && i < fields.Length ? fields[i] : "";
         }
 

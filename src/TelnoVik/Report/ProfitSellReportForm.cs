@@ -494,7 +494,7 @@ namespace TelnoVik.Report {
         // in ColumnsCheckedListBox; "" for the row counter or an unknown caption.
         private string ColumnField(string caption, bool summary) {
             string[] fields = { "", "date1", "t2", "nfactors", "namenotsell", "HasInNotSell", "HasOutNotSell", "totalmelifactor", "totalelsefactor", summary ? "totalelsefactor" : "totalfactor", summary ? "totalfactor" : "totalprofitfactor", "costfactor" };
-            int i = ColumnsCheckedListBox.Items.IndexOf(caption);
+            int i = SortCaptions.IndexOf(ColumnsCheckedListBox, caption, "(");
             return i > 0 && i < fields.Length ? fields[i] : "";
         }
 

@@ -503,7 +503,7 @@ namespace TelnoVik.Report
             // The Inventory edition has no RemindEntryAmount column (the constructor removes it).
             if (Launcher2.SoftwareSetup.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Inventory)
                 fields.RemoveAt(12);
-            int i = columnCheckList.Items.IndexOf(caption);
+            int i = SortCaptions.IndexOf(columnCheckList, caption, "Console");
             return i > 0 && i < fields.Count ? fields[i] : "";
         }
 
@@ -514,7 +514,7 @@ namespace TelnoVik.Report
         private string ShowCustomSortDetail2(string caption)
         {
             string[] fields = { "", "SPDate", "SPDoc", "TNName", "SPExt", "KsbName", "TLName", "HSbName", "HesName", "SPTankh", "SPDescr", "SPMasool", "TankhVolume", "MaliVolume" };
-            int i = columnList.Items.IndexOf(caption);
+            int i = SortCaptions.IndexOf(columnList, caption, "Console");
             return i > 0 && i < fields.Length ? fields[i] : "";
         }
 
