@@ -248,7 +248,7 @@ namespace TelnoVik.Factor
                     // Taxpayer, and never for pre-sale invoices.
                     if (SoftwareSetup.SelectedSoftware != Constants.Softwares.Factor && SoftwareSetup.SelectedSoftware != Constants.Softwares.Taxpayer && this.docType != DocTypes.PreSellFactor)
                     {
-                        short Exist = Finance.FinanceDelete(this.accessTag, Index);
+                        int Exist = Finance.FinanceDelete(this.accessTag, Index);
                         // The dependent finance row is looked up and removed here only when
                         // FinanceDelete returns zero; any other return value skips this block, and
                         // the invoice itself is still deleted further down.

@@ -246,7 +246,7 @@ namespace TelnoVik.Factor
                 {
                     // Headers are turned into setting keys through MapColumnKey; a column is
                     // removed when its key is in the hidden list.
-                    if (CustomShows.FindIndex(delegate (CustomShow Row) { return Row.ColumnName.GetUser() == MapColumnKey(factorListView.Columns[j].Text); }) >= 0)
+                    if (CustomShows.FindIndex(delegate (CustomShow Row) { return Row.ColumnName == MapColumnKey(factorListView.Columns[j].Text); }) >= 0)
                     {
                         factorListView.Columns.RemoveAt(j);
                     }

@@ -283,7 +283,7 @@ namespace TelnoVik.Factor
             // the setting stop hiding that column.
             for (int i = factorListView.Columns.Count - 1; i >= 1; i--)
             {
-                if (csList.FindIndex(p => p.ColName == factorListView.Columns[i].Text) >= 0)
+                if (csList.FindIndex(p => p.ColumnNameFa == factorListView.Columns[i].Text) >= 0)
                 {
                     factorListView.Columns.RemoveAt(i);
                 }

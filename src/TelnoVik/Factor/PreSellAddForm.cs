@@ -24,6 +24,13 @@ namespace TelnoVik.Factor
         private class ReaderHolder
         {
             public OleDbDataReader Reader;
+
+            // The customer the current header row names, by the person column the invoice headers share
+            // (BuyAddForm's header and FactorListForm read it under the same hidden name).
+            public bool MatchesBuyer(CustomerItem customer)
+            {
+                return customer.Id == (int)Reader[StringTable.StringTable.GetString2(-1601474887 ^ -1601602149)];
+            }
         }
 
         /// <summary>

@@ -211,7 +211,7 @@ namespace TelnoVik.Factor
 			}
 			string subject = "";
 			string result = "";
-			SMSSection returnSection = Array.Find<SMSSection>(SoftwareSetup.SmsSections, SmsFilters.SmsSectionFilter.PTjddvAOR60);
+			SMSSection returnSection = Array.Find<SMSSection>(SoftwareSetup.SmsSections, s => s.ID == (int)SMS.SMSSections.FactorReturn);
 			// Array.Find returns null when no section matches the filter, so each section used
 			// here must exist in SoftwareSetup.SmsSections.
 			if (returnSection.AutoSend)
@@ -233,8 +233,8 @@ namespace TelnoVik.Factor
 				// follow.
 				SMS.SendAutoSectionSMS(47, subject, smsTo, out result);
 			}
-			SMSSection financeSection = Array.Find<SMSSection>(SoftwareSetup.SmsSections, SmsFilters.SmsSectionFilter.t9PddExVYPP);
-			SMSSection checkSection = Array.Find<SMSSection>(SoftwareSetup.SmsSections, SmsFilters.SmsSectionFilter.QuOddRdf1xl);
+			SMSSection financeSection = Array.Find<SMSSection>(SoftwareSetup.SmsSections, s => s.ID == (int)SMS.SMSSections.Receive);
+			SMSSection checkSection = Array.Find<SMSSection>(SoftwareSetup.SmsSections, s => s.ID == (int)SMS.SMSSections.CheckReceive);
 			// Finance messages are sent per record; cheque messages are sent only for records
 			// whose CheckList is not null, and only when the cheque section has AutoSend on.
 			foreach (Finance finance in this.financeList)

@@ -54,6 +54,29 @@ namespace TelnoVik.Factor
             }
         }
 
+        // Loads the payments stored for this return ("DocEdit" is the purchase return in Finance).
+        private void g4JkzgSXc04()
+        {
+            this.financeList = Finance.FinanceFill("DocEdit", this.ReturnNumber);
+        }
+
+        // Shows the loaded payments: each gets the next FinanceTag, by which RemoveSelectedFinances finds it.
+        private void KAIkzlrNhOC()
+        {
+            foreach (Finance finance in this.financeList)
+            {
+                finance.FinanceTag = ++this.FinanceTagCounter;
+            }
+            this.AddFinanceToView();
+        }
+
+        // Replaces the stored payments of the return with financeList, under the chosen account.
+        private void FWykzChRBbT()
+        {
+            Finance.FinanceDelete("DocEdit", this.ReturnNumber);
+            Finance.FinanceAdd("DocEdit", this.ReturnNumber, this.financeList, this.Accounts[this.AccountComboBox.SelectedIndex].IKsddYlpNij, this.Accounts[this.AccountComboBox.SelectedIndex].zoiddScheRi);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

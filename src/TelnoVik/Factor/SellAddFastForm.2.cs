@@ -25,14 +25,14 @@ namespace TelnoVik.Factor
             if (!SMS.Enable) return;
             string content = "";
             string msg = "";
-            // Array.Find returns null when no section has this FormID, so each FormID used here
+            // Array.Find returns null when no section has this ID, so each ID used here
             // must have an entry in SmsSections.
-            if (Array.Find(SoftwareSetup.SmsSections, s => (s.FormID == FormNumberEnum.SellAdd_New)).AutoSend)
+            if (Array.Find(SoftwareSetup.SmsSections, s => (s.ID == (int)SMS.SMSSections.FactorSell)).AutoSend)
             {
                 InvoiceService.SendInvoiceSms(fanceid);//给相关人员发送短信
             }
-            SMSSection sec = Array.Find(SoftwareSetup.SmsSections, s => (s.FormID == FormNumberEnum.Sell));
-            SMSSection otsec = Array.Find(SoftwareSetup.SmsSections, s => (s.FormID == FormNumberEnum.Check));
+            SMSSection sec = Array.Find(SoftwareSetup.SmsSections, s => (s.ID == (int)SMS.SMSSections.Receive));
+            SMSSection otsec = Array.Find(SoftwareSetup.SmsSections, s => (s.ID == (int)SMS.SMSSections.CheckReceive));
             foreach (Finance nextfinance in this.Finances)
             {
                 if (sec.AutoSend)

@@ -77,6 +77,45 @@ namespace TelnoVik.Factor
             public override string ToString() { return Name; }
         }
 
+        // F9: adds the entered product as a line, in the columns SaveFactor stores: [1] name, [2] unit, [3] unit
+        // price (StockBox, which both the product and the price-barcode entry fill), [4] quantity, [5] their
+        // product, [6] discount, [7] addition, [8] net, [9] note, and the product id as Tag.
+        private void AddItemButtonClick(object sender, EventArgs e)
+        {
+            if (!this.itemValidator.Validate())
+            {
+                return;
+            }
+            FactorRow product = this.AvailableItems[this.ProductComboBox.SelectedIndex];
+            double price = double.Parse(this.StockBox.Text);
+            double quantity = double.Parse(this.QuantityBox.Text);
+            ListViewItem line = new ListViewItem(new string[] { "", product.Name, product.Unit, price.ToString(), quantity.ToString(), (price * quantity).ToString(), "0", "0", (price * quantity).ToString(), this.NoteBox.Text });
+            line.Tag = product.Id;
+            this.ItemListView.Items.Add(line);
+            this.MaxPrice += price * quantity;
+            for (int i = 0; i < this.ItemListView.Items.Count; i++)
+            {
+                this.ItemListView.Items[i].SubItems[0].Text = (i + 1).ToString();
+            }
+            this.UpdateNavigationButtons(sender, e);
+            this.RecalculateTotal(sender, e);
+            if (ValdaLor.Code.Utils.DisplayData.AutoSizeList != 2)
+            {
+                ControlTools.ListAutoSizeColumns(this.ItemListView);
+            }
+        }
+
+        // Ctrl+E / EditButton: puts the selected line back into the entry boxes and takes it off the list.
+        private void EditItemButtonClick(object sender, EventArgs e)
+        {
+            ListViewItem line = this.ItemListView.SelectedItems[0];
+            this.ProductComboBox.SelectedItem = this.AvailableItems.Find(item => item.Id == int.Parse(line.Tag.ToString()));
+            this.StockBox.Text = line.SubItems[3].Text;
+            this.QuantityBox.Text = line.SubItems[4].Text;
+            this.NoteBox.Text = line.SubItems[9].Text;
+            this.DeleteItemButtonClick(sender, e);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -495,6 +534,7 @@ namespace TelnoVik.Factor
             this.EditButton.TabIndex = 35;
             this.EditButton.UseVisualStyleBackColor = true;
             this.EditButton.Enabled = false;
+            this.EditButton.Click += new System.EventHandler(this.EditItemButtonClick);
             // 
             // DeleteButton
             // 

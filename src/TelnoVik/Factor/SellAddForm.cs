@@ -1,4 +1,3 @@
-using ValdaLor.Data;
 using ValdaLor.Forms;
 
 namespace TelnoVik.Factor
@@ -11,8 +10,6 @@ namespace TelnoVik.Factor
     {
         private readonly int factorId;
         private readonly string formMode;
-
-        public SellAddForm(int id, DbRecords record) : this(id, record.ToString()) { }
 
         public SellAddForm(int id, string mode)
         {

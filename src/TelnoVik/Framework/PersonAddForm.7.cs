@@ -40,6 +40,12 @@ namespace TelnoVik.Framework
     private class ReaderState
     {
       public OleDbDataReader Reader;
+
+      // The unit of the person row being read: Persons keeps it in DepartmentId (PersonListForm filters on it).
+      public bool MatchesRecord(PersonRecord record)
+      {
+        return record.Id == (int)Reader["DepartmentId"];
+      }
     }
   }
 }
