@@ -6,14 +6,15 @@ using Xunit;
 
 namespace TelnoVik.Tests
 {
+    [Collection("Database")]
     public class FrameworkTests
     {
         private static void OpenEmptyDatabase()
         {
-            string path = Path.Combine(Path.GetTempPath(), "fw-" + Guid.NewGuid().ToString("N") + ".db");
-            File.WriteAllBytes(path, new byte[0]);
+            string file = Path.Combine(Path.GetTempPath(), "fw-" + Guid.NewGuid().ToString("N") + ".db");
+            File.WriteAllBytes(file, new byte[0]);
             DatabaseHelper.MainConnection.Close();
-            DatabaseHelper.MainConnection.ConnectionString = "Data Source=" + path;
+            DatabaseHelper.MainConnection.ConnectionString = "Data Source=" + file;
             DatabaseHelper.MainConnection.Open();
             DatabaseHelper.ExecuteMainNonQuery("CREATE TABLE IF NOT EXISTS [CustomSort] ([ID] INTEGER PRIMARY KEY, [FormName] TEXT, [Level1Name] TEXT, [Level1Asc] BOOLEAN DEFAULT 0, [Level2Name] TEXT, [Level2Asc] BOOLEAN DEFAULT 0, [UseCustomShow] BOOLEAN DEFAULT 0)");
             DatabaseHelper.MainConnection.Close();
