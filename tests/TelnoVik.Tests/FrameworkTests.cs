@@ -12,12 +12,9 @@ namespace TelnoVik.Tests
         private static void OpenEmptyDatabase()
         {
             string file = Path.Combine(Path.GetTempPath(), "fw-" + Guid.NewGuid().ToString("N") + ".db");
-            File.WriteAllBytes(file, new byte[0]);
+            DatabaseHelper.CreateDatabaseIfMissing(file);
             DatabaseHelper.MainConnection.Close();
             DatabaseHelper.MainConnection.ConnectionString = "Data Source=" + file;
-            DatabaseHelper.MainConnection.Open();
-            DatabaseHelper.ExecuteMainNonQuery("CREATE TABLE IF NOT EXISTS [CustomSort] ([ID] INTEGER PRIMARY KEY, [FormName] TEXT, [Level1Name] TEXT, [Level1Asc] BOOLEAN DEFAULT 0, [Level2Name] TEXT, [Level2Asc] BOOLEAN DEFAULT 0, [UseCustomShow] BOOLEAN DEFAULT 0)");
-            DatabaseHelper.MainConnection.Close();
         }
 
         // A form saves its sort under its title the way the report forms do (insert when there is
