@@ -119,16 +119,16 @@ namespace TelnoVik.Report
             // Index 0 of DateOptionComboBox leaves the dates alone in its change handler, so the
             // one-month default set below is kept.
             DateOptionComboBox.SelectedIndex = 0;
-            if (Utils.DisplayData.PaperSize == PaperSizes.A4)
+            if (Utils.DisplayData.PaperSize == Utils.PaperSizeList.A4)
                 PaperSizeComboBox.SelectedIndex = 1;
-            else if (Utils.DisplayData.PaperSize == PaperSizes.A5)
+            else if (Utils.DisplayData.PaperSize == Utils.PaperSizeList.A5)
                 PaperSizeComboBox.SelectedIndex = 0;
             EndTimeComboBox.SelectedIndex = 0;
             // The default range is the last month up to today, used until the user picks another
             // range or a date option.
             this.Time1.Value = System.DateTime.Today.AddMonths(-1);
             this.Time2.Value = System.DateTime.Today;
-            if (Utils.DisplayData.DateLanguage == DateLanguages.English)
+            if (Utils.DisplayData.DateLanguage == DateTypes.Miladi)
             {
                 Time1.UsePersianFormat = false;
                 Time2.UsePersianFormat = false;

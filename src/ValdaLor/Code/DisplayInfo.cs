@@ -14,7 +14,7 @@ namespace ValdaLor.Code
     /// that table one row per setting in a fixed order, so rows and the fields below are tied by
     /// position, not by name.
     /// </summary>
-    public class DisplayInfo
+    public partial class DisplayInfo
     {
         public string TaxText = "";
         public string ManualBackupPath = "";
