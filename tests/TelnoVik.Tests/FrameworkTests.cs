@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 using System.IO;
 using Core.Shared;
@@ -39,6 +40,26 @@ namespace TelnoVik.Tests
             Assert.Equal(1, Convert.ToInt32(DatabaseHelper.ExecuteMainScalar("SELECT COUNT(*) FROM CustomSort")));
             DatabaseHelper.MainConnection.Close();
             Assert.Null(CustomSort.Get("Persons"));
+        }
+
+        // The rights saved per user and form (a bit per rule) decide what a screen allows, as the
+        // screens ask it (LoanPersonListForm: GetFromTag(tag).HasAccess(rule)).
+        [Fact]
+        public void UserAccessFlagsDecideEachRule()
+        {
+            User.CurrentUser = new User
+            {
+                AccessList = new List<UserAccess>
+                {
+                    new UserAccess { FormTag = "Persons", Value = (int)(AccessRules.View | AccessRules.Edit) },
+                    new UserAccess { FormTag = "Products", Value = (int)AccessRules.View }
+                }
+            };
+            UserAccess persons = UserAccess.GetFromTag("Persons");
+            Assert.True(persons.HasAccess(AccessRules.View) && persons.HasAccess(AccessRules.Edit));
+            Assert.False(persons.HasAccess(AccessRules.Add));
+            Assert.False(UserAccess.GetFromTag("Products").HasAccess(AccessRules.Delete));
+            Assert.False(UserAccess.GetFromTag("Stores").HasAccess(AccessRules.View));
         }
     }
 }

@@ -11,9 +11,7 @@ using Xunit;
 namespace TelnoVik.Tests
 {
     // The data classes on a database that DatabaseHelper makes from schema.sql in a temporary
-    // folder (the program's folder as far as SoftwareSetup knows). Kept outside the test project
-    // until the data classes compile (they wait for Utils and the start path); it is
-    // tests/TelnoVik.Tests/DataTests.cs then.
+    // folder (the program's folder as far as SoftwareSetup knows).
     [Collection("Database")]
     public class DataTests : IDisposable
     {
