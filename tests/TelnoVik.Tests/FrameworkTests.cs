@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 using System.IO;
 using Core.Shared;
@@ -6,17 +7,15 @@ using Xunit;
 
 namespace TelnoVik.Tests
 {
+    [Collection("Database")]
     public class FrameworkTests
     {
         private static void OpenEmptyDatabase()
         {
-            string path = Path.Combine(Path.GetTempPath(), "fw-" + Guid.NewGuid().ToString("N") + ".db");
-            File.WriteAllBytes(path, new byte[0]);
+            string file = Path.Combine(Path.GetTempPath(), "fw-" + Guid.NewGuid().ToString("N") + ".db");
+            DatabaseHelper.CreateDatabaseIfMissing(file);
             DatabaseHelper.MainConnection.Close();
-            DatabaseHelper.MainConnection.ConnectionString = "Data Source=" + path;
-            DatabaseHelper.MainConnection.Open();
-            DatabaseHelper.ExecuteMainNonQuery("CREATE TABLE IF NOT EXISTS [CustomSort] ([ID] INTEGER PRIMARY KEY, [FormName] TEXT, [Level1Name] TEXT, [Level1Asc] BOOLEAN DEFAULT 0, [Level2Name] TEXT, [Level2Asc] BOOLEAN DEFAULT 0, [UseCustomShow] BOOLEAN DEFAULT 0)");
-            DatabaseHelper.MainConnection.Close();
+            DatabaseHelper.MainConnection.ConnectionString = "Data Source=" + file;
         }
 
         // A form saves its sort under its title the way the report forms do (insert when there is
@@ -41,6 +40,26 @@ namespace TelnoVik.Tests
             Assert.Equal(1, Convert.ToInt32(DatabaseHelper.ExecuteMainScalar("SELECT COUNT(*) FROM CustomSort")));
             DatabaseHelper.MainConnection.Close();
             Assert.Null(CustomSort.Get("Persons"));
+        }
+
+        // The rights saved per user and form (a bit per rule) decide what a screen allows, as the
+        // screens ask it (LoanPersonListForm: GetFromTag(tag).HasAccess(rule)).
+        [Fact]
+        public void UserAccessFlagsDecideEachRule()
+        {
+            User.CurrentUser = new User
+            {
+                AccessList = new List<UserAccess>
+                {
+                    new UserAccess { FormTag = "Persons", Value = (int)(AccessRules.View | AccessRules.Edit) },
+                    new UserAccess { FormTag = "Products", Value = (int)AccessRules.View }
+                }
+            };
+            UserAccess persons = UserAccess.GetFromTag("Persons");
+            Assert.True(persons.HasAccess(AccessRules.View) && persons.HasAccess(AccessRules.Edit));
+            Assert.False(persons.HasAccess(AccessRules.Add));
+            Assert.False(UserAccess.GetFromTag("Products").HasAccess(AccessRules.Delete));
+            Assert.False(UserAccess.GetFromTag("Stores").HasAccess(AccessRules.View));
         }
     }
 }
