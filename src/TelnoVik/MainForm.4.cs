@@ -21,7 +21,6 @@ using System.Net.Security;
 using Newtonsoft.Json.Linq;
 using TelnoVik.Tools;
 using System.Diagnostics;
-using TelnoVik.DAL;
 using Newtonsoft.Json;
 using PosInterface;
 using TelnoVik.Payment;
