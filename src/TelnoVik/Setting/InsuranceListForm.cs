@@ -1,0 +1,20 @@
+using System.Drawing;
+using ValdaLor.Classes;
+using ValdaLor.Forms;
+
+namespace TelnoVik.Setting
+{
+    /// <summary>
+    /// The insurance rates of the payroll settings, opened from MainForm (one instance).
+    /// </summary>
+    public class InsuranceListForm : LocalForm
+    {
+        public InsuranceListForm()
+        {
+            Name = "InsuranceListForm";
+            ClientSize = new Size(500, 380);
+            // The list stops here: the table of these rows is named only behind hidden strings.
+            ControlTools.SetFormFont(this);
+        }
+    }
+}
