@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Data.OleDb;
+using Core.Shared;
 using System.Drawing;
 using System.Windows.Forms;
 using ValdaLor.Classes;
@@ -62,10 +65,26 @@ namespace TelnoVik.Framework
             LoadRows();
         }
 
+        /// <summary>
+        /// The groups by name. PersonGroup.GetList builds its FROM and ORDER BY from hidden strings,
+        /// so the table and columns TableField names are read here.
+        /// </summary>
+        public static List<PersonGroup> Groups()
+        {
+            List<PersonGroup> list = new List<PersonGroup>();
+            Utils.OpenConnection();
+            OleDbDataReader dr = new OleDbCommand("SELECT [" + TableField.PERSON_GROUP_ID_FIELD + "],[" + TableField.PERSON_GROUP_NAME_FIELD + "] FROM [" + TableField.PERSON_GROUP_BASE_TABLE + "] ORDER BY [" + TableField.PERSON_GROUP_NAME_FIELD + "]", DatabaseHelper.MainConnection).ExecuteReader();
+            while (dr.Read())
+                list.Add(new PersonGroup(Convert.ToInt32(dr[0]), dr[1].ToString()));
+            dr.Close();
+            DatabaseHelper.MainConnection.Close();
+            return list;
+        }
+
         private void LoadRows()
         {
             listView.Items.Clear();
-            foreach (PersonGroup g in PersonGroup.GetList())
+            foreach (PersonGroup g in Groups())
                 listView.Items.Add(new ListViewItem(new[] { g.ID.ToString(), g.Name }) { Tag = g.ID });
             editButton.Enabled = deleteButton.Enabled = false;
             if (Utils.DisplayData.AutoSizeList != 2)

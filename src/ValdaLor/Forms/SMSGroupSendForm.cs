@@ -30,7 +30,7 @@ namespace ValdaLor.Forms
             Controls.AddRange(new Control[] { groupBox, messageBox, sendButton });
             ControlTools.SetFormFont(this);
             sendButton.Click += Send;
-            Load += (s, e) => groupBox.Items.AddRange(PersonGroup.GetList().ToArray());
+            Load += (s, e) => groupBox.Items.AddRange(TelnoVik.Framework.PersonGroupListForm.Groups().ToArray());
         }
 
         /// <summary>The messages of the members of a group who have a mobile number.</summary>
