@@ -83,7 +83,7 @@ namespace TelnoVik.Report
                 for (int i = 0; i < columns.Length; i++)
                 {
                     object v = dr[columns[i]];
-                    cells[i] = v is DateTime ? PersianDateHelper.FormatPersianDateNumeric((DateTime)v)
+                    cells[i] = v is DateTime ? PersianDateHelper.LocalizeDate((DateTime)v)
                         : v is double && columns[i] == sumColumn ? Utils.ToNumberStringList((double)v, true) : v.ToString();
                 }
                 listView.Items.Add(new ListViewItem(cells) { Tag = dr.GetValue(0) });
