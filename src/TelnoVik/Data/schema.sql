@@ -302,7 +302,7 @@ INSERT OR IGNORE INTO [stii] ([id], [values1]) VALUES (2, '');
 INSERT OR IGNORE INTO [stii] ([id], [values1]) VALUES (3, '');
 INSERT OR IGNORE INTO [stii] ([id], [values1]) VALUES (4, 'Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#100#100#100#48');
 INSERT OR IGNORE INTO [stii] ([id], [values1]) VALUES (5, 'False#1#');
-INSERT OR IGNORE INTO [stii] ([id], [values1]) VALUES (6, '1000#1000');
+INSERT OR IGNORE INTO [stii] ([id], [values1]) VALUES (6, '0#0');
 INSERT OR IGNORE INTO [stii] ([id], [values1]) VALUES (7, '');
 INSERT OR IGNORE INTO [stii] ([id], [values1]) VALUES (8, '0 0 0');
 INSERT OR IGNORE INTO [stii] ([id], [values1]) VALUES (9, '2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2');
