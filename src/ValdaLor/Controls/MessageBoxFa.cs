@@ -10,8 +10,8 @@ namespace ValdaLor.Controls
 
     public enum MBFDialogResult { None, OK, Yes, No }
 
-    // Right-to-left Persian message box. It may be called from any thread: a thread with no
-    // message loop hands it to the thread of an open form, else it runs its own modal loop.
+    // Right-to-left Persian message box. It may be called from any thread: it runs its own modal
+    // loop on the calling thread.
     public class MessageBoxFa : Form
     {
         private MBFDialogResult result = MBFDialogResult.None;
@@ -23,19 +23,6 @@ namespace ValdaLor.Controls
 
         public static MBFDialogResult Show(string text, string caption, MessageBoxFaButtons buttons, MessageBoxFaIcon icon)
         {
-            if (!Application.MessageLoop)
-            {
-                Form owner = null;
-                try
-                {
-                    foreach (Form f in Application.OpenForms)
-                        if (f.IsHandleCreated && !f.IsDisposed && f.InvokeRequired) { owner = f; break; }
-                    if (owner != null)
-                        return (MBFDialogResult)owner.Invoke(new Func<MBFDialogResult>(() => Show(text, caption, buttons, icon)));
-                }
-                catch (ObjectDisposedException) { }
-                catch (InvalidOperationException) { }
-            }
             using (MessageBoxFa box = new MessageBoxFa(text, caption, buttons, icon))
             {
                 box.ShowDialog();
