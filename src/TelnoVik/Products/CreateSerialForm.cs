@@ -1,71 +1,11 @@
-using System;
-using System.Collections.Generic;
-using System.Data.OleDb;
-using System.Drawing;
-using System.Windows.Forms;
-using Core.Shared;
-using ValdaLor.Code;
-using ValdaLor.Controls;
-
 namespace TelnoVik.Products
 {
     /// <summary>
-    /// Gives every product (products table) that has no codes (serial numbers) one in sequence from a start
-    /// number, in ID order, skipping numbers another product already holds.
+    /// Gives every product (products table) that has no code (serial number) one in sequence from
+    /// a start number, as CreateBarcodeForm does for bar codes.
     /// </summary>
-    public class CreateSerialForm : ValdaLor.Forms.LocalForm
+    public class CreateSerialForm : CreateBarcodeForm
     {
-        private readonly NumericTextBox startBox = new NumericTextBox { Width = 160, Text = "1", Format = "0" };
-
-        public CreateSerialForm()
-        {
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            ClientSize = new Size(300, 70);
-            var fields = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, Padding = new Padding(6) };
-            fields.Controls.Add(new Label { Text = "code", AutoSize = true, Anchor = AnchorStyles.Right });
-            fields.Controls.Add(startBox);
-            var ok = new Button { Text = "ثبت", Dock = DockStyle.Left };
-            var cancel = new Button { Text = "انصراف", Dock = DockStyle.Left, DialogResult = DialogResult.Cancel };
-            var buttons = new Panel { Dock = DockStyle.Bottom, Height = 30 };
-            buttons.Controls.Add(cancel);
-            buttons.Controls.Add(ok);
-            Controls.Add(fields);
-            Controls.Add(buttons);
-            AcceptButton = ok;
-            CancelButton = cancel;
-            ok.Click += Save;
-        }
-
-        private void Save(object sender, EventArgs e)
-        {
-            long next;
-            if (!long.TryParse(startBox.Text.Replace(",", ""), out next))
-            {
-                startBox.Focus();
-                return;
-            }
-            var used = new HashSet<string>();
-            var empty = new List<int>();
-            Utils.OpenConnection();
-            OleDbDataReader dr = new OleDbCommand("SELECT ID, code FROM products ORDER BY ID", DatabaseHelper.MainConnection).ExecuteReader();
-            while (dr.Read())
-            {
-                string value = dr["code"].ToString().Trim();
-                if (value == "") empty.Add((int)dr["ID"]);
-                else used.Add(value);
-            }
-            dr.Close();
-            foreach (int id in empty)
-            {
-                while (used.Contains(next.ToString())) next++;
-                var cmd = new OleDbCommand("UPDATE products SET code = ? WHERE ID = ?", DatabaseHelper.MainConnection);
-                cmd.Parameters.AddWithValue("@code", (next++).ToString());
-                cmd.Parameters.AddWithValue("@ID", id);
-                cmd.ExecuteNonQuery();
-            }
-            DatabaseHelper.MainConnection.Close();
-            DialogResult = DialogResult.OK;
-        }
+        public CreateSerialForm() : base("code") { }
     }
 }
