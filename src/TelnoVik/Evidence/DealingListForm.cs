@@ -1,64 +1,13 @@
-using System;
-using System.Data.OleDb;
-using System.Drawing;
-using System.Windows.Forms;
-using Core.Shared;
-using ValdaLor.Classes;
 using ValdaLor.Code;
-using ValdaLor.Controls;
-using ValdaLor.Forms;
-using TelnoVik.Report;
 
 namespace TelnoVik.Evidence
 {
     /// <summary>
-    /// The dealing documents, one row each, read from the saved query Q_Dealing that
-    /// DocPrintForm prints them from; the selected one can be printed.
+    /// The dealing documents, one row each, read from the saved query Q_Dealing that DocPrintForm
+    /// prints them from, as TransferListForm lists the transfers.
     /// </summary>
-    public class DealingListForm : LocalForm
+    public class DealingListForm : TransferListForm
     {
-        // Adding, editing and deleting a dealing stop here: the table behind Q_Dealing is hidden.
-        private readonly ToolStrip toolBar = new ToolStrip();
-        private readonly ToolStripButton printButton = new ToolStripButton("چاپ") { Enabled = false };
-        private readonly ListView listView = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, GridLines = true, HideSelection = false, MultiSelect = false, RightToLeftLayout = true };
-
-        public DealingListForm()
-        {
-            Name = "DealingListForm";
-            ClientSize = new Size(640, 380);
-            foreach (string column in new[] { "Code", "VDate", "Description", "Value" })
-                listView.Columns.Add(column, 140);
-            toolBar.Items.Add(printButton);
-            Controls.Add(listView);
-            Controls.Add(toolBar);
-            ControlTools.SetFormFont(this);
-            Utils.EditListViewCurrency(ref listView);
-            if (Utils.DisplayData.ToolbarImageSize == 1)
-                ControlTools.SetToolStripImage(toolBar);
-            listView.SelectedIndexChanged += (s, e) => printButton.Enabled = listView.SelectedItems.Count > 0;
-            printButton.Click += (s, e) =>
-            {
-                if (listView.SelectedItems.Count > 0)
-                    new DocPrintForm((int)listView.SelectedItems[0].Tag, DocTypes.Dealing, PrintTypes.A5).ShowDialog();
-            };
-            Load += (s, e) => LoadDealings();
-        }
-
-        private void LoadDealings()
-        {
-            listView.Items.Clear();
-            Utils.OpenConnection();
-            OleDbDataReader dr = new OleDbCommand("SELECT FactorID,Code,VDate,Description,SUM([Value]) AS Total FROM Q_Dealing GROUP BY FactorID,Code,VDate,Description ORDER BY FactorID DESC", DatabaseHelper.MainConnection).ExecuteReader();
-            while (dr.Read())
-            {
-                double value = dr["Total"] == DBNull.Value ? 0 : Convert.ToDouble(dr["Total"]);
-                listView.Items.Add(new ListViewItem(new[] { dr["Code"].ToString(), dr["VDate"].ToString(), dr["Description"].ToString(), Utils.ToNumberStringList(value, true) }) { Tag = Convert.ToInt32(dr["FactorID"]) });
-            }
-            dr.Close();
-            DatabaseHelper.MainConnection.Close();
-            printButton.Enabled = false;
-            if (Utils.DisplayData.AutoSizeList != 2)
-                ControlTools.ListAutoSizeColumns(listView);
-        }
+        public DealingListForm() : base("DealingListForm", "Q_Dealing", DocTypes.Dealing) { }
     }
 }
