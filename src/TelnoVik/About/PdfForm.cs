@@ -27,11 +27,16 @@ namespace TelnoVik.About
             ControlTools.SetFormFont(this);
             openButton.Click += (s, e) =>
             {
-                // Viewers take the page as the URI fragment of the file.
-                if (page == "")
-                    Process.Start(file);
-                else
-                    Process.Start(new System.Uri(file).AbsoluteUri + "#page=" + page);
+                // Viewers take the page as the URI fragment of the file. With no viewer to start,
+                // the failure is swallowed, as MainForm's link handlers do.
+                try
+                {
+                    if (page == "")
+                        Process.Start(file);
+                    else
+                        Process.Start(new System.Uri(file).AbsoluteUri + "#page=" + page);
+                }
+                catch { }
             };
         }
     }

@@ -605,9 +605,9 @@ namespace ValdaLor.Code
         }
 
         /// <summary>
-        /// Writes ShowValues back as-is, escaping single quotes for the SQL literal, then reloads
-        /// everything through Read. Every entry gets a trailing '#', so the next split yields one
-        /// extra empty part.
+        /// Writes ShowValues back as-is into the flags row (the ninth row Read reads, id 9) alone,
+        /// escaping single quotes for the SQL literal, then reloads everything through Read. Every
+        /// entry gets a trailing '#', so the next split yields one extra empty part.
         /// </summary>
         public void SaveValues()
         {
@@ -618,27 +618,29 @@ namespace ValdaLor.Code
             {
                 s += (s1 ?? "").Replace("'", "''") + "#";
             }
-            DatabaseHelper.ExecuteMainNonQuery("update stii set values1='" + s + "'");
+            WriteValuesRow("update stii set values1='" + s + "' where id=?");
             DatabaseHelper.MainConnection.Close();
             Read();
         }
 
         /// <summary>
-        /// Rebuilds the flag string from the fields in the sequence below. Each value is placed at
-        /// the next position with no skipped slots, and 50 empty '#' parts are appended after the
-        /// last value. Unlike SaveValues, this method does not call Read afterwards.
+        /// Rebuilds the flag string from the fields in the sequence below and writes it into the
+        /// flags row alone, as SaveValues does. Each value is placed at the index Read takes it
+        /// from; slots 7, 42 and 43, which Read skips, are left empty, and 50 empty '#' parts are
+        /// appended after the last value. Unlike SaveValues, this method does not call Read
+        /// afterwards.
         /// </summary>
         public void Save()
         {
             Utils.OpenConnection();
             var values = Logo + "#" + Name + "#" + Tel + "#" + Address + "#" + FactorGroup + "#" + FactorSubGroup + "#" + FactorSerial + "#";
-            values += PrintDate + "#" + FactorProductCode + "#" + AutoUpdate + "#" + FactorNumber + "#" + FactorDate;
+            values += "#" + PrintDate + "#" + FactorProductCode + "#" + AutoUpdate + "#" + FactorNumber + "#" + FactorDate;
             values += "#" + FactorTel + "#" + FactorAddress + "#" + FactorRow + "#" + FactorUnit + "#" + FactorCount;
             values += "#" + FactorAmountFi + "#" + FactorAmountLetter + "#" + FactorDebtor + "#" + FactorDebtorLetter + "#" + FactorDesc;
             values += "#" + FactorDeliveryLoc + "#" + FactorEarnest + "#" + FactorEarnestLetter + "#" + FactorUserFullName + "#" + FactorTableName;
             values += "#" + FactorTableNo + "#" + FactorStartTime + "#" + FactorEndTime + "#" + FactorDuration + "#" + FactorSelectGroup;
             values += "#" + FactorSelectSub + "#" + DocCode + "#" + DocDate + "#" + DocTel + "#" + DocAddress + "#" + DocAccountName;
-            values += "#" + DocDesc + "#" + DocAmountLetter + "#" + DocSign + "#" + FactorServiceName + "#" + FactorServiceCount;
+            values += "#" + DocDesc + "#" + DocAmountLetter + "#" + DocSign + "###" + FactorServiceName + "#" + FactorServiceCount;
             values += "#" + FactorServiceFi + "#" + PersonCode + "#" + PersonFatherName + "#" + PersonMelliCode + "#" + PersonShSh;
             values += "#" + PersonJob + "#" + PersonPic + "#" + PersonAccount + "#" + PersonCard + "#" + PersonBank + "#" + WorkInc;
             values += "#" + WorkDec + "#" + WorkHoliday + "#" + WorkAbsence + "#" + WorkMission + "#" + WorkVacation + "#" + WorkVacationYear;
@@ -652,8 +654,16 @@ namespace ValdaLor.Code
             {
                 values += "#";
             }
-            DatabaseHelper.ExecuteMainNonQuery("update stii set values1='" + values + "'");
+            WriteValuesRow("update stii set values1='" + values + "' where id=?");
             DatabaseHelper.MainConnection.Close();
+        }
+
+        // The flags are the ninth settings row Read reads (id 9); the other rows keep their values.
+        private static void WriteValuesRow(string sql)
+        {
+            OleDbCommand cmd = new OleDbCommand(sql, DatabaseHelper.MainConnection);
+            cmd.Parameters.AddWithValue("@id", 9);
+            cmd.ExecuteNonQuery();
         }
     }
 }

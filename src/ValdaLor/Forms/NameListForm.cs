@@ -85,7 +85,7 @@ namespace ValdaLor.Forms
         {
             if (listView.SelectedItems.Count == 0 || !access.HasAccess(AccessRules.Edit, true) || nameBox.Text.Trim() == "")
                 return;
-            Run("UPDATE " + Table + " SET " + NameColumn + "=? WHERE " + IdColumn + "=?", nameBox.Text.Trim(), (int)listView.SelectedItems[0].Tag);
+            UpdateRow((int)listView.SelectedItems[0].Tag, nameBox.Text.Trim());
             LoadRows();
         }
 
@@ -105,6 +105,11 @@ namespace ValdaLor.Forms
         protected virtual void InsertRow(string name)
         {
             Run("INSERT INTO " + Table + " (" + IdColumn + "," + NameColumn + ") VALUES (?,?)", DatabaseHelper.NextIdForColumn(Table, IdColumn), name);
+        }
+
+        protected virtual void UpdateRow(int id, string name)
+        {
+            Run("UPDATE " + Table + " SET " + NameColumn + "=? WHERE " + IdColumn + "=?", name, id);
         }
 
         protected static void Run(string sql, params object[] values)

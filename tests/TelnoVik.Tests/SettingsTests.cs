@@ -1,0 +1,92 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Core.Shared;
+using Launcher2;
+using TelnoVik.Backup;
+using ValdaLor.Classes;
+using ValdaLor.Code;
+using ValdaLor.Controls;
+using Xunit;
+
+namespace TelnoVik.Tests
+{
+    [Collection("Database")]
+    public class SettingsTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "telnovik-" + Guid.NewGuid().ToString("N"));
+        private static readonly string WebRow = string.Join(Utils.SepRows[0], "True", "3", "1", "ftp.local", "fu", "fp", "smtp.local", "2525", "True", "mu", "mp", "me@shop", "you@shop");
+
+        public SettingsTests()
+        {
+            SoftwareSetup.AppDirectory = folder;
+            SoftwareSetup.AccessDataPath = "main.db";
+            SoftwareSetup.LicenseKey = "local.db";
+            Assert.True(DatabaseHelper.ConnectMainDatabase());
+            User.CurrentUser = User.Get(1);
+            DatabaseHelper.MainConnection.Open();
+            DatabaseHelper.ExecuteMainNonQuery("UPDATE stii SET values1='Shop' WHERE id=1");
+            DatabaseHelper.ExecuteMainNonQuery("UPDATE stii SET values1='" + WebRow + "' WHERE id=21");
+            DatabaseHelper.MainConnection.Close();
+        }
+
+        public void Dispose()
+        {
+            DatabaseHelper.MainConnection.Close();
+            Directory.Delete(folder, true);
+        }
+
+        private static string Row(int id)
+        {
+            DatabaseHelper.MainConnection.Open();
+            try { return DatabaseHelper.ExecuteMainScalar("SELECT values1 FROM stii WHERE id=" + id).ToString(); }
+            finally { DatabaseHelper.MainConnection.Close(); }
+        }
+
+        // Saving the display flags (as the update window does on closing, and the settings pages
+        // through SaveValues) writes their row alone, at the places Read takes them from.
+        [Fact]
+        public void SavingTheFlagsWritesTheirRowAlone()
+        {
+            var info = new DisplayInfo();
+            info.Read();
+            info.AutoUpdate = 1;
+            info.Save();
+            info.Read();
+            Assert.Equal(1, info.AutoUpdate);
+            Assert.Equal(2, info.ShowNameInDown);
+            info.ShowValues[84] = "1";
+            info.SaveValues();
+            Assert.Equal(1, info.PrintDateColor);
+            Assert.Equal(1, info.AutoUpdate);
+
+            Assert.Equal("Shop", info.NameText);
+            Assert.Equal(WebRow, Row(21));
+            Assert.Equal("ftp.local", info.BackupWebFtpServer);
+            Assert.Equal(2525, info.BackupWebPort);
+        }
+
+        // The web-backup window shows the stored servers; what is typed there is kept when a
+        // backup is sent (the sending itself stops on the backup's hidden file name).
+        [Fact]
+        public void WebBackupShowsAndKeepsItsServers()
+        {
+            Utils.ReadDisplayInfo();
+            var closer = new Timer { Interval = 100 };
+            closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.OfType<MessageBoxFa>().ToList()) f.Close(); };
+            closer.Start();
+            using (var form = new WebBackupForm())
+            {
+                form.Show();
+                TextBox[] boxes = form.Controls.OfType<TextBox>().ToArray();
+                Assert.Equal(new[] { "ftp.local", "fu", "fp", "smtp.local", "mu", "mp", "me@shop", "you@shop" }, boxes.Select(b => b.Text));
+                Assert.Equal(2525, form.Controls.OfType<NumericUpDown>().Single().Value);
+                boxes[0].Text = "ftp2.local";
+                form.Controls.OfType<Button>().First(b => b.Text == "ftp").PerformClick();
+            }
+            closer.Stop();
+            Assert.Equal(WebRow.Replace("ftp.local", "ftp2.local"), Row(21));
+        }
+    }
+}
