@@ -4,7 +4,7 @@ namespace Lookups
     /// Code tables of the payment and tax diskette exports. TitleForIndex names a payment
     /// diskette kind (PaymentDisketForm's payType 0-10), after the export each kind runs. The
     /// Parse* methods read the numeric code a diskette field holds as text; text that is not a
-    /// number gives 0. The tax authority's own code tables are not in the repository.
+    /// number gives 0. The program holds none of the tax authority's own code tables.
     /// </summary>
     internal static class CodeLookup
     {

@@ -1,6 +1,6 @@
 // Stand-in for the game-score web service (the SOAP proxies EasyWS.ir.valdalor.product and
-// EasyWS.ir.valdalors .WebService that GameToolsForm calls). The service is not in the repository
-// and can't be reached: every call fails as a call to an unreachable server does, with a
+// EasyWS.ir.valdalors .WebService that GameToolsForm calls). The server
+// can't be reached: every call fails as a call to an unreachable server does, with a
 // WebException, so the form leaves the score table empty and tells the user a send failed.
 using System.Net;
 

@@ -1,6 +1,6 @@
 // Stand-in for the machine-registration web service (the SOAP proxies
 // EasyWS.ir.valdalor.product_system and EasyWS.ir.valdalors_system .SystemWebService that
-// SystemHash calls after login). The service is not in the repository and can't be reached. This
+// SystemHash calls after login). The server can't be reached. This
 // stand-in refuses every registration: AddSystem answers false, so SystemHash runs no stored
 // command.
 namespace EasyWS.ir.valdalor.product_system

@@ -1,7 +1,7 @@
 // Stand-in for the version and error-log web services (the SOAP proxies
 // EasyWS.ir.valdalor.product_version / EasyWS.ir.valdalors_version .VersionWebService and
 // EasyWS.ir.valdalor.product_log / EasyWS.ir.valdalors_log .LogWebService that Internet.SendVersion
-// and LogHelper call after login). The services are not in the repository and can't be reached:
+// and LogHelper call after login). The servers can't be reached:
 // every call answers false, as an unreachable server does, so the program keeps its logs.
 using System;
 

@@ -1,10 +1,18 @@
-// Stand-in for the hidden word table behind ValdaLor.Classes.Language.GetWord (captions and
-// messages of the asset allocation report), which is not in the repository. It holds no texts and
-// decodes nothing: each word answers its own key.
-namespace ValdaLor.Classes
+// Stand-in for the hidden word tables the asset allocation report reads its captions and messages
+// from (TelnoVik.Report.Language.GetWord, ValdaLor.Code.TextUtils.GetWord). They hold no texts
+// and decode nothing: each word answers its own key.
+namespace TelnoVik.Report
 {
-    public partial class Language
+    internal static class Language
     {
-        public static string GetWord(string key) => key;
+        internal static string GetWord(string key) => key;
+    }
+}
+
+namespace ValdaLor.Code
+{
+    internal static class TextUtils
+    {
+        internal static string GetWord(string key) => key;
     }
 }

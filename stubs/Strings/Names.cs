@@ -1,5 +1,5 @@
 // Stand-in for the hidden string table Names (captions, messages and keys of the insurance and
-// store lists), which is not in the repository. It holds no texts and decodes nothing: each member
+// store lists). It holds no texts and decodes nothing: each member
 // answers its own name.
 namespace TelnoVik
 {

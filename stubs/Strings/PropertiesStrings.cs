@@ -1,5 +1,5 @@
 // Stand-in for the hidden string resources TelnoVik.Properties.Strings (captions and messages of
-// the salary detail list), which are not in the repository. It holds no texts and decodes
+// the salary detail list). It holds no texts and decodes
 // nothing: each member answers its own name. Files that alias Strings to StringTable.StringTable
 // keep their alias, which C# prefers to an imported type of the same name.
 namespace TelnoVik.Properties

@@ -1,6 +1,6 @@
 // Stand-in for the hidden values SystemHash reads: the secret key and the DLang message table
 // (Utils.PublicUtils), the app settings A1 and M1 (ValdaLor.Properties.Settings) and
-// Utils.DecryptText that opens them. None is in the repository. Like the other hidden-string
+// Utils.DecryptText that opens them. Like the other hidden-string
 // stand-ins it holds no texts and decodes nothing: each answers its own name or key, and
 // DecryptText answers the text it is given.
 namespace ValdaLor.Code

@@ -1,5 +1,5 @@
-// Stand-in for the hidden settings of Launcher2.SoftwareSetup that the screens read but no code in
-// the repository sets (template, edition, customer, device, POS and database names). Like the
+// Stand-in for the hidden settings of Launcher2.SoftwareSetup that the screens read but no code of
+// the program sets (template, edition, customer, device, POS and database names). Like the
 // other hidden-string stand-ins each answers its own name; none of them opens the licence check.
 namespace Launcher2
 {

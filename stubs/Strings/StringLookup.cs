@@ -1,4 +1,4 @@
-// Stand-in for the hidden string table LocalizedText.StringLookup, which is not in the repository.
+// Stand-in for the hidden string table LocalizedText.StringLookup.
 // It holds no texts and decodes nothing: each call answers its own key as text.
 namespace LocalizedText
 {

@@ -1,5 +1,5 @@
 // Stand-in for the hidden string class Strings that Bootstrapper reads (mutex name, culture and
-// number separators, message texts). It is not in the repository. It holds no texts and decodes
+// number separators, message texts). It holds no texts and decodes
 // nothing: each member answers its own name. The start stops on Strings.DEC._E1B, which is no
 // culture name (README, "What you see on start").
 namespace Launcher

@@ -1,4 +1,4 @@
-// Stand-ins for hidden string tables of the program that are not in the repository. They hold no
+// Stand-ins for hidden string tables and hidden pieces of the program. They hold no
 // texts and decode nothing: each member answers its own name, so a job whose SQL, column name,
 // tag or message comes from them stops there (README, "Hidden strings").
 namespace TelnoVik
@@ -83,10 +83,17 @@ namespace TelnoVik
     internal static class TableConstans
     {
         internal const string PersonColumns = nameof(PersonColumns);
-        internal const string PersonGroupEnglish = nameof(PersonGroupEnglish);
         internal const string PersonGroupFarsi = nameof(PersonGroupFarsi);
         internal const string PersonsPersonCode = nameof(PersonsPersonCode);
         internal const string PrecodeColumns = nameof(PrecodeColumns);
+    }
+
+    // GroupsLee: the person group columns of the asset allocation report's SQL.
+    internal static class GroupsLee
+    {
+        internal const string PersonColumns = nameof(PersonColumns);
+        internal const string PersonGroupEnglish = nameof(PersonGroupEnglish);
+        internal const string PersonGroupFarsi = nameof(PersonGroupFarsi);
     }
 
     // SMSTags: the tags a warehouse SMS text carries.
@@ -241,5 +248,45 @@ namespace BLL.Common
                 internal const string Update2 = nameof(Update2);
             }
         }
+    }
+}
+
+// Utils.Tag*: the invoice list's SQL pieces and column names.
+namespace ValdaLor.Code
+{
+    public partial class Utils
+    {
+        public static string TagSelect = nameof(TagSelect), TagFromFactor = nameof(TagFromFactor), TagOrderByDate = nameof(TagOrderByDate),
+            TagFactorDate = nameof(TagFactorDate), TagDataCompleted = nameof(TagDataCompleted), TagDataNotCompleted = nameof(TagDataNotCompleted),
+            TagID = nameof(TagID), TagIsCompleted = nameof(TagIsCompleted), TagDebit = nameof(TagDebit), TagDiscount = nameof(TagDiscount),
+            TagTax = nameof(TagTax), TagTaxValue = nameof(TagTaxValue), TagDiscountTax = nameof(TagDiscountTax), TagDebitTax = nameof(TagDebitTax);
+    }
+}
+
+namespace TelnoVik.Report
+{
+    // Salary.GLCodeName: the caption of the GL code column the finance report sorts by. Kept in
+    // the reports' namespace, where Salary would otherwise name the salary screens' namespace.
+    internal static class Salary
+    {
+        internal const string GLCodeName = nameof(GLCodeName);
+    }
+
+    // BimehReportForm: the tails of the insurance report's two queries and their caption-to-column
+    // tables.
+    public partial class BimehReportForm
+    {
+        private string D7FGFhoN138() => nameof(D7FGFhoN138);
+        private string ANJGFHYrKlk() => nameof(ANJGFHYrKlk);
+        private string jUwGvK2s2H5(string caption) => caption;
+        private string iIaGvt1BHHS(string caption) => caption;
+    }
+
+    // ProfitSellReportForm: the date column, tables and grouping of the sales and profit queries.
+    public partial class ProfitSellReportForm
+    {
+        private string WherePhrase_All() => nameof(WherePhrase_All);
+        private string WherePhrase() => nameof(WherePhrase);
+        private string GroupPhrase() => nameof(GroupPhrase);
     }
 }

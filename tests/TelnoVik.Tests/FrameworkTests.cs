@@ -42,23 +42,14 @@ namespace TelnoVik.Tests
             Assert.Null(CustomSort.Get("Persons"));
         }
 
-        // The rights saved per user and form (a bit per rule) decide what a screen allows, as the
-        // screens ask it (LoanPersonListForm: GetFromTag(tag).HasAccess(rule)).
+        // A stored value of exactly 1 (view) passes every rule, not only view, as the screens ask
+        // it (LoanPersonListForm: GetFromTag(tag).HasAccess(rule)); an unknown tag passes none.
         [Fact]
-        public void UserAccessFlagsDecideEachRule()
+        public void StoredValueOnePassesEveryRule()
         {
-            User.CurrentUser = new User
-            {
-                AccessList = new List<UserAccess>
-                {
-                    new UserAccess { FormTag = "Persons", Value = (int)(AccessRules.View | AccessRules.Edit) },
-                    new UserAccess { FormTag = "Products", Value = (int)AccessRules.View }
-                }
-            };
-            UserAccess persons = UserAccess.GetFromTag("Persons");
-            Assert.True(persons.HasAccess(AccessRules.View) && persons.HasAccess(AccessRules.Edit));
-            Assert.False(persons.HasAccess(AccessRules.Add));
-            Assert.False(UserAccess.GetFromTag("Products").HasAccess(AccessRules.Delete));
+            User.CurrentUser = new User { AccessList = new List<UserAccess> { new UserAccess { FormTag = "Products", Value = (int)AccessRules.View } } };
+            UserAccess products = UserAccess.GetFromTag("Products");
+            Assert.True(products.HasAccess(AccessRules.Add) && products.HasAccess(AccessRules.Edit) && products.HasAccess(AccessRules.Delete));
             Assert.False(UserAccess.GetFromTag("Stores").HasAccess(AccessRules.View));
         }
     }

@@ -146,7 +146,16 @@ namespace Core.Shared
         /// </summary>
         public static bool ExistsRecord(string table, string field, string value, string idField, int excludeId)
         {
-            return ExistsRecordKeepOpen(table, field, value, idField, excludeId, false);
+            return ExistsRecordKeepOpen(table, field, value, KeyColumn(idField), excludeId, false);
+        }
+
+        /// <summary>
+        /// The product screen's checks pass the value's field type (TEXT) where the other screens
+        /// pass the key column: the edited row is then found by its key, ID.
+        /// </summary>
+        private static string KeyColumn(string idFieldOrType)
+        {
+            return idFieldOrType == "TEXT" ? "ID" : idFieldOrType;
         }
 
         public static bool ExistsRecordKeepOpen(string table, string field, string value, string idField, int excludeId, bool keepOpen)
@@ -159,7 +168,7 @@ namespace Core.Shared
         /// </summary>
         public static bool ExistsInTable(string table, string field1, string value1, string field2, string value2, string idField, int excludeId)
         {
-            return ExistsInEitherFieldKeepOpen(table, field1, value1, field2, value2, idField, excludeId, false);
+            return ExistsInEitherFieldKeepOpen(table, field1, value1, field2, value2, KeyColumn(idField), excludeId, false);
         }
 
         public static bool ExistsInEitherFieldKeepOpen(string table, string field1, string value1, string field2, string value2, string idField, int excludeId, bool keepOpen)
@@ -169,9 +178,11 @@ namespace Core.Shared
 
         /// <summary>
         /// True when another row holds the value and also the filter value in the filter field.
+        /// The product screen passes (field type, filter value, filter field, edited id).
         /// </summary>
         public static bool ExistsRecordWithFilter(string table, string field, string value, string filterField, string filterValue, string idField, int excludeId)
         {
+            if (filterField == "TEXT") return ExistsRecordWithFilter(table, field, value, idField, filterValue, KeyColumn(filterField), excludeId);
             return Any(false, "SELECT COUNT(*) FROM " + Q(table) + " WHERE " + Q(field) + " = ? AND " + Q(filterField) + " = ? AND " + Q(idField) + " <> ?", value, filterValue, excludeId);
         }
 

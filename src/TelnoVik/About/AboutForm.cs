@@ -7,7 +7,7 @@ using ValdaLor.Forms;
 namespace TelnoVik.About
 {
     /// <summary>
-    /// The about box. Its texts are not in the repository, so it shows the program's version
+    /// The about box. The program holds none of its texts, so it shows the program's version
     /// and an OK button.
     /// </summary>
     public class AboutForm : LocalForm

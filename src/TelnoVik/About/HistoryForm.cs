@@ -9,8 +9,8 @@ namespace TelnoVik.About
 {
     /// <summary>
     /// The version history: the versions that have run on this database (table Version, written
-    /// by DatabaseHelper.LogNewerAppVersion), newest first. The notes of each version are not in
-    /// the repository. MainForm opens it while the connection is open, so the connection is only
+    /// by DatabaseHelper.LogNewerAppVersion), newest first. The program keeps no notes of the
+    /// versions. MainForm opens it while the connection is open, so the connection is only
     /// closed here when this form opened it.
     /// </summary>
     public class HistoryForm : LocalForm

@@ -5,7 +5,7 @@ using ValdaLor.Forms;
 namespace TelnoVik.About
 {
     /// <summary>
-    /// The box about the maker. Its text and art are not in the repository, so it only offers OK.
+    /// The box about the maker. The program holds none of its text or art, so it only offers OK.
     /// </summary>
     public class ValdaLorForm : LocalForm
     {

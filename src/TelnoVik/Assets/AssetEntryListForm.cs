@@ -4,7 +4,7 @@ using ValdaLor.Forms;
 
 namespace TelnoVik.Assets
 {
-    // Stops here: the table of asset entries is named only behind hidden strings (schema.sql has none).
+    // Stops here: the table of asset entries is named only in hidden SQL.
     public class AssetEntryListForm : LocalForm
     {
         public AssetEntryListForm()

@@ -14,8 +14,8 @@ namespace TelnoVik.Backup
 
         protected override double Fetch(DateTime from, DateTime to)
         {
-            return Fill("SELECT ID, DateAndTime, UserName, Name, [Desc] FROM View_Log WHERE Type = " + (int)LogType.BackupCreated +
-                " AND DateAndTime >= ? AND DateAndTime < ? ORDER BY DateAndTime DESC", from, to, null, "DateAndTime", "UserName", "Name", "Desc");
+            return Fill("SELECT ID, DateAndTime, UserName, Name, [Desc] FROM View_Log WHERE Type = ? AND DateAndTime >= ? AND DateAndTime < ? ORDER BY DateAndTime DESC",
+                new object[] { (int)LogType.BackupCreated }, from, to, null, "DateAndTime", "UserName", "Name", "Desc");
         }
     }
 }

@@ -10,8 +10,8 @@ namespace TelnoVik.Backup
 {
     /// <summary>
     /// Shown by MainForm at start when a backup is due and backups are not automatic: shows the
-    /// date of the last backup and offers to make one now. Its message text is not in the
-    /// repository.
+    /// date of the last backup and offers to make one now. The program holds no message
+    /// text for it.
     /// </summary>
     public class CheckBackupForm : LocalForm
     {

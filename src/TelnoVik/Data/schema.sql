@@ -267,7 +267,7 @@ CREATE TABLE IF NOT EXISTS [ZvlMCKGskpN5oTSwrhMLiyK8Fx4qf8R3y4C7HkFXFQd0hL4Bsx3z
 -- Saved queries.
 CREATE VIEW IF NOT EXISTS [View_Log] AS SELECT L.[ID], L.[Name], L.[Type], L.[Desc], L.[UserID], L.[DateAndTime], U.[Name] AS [UserName], U.[FirstName] AS [UserFirstName], U.[LastName] AS [UserLastName] FROM [WTS_Log] L LEFT JOIN [User] U ON U.[ID] = L.[UserID];
 CREATE VIEW IF NOT EXISTS [ViewPersons] AS SELECT [ID] AS [PersonID], [PersonCode], [PersonName] FROM [Persons];
--- Saved queries whose definitions are not in the source: no rows, the columns the code reads.
+-- Saved queries whose definitions are hidden: no rows, the columns the code reads.
 CREATE VIEW IF NOT EXISTS [Q_BackFactor] AS SELECT '' AS [Code], 0 AS [Day], '' AS [Description], '' AS [Description_Row], 0 AS [FactorID], 0 AS [Month], 0.0 AS [Value], '' AS [VDate] WHERE 0;
 CREATE VIEW IF NOT EXISTS [Q_BuyCheck] AS SELECT '' AS [Code], 0 AS [Day], '' AS [Description], '' AS [Description_Row], 0 AS [FactorID], 0 AS [Month], 0.0 AS [Value], '' AS [VDate] WHERE 0;
 CREATE VIEW IF NOT EXISTS [Q_Cost] AS SELECT '' AS [Code], 0 AS [Day], '' AS [Description], '' AS [Description_Row], 0 AS [FactorID], 0 AS [Month], 0.0 AS [Value], '' AS [VDate] WHERE 0;

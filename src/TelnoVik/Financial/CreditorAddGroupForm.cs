@@ -214,8 +214,8 @@ namespace TelnoVik.Financial
             string SQLCommand = "SELECT F." + Filler.Support + ",F." + Filler.Mobile + "," + _ColumnPrefix + "[Value]," + _ColumnPrefix + "[CreatedDate]," +
                 _ColumnPrefix + "[Description]," + _ColumnPrefix + "[Tag]," + _ColumnPrefix + "[No]," + _ColumnPrefix + "[GroupTotal],F." + Filler.Phone +
                 " FROM [P" + WC_ + "] F INNER JOIN [H" + WC_ + "] H ON F.[Code] = H.[Code] WHERE " + strInSql;
-            // Creditor and Debtor take this branch. It joins the group tables and reads GroupTotal
-            // from A2.
+            // With _DocType set to Creditor this branch is always taken. It joins the group tables
+            // and reads GroupTotal from A2.
             if (_DocType == ValdaLor.Code.DocTypes.Creditor || _DocType == ValdaLor.Code.DocTypes.Debtor)
             {
                 SQLCommand = "SELECT DISTINCT F." + Filler.Support + ",F." + Filler.Mobile + "," + _ColumnPrefix + "[Value]," + _ColumnPrefix + "[CreatedDate]," +

@@ -10,7 +10,7 @@ namespace TelnoVik.Help
         {
             ClientSize = new Size(500, 360);
             MinimizeBox = MaximizeBox = false;
-            // The help text is not in the code (no string or file names it), so the page stays empty.
+            // The page has no help text (no string or file of the program names one), so it stays empty.
             Controls.Add(new RichTextBox { Dock = DockStyle.Fill, ReadOnly = true });
         }
     }

@@ -4,7 +4,7 @@ using ValdaLor.Forms;
 
 namespace TelnoVik.Manufacturing
 {
-    // Stops here: the table of manufacture records is named only behind hidden strings (schema.sql has none).
+    // Stops here: the table of manufacture records is named only in hidden SQL.
     public class ManufactureListForm : LocalForm
     {
         public ManufactureListForm()

@@ -68,13 +68,13 @@ namespace TelnoVik.Products
                         e.ValidateOK = false;
                         return;
                     }
-                    string tablename = "Products", feldname = "PNAME", feldvalue = nameTextBox.Text.Trim();
+                    string tablename = "Products", feldname = "PNAME", feldvalue = nameTextBox.Text.Trim(), feldtype = "TEXT";
                     // Looks up the chosen sub-group by the combo's index. This relies on
                     // itemEntries and itemComboBox.Items being filled in the same order.
                     ProductItem product = itemEntries[itemComboBox.SelectedIndex];
                     // The duplicate name check is scoped to the chosen sub-group's Id and the
                     // branch. The same name under another sub-group is not counted here.
-                    if (DatabaseHelper.ExistsRecordWithFilter(tablename, feldname, feldvalue, "cn_Products", product.Id.ToString(), "ID", branchId))
+                    if (DatabaseHelper.ExistsRecordWithFilter(tablename, feldname, feldvalue, feldtype, product.Id.ToString(), "cn_Products", branchId))
                     {
                         e.ErrorString = "品名重复";
                         e.ValidateOK = false;
@@ -90,9 +90,9 @@ namespace TelnoVik.Products
                         e.ValidateOK = false;
                         return;
                     }
-                    string tablename = "Products", feldname = "PName", feldvalue = nameTextBox.Text.Trim();
+                    string tablename = "Products", feldname = "PName", feldvalue = nameTextBox.Text.Trim(), feldtype = "TEXT";
                     ProductItem product = itemEntries[itemComboBox.SelectedIndex];
-                    if (DatabaseHelper.ExistsRecordWithFilter(tablename, feldname, feldvalue, "cn_Products", product.Id.ToString(), "ID", branchId))
+                    if (DatabaseHelper.ExistsRecordWithFilter(tablename, feldname, feldvalue, feldtype, product.Id.ToString(), "cn_Products", branchId))
                     {
                         e.ErrorString = "品名或条码重复";
                         e.ValidateOK = false;
@@ -265,8 +265,8 @@ namespace TelnoVik.Products
                 // checked for duplicates, across the whole branch.
                 if (codeTextBox.Text.Trim() != "")
                 {
-                    string tablename = "Products", feldname = "PyCode", feldvalue = codeTextBox.Text.Trim();
-                    if (DatabaseHelper.ExistsRecord(tablename, feldname, feldvalue, "ID", branchId))
+                    string tablename = "Products", feldname = "PyCode", feldvalue = codeTextBox.Text.Trim(), feldtype = "TEXT";
+                    if (DatabaseHelper.ExistsRecord(tablename, feldname, feldvalue, feldtype, branchId))
                     {
                         e.ErrorString = "助记码重复";
                         e.ValidateOK = false;
@@ -283,8 +283,8 @@ namespace TelnoVik.Products
                     {
                         // The same barcode text is matched against both the PName and BarCode
                         // columns. A barcode equal to an existing product name counts as taken.
-                        string tablename = "Products", feldname1 = "PName", feldvalue1 = barcodeTextBox.Text.Trim(), feldname2 = "BarCode", feldvalue2 = barcodeTextBox.Text.Trim();
-                        if (DatabaseHelper.ExistsInTable(tablename, feldname1, feldvalue1, feldname2, feldvalue2, "ID", branchId))
+                        string tablename = "Products", feldname1 = "PName", feldvalue1 = barcodeTextBox.Text.Trim(), feldname2 = "BarCode", feldvalue2 = barcodeTextBox.Text.Trim(), feldtype = "TEXT";
+                        if (DatabaseHelper.ExistsInTable(tablename, feldname1, feldvalue1, feldname2, feldvalue2, feldtype, branchId))
                         {
                             e.ErrorString = "商品条码重复";
                             e.ValidateOK = false;
@@ -297,8 +297,8 @@ namespace TelnoVik.Products
                     e.PerformDefault = false;//不执行基类验证
                     if ((barcodeTextBox.Text.Trim() != ""))
                     {
-                        string tablename = "Products", feldname1 = "PName", feldvalue1 = barcodeTextBox.Text.Trim(), feldname2 = "BarCode", feldvalue2 = barcodeTextBox.Text.Trim();
-                        if (DatabaseHelper.ExistsInTable(tablename, feldname1, feldvalue1, feldname2, feldvalue2, "ID", branchId))
+                        string tablename = "Products", feldname1 = "PName", feldvalue1 = barcodeTextBox.Text.Trim(), feldname2 = "BarCode", feldvalue2 = barcodeTextBox.Text.Trim(), feldtype = "TEXT";
+                        if (DatabaseHelper.ExistsInTable(tablename, feldname1, feldvalue1, feldname2, feldvalue2, feldtype, branchId))
                         {
                             e.ErrorString = "品名或条码重复";
                             e.ValidateOK = false;
@@ -316,8 +316,8 @@ namespace TelnoVik.Products
                     // non-blank and equal to the first.
                     if ((barcodeTextBox2.Text.Trim() != "") && (barcodeTextBox.Text.Trim() == barcodeTextBox2.Text.Trim()))
                     {
-                        string tablename = "Products", feldname1 = "PName", feldvalue1 = barcodeTextBox2.Text.Trim(), feldname2 = "BarCode", feldvalue2 = barcodeTextBox2.Text.Trim();
-                        if (DatabaseHelper.ExistsInTable(tablename, feldname1, feldvalue1, feldname2, feldvalue2, "ID", branchId))
+                        string tablename = "Products", feldname1 = "PName", feldvalue1 = barcodeTextBox2.Text.Trim(), feldname2 = "BarCode", feldvalue2 = barcodeTextBox2.Text.Trim(), feldtype = "TEXT";
+                        if (DatabaseHelper.ExistsInTable(tablename, feldname1, feldvalue1, feldname2, feldvalue2, feldtype, branchId))
                         {
                             e.ErrorString = "品名或条码重复";
                             e.ValidateOK = false;
@@ -340,8 +340,8 @@ namespace TelnoVik.Products
                     // the first box.
                     if ((barcodeTextBox2.Text.Trim() != ""))
                     {
-                        string tablename = "Products", feldname1 = "PName", feldvalue1 = barcodeTextBox2.Text.Trim(), feldname2 = "BarCode", feldvalue2 = barcodeTextBox2.Text.Trim();
-                        if (DatabaseHelper.ExistsInTable(tablename, feldname1, feldvalue1, feldname2, feldvalue2, "ID", branchId))
+                        string tablename = "Products", feldname1 = "PName", feldvalue1 = barcodeTextBox2.Text.Trim(), feldname2 = "BarCode", feldvalue2 = barcodeTextBox2.Text.Trim(), feldtype = "TEXT";
+                        if (DatabaseHelper.ExistsInTable(tablename, feldname1, feldvalue1, feldname2, feldvalue2, feldtype, branchId))
                         {
                             e.ErrorString = "品名或条码重复";
                             e.ValidateOK = false;

@@ -4,7 +4,7 @@ using ValdaLor.Forms;
 
 namespace TelnoVik.Products
 {
-    // Stops here: the table of services is named only behind hidden strings (schema.sql has none).
+    // Stops here: the table of services is named only in hidden SQL.
     public class ServiceListForm : LocalForm
     {
         public ServiceListForm()

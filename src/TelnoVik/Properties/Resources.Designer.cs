@@ -1877,7 +1877,7 @@ namespace TelnoVik.Properties {
         }
     
         
-        // Strings whose text is not in the repository: Resources.resx files each under its own name.
+        // Strings whose text is hidden: Resources.resx files each under its own name.
         internal static string BackGroundDom => ResourceManager.GetString("BackGroundDom", resourceCulture);
         internal static string BankMinus => ResourceManager.GetString("BankMinus", resourceCulture);
         internal static string Common_Information => ResourceManager.GetString("Common_Information", resourceCulture);

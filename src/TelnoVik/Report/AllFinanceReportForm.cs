@@ -1021,8 +1021,9 @@ namespace TelnoVik.Report
 				case "شماره حساب":
 					output="Sanad.BankAccountNumber";
 					break;
-				// The GL code caption also sorts by document code.
-				case GLCodeName:
+				// Salary.GLCodeName is a constant, so it can serve as a case label. It also sorts
+				// by document code.
+				case Salary.GLCodeName:
 					output="Sanad.Code";
 					break;
 				case "تاریخ دریافت/پرداخت":
@@ -1038,10 +1039,6 @@ namespace TelnoVik.Report
 			return output;
 		}
 		
-		// Caption of the GL code column (its text is not in the repository: like the hidden-string
-		// stand-ins, it holds its own name).
-		private const string GLCodeName = nameof(GLCodeName);
-
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && components!=null)

@@ -37,7 +37,7 @@ namespace TelnoVik.Report
             {
                 level1Ascending = value;
                 ToolStripButtonDirAsc2.Image = value ? TelnoVik.Properties.Resources.up_1_16 : TelnoVik.Properties.Resources.down_1_16;
-                toolTip1.SetToolTip(ToolStripButtonDirAsc2, value ? Language.GetWord("Ascending") : Language.GetWord("Descending"));
+                toolTip1.SetToolTip(ToolStripButtonDirAsc2, value ? TelnoVik.Report.Language.GetWord("Ascending") : TelnoVik.Report.Language.GetWord("Descending"));
             }
         }
 
@@ -52,7 +52,7 @@ namespace TelnoVik.Report
             {
                 level2Ascending = value;
                 ToolStripButtonDirAsc1.Image = value ? TelnoVik.Properties.Resources.up_1_16 : TelnoVik.Properties.Resources.down_1_16;
-                toolTip1.SetToolTip(ToolStripButtonDirAsc1, value ? Language.GetWord("Ascending") : Language.GetWord("Descending"));
+                toolTip1.SetToolTip(ToolStripButtonDirAsc1, value ? TelnoVik.Report.Language.GetWord("Ascending") : TelnoVik.Report.Language.GetWord("Descending"));
             }
         }
 
@@ -120,7 +120,7 @@ namespace TelnoVik.Report
             if (Launcher2.SoftwareSetup.SelectedSoftware == Constants.Softwares.AS
             && ValdaLor.Code.Utils.DisplayData.PersonSeparation == 2)
             {
-                form_persons = Language.GetWord("FormPersons");
+                form_persons = TelnoVik.Report.Language.GetWord("FormPersons");
             }
 
             // The entry with Code 0 means "no filter". ShowRep_Click checks for Code 0, not for
@@ -155,8 +155,8 @@ namespace TelnoVik.Report
             }
             MyReader.Close();
 
-            TempPc.Items.Add(Language.GetWord("AllPrecodes"));
-            TempPreInv.Items.Add(Language.GetWord("AllPrecodeInventories"));
+            TempPc.Items.Add(TelnoVik.Report.Language.GetWord("AllPrecodes"));
+            TempPreInv.Items.Add(TelnoVik.Report.Language.GetWord("AllPrecodeInventories"));
 
             MyReader = new OleDbCommand("SELECT PrecodeName,PrecodeCode" + TableConstans.PrecodeColumns + " FROM PreCode ORDER BY PrecodeName", Core.Shared.DatabaseHelper.MainConnection).ExecuteReader();
             while (MyReader.Read())
@@ -319,8 +319,8 @@ namespace TelnoVik.Report
             if (CeckedtList.CheckedItems.Count == 0)
             {
                 //لطفا ستون های نمایش را انتخاب کنید
-                ValdaLor.Controls.MessageBoxFa.Show(Language.GetWord("Err5"),
-                                                    Language.GetWord("Message"),
+                ValdaLor.Controls.MessageBoxFa.Show(TelnoVik.Report.Language.GetWord("Err5"),
+                                                    ValdaLor.Code.TextUtils.GetWord("Message"),
                                                     ValdaLor.Controls.MessageBoxFaButtons.OK,
                                                     ValdaLor.Controls.MessageBoxFaIcon.Information);
                 return;
@@ -353,12 +353,12 @@ namespace TelnoVik.Report
                 if (cc2.Code == 0)
                 {
                     Condition1 = " AND Person.PersonsCode BETWEEN " + cc1.Code.ToString() + " AND 2147483647";
-                    GroupStr = Language.GetWord("PersonnelGroup") + cc1.Title;
+                    GroupStr = TelnoVik.Report.Language.GetWord("PersonnelGroup") + cc1.Title;
                 }
                 else
                 {
                     Condition1 = " AND Person.PersonsCode BETWEEN 0 AND " + cc2.Code.ToString() + " ";
-                    GroupEndStr = Language.GetWord("ToPersonnelGroup") + cc2.Title;
+                    GroupEndStr = TelnoVik.Report.Language.GetWord("ToPersonnelGroup") + cc2.Title;
                 }
             }
 
@@ -371,7 +371,7 @@ namespace TelnoVik.Report
             {
                 if (TempPc.SelectedIndex > 0)
                 {
-                    PrcodeStr = Language.GetWord("Precode") + TempPc.Text;
+                    PrcodeStr = TelnoVik.Report.Language.GetWord("Precode") + TempPc.Text;
                     try
                     {
                         CmdNum = ((ReportOption)TempPc.SelectedItem).Code;
@@ -389,7 +389,7 @@ namespace TelnoVik.Report
             {
                 if (TempPreInv.SelectedIndex > 0)
                 {
-                    PrcodeStr = Language.GetWord("PrecodeInventory") + TempPreInv.Text;
+                    PrcodeStr = TelnoVik.Report.Language.GetWord("PrecodeInventory") + TempPreInv.Text;
                     try
                     {
                         CmdNum = ((ReportOption)TempPreInv.SelectedItem).Code;
@@ -402,8 +402,8 @@ namespace TelnoVik.Report
             }
             else if (!string.IsNullOrEmpty(TbOrderNumber.Text))
             {
-                PrcodeStr = Language.GetWord("Number") + TbOrderNumber.Text.Trim();
-                Condition1 += Language.GetWord("Number") + TbOrderNumber.Text.Trim().Replace("'", "''") + Language.GetWord("Order");
+                PrcodeStr = TelnoVik.Report.Language.GetWord("Number") + TbOrderNumber.Text.Trim();
+                Condition1 += TelnoVik.Report.Language.GetWord("Number") + TbOrderNumber.Text.Trim().Replace("'", "''") + TelnoVik.Report.Language.GetWord("Order");
             }
 
             // This assignment replaces everything built into Condition1 above, including the group
@@ -424,7 +424,7 @@ namespace TelnoVik.Report
                 {
                     GroupItem cd1 = (GroupItem)cboShPerson.SelectedItem;
                     Prefx = " AND PersonsPersonCode BETWEEN " + cd1.GroupId.ToString() + " AND 2147483647";
-                    PersonStr = Language.GetWord("PersonBetween") + cd1.GroupName;
+                    PersonStr = TelnoVik.Report.Language.GetWord("PersonBetween") + cd1.GroupName;
                 }
                 catch { }
             }
@@ -437,7 +437,7 @@ namespace TelnoVik.Report
                 {
                     GroupItem cd2 = (GroupItem)cboShPersonEnd.SelectedItem;
                     PrefxE = " AND PersonsPersonCode BETWEEN 0 AND " + cd2.GroupId.ToString();
-                    PersonEndStr = Language.GetWord("And") + cd2.GroupName;
+                    PersonEndStr = TelnoVik.Report.Language.GetWord("And") + cd2.GroupName;
                 }
                 catch { }
             }
@@ -457,16 +457,16 @@ namespace TelnoVik.Report
 
             if (from_date.HasValue)
             {
-                Condition = Condition + Language.GetWord("FromDate") + PersianDateUtils.PersianDateHelper.ToPersianDigits(PersianDateUtils.PersianDateHelper.LocalizeDate(from_date.Value));
+                Condition = Condition + TelnoVik.Report.Language.GetWord("FromDate") + PersianDateUtils.PersianDateHelper.ToPersianDigits(PersianDateUtils.PersianDateHelper.LocalizeDate(from_date.Value));
             }
             if (to_date.HasValue)
             {
-                Condition = Condition + Language.GetWord("ToDate") + PersianDateUtils.PersianDateHelper.ToPersianDigits(PersianDateUtils.PersianDateHelper.LocalizeDate(to_date.Value));
+                Condition = Condition + TelnoVik.Report.Language.GetWord("ToDate") + PersianDateUtils.PersianDateHelper.ToPersianDigits(PersianDateUtils.PersianDateHelper.LocalizeDate(to_date.Value));
             }
 
             // Footer row: a label followed by three total cells for price, credit and commitment.
             // The cells are filled only when their columns are shown.
-            string[] cstmXp = new string[] { Language.GetWord("Sum"), "", "", "" };
+            string[] cstmXp = new string[] { TelnoVik.Report.Language.GetWord("Sum"), "", "", "" };
 
             int rowcount = 0;
 
@@ -474,7 +474,7 @@ namespace TelnoVik.Report
             // GetDateCmd receives the date column name and the two bounds along with the SQL text.
             // GetSortStr() is appended last, so ORDER BY follows all the conditions.
             OleDbDataReader MyTable = ValdaLor.Code.Utils.GetDateCmd("SELECT LimitCode,LimitPrice,PersonsFullName," +
-                                            TableConstans.PersonGroupEnglish + TableConstans.PersonColumns + ", " + TableConstans.PersonGroupFarsi +
+                                            GroupsLee.PersonGroupEnglish + GroupsLee.PersonColumns + ", " + GroupsLee.PersonGroupFarsi +
                                             ", LimitDate, PersonsPersonCode,PersonsFirstName,PersonsLastName,PersonsFatherName,PersonShenasname,PersonsAddress, PersonsPostalCode" +
                                             ", PersonsStateName, PersonsRegionName , PersonsTel" +
                                             ", PersonGroup.PersonsCode,LimitSCode,LimitKind " +
@@ -624,8 +624,8 @@ namespace TelnoVik.Report
             if (WebOver.DocumentText == "" || MyColums.Count == 0)
             {
                 //گزارشی تهیه نشده است.
-                ValdaLor.Controls.MessageBoxFa.Show(Language.GetWord("Err1"),
-                                                    Language.GetWord("Message"),
+                ValdaLor.Controls.MessageBoxFa.Show(TelnoVik.Report.Language.GetWord("Err1"),
+                                                    ValdaLor.Code.TextUtils.GetWord("Message"),
                                                     ValdaLor.Controls.MessageBoxFaButtons.OK,
                                                     ValdaLor.Controls.MessageBoxFaIcon.Information);
             }
@@ -642,8 +642,8 @@ namespace TelnoVik.Report
         {
             if (WebOver.DocumentText == "")
             {
-                ValdaLor.Controls.MessageBoxFa.Show(Language.GetWord("Err1"),
-                                                    Language.GetWord("Message"),
+                ValdaLor.Controls.MessageBoxFa.Show(TelnoVik.Report.Language.GetWord("Err1"),
+                                                    ValdaLor.Code.TextUtils.GetWord("Message"),
                                                     ValdaLor.Controls.MessageBoxFaButtons.OK,
                                                     ValdaLor.Controls.MessageBoxFaIcon.Error);
             }
@@ -868,7 +868,7 @@ namespace TelnoVik.Report
             if (Launcher2.SoftwareSetup.SelectedSoftware == Constants.Softwares.AS
             && ValdaLor.Code.Utils.DisplayData.PersonSeparation == 2)
             {
-                form_persons = Language.GetWord("FormPersonsAnd");
+                form_persons = TelnoVik.Report.Language.GetWord("FormPersonsAnd");
             }
 
             String PersonFilter = "";

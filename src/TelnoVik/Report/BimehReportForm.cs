@@ -350,13 +350,6 @@ namespace TelnoVik.Report
             xXOGvLILS2W.DocumentText = ReportBuilder4.PrintDocumentBuilder.BuildTableWithFooter(ParameterString, selectedColumns, reportRows, Footer, b, null);
         }
 
-        // The tails of the two queries (their grouping/ordering) and the caption-to-column tables
-        // are not in the repository: no tail is added, and a caption names its column itself.
-        private string D7FGFhoN138() { return ""; }
-        private string ANJGFHYrKlk() { return ""; }
-        private string jUwGvK2s2H5(string caption) { return caption; }
-        private string iIaGvt1BHHS(string caption) { return caption; }
-
         private void OnPrintClick(object sender, EventArgs e)
         {
             xXOGvLILS2W.ShowPrintDialog();

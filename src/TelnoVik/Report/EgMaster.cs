@@ -5,7 +5,7 @@ namespace TelnoVik.Report
     /// </summary>
     internal static class EgMaster
     {
-        // The criterion that sets these persons apart is not in the code: the subquery keeps
+        // The program names no criterion that sets these persons apart: the subquery keeps
         // every person.
         public static string PersonIds => "SELECT PersonNo FROM Persons";
     }

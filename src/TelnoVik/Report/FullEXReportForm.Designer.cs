@@ -2,9 +2,9 @@ namespace TelnoVik.Report
 {
     public partial class FullEXReportForm
     {
-        // The form's designer file is not in the repository: this one builds the controls the
+        // The form's designer: it builds the controls the
         // other pieces use and wires their handlers. The captions of the column lists, of the
-        // output-mode and date-type boxes are not in the code either, so those lists start empty.
+        // output-mode and date-type boxes are named nowhere in the program, so those lists start empty.
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();

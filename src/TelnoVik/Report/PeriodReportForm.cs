@@ -68,11 +68,19 @@ namespace TelnoVik.Report
         /// without it no sum is shown.</summary>
         protected double Fill(string sql, DateTime from, DateTime to, string sumColumn, params string[] columns)
         {
+            return Fill(sql, new object[0], from, to, sumColumn, columns);
+        }
+
+        /// <summary>As Fill, with values for the ? markers before the two dates.</summary>
+        protected double Fill(string sql, object[] values, DateTime from, DateTime to, string sumColumn, params string[] columns)
+        {
             double sum = 0;
             Utils.OpenConnection();
             OleDbCommand cmd = new OleDbCommand(sql, DatabaseHelper.MainConnection);
             if (sql.Contains("?"))
             {
+                foreach (object value in values)
+                    cmd.Parameters.AddWithValue("@Value", value);
                 cmd.Parameters.AddWithValue("@From", from.Date);
                 cmd.Parameters.AddWithValue("@To", to.Date.AddDays(1));
             }

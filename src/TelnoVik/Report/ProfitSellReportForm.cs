@@ -39,9 +39,9 @@ namespace TelnoVik.Report {
             selectDateComboBox.SelectedIndex = 0;
             // Index 1 turns off showSrarFace in both builders, so the paper choice decides that
             // flag for every report.
-            if (ValdaLor.Code.Utils.DisplayData.PaperSize == ValdaLor.Code.Utils.PaperSizeList.A5) {
+            if (ValdaLor.Code.Utils.DisplayData.PaperSize == ValdaLor.Code.Utils.PaperSizeList.A4) {
                 PaperSizeComboBox.SelectedIndex = 1;
-            } else if (ValdaLor.Code.Utils.DisplayData.PaperSize == ValdaLor.Code.Utils.PaperSizeList.A4) {
+            } else if (ValdaLor.Code.Utils.DisplayData.PaperSize == ValdaLor.Code.Utils.PaperSizeList.A5) {
                 PaperSizeComboBox.SelectedIndex = 0;
             }
             group1ComboBox.Items.Clear();
@@ -503,14 +503,6 @@ namespace TelnoVik.Report {
         private string GetSelectMember(string caption) { return ColumnField(caption, false); }
 
         private string _DisplayMember(string caption) { return ColumnField(caption, true); }
-
-        // The date ranges filter on the row date, date1; the tables and grouping of these queries
-        // are not in the code.
-        private string WherePhrase_All() { return "date1"; }
-
-        private string WherePhrase() { return "date1"; }
-
-        private string GroupPhrase() { return "date1"; }
 
         private void ExportExcelButton_Click(object sender, EventArgs e) {
             // Export needs both a rendered document and at least one column. Excel gets the stored

@@ -13,7 +13,7 @@ namespace TelnoVik.Tools
         {
             Name = "CheckingForm";
             ClientSize = new Size(400, 200);
-            // The screen stops here: what it checks appears only behind hidden strings; no caller or sibling shows its work.
+            // The screen stops here: what it checks is named only in hidden strings.
             ControlTools.SetFormFont(this);
         }
     }

@@ -2,8 +2,8 @@ using System.Drawing;
 
 namespace ValdaLor.Classes
 {
-    // Product, group and pattern enums and the shared texts. The texts are not in the repository:
-    // like the hidden-string stand-ins, each one holds its own name.
+    // Product, group and pattern enums and the shared texts. The texts are hidden:
+    // like the program's other hidden strings, each one holds its own name.
     public static class Constants
     {
         public enum Softwares

@@ -3,7 +3,7 @@ namespace ValdaLor.Classes
     /// <summary>
     /// Declares no members here.
     /// </summary>
-    public partial class Language
+    public class Language
     {
     }
 }

@@ -162,12 +162,12 @@ namespace ValdaLor.Code
         }
         public static void SaveDB()
         {
-            string ss = Utils.SepCol;
+            string ss = Utils.Sep2;
             string str = "";
             Utils.OpenConnection();
             foreach (Pattern pat in SoftwareSetup.BarcodePatterns)
             {
-                if (str != "") str = str + Utils.SepRow;
+                if (str != "") str = str + Utils.Sep1;
                 str = str + pat.ID.ToString() + ss;
                 str = str + pat.PatternCode + ss;
                 str = str + pat.ResetCode + ss;

@@ -1,7 +1,7 @@
 namespace ValdaLor.Code
 {
     // Captions of the person list's columns and the document kind the trade ledger leaves out.
-    // Their texts are not in the repository, so, like the hidden strings, each answers its own name.
+    // Their texts are hidden, so, like the other hidden strings, each answers its own name.
     public partial class DisplayInfo
     {
         public string Age = nameof(Age);

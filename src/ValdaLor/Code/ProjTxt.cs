@@ -1,7 +1,7 @@
 namespace ValdaLor.Code
 {
-    // Message texts of the SMS sending window. The texts are not in the repository: like the
-    // hidden-string stand-ins, each one holds its own name.
+    // Message texts of the SMS sending window. The texts are hidden: like the program's
+    // other hidden strings, each one holds its own name.
     public static class ProjTxt
     {
         public const string Confirm = nameof(Confirm);

@@ -34,14 +34,7 @@ namespace ValdaLor.Code
         public const string SepRow = "|*#";
         public const string SepCol = "%$&";
         public const string Sep1 = SepRow, Sep2 = SepCol;
-        public static class PaperSizeList { public const int A5 = 1, A4 = 2; }
-
-        // The invoice list's SQL pieces and column names. Their text is not in the source (the
-        // rest of that SQL is hidden too), so, like the hidden strings, each answers its own name.
-        public static string TagSelect = "TagSelect", TagFromFactor = "TagFromFactor", TagOrderByDate = "TagOrderByDate",
-            TagFactorDate = "TagFactorDate", TagDataCompleted = "TagDataCompleted", TagDataNotCompleted = "TagDataNotCompleted",
-            TagID = "TagID", TagIsCompleted = "TagIsCompleted", TagDebit = "TagDebit", TagDiscount = "TagDiscount",
-            TagTax = "TagTax", TagTaxValue = "TagTaxValue", TagDiscountTax = "TagDiscountTax", TagDebitTax = "TagDebitTax";
+        public static class PaperSizeList { public const int A4 = 1, A5 = 2; }
 
         /// <summary>
         /// Ends a query with the marker GetDateCmd replaces by its date condition.

@@ -3,8 +3,8 @@ using System.Windows.Forms;
 namespace ValdaLor.Forms
 {
     /// <summary>
-    /// Shown by Utils.ExportPdf when none of the PDF printer drivers it knows is installed. Its
-    /// message text is not in the repository, so the dialog only offers OK.
+    /// Shown by Utils.ExportPdf when none of the PDF printer drivers it knows is installed. The
+    /// program holds no message text for it, so the dialog only offers OK.
     /// </summary>
     public class PdfPrinterForm : LocalForm
     {

@@ -6,8 +6,8 @@ using ValdaLor.Controls;
 namespace ValdaLor.Forms
 {
     /// <summary>
-    /// Takes a person's photo from a webcam. PersonAddForm reads the capture from
-    /// Pictures\1.jpg after OK. With no capture device found it says so and closes with Cancel.
+    /// Takes a person's photo from a webcam; PersonAddForm reads the capture from Pictures\1.jpg
+    /// after OK. No camera can be had here: on showing, the form says so and closes with Cancel.
     /// </summary>
     public class WebcamForm : LocalForm
     {
@@ -15,17 +15,12 @@ namespace ValdaLor.Forms
         {
             ClientSize = new Size(340, 280);
             MinimizeBox = MaximizeBox = false;
-            Controls.Add(new PictureBox { Dock = DockStyle.Fill, BorderStyle = BorderStyle.FixedSingle });
-            var cancel = new Button { Text = "انصراف", Dock = DockStyle.Bottom, DialogResult = DialogResult.Cancel };
-            Controls.Add(cancel);
-            CancelButton = cancel;
-            Shown += FindDevice;
+            Shown += NoCamera;
         }
 
-        private void FindDevice(object sender, EventArgs e)
+        private void NoCamera(object sender, EventArgs e)
         {
-            if (Webcam.CaptureDevices.Find().Length > 0) return;
-            MessageBoxFa.Show("یافت نشد", Text);
+            MessageBoxFa.Show("دوربینی برای گرفتن عکس در دسترس نیست.", "توجه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
             DialogResult = DialogResult.Cancel;
         }
     }

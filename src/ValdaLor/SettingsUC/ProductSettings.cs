@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace ValdaLor.SettingsUC
 {
     // The settings pages that SoftwareSetup.AddSettingsTabs adds for numbering patterns, network,
-    // the tax office (Movadian) and price barcodes. Their content is not in the repository, so
+    // the tax office (Movadian) and price barcodes. The program gives them no content, so
     // each page is empty: Init has nothing to load.
 
     public class PatternSettings : UserControl

@@ -5,7 +5,7 @@ namespace ValdaLor.SettingsUC
     /// <summary>The SMS page of MainSettingsForm.</summary>
     public class SMSSettings : UserControl
     {
-        // The page's content is not in the repository, so Init has nothing to load.
+        // The program gives the page no content, so Init has nothing to load.
         public void Init() { }
     }
 }

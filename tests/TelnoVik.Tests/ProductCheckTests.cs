@@ -1,0 +1,46 @@
+using System;
+using System.IO;
+using Core.Shared;
+using Launcher2;
+using Xunit;
+
+namespace TelnoVik.Tests
+{
+    [Collection("Database")]
+    public class ProductCheckTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "telnovik-" + Guid.NewGuid().ToString("N"));
+
+        public ProductCheckTests()
+        {
+            SoftwareSetup.AppDirectory = folder;
+            SoftwareSetup.AccessDataPath = "main.db";
+            SoftwareSetup.LicenseKey = "local.db";
+            Assert.True(DatabaseHelper.ConnectMainDatabase());
+            DatabaseHelper.MainConnection.Open();
+            DatabaseHelper.ExecuteMainNonQuery("INSERT INTO Products (ID, PName, cn_Products, PyCode, BarCode) VALUES (5, 'Tea', '1', 'T1', '111')");
+            DatabaseHelper.MainConnection.Close();
+        }
+
+        public void Dispose()
+        {
+            DatabaseHelper.MainConnection.Close();
+            Directory.Delete(folder, true);
+        }
+
+        // The product screen's checks, called as ProductAddForm calls them (field type TEXT, the
+        // sub-group filter, the edited row): a taken value is refused, in its sub-group only, and
+        // the edited row does not count against itself.
+        [Fact]
+        public void ProductValuesAreCheckedAsTheProductScreenCallsTheChecks()
+        {
+            Assert.True(DatabaseHelper.ExistsRecordWithFilter("Products", "PName", "Tea", "TEXT", "1", "cn_Products", 0));
+            Assert.False(DatabaseHelper.ExistsRecordWithFilter("Products", "PName", "Tea", "TEXT", "2", "cn_Products", 0));
+            Assert.False(DatabaseHelper.ExistsRecordWithFilter("Products", "PName", "Tea", "TEXT", "1", "cn_Products", 5));
+            Assert.True(DatabaseHelper.ExistsRecord("Products", "PyCode", "T1", "TEXT", 0));
+            Assert.False(DatabaseHelper.ExistsRecord("Products", "PyCode", "T1", "TEXT", 5));
+            Assert.True(DatabaseHelper.ExistsInTable("Products", "PName", "Tea", "BarCode", "Tea", "TEXT", 0));
+            Assert.False(DatabaseHelper.ExistsInTable("Products", "PName", "222", "BarCode", "222", "TEXT", 0));
+        }
+    }
+}
