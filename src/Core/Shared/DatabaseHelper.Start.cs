@@ -263,8 +263,8 @@ namespace Core.Shared
         }
 
         /// <summary>
-        /// The SMS section of a document type. Which section serves which type is not in the
-        /// source (the sections' names are hidden), so the type's own number is used.
+        /// The SMS section of a document type. The sections are named only in hidden strings, so
+        /// the type's own number is used.
         /// </summary>
         public static DocTypes ToSmsSection(DocTypes docType)
         {
