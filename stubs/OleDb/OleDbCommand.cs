@@ -1,7 +1,7 @@
 // Stands in for the Access engine's command: the Access dialect the program's SQL uses is put
 // into SQLite's (TOP n, DELETE *, #date#, Now(), Date(), IsNull(x), N'..', XOR, & and string +,
-// tables named CHECK or UNION), parameter markers (?, @name, [@name]) bind by position as OleDb
-// does, and the work is handed on to Mono.Data.Sqlite.
+// tables named CHECK or UNION, UPDATE's SET columns named with their table), parameter markers
+// (?, @name, [@name]) bind by position as OleDb does, and the work is handed on to Mono.Data.Sqlite.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -105,6 +105,7 @@ namespace System.Data.OleDb
             // TOP n: removed, and LIMIT n put at the end of the same (sub)query.
             Dictionary<int, string> limits = new Dictionary<int, string>();
             int depth = 0;
+            string updated = null; // UPDATE's table, whose name Access allows before each SET column
             for (int i = 0; i < t.Count; i++)
             {
                 string s = t[i], u = s.ToUpperInvariant();
@@ -138,6 +139,13 @@ namespace System.Data.OleDb
                 {
                     int n = Next(t, i);
                     if (n > 0 && Regex.IsMatch(t[n], @"^\d+$")) { limits[depth] = t[n]; t[i] = ""; t[n] = ""; }
+                    continue;
+                }
+                if (u == "UPDATE") { int n = Next(t, i); updated = n > 0 ? t[n].Trim('[', ']') : null; continue; }
+                if (u == "WHERE" && depth == 0) updated = null;
+                if (updated != null && depth == 0 && s.Trim('[', ']').Equals(updated, StringComparison.OrdinalIgnoreCase) && Neighbour(t, i, -1).ToUpperInvariant() != "UPDATE" && i + 1 < t.Count && t[i + 1] == ".")
+                {
+                    t[i] = ""; t[i + 1] = "";
                     continue;
                 }
                 if (u == "DELETE") { int n = Next(t, i); if (n > 0 && t[n] == "*") t[n] = ""; continue; }

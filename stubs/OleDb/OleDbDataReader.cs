@@ -1,5 +1,6 @@
 // Stands in for the Access engine's data reader: reads through Mono.Data.Sqlite and gives values
-// typed as Access gives them (SQLite's Int64 counts, maxima and keys as Int32, REAL as Double).
+// typed as Access gives them (SQLite's Int64 counts, maxima and keys as Int32, REAL as Double),
+// and named as Access names them.
 using System;
 using System.Collections;
 using System.Data;
@@ -56,7 +57,21 @@ namespace System.Data.OleDb
         }
 
         public override string GetName(int ordinal) { return _reader.GetName(ordinal); }
-        public override int GetOrdinal(string name) { return _reader.GetOrdinal(name); }
+        // Access names a column "Table.Column" where two joined tables have it; SQLite names both
+        // "Column", so such a name is found by the column's table.
+        public override int GetOrdinal(string name)
+        {
+            int dot = name.IndexOf('.');
+            if (dot > 0)
+            {
+                DataTable schema = _reader.GetSchemaTable();
+                for (int i = 0; i < schema.Rows.Count; i++)
+                    if (string.Equals(schema.Rows[i]["BaseTableName"] as string, name.Substring(0, dot), StringComparison.OrdinalIgnoreCase)
+                        && string.Equals(schema.Rows[i]["BaseColumnName"] as string, name.Substring(dot + 1), StringComparison.OrdinalIgnoreCase))
+                        return i;
+            }
+            return _reader.GetOrdinal(name);
+        }
         public override Type GetFieldType(int ordinal) { Type t = _reader.GetFieldType(ordinal); return t == typeof(long) ? typeof(int) : t == typeof(float) ? typeof(double) : t; }
         public override string GetDataTypeName(int ordinal) { return _reader.GetDataTypeName(ordinal); }
         public override DataTable GetSchemaTable() { return _reader.GetSchemaTable(); }

@@ -481,11 +481,11 @@ namespace TelnoVik.Products
 
             if (conditionComboBox.SelectedIndex == 1)
             {
-                w = "And [CountX] > 0";
+                w = " Where [CountX] > 0";
             }
             else if (conditionComboBox.SelectedIndex == 2)
             {
-                w = "And [CountD] > [CountX]";
+                w = " Where [CountD] > [CountX]";
             }
 
             string ag = "";
@@ -500,11 +500,11 @@ namespace TelnoVik.Products
                 }
                 else if (segmentCode == 0)
                 {
-                    ag = "PKind=" + kindCode.ToString();
+                    ag = "(SELECT * FROM vProductListAll WHERE PKind=" + kindCode.ToString() + ")";
                 }
                 else
                 {
-                    ag = "PSegment=" + segmentCode.ToString();
+                    ag = "(SELECT * FROM vProductListAll WHERE PSegment=" + segmentCode.ToString() + ")";
                 }
             }
             else
@@ -515,11 +515,11 @@ namespace TelnoVik.Products
                 }
                 else if (segmentCode == 0)
                 {
-                    ag = "KindCode=" + kindCode.ToString();
+                    ag = "(SELECT * FROM vProductList WHERE KindCode=" + kindCode.ToString() + ")";
                 }
                 else
                 {
-                    ag = "SegmentCode=" + segmentCode.ToString();
+                    ag = "(SELECT * FROM vProductList WHERE SegmentCode=" + segmentCode.ToString() + ")";
                 }
             }
 
@@ -681,11 +681,11 @@ namespace TelnoVik.Products
                 }
                 else if (segmentCode == 0)
                 {
-                    ag = "PKind=" + kindCode.ToString();
+                    ag = "(SELECT * FROM vProductListAll WHERE PKind=" + kindCode.ToString() + ")";
                 }
                 else
                 {
-                    ag = "PSegment=" + segmentCode.ToString();
+                    ag = "(SELECT * FROM vProductListAll WHERE PSegment=" + segmentCode.ToString() + ")";
                 }
             }
             else
@@ -696,11 +696,11 @@ namespace TelnoVik.Products
                 }
                 else if (segmentCode == 0)
                 {
-                    ag = "KindCode=" + kindCode.ToString();
+                    ag = "(SELECT * FROM vProductList WHERE KindCode=" + kindCode.ToString() + ")";
                 }
                 else
                 {
-                    ag = "SegmentCode=" + segmentCode.ToString();
+                    ag = "(SELECT * FROM vProductList WHERE SegmentCode=" + segmentCode.ToString() + ")";
                 }
             }
 

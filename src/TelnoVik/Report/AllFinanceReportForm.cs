@@ -92,10 +92,10 @@ namespace TelnoVik.Report
 		List<ReportRow> lsBanks=new List<ReportRow>();
 		List<ReportRow> lsDocTypes=new List<ReportRow>();
 		/// <summary>
-		/// Per-kind default ordering set in the constructor. SelectColumns and the summary queries
-		/// also use it as a prefix for column names.
+		/// The documents' table: SelectColumns and the summary queries name it and prefix its
+		/// column names with it.
 		/// </summary>
-		string BaseOrderBy=" Code ";
+		string BaseOrderBy="Sanad";
 		/// <summary>
 		/// Id/Name pair held in the combo boxes. ToString returns Name, so the combo shows the name
 		/// while the code reads Id back from SelectedItem.
@@ -128,7 +128,6 @@ namespace TelnoVik.Report
 			{
 				case DocTypes.Received:
 					this.Text="گزارش اسناد دریافت";
-					BaseOrderBy=" GDate,Code ";
 					// Items 2 and 8 are relabelled per kind. GetFinanceFiled and the saved column
 					// settings match these labels as exact text, so any new label must also be
 					// handled there.
@@ -137,25 +136,21 @@ namespace TelnoVik.Report
 					break;
 				case DocTypes.Pay:
 					this.Text="گزارش اسناد پرداخت";
-					BaseOrderBy=" GDate,Code ";
 					this.clbxColumns.Items[2]="بانک";
 					this.clbxColumns.Items[8]="شماره حساب";
 					break;
 				case DocTypes.Fund:
 					this.Text="گزارش اسناد تنخواه";
-					BaseOrderBy=" Code ";
 					this.clbxColumns.Items[2]="تنخواهدار";
 					this.clbxColumns.Items[8]="تاریخ دریافت/پرداخت";
 					break;
 				case DocTypes.Harvest:
 					this.Text="گزارش اسناد برداشت از تنخواه";
-					BaseOrderBy=" Code ";
 					this.clbxColumns.Items[2]="تنخواهدار";
 					this.clbxColumns.Items[8]="تاریخ دریافت";
 					break;
 				case DocTypes.Wage:
 					this.Text="گزارش اسناد حقوق و مزایای کارکنان";
-					BaseOrderBy=" GDate,Code ";
 					this.clbxColumns.Items[2]="بانک";
 					this.clbxColumns.Items[8]="تاریخ دریافت";
 					break;
@@ -453,7 +448,7 @@ namespace TelnoVik.Report
 			OleDbDataReader dr=Utils.GetDateCmd(" select " + SelectColumns() +
 			                                    "  from Sanad " +
 			                                    " left outer join Base_Banks on sanad.e_banksinnerid=base_banks.InnerID " +
-			                                    " left outer join HR_Deliver on sanad.e_personsinnerid=Deliver.InnerID " +
+			                                    " left outer join HR_Deliver on sanad.e_personsinnerid=HR_Deliver.InnerID " +
 			                                    " left outer join Base_AccountNumbers on sanad.e_bankAccountnumbersinnerid=base_accountnumbers.InnerID " +
 			                                    " where true=true " + Con1 + Con2 + Con3 + " " + BasicOrderBy(),"Sanad.GDate",FromDate,ToDate).ExecuteReader();
 			double sum=0;

@@ -79,7 +79,7 @@ namespace TelnoVik.Storehouse
             // Load By Response Status
             lvwResList.Items.Clear();
             storResListItems.Clear();
-            string statusValue = "";
+            string statusValue = "'True'";
             if (comboBox1.SelectedIndex == 1)
                 // Just Pending
                 statusValue = "statP";

@@ -79,7 +79,7 @@ StorehouseFromReceipt.VehiclePlaque,
 CustomersAndSuppliers.CompanyName, StorehouseFromReceipt.REFwithACC
 from(StorehouseFromReceipt
 left outer join CustomersAndSuppliers on StorehouseFromReceipt.CustomersAndSuppliers=CustomersAndSuppliers.CustomerAndSupplierID)
-where StorehouseFromReceipt.TransitDate>='{0}' and StorehouseFromReceipt.TransitDate<='{1}'" + fltr + @"
+where StorehouseFromReceipt.TransitDate>=? and StorehouseFromReceipt.TransitDate<=?" + fltr + @"
 order by StorehouseFromReceipt.StorehouseFromReceiptID desc",
                 "StorehouseFromReceipt.TransitDate", DateFrom, DateTo).ExecuteReader();
             while (reader.Read())

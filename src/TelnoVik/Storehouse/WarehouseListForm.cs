@@ -163,9 +163,8 @@ namespace TelnoVik.Storehouse
             Utils.OpenConnection();
             // Every row comes back in one query. The status filter, if any, is prefixed to the
             // WHERE clause, and Workflow documents are always left out. GetDateCmd is handed the
-            // date column and both picker values, and its result is read straight after the text's
-            // trailing "AND ".
-            OleDbDataReader Reader = Utils.GetDateCmd(@"SELECT Users.FullName, Operators.OpName, Referee.RefName, " + SectionName + ".StoreDate, " + SectionName + ".StoreDocNumber, " + SectionName + ".StoreID, " + SectionName + ".Stared, " + SectionName + ".StoreRefID, " + SectionName + ".StoreRef, " + SectionName + ".UserID FROM (" + SectionName + " INNER JOIN Operators ON " + SectionName + ".OpID = Operators.ID) LEFT OUTER JOIN Referee ON " + SectionName + ".RefID = Referee.ID, Users WHERE " + DocsType + SectionName + ".DocsType<>" + ((int)DocTypes.Workflow).ToString() + " AND " + SectionName + ".UserID = Users.ID AND ", SectionName + ".StoreDate", _date1, _date2).ExecuteReader();
+            // date column and both picker values.
+            OleDbDataReader Reader = Utils.GetDateCmd(@"SELECT Users.FullName, Operators.OpName, Operators.FormType, Referee.RefName, " + SectionName + ".StoreDate, " + SectionName + ".StoreDocNumber, " + SectionName + ".StoreID, " + SectionName + ".Stared, " + SectionName + ".StoreRefID, " + SectionName + ".StoreRef, " + SectionName + ".UserID FROM (" + SectionName + " INNER JOIN Operators ON " + SectionName + ".OpID = Operators.ID) LEFT OUTER JOIN Referee ON " + SectionName + ".RefID = Referee.ID, Users WHERE " + DocsType + SectionName + ".DocsType<>" + ((int)DocTypes.Workflow).ToString() + " AND " + SectionName + ".UserID = Users.ID", SectionName + ".StoreDate", _date1, _date2).ExecuteReader();
             int i;
             string[] items;
             while (Reader.Read())
