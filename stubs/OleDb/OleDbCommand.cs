@@ -1,6 +1,6 @@
 // Stands in for the Access engine's command: the Access dialect the program's SQL uses is put
 // into SQLite's (TOP n, DELETE *, #date#, Now(), Date(), IsNull(x), N'..', XOR, & and string +,
-// tables named CHECK or UNION, UPDATE's SET columns named with their table), parameter markers
+// tables named CHECK or UNION, UPDATE's SET columns named with their table, 1AND), parameter markers
 // (?, @name, [@name]) bind by position as OleDb does, and the work is handed on to Mono.Data.Sqlite.
 using System;
 using System.Collections.Generic;
@@ -127,6 +127,8 @@ namespace System.Data.OleDb
                         t[i] = "'" + d.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'";
                     continue;
                 }
+                Match glued = Regex.Match(s, @"^(\d+)(AND|OR|ORDER|GROUP|WHERE)$", RegexOptions.IgnoreCase);
+                if (glued.Success) { t[i] = glued.Groups[1].Value + " " + glued.Groups[2].Value; continue; } // Access reads 1AND as 1 AND
                 if (s == "&") { t[i] = "||"; continue; }
                 if (s == "+" && (Neighbour(t, i, -1).StartsWith("'") || Neighbour(t, i, 1).StartsWith("'"))) { t[i] = "||"; continue; }
                 if (u == "XOR") { t[i] = "<>"; continue; }

@@ -79,7 +79,7 @@ namespace TelnoVik.Loan
             OleDbDataReader myreader;
 
             NamefltTstCmb.Items.Add(new PersonItem() { Text = "همه", Id = 0 });
-            myreader = new OleDbCommand(@"SELECT ID, LastName + ' ' + FirstName AS Name FROM LoanPerson " + persontype + " ORDER BY FirstName, LastName",
+            myreader = new OleDbCommand(@"SELECT ID, LastName + ' ' + FirstName AS Name, Mobile FROM LoanPerson " + persontype + " ORDER BY FirstName, LastName",
                 DatabaseHelper.MainConnection).ExecuteReader();
             while (myreader.Read())
             {

@@ -449,6 +449,7 @@ namespace TelnoVik.Report
 			                                    "  from Sanad " +
 			                                    " left outer join Base_Banks on sanad.e_banksinnerid=base_banks.InnerID " +
 			                                    " left outer join HR_Deliver on sanad.e_personsinnerid=HR_Deliver.InnerID " +
+			                                    " left outer join Accnt_DocTypes on sanad.DType=Accnt_DocTypes.InnerID " +
 			                                    " left outer join Base_AccountNumbers on sanad.e_bankAccountnumbersinnerid=base_accountnumbers.InnerID " +
 			                                    " where true=true " + Con1 + Con2 + Con3 + " " + BasicOrderBy(),"Sanad.GDate",FromDate,ToDate).ExecuteReader();
 			double sum=0;
