@@ -105,6 +105,15 @@ namespace System.Data.OleDb
         }
     }
 
+    [SqliteFunction(Name = "SPACE", Arguments = 1, FuncType = FunctionType.Scalar)]
+    internal class AccessSpace : SqliteFunction
+    {
+        public override object Invoke(object[] args)
+        {
+            return args[0] == null || args[0] is DBNull ? (object)DBNull.Value : new string(' ', Math.Max(0, Convert.ToInt32(args[0], Globalization.CultureInfo.InvariantCulture)));
+        }
+    }
+
     internal static class AccessFunctions
     {
         private static bool _done;
@@ -114,6 +123,7 @@ namespace System.Data.OleDb
             if (_done) return;
             SqliteFunction.RegisterFunction(typeof(AccessYear));
             SqliteFunction.RegisterFunction(typeof(AccessCInt));
+            SqliteFunction.RegisterFunction(typeof(AccessSpace));
             _done = true;
         }
     }
