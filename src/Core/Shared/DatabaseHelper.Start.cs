@@ -19,11 +19,12 @@ namespace Core.Shared
         #region Start
 
         /// <summary>
-        /// The main database, named by SoftwareSetup.AccessDataPath in the program's folder.
+        /// The main database in the program's folder, named as RestoreForm names it (the file a
+        /// restore replaces).
         /// </summary>
         internal static string MainDatabaseFile
         {
-            get { return Path.Combine(SoftwareSetup.AppDirectory, SoftwareSetup.AccessDataPath); }
+            get { return Path.Combine(SoftwareSetup.AppDirectory, SoftwareSetup.DatabaseFilePrefix + "DNQ.mdb"); }
         }
 
         /// <summary>
@@ -153,17 +154,19 @@ namespace Core.Shared
         }
 
         /// <summary>
-        /// Copies the main database into the default backup folder; returns the copy's path, or ""
-        /// when working on a local copy or when the copy fails (then the message is shown if
-        /// showError).
+        /// Copies the main database into a folder of its own (kind and time) in the default backup
+        /// folder, under the main file's name, which is the name RestoreForm reads from the folder
+        /// chosen; returns the copy's path, or "" when working on a local copy or when the copy
+        /// fails (then the message is shown if showError).
         /// </summary>
         public static string CreateBackupInDefaultFolder(BackupKind kind, string errorMessage, bool showError)
         {
             if (UseLocalCopy) return "";
             try
             {
-                Directory.CreateDirectory(DefaultBackupFolder);
-                string file = Path.Combine(DefaultBackupFolder, kind + "_" + DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss") + Path.GetExtension(MainDatabaseFile));
+                string folder = Path.Combine(DefaultBackupFolder, kind + "_" + DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss"));
+                Directory.CreateDirectory(folder);
+                string file = Path.Combine(folder, Path.GetFileName(MainDatabaseFile));
                 File.Copy(MainDatabaseFile, file, true);
                 if (kind == BackupKind.BackupDB) SaveLastBackup();
                 return file;

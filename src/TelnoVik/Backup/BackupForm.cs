@@ -13,8 +13,8 @@ namespace TelnoVik.Backup
     /// <summary>
     /// Makes a backup of the database on request (DatabaseHelper.CreateBackup, which also records
     /// the date of the last backup). The copy is moved into the folder in the box when one is
-    /// given; that folder is kept as the manual backup path (stii row 17, DisplayInfo's
-    /// ManualBackupPath). The made file's path is shown below.
+    /// given, under the name RestoreForm reads from it; that folder is kept as the manual backup
+    /// path (stii row 17, DisplayInfo's ManualBackupPath). The made file's path is shown below.
     /// </summary>
     public class BackupForm : LocalForm
     {
@@ -59,7 +59,7 @@ namespace TelnoVik.Backup
                 Directory.CreateDirectory(folder);
                 string target = Path.Combine(folder, Path.GetFileName(file));
                 File.Copy(file, target, true);
-                File.Delete(file);
+                Directory.Delete(Path.GetDirectoryName(file), true);
                 file = target;
             }
             if (folder != Utils.DisplayData.ManualBackupPath)

@@ -29,11 +29,11 @@ namespace TelnoVik.Backup {
         private void browseButton_Click(object sender, EventArgs e) {
             if (this.folderBrowserDialog.ShowDialog() == DialogResult.OK) {
                 this.pathTextBox.Text = this.folderBrowserDialog.SelectedPath;
-                // A trailing backslash is added so that paths built from the box elsewhere always
-                // end with a separator. The indexing assumes SelectedPath is never empty after the
+                // A trailing separator is added so that paths built from the box elsewhere always
+                // end with one. The indexing assumes SelectedPath is never empty after the
                 // user presses OK.
-                if (this.pathTextBox.Text[this.pathTextBox.Text.Length - 1] != '\\') {
-                    this.pathTextBox.Text += "\\";
+                if (this.pathTextBox.Text[this.pathTextBox.Text.Length - 1] != Path.DirectorySeparatorChar) {
+                    this.pathTextBox.Text += Path.DirectorySeparatorChar;
                 }
             }
         }

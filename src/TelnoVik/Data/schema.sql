@@ -27,7 +27,7 @@ CREATE TABLE IF NOT EXISTS [AssignCompanyPersons] ([CompanyID] INT DEFAULT 0, [C
 CREATE TABLE IF NOT EXISTS [BankAccountCheques] ([ID] INTEGER PRIMARY KEY);
 CREATE TABLE IF NOT EXISTS [BankAccounts] ([ID] INTEGER PRIMARY KEY, [Name] TEXT);
 CREATE TABLE IF NOT EXISTS [BankCase] ([DCase] TEXT, [ID] TEXT, [SCase] TEXT);
-CREATE TABLE IF NOT EXISTS [Banks] ([BankID] TEXT, [BankName] TEXT);
+CREATE TABLE IF NOT EXISTS [Banks] ([BankID] INT DEFAULT 0, [BankName] TEXT);
 CREATE TABLE IF NOT EXISTS [Base_AccountNumbers] ([InnerID] TEXT);
 CREATE TABLE IF NOT EXISTS [Base_Banks] ([ActiveInt] TEXT, [InnerID] INT DEFAULT 0, [Mobile] TEXT, [Name] TEXT);
 CREATE TABLE IF NOT EXISTS [BaseInf] ([devcde] TEXT, [id] TEXT, [IHRCde] TEXT);
@@ -152,7 +152,7 @@ CREATE TABLE IF NOT EXISTS [Person_Prm] ([Code] TEXT, [Code_Bime] INT DEFAULT 0,
 CREATE TABLE IF NOT EXISTS [PERSONCHECK_ACCEPTANCE] ([ID] INTEGER PRIMARY KEY);
 CREATE TABLE IF NOT EXISTS [PERSONCHECK_TAG] ([ID] INTEGER PRIMARY KEY);
 CREATE TABLE IF NOT EXISTS [PersonGroup] ([PersonsCode] INT DEFAULT 0, [PersonsFullName] TEXT, [GroupID] INTEGER PRIMARY KEY, [Name] TEXT, [EditTime] DATETIME, [EditUserID] INT DEFAULT 0);
-CREATE TABLE IF NOT EXISTS [PersonLast] ([pLastPersonFamily] TEXT, [pLastPersonName] TEXT);
+CREATE TABLE IF NOT EXISTS [PersonLast] ([pLastPersonFamily] TEXT, [pLastPersonName] TEXT, [psIsService] BOOLEAN DEFAULT 0);
 CREATE TABLE IF NOT EXISTS [Personnell] ([id] TEXT);
 CREATE TABLE IF NOT EXISTS [PersonRemainOMazaya] ([Amount] INT DEFAULT 0, [Code_Person] TEXT, [Mah] TEXT, [Sanavat] TEXT);
 CREATE TABLE IF NOT EXISTS [Persons] ([AccNo] TEXT, [Active] BOOLEAN DEFAULT 0, [Address] TEXT, [BirthDay] DATETIME, [CasoID] TEXT, [ChildDateOfBirth] DATETIME, [Code] TEXT, [CustomerName] TEXT, [DateOfBirth] DATETIME, [DateOfEmployment] DATETIME, [DocDate] DATETIME, [Father] TEXT, [ID] INTEGER PRIMARY KEY, [mob] TEXT, [Mobile] TEXT, [name] TEXT, [NationalCode] TEXT, [PersonCode] INT DEFAULT 0, [PersonName] TEXT, [Phone] TEXT, [Shenasnameh_1] TEXT, [Shenasnameh_2] TEXT, [Shenasnameh_3] TEXT, [ShenasnamehMahal] TEXT, [TaxCoID] TEXT, [TaxDateRefID] DATETIME, [TaxID] TEXT, [TaxRefID] TEXT, [GroupID] INT DEFAULT 0);

@@ -71,6 +71,7 @@ namespace TelnoVik.Factor
             detailsButton = new System.Windows.Forms.ToolStripButton();
             editButton = new System.Windows.Forms.ToolStripButton();
             copyButton = new System.Windows.Forms.ToolStripButton();
+            extraButton = new System.Windows.Forms.ToolStripButton();
             ((System.Windows.Forms.Control)statusStrip).SuspendLayout();
             ((System.Windows.Forms.Control)filterToolStrip).SuspendLayout();
             ((System.Windows.Forms.Control)filterToolStrip2).SuspendLayout();
@@ -398,7 +399,8 @@ namespace TelnoVik.Factor
             settingsButton2,
             detailsButton,
             editButton,
-            copyButton});
+            copyButton,
+            extraButton});
             ((System.Windows.Forms.Control)filterToolStrip2).Location = new Point(0, 0);
             ((System.Windows.Forms.Control)filterToolStrip2).Name = StringTable.StringTable.GetString2(-144061167 ^ -144081659);
             ((System.Windows.Forms.Control)filterToolStrip2).Size = new Size(1247, 69);
@@ -524,6 +526,9 @@ namespace TelnoVik.Factor
             ((System.Windows.Forms.ToolStripItem)copyButton).TextImageRelation = TextImageRelation.ImageAboveText;
             ((System.Windows.Forms.ToolStripItem)copyButton).ToolTipText = StringTable.StringTable.GetString2(-2092720775 << 3 ^ 436867360);
             ((System.Windows.Forms.ToolStripItem)copyButton).Click += new EventHandler(OnProfitReportClick);
+            // extraButton
+            ((System.Windows.Forms.ToolStripItem)extraButton).Enabled = false;
+            ((System.Windows.Forms.ToolStripItem)extraButton).Name = "extraButton";
             // FactorListForm
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;

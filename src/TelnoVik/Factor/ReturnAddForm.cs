@@ -21,6 +21,8 @@
  				ReturnDate.UsePersianFormat = false;
  			}
  			patternCombo.SelectedIndex = 0;
+ 			// The active terminals, the default first: RequestPosAmount sends to the first.
+ 			PosTerminals = Pos.GetList(true, true);
  			Utils.OpenConnection();
  			OleDbCommand oleDbCommand = new OleDbCommand("SELECT * FROM Person  ORDER BY PersonName, PersonFamily", DatabaseHelper.MainConnection);
  			OleDbDataReader reader = oleDbCommand.ExecuteReader();

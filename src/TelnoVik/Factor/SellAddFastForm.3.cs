@@ -29,24 +29,31 @@ namespace TelnoVik.Factor
                 OleDbDataReader dr = new OleDbCommand("SELECT TOP 1 * FROM persons WHERE name <> '' ORDER BY ID DESC", DatabaseHelper.MainConnection).ExecuteReader();
                 dr.Read();
 
-                FactorRow StipPersons = new FactorRow();
-                StipPersons.Id = (int)dr["id"];
-                StipPersons.Name = dr["name"].ToString();
-
-                // With ShowMobile at 2, the mobile number is appended, for example "Name-0912..."
-                // as the display name.
-                if (Utils.DisplayData.ShowMobile == 2 && dr["mob"].ToString() != "")
-                {
-                    StipPersons.Name += "-" + dr["mob"].ToString();
-                }
-
-                CustomerList.Add(StipPersons);
-                CustomerComboBox.Items.Add(StipPersons);
+                FactorRow StipPersons = AddCustomerRow(dr);
                 CustomerComboBox.Text = StipPersons.Name;
 
                 dr.Close();
                 DatabaseHelper.MainConnection.Close();
             }
+        }
+
+        // One persons row as a customer entry, added to CustomerList and the combo in step.
+        private FactorRow AddCustomerRow(OleDbDataReader dr)
+        {
+            FactorRow StipPersons = new FactorRow();
+            StipPersons.Id = (int)dr["id"];
+            StipPersons.Name = dr["name"].ToString();
+
+            // With ShowMobile at 2, the mobile number is appended, for example "Name-0912..."
+            // as the display name.
+            if (Utils.DisplayData.ShowMobile == 2 && dr["mob"].ToString() != "")
+            {
+                StipPersons.Name += "-" + dr["mob"].ToString();
+            }
+
+            CustomerList.Add(StipPersons);
+            CustomerComboBox.Items.Add(StipPersons);
+            return StipPersons;
         }
 
         private void AddProduct(object a, System.EventArgs c)
@@ -64,49 +71,56 @@ namespace TelnoVik.Factor
                 OleDbDataReader dr = new OleDbCommand("SELECT TOP 1 * FROM products WHERE code <> '' ORDER BY ID DESC", DatabaseHelper.MainConnection).ExecuteReader();
                 dr.Read();
 
-                FactorRow StipProducts = new FactorRow();
-                StipProducts.Id = (int)dr["id"];
-                StipProducts.Name = dr["name"].ToString();
-
-                if (Utils.DisplayData.FactorSelectSub == 2 && dr["subgrp"].ToString() != "")
-                {
-                    StipProducts.Name += "\\" + dr["subgrp"].ToString();
-                }
-                if (Utils.DisplayData.FactorSelectGroup == 2 && dr["grp"].ToString() != "")
-                {
-                    StipProducts.Name += "\\" + dr["grp"].ToString();
-                }
-
-                StipProducts.Code = dr["code"].ToString();
-
-                // Parsing uses the current culture. A null or empty price column throws here.
-                StipProducts.Price = double.Parse(dr["price"].ToString());
-                StipProducts.Comment = dr["comment"].ToString();
-
-                StipProducts.Barcode = dr["barcode"].ToString();
-
-                StipProducts.SalePrice = double.Parse(dr["priceend"].ToString());
-                StipProducts.Quantity = double.Parse(dr["qty"].ToString());
-
-                StipProducts.IsLimited = (int)dr["islimit"];
-                StipProducts.Group = dr["grp"].ToString();
-                StipProducts.SubGroup = dr["subgrp"].ToString();
-                StipProducts.Unit = dr["vahed"].ToString();
-
-                AvailableItems.Add(StipProducts);
-                ProductComboBox.Items.Add(StipProducts);
-
-                // Only non-empty barcodes are offered in the barcode combo.
-                if (dr["barcode"].ToString() != "")
-                {
-                    ClassComboBox.Items.Add(dr["barcode"].ToString());
-                }
+                FactorRow StipProducts = AddProductRow(dr);
 
                 dr.Close();
                 DatabaseHelper.MainConnection.Close();
 
                 ProductComboBox.Text = StipProducts.Name;
             }
+        }
+
+        // One products row as a product entry, added to AvailableItems and the combos in step.
+        private FactorRow AddProductRow(OleDbDataReader dr)
+        {
+            FactorRow StipProducts = new FactorRow();
+            StipProducts.Id = (int)dr["id"];
+            StipProducts.Name = dr["name"].ToString();
+
+            if (Utils.DisplayData.FactorSelectSub == 2 && dr["subgrp"].ToString() != "")
+            {
+                StipProducts.Name += "\\" + dr["subgrp"].ToString();
+            }
+            if (Utils.DisplayData.FactorSelectGroup == 2 && dr["grp"].ToString() != "")
+            {
+                StipProducts.Name += "\\" + dr["grp"].ToString();
+            }
+
+            StipProducts.Code = dr["code"].ToString();
+
+            // Parsing uses the current culture. A null or empty price column throws here.
+            StipProducts.Price = double.Parse(dr["price"].ToString());
+            StipProducts.Comment = dr["comment"].ToString();
+
+            StipProducts.Barcode = dr["barcode"].ToString();
+
+            StipProducts.SalePrice = double.Parse(dr["priceend"].ToString());
+            StipProducts.Quantity = double.Parse(dr["qty"].ToString());
+
+            StipProducts.IsLimited = (int)dr["islimit"];
+            StipProducts.Group = dr["grp"].ToString();
+            StipProducts.SubGroup = dr["subgrp"].ToString();
+            StipProducts.Unit = dr["vahed"].ToString();
+
+            AvailableItems.Add(StipProducts);
+            ProductComboBox.Items.Add(StipProducts);
+
+            // Only non-empty barcodes are offered in the barcode combo.
+            if (dr["barcode"].ToString() != "")
+            {
+                ClassComboBox.Items.Add(dr["barcode"].ToString());
+            }
+            return StipProducts;
         }
         private void SaveShortcut(object a, System.EventArgs c)
         {

@@ -24,6 +24,23 @@ namespace TelnoVik.Factor
         private int FactorId;
         private int BdD6kyitaHv;
 
+        // The customers and products, read as AddCustomer and AddProduct read the row just added, then a
+        // fresh invoice (ResetForm selects the first customer).
+        private void SellAddFastFormLoad(object sender, EventArgs e)
+        {
+            ValdaLor.Code.Utils.OpenConnection();
+            System.Data.OleDb.OleDbDataReader dr = new System.Data.OleDb.OleDbCommand("SELECT * FROM persons WHERE name <> '' ORDER BY ID", Core.Shared.DatabaseHelper.MainConnection).ExecuteReader();
+            while (dr.Read())
+                this.AddCustomerRow(dr);
+            dr.Close();
+            dr = new System.Data.OleDb.OleDbCommand("SELECT * FROM products WHERE code <> '' ORDER BY ID", Core.Shared.DatabaseHelper.MainConnection).ExecuteReader();
+            while (dr.Read())
+                this.AddProductRow(dr);
+            dr.Close();
+            Core.Shared.DatabaseHelper.MainConnection.Close();
+            this.ResetForm();
+        }
+
         // Stores the payments of the invoice just saved under its customer ("Factor" is the sale document in Finance).
         private void SaveFinances()
         {
@@ -814,6 +831,7 @@ namespace TelnoVik.Factor
             this.Controls.Add(this.cancelButton);
             this.Controls.Add(this.PrintBrowser);
             this.Name = "SellAddFastForm";
+            this.Load += new System.EventHandler(this.SellAddFastFormLoad);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleShortcutKeys);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SellAddFastForm_FormClosing);
             this.DetailsPanel.ResumeLayout(false);

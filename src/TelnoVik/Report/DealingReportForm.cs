@@ -1,16 +1,11 @@
-using System.Drawing;
-using ValdaLor.Forms;
-
 namespace TelnoVik.Report
 {
-    /// <summary>The report of the dealings (the records of TelnoVik.Evidence.DealingListForm).</summary>
-    public class DealingReportForm : LocalForm
+    /// <summary>
+    /// Every line of the dealing documents (the saved query Q_Dealing, which DealingListForm lists
+    /// them from), as TransferReportForm reports the transfers.
+    /// </summary>
+    public class DealingReportForm : TransferReportForm
     {
-        public DealingReportForm()
-        {
-            Name = "DealingReportForm";
-            ClientSize = new Size(720, 420);
-            // Stops here: the dealings' table and columns appear nowhere in the code.
-        }
+        public DealingReportForm() : base("DealingReportForm", "Q_Dealing") { }
     }
 }

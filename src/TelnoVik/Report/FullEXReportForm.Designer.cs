@@ -3,8 +3,10 @@ namespace TelnoVik.Report
     public partial class FullEXReportForm
     {
         // The form's designer file is not in the repository: this one builds the controls the
-        // other pieces use and wires their handlers. The captions of the column lists, of the
-        // output-mode and date-type boxes are not in the code either, so those lists start empty.
+        // other pieces use and wires their handlers. The captions of the column lists are not in
+        // the code either, so those lists start empty. The output mode is summary (0) or detail,
+        // worded as AllFactorReportForm's report types; the date-type group is the code's (0) or
+        // the store's (1), worded as the report's caption names them (FullEXReportForm.3.cs).
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
@@ -82,6 +84,7 @@ namespace TelnoVik.Report
             paperSizeBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             paperSizeBox.Items.AddRange(new object[] { "A4", "A5" });
             outputModeBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            outputModeBox.Items.AddRange(new object[] { "خلاصه گزارش", "تفصیلی گزارش" });
             outputModeBox.SelectedIndexChanged += ToggleViewMode;
             refreshButton.Click += HandleOutputChoice;
             printButton.Click += PrintReport;
@@ -99,6 +102,7 @@ namespace TelnoVik.Report
             codeFilterBox.SelectedIndexChanged += LoadPersonList;
             branchBox.SelectedIndexChanged += ReportSelectionChanged;
             groupOrderBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            groupOrderBox.Items.AddRange(new object[] { "نوع تاریخ کد", "نوع تاریخ فروشگاه" });
             groupOrderBox.SelectedIndexChanged += UpdateGroupFilterVisibility;
 
             dateToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { sortLabel, sortOrderBox, fromLabel, fromDatePicker, toLabel, toDatePicker });

@@ -12,17 +12,22 @@ namespace TelnoVik.Report
 {
     /// <summary>
     /// Every line of the transfer documents (the saved query Q_Transfer, which DocPrintForm prints
-    /// them from), newest first, with their sum.
+    /// them from), newest first, with their sum. DealingReportForm reports the dealings the same
+    /// way from Q_Dealing.
     /// </summary>
     public class TransferReportForm : LocalForm
     {
+        private readonly string query;
         private readonly ListView listView = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, GridLines = true, RightToLeftLayout = true };
         private readonly StatusStrip statusStrip = new StatusStrip();
         private readonly ToolStripStatusLabel sumLabel = new ToolStripStatusLabel();
 
-        public TransferReportForm()
+        public TransferReportForm() : this("TransferReportForm", "Q_Transfer") { }
+
+        protected TransferReportForm(string name, string query)
         {
-            Name = "TransferReportForm";
+            Name = name;
+            this.query = query;
             ClientSize = new Size(760, 400);
             foreach (string column in new[] { "FactorID", "Code", "VDate", "Description", "Description_Row", "Value" })
                 listView.Columns.Add(column, 110);
@@ -39,7 +44,7 @@ namespace TelnoVik.Report
             listView.Items.Clear();
             double sum = 0;
             Utils.OpenConnection();
-            OleDbDataReader dr = new OleDbCommand("SELECT * FROM Q_Transfer ORDER BY FactorID DESC", DatabaseHelper.MainConnection).ExecuteReader();
+            OleDbDataReader dr = new OleDbCommand("SELECT * FROM " + query + " ORDER BY FactorID DESC", DatabaseHelper.MainConnection).ExecuteReader();
             while (dr.Read())
             {
                 double value = dr["Value"] == DBNull.Value ? 0 : Convert.ToDouble(dr["Value"]);
