@@ -1,12 +1,7 @@
-using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Core.Shared;
-using Launcher2;
 using TelnoVik.Assets;
 using TelnoVik.Report;
-using ValdaLor.Classes;
 using ValdaLor.Code;
 using Xunit;
 
@@ -14,30 +9,13 @@ namespace TelnoVik.Tests
 {
     // The asset list and report read the rows AssetAddForm writes (Assets, with their unit).
     [Collection("Database")]
-    public class AssetsTests : IDisposable
+    public class AssetsTests : DatabaseTest
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "telnovik-" + Guid.NewGuid().ToString("N"));
-
-        public AssetsTests()
+        public AssetsTests() : base(Display.Read)
         {
-            SoftwareSetup.AppDirectory = folder;
-            SoftwareSetup.AccessDataPath = "main.db";
-            SoftwareSetup.LicenseKey = "local.db";
-            Assert.True(DatabaseHelper.ConnectMainDatabase());
-            User.CurrentUser = User.Get(1);
-            Utils.DisplayData = new DisplayInfo();
-            Utils.DisplayData.Read();
-            DatabaseHelper.MainConnection.Open();
-            DatabaseHelper.ExecuteMainNonQuery("INSERT INTO Departments (ID, Name) VALUES (4, 'Office')");
-            DatabaseHelper.ExecuteMainNonQuery("INSERT INTO Assets (ID, Title, Cost, DepartmentID) VALUES (1, 'Desk', '1500', 4)");
-            DatabaseHelper.ExecuteMainNonQuery("INSERT INTO Assets (ID, Title, Cost, DepartmentID) VALUES (2, 'Chair', '500', 4)");
-            DatabaseHelper.MainConnection.Close();
-        }
-
-        public void Dispose()
-        {
-            DatabaseHelper.MainConnection.Close();
-            Directory.Delete(folder, true);
+            Execute("INSERT INTO Departments (ID, Name) VALUES (4, 'Office')",
+                "INSERT INTO Assets (ID, Title, Cost, DepartmentID) VALUES (1, 'Desk', '1500', 4)",
+                "INSERT INTO Assets (ID, Title, Cost, DepartmentID) VALUES (2, 'Chair', '500', 4)");
         }
 
         [Fact]

@@ -13,25 +13,8 @@ namespace TelnoVik.Tests
     // The data classes on a database that DatabaseHelper makes from schema.sql in a temporary
     // folder (the program's folder as far as SoftwareSetup knows).
     [Collection("Database")]
-    public class DataTests : IDisposable
+    public class DataTests : DatabaseTest
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "telnovik-" + Guid.NewGuid().ToString("N"));
-
-        public DataTests()
-        {
-            SoftwareSetup.AppDirectory = folder;
-            SoftwareSetup.AccessDataPath = "main.db";
-            SoftwareSetup.LicenseKey = "local.db";
-            Assert.True(DatabaseHelper.ConnectMainDatabase());
-            User.CurrentUser = User.Get(1);
-        }
-
-        public void Dispose()
-        {
-            DatabaseHelper.MainConnection.Close();
-            Directory.Delete(folder, true);
-        }
-
         [Fact]
         public void UserIsSavedAndFoundAgainWithItsAccessList()
         {
@@ -75,9 +58,7 @@ namespace TelnoVik.Tests
             PersonGroup.Insert(new PersonGroup(0, "default"));
             int used = PersonGroup.Insert(new PersonGroup(0, "a"));
             int free = PersonGroup.Insert(new PersonGroup(0, "b"));
-            DatabaseHelper.MainConnection.Open();
-            DatabaseHelper.ExecuteMainNonQuery("INSERT INTO Persons (ID, GroupID) VALUES (7, " + used + ")");
-            DatabaseHelper.MainConnection.Close();
+            Execute("INSERT INTO Persons (ID, GroupID) VALUES (7, " + used + ")");
 
             Assert.Equal(PersonGroupDeleteState.IDError, PersonGroup.CanDelete(1));
             Assert.Equal(PersonGroupDeleteState.HasPerson, PersonGroup.Delete(used, true));

@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -17,32 +16,10 @@ namespace TelnoVik.Tests
     // Parts that were written but not joined: backup and restore, the invoice lists, the card
     // payment of a sales return.
     [Collection("Database")]
-    public class JoinsTests : IDisposable
+    public class JoinsTests : DatabaseTest
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "telnovik-" + Guid.NewGuid().ToString("N"));
-
-        public JoinsTests()
+        public JoinsTests() : base(Display.Read)
         {
-            SoftwareSetup.AppDirectory = folder;
-            SoftwareSetup.AccessDataPath = "main.db";
-            SoftwareSetup.LicenseKey = "local.db";
-            Assert.True(DatabaseHelper.ConnectMainDatabase());
-            User.CurrentUser = User.Get(1);
-            Utils.DisplayData = new DisplayInfo();
-            Utils.DisplayData.Read();
-        }
-
-        public void Dispose()
-        {
-            DatabaseHelper.MainConnection.Close();
-            Directory.Delete(folder, true);
-        }
-
-        private static void Run(string sql)
-        {
-            DatabaseHelper.MainConnection.Open();
-            DatabaseHelper.ExecuteMainNonQuery(sql);
-            DatabaseHelper.MainConnection.Close();
         }
 
         private static string Names()
@@ -60,8 +37,8 @@ namespace TelnoVik.Tests
         [Fact]
         public void BackupInAFolderIsTheFileRestoreCopiesBack()
         {
-            Run("INSERT INTO Persons (ID, [name]) VALUES (1, 'Ali')");
-            Run("INSERT INTO Persons (ID, [name]) VALUES (2, 'Sara')");
+            Execute("INSERT INTO Persons (ID, [name]) VALUES (1, 'Ali')");
+            Execute("INSERT INTO Persons (ID, [name]) VALUES (2, 'Sara')");
             string saved = Path.Combine(folder, "saved");
             using (var form = new BackupForm())
             {
@@ -72,8 +49,8 @@ namespace TelnoVik.Tests
             string backup = Path.Combine(saved, SoftwareSetup.DatabaseFilePrefix + "DNQ.mdb");
             Assert.True(File.Exists(backup));
 
-            Run("UPDATE Persons SET [name] = 'Reza' WHERE ID = 1");
-            Run("DELETE FROM Persons WHERE ID = 2");
+            Execute("UPDATE Persons SET [name] = 'Reza' WHERE ID = 1");
+            Execute("DELETE FROM Persons WHERE ID = 2");
             Assert.Equal("Reza", Names());
             File.Copy(backup, Path.Combine(SoftwareSetup.AppDirectory, SoftwareSetup.DatabaseFilePrefix + "DNQ.mdb"), true);
             Assert.Equal("Ali;Sara", Names());
@@ -95,7 +72,7 @@ namespace TelnoVik.Tests
         public void ReturnCardPaymentReachesTheTerminal()
         {
             Pos.Insert(new Pos { Name = "T1", Terminal = "1001", IP = "127.0.0.1", Com = "", ConType = 1, DeviceID = 2, Status = true, Default = 1 });
-            Run("INSERT INTO Banks (BankID, BankName) VALUES (1, 'B')");
+            Execute("INSERT INTO Banks (BankID, BankName) VALUES (1, 'B')");
             Utils.DisplayData.Currency = "ریال";
             using (var form = new ReturnAddForm(0, DbRecords.NewRecord))
             {

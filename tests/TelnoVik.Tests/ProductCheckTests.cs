@@ -1,31 +1,15 @@
-using System;
-using System.IO;
 using Core.Shared;
-using Launcher2;
 using Xunit;
 
 namespace TelnoVik.Tests
 {
     [Collection("Database")]
-    public class ProductCheckTests : IDisposable
+    public class ProductCheckTests : DatabaseTest
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "telnovik-" + Guid.NewGuid().ToString("N"));
-
-        public ProductCheckTests()
+        // The administrator is not logged in here.
+        public ProductCheckTests() : base(logIn: false)
         {
-            SoftwareSetup.AppDirectory = folder;
-            SoftwareSetup.AccessDataPath = "main.db";
-            SoftwareSetup.LicenseKey = "local.db";
-            Assert.True(DatabaseHelper.ConnectMainDatabase());
-            DatabaseHelper.MainConnection.Open();
-            DatabaseHelper.ExecuteMainNonQuery("INSERT INTO Products (ID, PName, cn_Products, PyCode, BarCode) VALUES (5, 'Tea', '1', 'T1', '111')");
-            DatabaseHelper.MainConnection.Close();
-        }
-
-        public void Dispose()
-        {
-            DatabaseHelper.MainConnection.Close();
-            Directory.Delete(folder, true);
+            Execute("INSERT INTO Products (ID, PName, cn_Products, PyCode, BarCode) VALUES (5, 'Tea', '1', 'T1', '111')");
         }
 
         // The product screen's checks, called as ProductAddForm calls them (field type TEXT, the

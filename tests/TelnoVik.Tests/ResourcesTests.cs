@@ -1,15 +1,10 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using Core.Shared;
-using Launcher2;
 using TelnoVik.Backup;
 using TelnoVik.Work;
-using ValdaLor.Classes;
-using ValdaLor.Code;
 using ValdaLor.Controls;
 using Xunit;
 
@@ -17,24 +12,10 @@ namespace TelnoVik.Tests
 {
     // The lists that read their own resources open from the main window's menu.
     [Collection("Database")]
-    public class ResourcesTests : IDisposable
+    public class ResourcesTests : DatabaseTest
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "telnovik-" + Guid.NewGuid().ToString("N"));
-
-        public ResourcesTests()
+        public ResourcesTests() : base(Display.New)
         {
-            SoftwareSetup.AppDirectory = folder;
-            SoftwareSetup.AccessDataPath = "main.db";
-            SoftwareSetup.LicenseKey = "local.db";
-            Assert.True(DatabaseHelper.ConnectMainDatabase());
-            User.CurrentUser = User.Get(1);
-            Utils.DisplayData = new DisplayInfo();
-        }
-
-        public void Dispose()
-        {
-            DatabaseHelper.MainConnection.Close();
-            Directory.Delete(folder, true);
         }
 
         // The work list builds its window icon from its own resources; the menu opens it as a child

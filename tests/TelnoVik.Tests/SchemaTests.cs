@@ -1,17 +1,14 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Core.Shared;
-using Launcher2;
 using TelnoVik.Assets;
 using TelnoVik.Factor;
 using TelnoVik.Loan;
 using TelnoVik.Report;
 using TelnoVik.Storehouse;
-using ValdaLor.Classes;
 using ValdaLor.Code;
 using Xunit;
 
@@ -19,33 +16,12 @@ namespace TelnoVik.Tests
 {
     // Screens whose plain SQL reads what schema.sql holds, run on rows entered in a fresh database.
     [Collection("Database")]
-    public class SchemaTests : IDisposable
+    public class SchemaTests : DatabaseTest
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "telnovik-" + Guid.NewGuid().ToString("N"));
         private readonly string today = DateTime.Today.ToString("yyyy-MM-dd");
 
-        public SchemaTests()
+        public SchemaTests() : base(Display.Read)
         {
-            SoftwareSetup.AppDirectory = folder;
-            SoftwareSetup.AccessDataPath = "main.db";
-            SoftwareSetup.LicenseKey = "local.db";
-            Assert.True(DatabaseHelper.ConnectMainDatabase());
-            User.CurrentUser = User.Get(1);
-            Utils.DisplayData = new DisplayInfo();
-            Utils.DisplayData.Read();
-        }
-
-        public void Dispose()
-        {
-            DatabaseHelper.MainConnection.Close();
-            Directory.Delete(folder, true);
-        }
-
-        private static void Rows(params string[] sql)
-        {
-            DatabaseHelper.MainConnection.Open();
-            foreach (string s in sql) DatabaseHelper.ExecuteMainNonQuery(s);
-            DatabaseHelper.MainConnection.Close();
         }
 
         private static T Member<T>(object form, string name)
@@ -57,7 +33,7 @@ namespace TelnoVik.Tests
         [Fact]
         public void FinanceReportListsAndSumsTheDocuments()
         {
-            Rows("INSERT INTO HR_Deliver (InnerID, Name) VALUES (3, 'Reza')",
+            Execute("INSERT INTO HR_Deliver (InnerID, Name) VALUES (3, 'Reza')",
                 "INSERT INTO Accnt_DocTypes (InnerID, Name) VALUES (5, 'Cash')",
                 "INSERT INTO Sanad (Code, GDate, TDate, Mande, e_personsinnerid, DType, IsSalary) VALUES ('S-1', '" + today + " 10:00:00', '" + today + "', 1500, 3, 5, 0)",
                 "INSERT INTO Sanad (Code, GDate, TDate, Mande, e_personsinnerid, DType, IsSalary) VALUES ('S-2', '" + today + " 11:00:00', '" + today + "', 250, 3, 5, 1)");
@@ -81,7 +57,7 @@ namespace TelnoVik.Tests
         [Fact]
         public void LoanPersonsListShowsFilesWithTheirBalance()
         {
-            Rows("INSERT INTO LoanPerson (ID, FirstName, LastName, Mobile, IsParty) VALUES (7, 'Ali', 'Karimi', '0912', 1)",
+            Execute("INSERT INTO LoanPerson (ID, FirstName, LastName, Mobile, IsParty) VALUES (7, 'Ali', 'Karimi', '0912', 1)",
                 "INSERT INTO Person (ID, FirstName, LastName) VALUES (7, 'Ali', 'Karimi')",
                 "INSERT INTO Loan (ID, Person_fk, ContractNumber, LoanDate, Sum, PeriodSum, Seller_fk, LastPayDate, prin, interest, deferLoan, TemporaryFund) VALUES (11, 7, 'C-9', '" + today + "', 5000, 500, 0, '" + today + "', 4000, 1000, 0, 0)",
                 "INSERT INTO AccFlow (Loan_fk, Type, Sum, IsOld, Date2, EffectType) VALUES (11, 1, 100, 0, '2020-01-01', 0)",
@@ -102,7 +78,7 @@ namespace TelnoVik.Tests
         [Fact]
         public void WarehouseListShowsEntryDocuments()
         {
-            Rows("INSERT INTO Operators (ID, OpName, FormType) VALUES (1, 'Hasan', 1)",
+            Execute("INSERT INTO Operators (ID, OpName, FormType) VALUES (1, 'Hasan', 1)",
                 "INSERT INTO Referee (ID, RefName) VALUES (2, 'Sara')",
                 "INSERT INTO users (id, FullName) VALUES (1, 'Admin')",
                 "INSERT INTO EnterStorehouse (StoreID, StoreDocNumber, StoreDate, OpID, RefID, DocsType, UserID, Stared) VALUES (1, 'W-1', '" + today + "', 1, 2, 0, 1, 1)",
@@ -127,7 +103,7 @@ namespace TelnoVik.Tests
         [Fact]
         public void AssetsSavedTwiceKeepTheirOwnRows()
         {
-            Rows("INSERT INTO Departments (ID, Name) VALUES (4, 'Office')");
+            Execute("INSERT INTO Departments (ID, Name) VALUES (4, 'Office')");
             Action<int, string, string> save = (id, title, cost) =>
             {
                 using (var form = new AssetAddForm(id))
@@ -158,7 +134,7 @@ namespace TelnoVik.Tests
         [Fact]
         public void InvoicePrintReadsHeaderCustomerAndLines()
         {
-            Rows("INSERT INTO Customer (CustomerCode, CustomerAgentCaption, CustomerTell1, CustomerAddress) VALUES (101, 'agent', '021', 'Tehran st')",
+            Execute("INSERT INTO Customer (CustomerCode, CustomerAgentCaption, CustomerTell1, CustomerAddress) VALUES (101, 'agent', '021', 'Tehran st')",
                 "INSERT INTO TitleBuyFactor (TitleId, CustomerCode, CustomerName, FactorDate, FinalFactorAmount, SumFactorAmountPersian, RemarkFactor) VALUES (9, 101, 'Bahar Co', '" + today + "', 2090, 2090, 'thanks')",
                 "INSERT INTO FactorItems (TitleId, AccNumber, GoodCode, GoodName, CountCheck, FinalPrice, AccDiscountAmount, AccTaxAmount) VALUES (9, 1, 'G1', 'Pencil', 2, 1000, 100, 190)");
             using (var form = new FactorPrintForm(9, 1, DocTypes.BuyFactor))

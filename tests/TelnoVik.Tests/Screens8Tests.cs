@@ -1,37 +1,20 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Core.Shared;
-using Launcher2;
 using TelnoVik.Backup;
 using TelnoVik.Report;
 using ValdaLor.Classes;
-using ValdaLor.Code;
 using Xunit;
 
 namespace TelnoVik.Tests
 {
     // The plain reports of the main menu on a database made from schema.sql.
     [Collection("Database")]
-    public class Screens8Tests : IDisposable
+    public class Screens8Tests : DatabaseTest
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "telnovik-" + Guid.NewGuid().ToString("N"));
-
-        public Screens8Tests()
+        public Screens8Tests() : base(Display.New)
         {
-            SoftwareSetup.AppDirectory = folder;
-            SoftwareSetup.AccessDataPath = "main.db";
-            SoftwareSetup.LicenseKey = "local.db";
-            Assert.True(DatabaseHelper.ConnectMainDatabase());
-            User.CurrentUser = User.Get(1);
-            Utils.DisplayData = new DisplayInfo();
-        }
-
-        public void Dispose()
-        {
-            DatabaseHelper.MainConnection.Close();
-            Directory.Delete(folder, true);
         }
 
         private static ListView Show(Form form)

@@ -1,9 +1,6 @@
-using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Core.Shared;
-using Launcher2;
 using TelnoVik.Framework;
 using ValdaLor.Classes;
 using ValdaLor.Controls;
@@ -13,25 +10,8 @@ using Xunit;
 namespace TelnoVik.Tests
 {
     [Collection("Database")]
-    public class Screens9Tests : IDisposable
+    public class Screens9Tests : DatabaseTest
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "telnovik-" + Guid.NewGuid().ToString("N"));
-
-        public Screens9Tests()
-        {
-            SoftwareSetup.AppDirectory = folder;
-            SoftwareSetup.AccessDataPath = "main.db";
-            SoftwareSetup.LicenseKey = "local.db";
-            Assert.True(DatabaseHelper.ConnectMainDatabase());
-            User.CurrentUser = User.Get(1);
-        }
-
-        public void Dispose()
-        {
-            DatabaseHelper.MainConnection.Close();
-            Directory.Delete(folder, true);
-        }
-
         // A wrong old password keeps the dialog open; the right one saves the new password and the
         // user keeps his rights (User.Update rewrites them).
         [Fact]

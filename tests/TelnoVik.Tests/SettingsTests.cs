@@ -1,11 +1,7 @@
-using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Core.Shared;
-using Launcher2;
 using TelnoVik.Backup;
-using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using Xunit;
@@ -13,28 +9,14 @@ using Xunit;
 namespace TelnoVik.Tests
 {
     [Collection("Database")]
-    public class SettingsTests : IDisposable
+    public class SettingsTests : DatabaseTest
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "telnovik-" + Guid.NewGuid().ToString("N"));
         private static readonly string WebRow = string.Join(Utils.SepRows[0], "True", "3", "1", "ftp.local", "fu", "fp", "smtp.local", "2525", "True", "mu", "mp", "me@shop", "you@shop");
 
         public SettingsTests()
         {
-            SoftwareSetup.AppDirectory = folder;
-            SoftwareSetup.AccessDataPath = "main.db";
-            SoftwareSetup.LicenseKey = "local.db";
-            Assert.True(DatabaseHelper.ConnectMainDatabase());
-            User.CurrentUser = User.Get(1);
-            DatabaseHelper.MainConnection.Open();
-            DatabaseHelper.ExecuteMainNonQuery("UPDATE stii SET values1='Shop' WHERE id=1");
-            DatabaseHelper.ExecuteMainNonQuery("UPDATE stii SET values1='" + WebRow + "' WHERE id=21");
-            DatabaseHelper.MainConnection.Close();
-        }
-
-        public void Dispose()
-        {
-            DatabaseHelper.MainConnection.Close();
-            Directory.Delete(folder, true);
+            Execute("UPDATE stii SET values1='Shop' WHERE id=1",
+                "UPDATE stii SET values1='" + WebRow + "' WHERE id=21");
         }
 
         private static string Row(int id)
