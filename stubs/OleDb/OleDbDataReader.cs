@@ -13,6 +13,7 @@ namespace System.Data.OleDb
     {
         private readonly SqliteCommand _command;
         private readonly SqliteDataReader _reader;
+        private DataTable _schema; // the current result's columns, read once for GetOrdinal's "Table.Column" names
 
         internal OleDbDataReader(SqliteCommand command, SqliteDataReader reader) { _command = command; _reader = reader; }
 
@@ -32,7 +33,7 @@ namespace System.Data.OleDb
         public override int RecordsAffected { get { return _reader.RecordsAffected; } }
 
         public override bool Read() { return _reader.Read(); }
-        public override bool NextResult() { return _reader.NextResult(); }
+        public override bool NextResult() { _schema = null; return _reader.NextResult(); }
 
         public override void Close()
         {
@@ -64,10 +65,10 @@ namespace System.Data.OleDb
             int dot = name.IndexOf('.');
             if (dot > 0)
             {
-                DataTable schema = _reader.GetSchemaTable();
-                for (int i = 0; i < schema.Rows.Count; i++)
-                    if (string.Equals(schema.Rows[i]["BaseTableName"] as string, name.Substring(0, dot), StringComparison.OrdinalIgnoreCase)
-                        && string.Equals(schema.Rows[i]["BaseColumnName"] as string, name.Substring(dot + 1), StringComparison.OrdinalIgnoreCase))
+                if (_schema == null) _schema = _reader.GetSchemaTable();
+                for (int i = 0; i < _schema.Rows.Count; i++)
+                    if (string.Equals(_schema.Rows[i]["BaseTableName"] as string, name.Substring(0, dot), StringComparison.OrdinalIgnoreCase)
+                        && string.Equals(_schema.Rows[i]["BaseColumnName"] as string, name.Substring(dot + 1), StringComparison.OrdinalIgnoreCase))
                         return i;
             }
             return _reader.GetOrdinal(name);
