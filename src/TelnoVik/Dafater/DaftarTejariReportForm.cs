@@ -139,7 +139,7 @@ namespace TelnoVik.Dafater
             // The connection is opened before the command is built and closed only after the
             // reader finishes. If parsing a row throws, neither is closed.
             Utils.OpenConnection();
-            string strInGroups = GetGroupNames();
+            string strInGroups = GetGroupNames(dteEzafeNA, dteAqlEBa);
             OleDbDataReader Reader=Utils.GetDateCmd(strInGroups, "[Date]", dteEzafeNA, dteAqlEBa).ExecuteReader();
             
             ExcelColumnsSearch.Add("ردیف");
@@ -257,12 +257,13 @@ namespace TelnoVik.Dafater
             wbsReport.DocumentText = PrintDocumentBuilder.BuildTableWithFooter(strDate, ExcelColumnsSearch, ExcellRowsSearch, null, showDaramad, null);
         }
 
-        private static string GetGroupNames()
+        private static string GetGroupNames(DateTime? date1, DateTime? date2)
         {
             // Opening documents and HesabdariDaramad documents are always excluded. The Nature
             // filter is an OR list that the blocks below extend according to the installed
             // product; AS receives every optional group. The parenthesis opened here is closed
-            // only by the ORDER BY line, so additions must stay between the two.
+            // only by the ORDER BY line, which also holds the date condition, so additions must
+            // stay between the two.
             string strInGroups =string.Concat("SELECT * FROM [DocumentCl] WHERE  ([Kind]<> '" + ValdaLor.Code.Utils.DisplayData.OpenDocumentKind + "' and [Kind]<> '" + DocumentType.HesabdariDaramad.Value + "') and ([Nature]='",
                                                ValdaLor.Code.Utils.DisplayData.CompanyType, "Groups' or [Nature]='", ValdaLor.Code.Utils.DisplayData.CompanyType, "Tafsili'");
 
@@ -283,7 +284,7 @@ namespace TelnoVik.Dafater
             }
             // Ordering by Date then Number keeps the two lines of each posting together and places
             // postings in document order within a day.
-            strInGroups += ") ORDER BY Date,Number";
+            strInGroups += ")" + ValdaLor.Code.Utils.AndDateCmd("[Date]", date1, date2) + " ORDER BY Date,Number";
             return strInGroups;
         }
 

@@ -451,7 +451,7 @@ namespace TelnoVik.Report
 			                                    " left outer join HR_Deliver on sanad.e_personsinnerid=HR_Deliver.InnerID " +
 			                                    " left outer join Accnt_DocTypes on sanad.DType=Accnt_DocTypes.InnerID " +
 			                                    " left outer join Base_AccountNumbers on sanad.e_bankAccountnumbersinnerid=base_accountnumbers.InnerID " +
-			                                    " where true=true " + Con1 + Con2 + Con3 + " " + BasicOrderBy(),"Sanad.GDate",FromDate,ToDate).ExecuteReader();
+			                                    " where true=true " + Con1 + Con2 + Con3 + Utils.AndDateCmd("Sanad.GDate",FromDate,ToDate) + " " + BasicOrderBy(),"Sanad.GDate",FromDate,ToDate).ExecuteReader();
 			double sum=0;
 			int counter=0;
 			
@@ -573,7 +573,7 @@ namespace TelnoVik.Report
 			
 			Utils.OpenConnection();
 			OleDbDataReader dr=Utils.GetDateCmd(string.Concat(new string[]{" select HR_Persons.Name as Name,sum(",BaseOrderBy,".Mande) as Mande from ",BaseOrderBy,
-			                                    " left outer join HR_Persons on ",BaseOrderBy,".PersonsInnerID=HR_Persons.InnerID where true=true ",Con1,Con2,
+			                                    " left outer join HR_Persons on ",BaseOrderBy,".PersonsInnerID=HR_Persons.InnerID where true=true ",Con1,Con2,Utils.AndDateCmd(BaseOrderBy+".GDate",fromTime,toTime),
 			                                    " group by HR_Persons.Name,",BaseOrderBy,".PersonsInnerID "}),BaseOrderBy+".GDate",fromTime,toTime).ExecuteReader();
 			ColumnName.Add("ردیف");
 			ColumnName.Add("حساب");
@@ -645,7 +645,7 @@ namespace TelnoVik.Report
 			
 			Utils.OpenConnection();
 			OleDbDataReader dr=Utils.GetDateCmd(" select Accnt_DocTypes.Name as Name,sum(" + BaseOrderBy + ".Mande) as Mande from " + BaseOrderBy +
-			                                    " left outer join Accnt_DocTypes on " + BaseOrderBy + ".DType=Accnt_DocTypes.InnerID where true=true " + Con1 +
+			                                    " left outer join Accnt_DocTypes on " + BaseOrderBy + ".DType=Accnt_DocTypes.InnerID where true=true " + Con1 + Utils.AndDateCmd(BaseOrderBy+".GDate",fromTime,toTime) +
 			                                    " group by Accnt_DocTypes.Name," + BaseOrderBy + ".DType ",BaseOrderBy+".GDate",fromTime,toTime).ExecuteReader();
 			ColumnName.Add("ردیف");
 			ColumnName.Add("نوع سند");

@@ -43,6 +43,16 @@ namespace ValdaLor.Code
         {
             return " @date";
         }
+
+        /// <summary>
+        /// The date condition for a query with a WHERE of its own, on the markers GetDateCmd binds
+        /// the dates that are set to, in order: from the first date, and before the day after the
+        /// last one (GetDateCmd binds that day).
+        /// </summary>
+        public static string AndDateCmd(string field, DateTime? date1, DateTime? date2)
+        {
+            return (date1 != null ? " AND " + field + " >= ?" : "") + (date2 != null ? " AND " + field + " < ?" : "");
+        }
         public static bool AutoExit = false;
         public static PrivateFontCollection YekanFonts = new PrivateFontCollection();
         public static PrivateFontCollection YekanEnFonts = new PrivateFontCollection();
@@ -313,8 +323,10 @@ namespace ValdaLor.Code
             {
                 date = "WHERE " + field + " >= ?";
             }
-            else
+            else if (query.Contains("@date"))
             {
+                // With no date, the marker's WHERE and ANDs are removed; a query without the
+                // marker (its condition from AndDateCmd) is left as it is.
                 query = query.Replace("WHERE", "");
                 query = query.Replace("where", "");
                 query = query.Replace("Where", "");

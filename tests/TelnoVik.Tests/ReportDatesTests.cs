@@ -1,0 +1,50 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using TelnoVik.Report;
+using ValdaLor;
+using ValdaLor.Code;
+using Xunit;
+
+namespace TelnoVik.Tests
+{
+    // The date range chosen on a report reaches its query.
+    [Collection("Database")]
+    public class ReportDatesTests : DatabaseTest
+    {
+        public ReportDatesTests() : base(Display.Read)
+        {
+        }
+
+        private static T Member<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        // The finance report lists and totals the document in its range (the last month) and not
+        // the one 60 days before it; with both dates cleared it takes both.
+        [Fact]
+        public void FinanceReportKeepsToItsRange()
+        {
+            string inside = DateTime.Today.ToString("yyyy-MM-dd"), outside = DateTime.Today.AddMonths(-1).AddDays(-60).ToString("yyyy-MM-dd");
+            Execute("INSERT INTO Accnt_DocTypes (InnerID, Name) VALUES (5, 'Cash')",
+                "INSERT INTO Sanad (Code, GDate, TDate, Mande, DType, IsSalary) VALUES ('S-001', '" + inside + " 10:00:00', '" + inside + "', 1500, 5, 0)",
+                "INSERT INTO Sanad (Code, GDate, TDate, Mande, DType, IsSalary) VALUES ('S-090', '" + outside + " 10:00:00', '" + outside + "', 700, 5, 0)");
+            using (var form = new AllFinanceReportForm(DocTypes.Received))
+            {
+                form.Show();
+                Member<ToolStripButton>(form, "tsbShow").PerformClick();
+                Assert.Equal(new[] { "S-001" }, Member<List<string[]>>(form, "data").Select(r => r[5]));
+                Member<ToolStripComboBox>(form, "cmbReportType").SelectedIndex = 2;
+                Member<ToolStripButton>(form, "tsbShow").PerformClick();
+                Assert.Equal(Utils.ToNumberString(1500, true), Member<List<string[]>>(form, "data").Single()[2]);
+                Member<ToolStripEasyDateTime>(form, "fromDateTime").Value = null;
+                Member<ToolStripEasyDateTime>(form, "toDateTime").Value = null;
+                Member<ToolStripButton>(form, "tsbShow").PerformClick();
+                Assert.Equal(Utils.ToNumberString(2200, true), Member<List<string[]>>(form, "data").Single()[2]);
+            }
+        }
+    }
+}
