@@ -87,14 +87,10 @@ namespace TelnoVik.Storehouse
                 // Just Responsed
                 statusValue = "statA";
             Utils.OpenConnection();
-            // GetDateCmd binds the dates that are set, the start first; with neither it would strip
-            // the query's own where, so then the query runs as it is.
-            string query = "select * from StorReq where " + statusValue + "='True'";
-            OleDbDataReader sqlRdr = (dateFrom == null && dateTo == null ? new OleDbCommand(query, DatabaseHelper.MainConnection) :
-                Utils.GetDateCmd(
-                query + (dateFrom == null ? "" : " and reqDateInt>=?") + (dateTo == null ? "" : " and reqDateInt<=?"),
+            OleDbDataReader sqlRdr = Utils.GetDateCmd(
+                "select * from StorReq where " + statusValue + "='True'" + Utils.AndDateCmd("reqDateInt", dateFrom, dateTo),
                 "reqDateInt",
-                dateFrom, dateTo)).ExecuteReader();
+                dateFrom, dateTo).ExecuteReader();
             while (sqlRdr.Read())
             {
                 // Starting at 1 leaves column 0 empty for the priority icon. Values go into

@@ -70,9 +70,7 @@ namespace TelnoVik.Storehouse
             else if (cmbType.SelectedIndex == 2)
                 fltr = " and (StorehouseFromReceipt.Abstract=N'به انبار' or StorehouseFromReceipt.FromStorehouseID is not null)";
             Utils.OpenConnection();
-            // GetDateCmd binds the dates that are set, the start first; with neither it would strip
-            // the query's own where and ands, so then the query runs as it is.
-            string query = @"select top 1000
+            System.Data.OleDb.OleDbDataReader reader = Utils.GetDateCmd(@"select top 1000
 StorehouseFromReceipt.StorehouseFromReceiptID,
 StorehouseFromReceipt.TotalWeight,
 StorehouseFromReceipt.TransitDate,
@@ -81,10 +79,9 @@ StorehouseFromReceipt.VehiclePlaque,
 CustomersAndSuppliers.CompanyName, StorehouseFromReceipt.REFwithACC
 from(StorehouseFromReceipt
 left outer join CustomersAndSuppliers on StorehouseFromReceipt.CustomersAndSuppliers=CustomersAndSuppliers.CustomerAndSupplierID)
-where 1=1" + (DateFrom == null ? "" : " and StorehouseFromReceipt.TransitDate>=?") + (DateTo == null ? "" : " and StorehouseFromReceipt.TransitDate<=?") + fltr + @"
-order by StorehouseFromReceipt.StorehouseFromReceiptID desc";
-            System.Data.OleDb.OleDbDataReader reader = (DateFrom == null && DateTo == null ? new System.Data.OleDb.OleDbCommand(query, DatabaseHelper.MainConnection) :
-                Utils.GetDateCmd(query, "StorehouseFromReceipt.TransitDate", DateFrom, DateTo)).ExecuteReader();
+where 1=1" + Utils.AndDateCmd("StorehouseFromReceipt.TransitDate", DateFrom, DateTo) + fltr + @"
+order by StorehouseFromReceipt.StorehouseFromReceiptID desc",
+                "StorehouseFromReceipt.TransitDate", DateFrom, DateTo).ExecuteReader();
             while (reader.Read())
             {
                 // Column 0 is left empty; it is the narrow column that only shows the star image,

@@ -162,12 +162,9 @@ namespace TelnoVik.Storehouse
 
             Utils.OpenConnection();
             // Every row comes back in one query. The status filter, if any, is prefixed to the
-            // WHERE clause, and Workflow documents are always left out. GetDateCmd binds the dates
-            // that are set, the start first; with neither it would strip the query's own WHERE and
-            // ANDs, so then the query runs as it is.
-            string field = SectionName + ".StoreDate", query = @"SELECT Users.FullName, Operators.OpName, Operators.FormType, Referee.RefName, " + SectionName + ".StoreDate, " + SectionName + ".StoreDocNumber, " + SectionName + ".StoreID, " + SectionName + ".Stared, " + SectionName + ".StoreRefID, " + SectionName + ".StoreRef, " + SectionName + ".UserID FROM (" + SectionName + " INNER JOIN Operators ON " + SectionName + ".OpID = Operators.ID) LEFT OUTER JOIN Referee ON " + SectionName + ".RefID = Referee.ID, Users WHERE " + DocsType + SectionName + ".DocsType<>" + ((int)DocTypes.Workflow).ToString() + " AND " + SectionName + ".UserID = Users.ID";
-            OleDbDataReader Reader = (_date1 == null && _date2 == null ? new OleDbCommand(query, DatabaseHelper.MainConnection) :
-                Utils.GetDateCmd(query + (_date1 == null ? "" : " AND " + field + ">=?") + (_date2 == null ? "" : " AND " + field + "<=?"), field, _date1, _date2)).ExecuteReader();
+            // WHERE clause, and Workflow documents are always left out. The dates that are set
+            // follow it, on the date column GetDateCmd is handed.
+            OleDbDataReader Reader = Utils.GetDateCmd(@"SELECT Users.FullName, Operators.OpName, Operators.FormType, Referee.RefName, " + SectionName + ".StoreDate, " + SectionName + ".StoreDocNumber, " + SectionName + ".StoreID, " + SectionName + ".Stared, " + SectionName + ".StoreRefID, " + SectionName + ".StoreRef, " + SectionName + ".UserID FROM (" + SectionName + " INNER JOIN Operators ON " + SectionName + ".OpID = Operators.ID) LEFT OUTER JOIN Referee ON " + SectionName + ".RefID = Referee.ID, Users WHERE " + DocsType + SectionName + ".DocsType<>" + ((int)DocTypes.Workflow).ToString() + " AND " + SectionName + ".UserID = Users.ID" + Utils.AndDateCmd(SectionName + ".StoreDate", _date1, _date2), SectionName + ".StoreDate", _date1, _date2).ExecuteReader();
             int i;
             string[] items;
             while (Reader.Read())

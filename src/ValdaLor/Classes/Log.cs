@@ -51,15 +51,10 @@ namespace ValdaLor.Classes
 
             // sort is put into the SQL text as it is, so it must be a column name such as those in
             // SortItems. from and to filter on DateAndTime, and null userID means all users.
-            // GetDateCmd binds the dates that are set, the start first; with neither it would strip
-            // the query's own Where and Ands, so then the query runs as it is.
-            string query = "Select * FROM View_Log Where 1 = 1" +
+            var dr = Utils.GetDateCmd("Select * FROM View_Log Where 1 = 1" +
                 (userID == null ? "" : String.Format(" And UserID = {0}", userID))
-                + (from == null ? "" : " And DateAndTime >= ?") + (to == null ? "" : " And DateAndTime <= ?")
-                + " " + "Order By " + sort +
-                (asc ? "" : " DESC");
-            var dr = (from == null && to == null ? new OleDbCommand(query, DatabaseHelper.MainConnection) :
-                Utils.GetDateCmd(query, "DateAndTime", from, to)).ExecuteReader();
+                + Utils.AndDateCmd("DateAndTime", from, to) + " " + "Order By " + sort +
+                (asc ? "" : " DESC"), "DateAndTime", from, to).ExecuteReader();
 
             while (dr.Read()) items.Add(GetItems(dr));
             dr.Close();
