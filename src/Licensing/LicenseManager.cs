@@ -23,26 +23,17 @@ namespace Licensing
 
         private static string[] DigitWords  =
         {
-            "Zero","One","Two","Three","Four","Five","Six","Seven","Eight","Nine",
-            "Ten","Eleven","Twelve","Thirteen","Fourteen","Fifteen","Sixteen",
-            "Seventeen","Eighteen","Nineteen","Twenty","Twenty-One","Twenty-Two",
-            "Twenty-Three","Twenty-Four","Twenty-Five","Twenty-Six","Twenty-Seven",
-            "Twenty-Eight","Twenty-Nine","Thirty","Thirty-One","Thirty-Two",
-            "Thirty-Three","Thirty-Four","Thirty-Five","Thirty-Six","Thirty-Seven",
-            "Thirty-Eight","Thirty-Nine","Forty","Forty-One","Forty-Two","Forty-Three",
-            "Forty-Four","Forty-Five","Forty-Six","Forty-Seven","Forty-Eight",
-            "Forty-Nine","Fifty","Fifty-One","Fifty-Two","Fifty-Three","Fifty-Four",
-            "Fifty-Five","Fifty-Six","Fifty-Seven","Fifty-Eight","Fifty-Nine","Sixty",
-            "Sixty-One","Sixty-Two","Sixty-Three","Sixty-Four","Sixty-Five","Sixty-Six",
-            "Sixty-Seven","Sixty-Eight","Sixty-Nine","Seventy","Seventy-One",
-            "Seventy-Two","Seventy-Three","Seventy-Four","Seventy-Five","Seventy-Six",
-            "Seventy-Seven","Seventy-Eight","Seventy-Nine","Eighty","Eighty-One",
-            "Eighty-Two","Eighty-Three","Eighty-Four","Eighty-Five","Eighty-Six",
-            "Eighty-Seven","Eighty-Eight","Eighty-Nine","Ninety","Ninety-One",
-            "Ninety-Two","Ninety-Three","Ninety-Four","Ninety-Five","Ninety-Six",
-            "Ninety-Seven","Ninety-Eight","Ninety-Nine",
-            "Oh-Zero","Oh-One","Oh-Two","Oh-Three","Oh-Four","Oh-Five","Oh-Six",
-            "Oh-Seven","Oh-Eight","Oh-Nine",
+            "0","1","2","3","4","5","6","7","8","9",
+            "10","11","12","13","14","15","16","17","18","19",
+            "20","21","22","23","24","25","26","27","28","29",
+            "30","31","32","33","34","35","36","37","38","39",
+            "40","41","42","43","44","45","46","47","48","49",
+            "50","51","52","53","54","55","56","57","58","59",
+            "60","61","62","63","64","65","66","67","68","69",
+            "70","71","72","73","74","75","76","77","78","79",
+            "80","81","82","83","84","85","86","87","88","89",
+            "90","91","92","93","94","95","96","97","98","99",
+            "00","01","02","03","04","05","06","07","08","09",
         };
 
         private static string DecryptOrThrow(string cipherText, string passPhrase)
@@ -109,7 +100,7 @@ namespace Licensing
 
         public static string BuildMachineCode()
         {
-            string code = ToRadixString(Int128.Parse(ToDigitWords(Int128.Parse(GetVolumeSerial().Replace("-", ""), System.Globalization.NumberStyles.HexNumber))), 37);
+            string code = ToRadixString(Int128.Parse(ToDigitWords(Int128.Parse(GetVolumeSerial().Replace("-", ""), System.Globalization.NumberStyles.HexNumber))), 36);
             for (; code.Length < 25; code += "A");
             CachedMachineCode = code;
             return code;

@@ -1,9 +1,11 @@
 using System.Linq;
 using System.Windows.Forms;
 using Core.Shared;
+using Licensing;
 using TelnoVik.Backup;
 using ValdaLor.Code;
 using ValdaLor.Controls;
+using ValdaLor.EasyLock;
 using Xunit;
 
 namespace TelnoVik.Tests
@@ -47,6 +49,27 @@ namespace TelnoVik.Tests
             Assert.Equal(WebRow, Row(21));
             Assert.Equal("ftp.local", info.BackupWebFtpServer);
             Assert.Equal(2525, info.BackupWebPort);
+        }
+
+        // The flag the update window saves is kept by the next SaveValues (the print settings
+        // page's save), which writes from the values Save refreshed.
+        [Fact]
+        public void SavedFlagOutlivesTheNextSaveValues()
+        {
+            var info = new DisplayInfo();
+            info.Read();
+            info.AutoUpdate = 1;
+            info.Save();
+            info.SaveValues();
+            Assert.Equal(1, info.AutoUpdate);
+        }
+
+        // The machine code is built from the disk's serial; a made-up activation code is refused.
+        [Fact]
+        public void MachineCodeIsBuiltAndAMadeUpCodeRefused()
+        {
+            Assert.Matches("^[0-9A-Z]{25,}$", LicenseManager.BuildMachineCode());
+            Assert.Equal(ValidationResult.Error, new LicenseManager("key").ValidateActivationCode(new string('7', 64), "1234567"));
         }
 
         // The web-backup window shows the stored servers; what is typed there is kept when a

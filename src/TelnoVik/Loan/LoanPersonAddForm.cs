@@ -105,7 +105,7 @@ namespace TelnoVik.Loan
                 return;
             Utils.OpenConnection();
             OleDbCommand cmd = id == 0
-                ? new OleDbCommand("INSERT INTO Loan (Person_fk, Seller_fk, ContractNumber, LoanDate, Sum, PeriodSum, ID) VALUES (?, ?, ?, ?, ?, ?, ?)", DatabaseHelper.MainConnection)
+                ? new OleDbCommand("INSERT INTO Loan (Person_fk, Seller_fk, ContractNumber, LoanDate, Sum, PeriodSum, ID, LastPayDate) VALUES (?, ?, ?, ?, ?, ?, ?, ?)", DatabaseHelper.MainConnection)
                 : new OleDbCommand("UPDATE Loan SET Person_fk = ?, Seller_fk = ?, ContractNumber = ?, LoanDate = ?, Sum = ?, PeriodSum = ? WHERE ID = ?", DatabaseHelper.MainConnection);
             cmd.Parameters.AddWithValue("@Person", ((LookupItem)personBox.SelectedItem).Id);
             cmd.Parameters.AddWithValue("@Seller", sellerBox.SelectedItem == null ? 0 : ((LookupItem)sellerBox.SelectedItem).Id);
@@ -114,6 +114,8 @@ namespace TelnoVik.Loan
             cmd.Parameters.AddWithValue("@Sum", sum);
             cmd.Parameters.AddWithValue("@PeriodSum", period);
             cmd.Parameters.AddWithValue("@ID", id == 0 ? DatabaseHelper.NextIdForColumn("Loan", "ID") : id);
+            // A new file has no payment yet: the list shows its loan date as the last one.
+            if (id == 0) cmd.Parameters.AddWithValue("@LastPayDate", dateBox.Value.Value.Date);
             cmd.ExecuteNonQuery();
             DatabaseHelper.MainConnection.Close();
             DialogResult = DialogResult.OK;

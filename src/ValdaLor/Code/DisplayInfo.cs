@@ -627,8 +627,7 @@ namespace ValdaLor.Code
         /// Rebuilds the flag string from the fields in the sequence below and writes it into the
         /// flags row alone, as SaveValues does. Each value is placed at the index Read takes it
         /// from; slots 7, 42 and 43, which Read skips, are left empty, and 50 empty '#' parts are
-        /// appended after the last value. Unlike SaveValues, this method does not call Read
-        /// afterwards.
+        /// appended after the last value. As SaveValues does, it reads the settings back after.
         /// </summary>
         public void Save()
         {
@@ -656,6 +655,7 @@ namespace ValdaLor.Code
             }
             WriteValuesRow("update stii set values1='" + values + "' where id=?");
             DatabaseHelper.MainConnection.Close();
+            Read();
         }
 
         // The flags are the ninth settings row Read reads (id 9); the other rows keep their values.

@@ -1,0 +1,72 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using TelnoVik.Loan;
+using ValdaLor;
+using ValdaLor.Classes;
+using ValdaLor.Controls;
+using Xunit;
+
+namespace TelnoVik.Tests
+{
+    [Collection("Database")]
+    public class LoanTests : DatabaseTest
+    {
+        public LoanTests() : base(Display.Read)
+        {
+            Execute("INSERT INTO Person (ID, FirstName, LastName) VALUES (1, 'Ali', 'Rahimi')",
+                "INSERT INTO Person (ID, FirstName, LastName) VALUES (2, 'Sara', 'Karimi')");
+            User.CurrentUser.AccessList.Add(new UserAccess { FormTag = "LoanPersonListForm", Value = 1 });
+        }
+
+        private static T Member<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        // Fills the add window that the list's New button opens, and saves it.
+        private static void Add(Form list, int person, string contract, DateTime date)
+        {
+            var filler = new Timer { Interval = 50 };
+            filler.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<LoanPersonAddForm>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                filler.Stop();
+                Member<ComboBox>(form, "personBox").SelectedIndex = person;
+                Member<TextBox>(form, "contractBox").Text = contract;
+                Member<EasyDateTime>(form, "dateBox").Value = date;
+                Member<NumericTextBox>(form, "sumBox").Text = "1000";
+                Member<NumericTextBox>(form, "periodBox").Text = "100";
+                ((Button)form.AcceptButton).PerformClick();
+            };
+            filler.Start();
+            Member<ToolStripButton>(list, "addBtn").PerformClick();
+            filler.Dispose();
+        }
+
+        private static string[] Contracts(Form list)
+        {
+            Member<ToolStripButton>(list, "refreshBtn").PerformClick();
+            return Member<ListView>(list, "mainlist").Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text).OrderBy(c => c).ToArray();
+        }
+
+        // Two loans added through the screen both show, each only inside the chosen dates (the
+        // list starts on the last month); with no start date, both.
+        [Fact]
+        public void AddedLoansShowWithinTheChosenDates()
+        {
+            using (var list = new LoanPersonListForm())
+            {
+                list.Show();
+                Member<ToolStripComboBox>(list, "have").SelectedIndex = 0;
+                Add(list, 0, "C-1", DateTime.Today.AddDays(-3));
+                Add(list, 1, "C-2", DateTime.Today.AddDays(-40));
+                Assert.Equal(new[] { "C-1" }, Contracts(list));
+                Member<ToolStripEasyDateTime>(list, "fromDateEtB").Value = null;
+                Assert.Equal(new[] { "C-1", "C-2" }, Contracts(list));
+            }
+        }
+    }
+}
