@@ -178,13 +178,12 @@ namespace TelnoVik.Loan
             dr.Close();
 
 
-            // Person and seller conditions are appended as plain SQL text after the date range on
-            // A.LoanDate, which GetDateCmd puts at @date; the join stays out of the WHERE, which
-            // GetDateCmd drops when no date is chosen.
+            // Person and seller conditions are appended as plain SQL text, and the date range is
+            // applied to A.LoanDate.
             OleDbDataReader mainreader = Utils.GetDateCmd(
             " SELECT A.ID AS FolderID, p.FirstName, p.LastName, A.ContractNumber, A.Status, A.TemporaryFund, " +
-            @" A.LoanDate, A.Sum, A.PeriodSum, A.Seller_fk, A.LastPayDate, A.prin, A.interest, A.deferLoan, p.ID AS PersonID FROM Loan A INNER JOIN Person p " +
-            " ON p.ID =A.Person_fk @date" + name + seller,
+            @" A.LoanDate, A.Sum, A.PeriodSum, A.Seller_fk, A.LastPayDate, A.prin, A.interest, A.deferLoan, p.ID AS PersonID FROM Loan A, Person p " +
+            " WHERE p.ID =A.Person_fk " + name + seller + Utils.AndDateCmd("A.LoanDate", from, to),
             "A.LoanDate", from, to).ExecuteReader();
             while (mainreader.Read())
             {
