@@ -263,7 +263,7 @@ CREATE TABLE IF NOT EXISTS [tProcessSpoolPrint] ([BCHQ] TEXT, [HeadRemarks] TEXT
 CREATE TABLE IF NOT EXISTS [Trade] ([Subject] TEXT, [TradeID] INT DEFAULT 0);
 CREATE TABLE IF NOT EXISTS [Transactions] ([AccountingID] TEXT, [AccountingName] TEXT, [AutoID] TEXT, [CountingDate] TEXT, [DocumentNO] TEXT, [Escription] TEXT, [FactorNo] TEXT, [UserID] TEXT);
 CREATE TABLE IF NOT EXISTS [TransitStation] ([ID] INTEGER PRIMARY KEY, [StationName] TEXT, [TransitID] TEXT, [TransitStationName] TEXT);
-CREATE TABLE IF NOT EXISTS [Union] ([ID] INTEGER PRIMARY KEY, [UnionName] TEXT);
+CREATE TABLE IF NOT EXISTS [Union] ([ID] INTEGER PRIMARY KEY, [TaxUnion] TEXT, [UnionName] TEXT);
 CREATE TABLE IF NOT EXISTS [User] ([Default] INT DEFAULT 0, [FirstName] TEXT, [ID] INTEGER PRIMARY KEY, [IncDec] TEXT, [LastName] TEXT, [LockDateTime] TEXT, [Name] TEXT, [Password] TEXT, [SaveName] BOOLEAN DEFAULT 0, [SavePass] BOOLEAN DEFAULT 0, [User ID] TEXT, [UserID] INT DEFAULT 0, [UserName] TEXT, [RegTime] DATETIME DEFAULT (datetime('now','localtime')));
 CREATE TABLE IF NOT EXISTS [User_N] ([Default] INT DEFAULT 0, [FirstName] TEXT, [ID] INTEGER PRIMARY KEY, [IncDec] TEXT, [LastName] TEXT, [LockDateTime] TEXT, [Name] TEXT, [Password] TEXT, [SaveName] BOOLEAN DEFAULT 0, [SavePass] BOOLEAN DEFAULT 0, [User ID] TEXT, [UserID] INT DEFAULT 0, [UserName] TEXT, [RegTime] DATETIME DEFAULT (datetime('now','localtime')));
 CREATE TABLE IF NOT EXISTS [users] ([bm] TEXT, [id] INT DEFAULT 0, [wm] DOUBLE DEFAULT 0, [FullName] TEXT);
@@ -278,7 +278,7 @@ CREATE TABLE IF NOT EXISTS [wearehouses] ([w_company] TEXT, [w_id] INT DEFAULT 0
 CREATE TABLE IF NOT EXISTS [webgadproject_dw] ([fhfjc] TEXT, [gsbh] TEXT);
 CREATE TABLE IF NOT EXISTS [WeekDays] ([WDCode] INT DEFAULT 0, [WDName] TEXT);
 CREATE TABLE IF NOT EXISTS [WIRrbbvkhu5y86WJFkulVBLzlRj6a0uHHP60q7fnnoNGm] ([Accepted_Fa] TEXT, [dsDate] TEXT, [dsId] TEXT, [dsValue] TEXT);
-CREATE TABLE IF NOT EXISTS [Work] ([BJ1] TEXT, [Date] TEXT, [Date1] TEXT, [Date1_II] TEXT, [Device] TEXT, [Device_II] TEXT, [Early] TEXT, [EntryTime] TEXT, [ExitTime] TEXT, [ExitUser] TEXT, [InDate1] TEXT, [InDate2] TEXT, [InTime1] TEXT, [InTime2] TEXT, [InUser1] TEXT, [InUser2] TEXT, [Late] TEXT, [Misc] TEXT, [Miss] TEXT, [No] INT DEFAULT 0, [OutDate2] TEXT, [PersonnelCode] TEXT, [StatusTag] TEXT, [TypeLeave] TEXT, [TypeMission] TEXT, [TypeRobbery] TEXT, [TypeVacation] TEXT, [UID] TEXT);
+CREATE TABLE IF NOT EXISTS [Work] ([BJ1] TEXT, [Date] DATETIME, [Date1] TEXT, [Date1_II] TEXT, [Device] INT DEFAULT 0, [Device_II] INT DEFAULT 0, [Early] INT, [Early_II] INT, [EntryTime] INT, [EntryTime_II] INT, [ExitTime] INT, [ExitTime_II] INT, [ExitUser] TEXT, [Extra] BOOLEAN DEFAULT 0, [FullName] TEXT, [HoliDay] INT, [HoliDay_II] INT, [InDate1] TEXT, [InDate2] TEXT, [InTime1] TEXT, [InTime2] TEXT, [InUser1] TEXT, [InUser2] TEXT, [Late] INT, [Late_II] INT, [Misc] TEXT, [Miss] INT, [Miss_II] INT, [No] INT DEFAULT 0, [OutDate2] TEXT, [Paid] INT, [PersonnelCode] TEXT, [StatusTag] TEXT, [TypeLeave] TEXT, [TypeMission] TEXT, [TypeRobbery] TEXT, [TypeVacation] TEXT, [UID] TEXT);
 CREATE TABLE IF NOT EXISTS [WorkGroup] ([Code] INT DEFAULT 0, [Name] TEXT, [No] INT DEFAULT 0);
 CREATE TABLE IF NOT EXISTS [WTS_Log] ([DateAndTime] DATETIME, [Desc] TEXT, [ID] INTEGER PRIMARY KEY, [Name] TEXT, [Type] INT DEFAULT 0, [UserID] INT DEFAULT 0);
 CREATE TABLE IF NOT EXISTS [XD_StorageInstructContent] ([qzdbh] TEXT, [rh] TEXT, [ssl] TEXT, [xh] TEXT);

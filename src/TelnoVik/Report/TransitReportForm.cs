@@ -155,7 +155,7 @@ namespace TelnoVik.Report
                 this.stationComboBox.Items.Add(groupOption);
             }
             reader.Close();
-            reader = new OleDbCommand("select UnionName, ID from Union", DatabaseHelper.MainConnection).ExecuteReader();
+            reader = new OleDbCommand("select UnionName, ID, TaxUnion from Union", DatabaseHelper.MainConnection).ExecuteReader();
             while (reader.Read())
             {
                 ReportOption unionOption = new ReportOption();

@@ -155,7 +155,7 @@ namespace TelnoVik.Taxation
             string str5 = "";
             DateTime minValue = new DateTime(0x76c, 1, 2);
 
-            string sqlHead = "SELECT TaxationDisketHead_InvoiceNo,TaxationDisketHead_TaxNum,TaxationDisketHead_ProductName,TaxationDisketHead_Num,TaxationDisketHead_Price,TaxationDisketHead_Money,TaxationDisketHead_CntHead,TaxationDisketHead_Tax,TaxationDisketHead_Bill_CustomerNo,TaxationDisketHead_Bill_CustomerName,TaxationDisketHead_Bill_Address,TaxationDisketHead_Bill_GoBank FROM TaxationDisketHead  WHERE Id=" + fpHead.ToString();
+            string sqlHead = "SELECT TaxationDisketHead_InvoiceNo,TaxationDisketHead_TaxNum,TaxationDisketHead_ProductName,TaxationDisketHead_Num,TaxationDisketHead_Price,TaxationDisketHead_Money,TaxationDisketHead_CntHead,TaxationDisketHead_Tax,TaxationDisketHead_Bill_CustomerNo,TaxationDisketHead_Bill_CustomerName,TaxationDisketHead_Bill_Address,TaxationDisketHead_Bill_GoBank,TaxationDisketHead_InAccountDate,TaxationDisketHead_InDate,TaxationDisketHead_OutDate,TaxationDisketHead_OpFlag,TaxationDisketHead_SignFlag,TaxationDisketHead_Print,TaxationDisketHead_Clerk,TaxationDisketHead_Operator,TaxationDisketHead_Checker,TaxationDisketHead_Payee,TaxationDisketHead_SalesDate,TaxationDisketHead_outAccountDate FROM TaxationDisketHead  WHERE Id=" + fpHead.ToString();
             OleDbDataReader rsHead = new OleDbCommand(sqlHead, DatabaseHelper.MainConnection).ExecuteReader();
 
             // The query filters on Id, so normally one row or none comes back. With no row the
@@ -227,7 +227,7 @@ namespace TelnoVik.Taxation
         {
             string str6 = "";
 
-            string sqlBody = "SELECT TaxationDisketBody_TaxNum,TaxationDisketBody_Num,TaxationDisketBody_Price,TaxationDisketBody_Money,TaxationDisketBody_Tax,TaxationDisketBody_Name,TaxationDisketBody_RealRate,TaxationDisketBody_RealTax,TaxationDisketBody_PFDBZ FROM TaxationDisketBody  WHERE Id=" + fpHead.ToString();
+            string sqlBody = "SELECT TaxationDisketBody_TaxNum,TaxationDisketBody_Num,TaxationDisketBody_Price,TaxationDisketBody_Money,TaxationDisketBody_Tax,TaxationDisketBody_Name,TaxationDisketBody_RealRate,TaxationDisketBody_RealTax,TaxationDisketBody_PFDBZ,TaxationDisketBody_Field01,TaxationDisketBody_Field02,TaxationDisketBody_Field03,TaxationDisketBody_Field04,TaxationDisketBody_Field05,TaxationDisketBody_Field06,TaxationDisketBody_Field07,TaxationDisketBody_Field08,TaxationDisketBody_Field09,TaxationDisketBody_Field10,TaxationDisketBody_Field11,TaxationDisketBody_Field12,TaxationDisketBody_Field13,TaxationDisketBody_Field14,TaxationDisketBody_Field15,TaxationDisketBody_Field16 FROM TaxationDisketBody  WHERE Id=" + fpHead.ToString();
             OleDbDataReader rsBody = new OleDbCommand(sqlBody, DatabaseHelper.MainConnection).ExecuteReader();
 
             // Every matching row becomes one line. With no rows the body file is still created,

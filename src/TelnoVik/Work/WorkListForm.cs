@@ -140,7 +140,7 @@ namespace TelnoVik.Work
 
             // Device rows are kept in Personnel and matched by card number when a card is swiped;
             // an empty group list is stored as the single group "0".
-            OleDbDataReader R = new OleDbCommand("SELECT No, DevNo, Name, IP, Port FROM Device", DatabaseHelper.MainConnection).ExecuteReader();
+            OleDbDataReader R = new OleDbCommand("SELECT No, DevNo, Name, IP, Port, GrpNo FROM Device", DatabaseHelper.MainConnection).ExecuteReader();
             while (R.Read())
             {
                 var p = new ScheduleRecord();
@@ -197,9 +197,9 @@ namespace TelnoVik.Work
 
             ValdaLor.Code.Utils.OpenConnection();
 
-            string CmdText = "SELECT Work.*, ListLeave.Caption AS Leave, ListVacation.Caption AS Vacation FROM (((Work LEFT JOIN ListLeave ON Work.TypeLeave = ListLeave.No) LEFT JOIN ListVacation ON Work.TypeVacation = ListVacation.No) LEFT JOIN ListMission ON Work.TypeMission = ListMission.No) LEFT JOIN ListRobbery ON Work.TypeRobbery = ListRobbery.No";
+            string CmdText = "SELECT Work.*, ListLeave.Caption AS Leave, ListVacation.Caption AS Vacation FROM (((Work LEFT JOIN ListLeave ON Work.TypeLeave = ListLeave.No) LEFT JOIN ListVacation ON Work.TypeVacation = ListVacation.No) LEFT JOIN ListMission ON Work.TypeMission = ListMission.No) LEFT JOIN ListRobbery ON Work.TypeRobbery = ListRobbery.No @date";
 
-            OleDbDataReader R = ValdaLor.Code.Utils.GetDateCmd(CmdText, "Work", FromDate, ToDate).ExecuteReader();
+            OleDbDataReader R = ValdaLor.Code.Utils.GetDateCmd(CmdText, "Work.[Date]", FromDate, ToDate).ExecuteReader();
             while (R.Read())
             {
                 string[] I = new string[lv.Columns.Count];

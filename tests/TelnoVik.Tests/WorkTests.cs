@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using TelnoVik.Report;
+using TelnoVik.Taxation;
+using TelnoVik.Work;
+using ValdaLor.Controls;
+using Xunit;
+
+namespace TelnoVik.Tests
+{
+    // The work list, the taxation disk and the transit report, run on rows entered in a fresh database.
+    [Collection("Database")]
+    public class WorkTests : DatabaseTest
+    {
+        public WorkTests() : base(Display.Read)
+        {
+        }
+
+        private static string Day(int days)
+        {
+            return "#" + DateTime.Today.AddDays(days).ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + "#";
+        }
+
+        // Today's work rows are listed with their device present; a row 40 days old is left out.
+        [Fact]
+        public void WorkListShowsTheRowsOfItsDates()
+        {
+            Execute("INSERT INTO Device (No, DevNo, Name, GrpNo) VALUES (1, 'D1', 'Gate', '1,2')",
+                "INSERT INTO Work ([No], PersonnelCode, FullName, [Date], EntryTime, ExitTime, Late) VALUES (1, '7', 'Ali', " + Day(0) + ", 480, 1020, 10)",
+                "INSERT INTO Work ([No], PersonnelCode, FullName, [Date], EntryTime, EntryTime_II, ExitTime_II, Extra) VALUES (2, '8', 'Reza', " + Day(0) + ", 540, 1140, 1200, 1)",
+                "INSERT INTO Work ([No], PersonnelCode, FullName, [Date], EntryTime) VALUES (3, '9', 'Old', " + Day(-40) + ", 500)");
+            using (var form = new WorkListForm())
+            {
+                form.Show();
+                var list = (ListView)form.Controls.Find("lv", true).Single();
+                Assert.Equal(new[] { "7 - Ali", "8 - Reza" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.Equal("*", list.Items[1].SubItems[11].Text);
+            }
+        }
+
+        // The disk export writes the selected taxation record's header line and body line.
+        [Fact]
+        public void TaxationDiskIsWrittenForItsRecord()
+        {
+            foreach (int id in new[] { 1, 2 })
+                Execute("INSERT INTO TaxationDisketHead (Id, TaxationDisketHead_InvoiceNo, TaxationDisketHead_TaxNum, TaxationDisketHead_Invoice, TaxationDisketHead_CntHead, TaxationDisketHead_InAccountDate, TaxationDisketHead_SalesDate, TaxationDisketHead_outAccountDate, TaxationDisketHead_Payee) VALUES ('" + id + "', '1', 'TX" + id + "', 'T', '3', " + Day(0) + ", #1900-01-01#, " + Day(0) + ", 'Ali')",
+                    "INSERT INTO TaxationDisketBody (Id, TaxationDisketBody_TaxNum, TaxationDisketBody_Field16) VALUES ('" + id + "', 'TX" + id + "', 'F16')");
+            var closer = new Timer { Interval = 100 };
+            closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.OfType<MessageBoxFa>().ToList()) f.Close(); };
+            closer.Start();
+            using (var form = new TaxationDisketForm(1))
+            {
+                form.Show();
+                form.Controls.Find("txtDirPath", true).Single().Text = folder + Path.DirectorySeparatorChar;
+                ((Button)form.Controls.Find("btnCreateFile", true).Single()).PerformClick();
+            }
+            closer.Stop();
+            string[] files = Directory.GetFiles(folder, "*.TXT", SearchOption.AllDirectories).Select(File.ReadAllText).ToArray();
+            Assert.Equal(2, files.Length);
+            Assert.StartsWith(@"1\TX1\", files.Single(f => f.Contains(@"\Ali\")));
+            Assert.StartsWith(@"TX1\", files.Single(f => f.Contains("F16")));
+        }
+
+        // The report opens on a union row and offers its tax union.
+        [Fact]
+        public void TransitReportOffersTheUnions()
+        {
+            Execute("INSERT INTO [Union] (ID, UnionName, TaxUnion) VALUES (1, 'Shahr', 'Maliat')");
+            using (var form = new TransitReportForm())
+            {
+                form.Show();
+                var tax = (ToolStripComboBox)typeof(TransitReportForm).GetField("taxUnionComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Assert.Equal(2, tax.Items.Count);
+            }
+        }
+    }
+}
