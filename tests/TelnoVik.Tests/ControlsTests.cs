@@ -1,7 +1,12 @@
 using System;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
+using TelnoVik.Assets;
+using TelnoVik.Backup;
 using ValdaLor;
+using ValdaLor.Code;
 using ValdaLor.Controls;
 using Xunit;
 
@@ -75,41 +80,65 @@ namespace TelnoVik.Tests
             Assert.True(pages[2].Visible && !pages[1].Visible);
             Assert.Equal(1, after);
         }
-    
-        // MainForm shows the tab strip while a tab exists and hides it when the last child closes.
-        [Fact]
-        public void MdiTabStripHasATabPerChildWindow()
+    }
+
+    // The controls as the main window and the screens use them.
+    [Collection("Database")]
+    public class ScreenControlsTests : DatabaseTest
+    {
+        public ScreenControlsTests() : base(Display.New)
         {
-            using (var main = new Form { IsMdiContainer = true })
+        }
+
+        // Each window the main window's menu opens gets a tab with its title; the strip shows while
+        // a tab is left and hides with the last.
+        [Fact]
+        public void MainWindowHasATabPerOpenWindow()
+        {
+            // Behind the licence the machine code reads as unknown, as on hardware that can't be read.
+            Licensing.LicenseManager.CachedMachineCode = "1";
+            var closer = new System.Windows.Forms.Timer { Interval = 100 };
+            closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is MessageBoxFa || f is CheckBackupForm).ToList()) f.Close(); };
+            closer.Start();
+            var main = new MainForm();
+            try
             {
-                var strip = new ValdaLor.MdiTabStrip.MdiTabStrip();
-                main.Controls.Add(strip);
-                int added = 0, removed = 0;
-                strip.TabAdded += (s, e) => added++;
-                strip.TabRemoved += (s, e) => removed++;
                 main.Show();
-                var first = new Form { MdiParent = main, Text = "a" };
-                var second = new Form { MdiParent = main, Text = "b" };
-                first.Show();
-                second.Show();
-                first.Activate();
-                Assert.Equal(2, strip.Tabs.Count);
-                Assert.Equal(2, added);
-                second.Close();
-                Assert.Equal(1, strip.Tabs.Count);
-                Assert.Equal("a", strip.Tabs[0].Text);
-                Assert.Equal(1, removed);
+                foreach (string handler in new[] { "OpenReceivedFinanceReport", "OpenPayFinanceReport" })
+                    typeof(MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { main, EventArgs.Empty });
+                var strip = (ToolStrip)typeof(MainForm).GetField("TabStrip", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+                Assert.Equal(3, main.MdiChildren.Length);   // with the history window the load opens
+                while (main.MdiChildren.Length > 0)
+                {
+                    Assert.True(strip.Visible);
+                    Assert.Equal(main.MdiChildren.OrderBy(f => f.Text), strip.Items.Cast<ToolStripItem>().Select(t => (Form)t.Tag).OrderBy(f => f.Text));
+                    Assert.All(strip.Items.Cast<ToolStripItem>(), t => Assert.Equal(((Form)t.Tag).Text, t.Text));
+                    main.MdiChildren[0].Close();
+                }
+                Assert.False(strip.Visible);
+            }
+            finally
+            {
+                closer.Stop();
+                // The main window's load makes every later error end the program: not in the tests.
+                Application.ThreadException -= (ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(ThreadExceptionEventHandler), main, "HandleThreadException");
+                AppDomain.CurrentDomain.UnhandledException -= (UnhandledExceptionEventHandler)Delegate.CreateDelegate(typeof(UnhandledExceptionEventHandler), main, "HandleUnhandledException");
+                main.Dispose();
             }
         }
-    
-        // A currency label shows the currency of the settings; one that names another unit keeps it (IncAddForm).
+
+        // An amount's unit on a screen (the asset window's cost) shows the currency stored in the
+        // settings.
         [Fact]
-        public void CurrencyLabelShowsTheSettingsCurrency()
+        public void AmountUnitIsTheStoredCurrency()
         {
-            CurrencyLabel.Currency = "ریال";
-            Assert.Equal("ریال", new CurrencyLabel { Text = "تومان" }.Text);
-            Assert.Equal("ریال", new CurrencyLabel { Text = "" }.Text);
-            Assert.Equal("ساعت", new CurrencyLabel { Text = "ساعت" }.Text);
+            Execute("UPDATE stii SET values1='دلار' WHERE id=7");
+            Utils.ReadDisplayInfo();
+            using (var form = new AssetAddForm(0))
+            {
+                form.Show();
+                Assert.Equal("دلار", form.Controls.Find("currencyLabel1", true).Single().Text);
+            }
         }
     }
 }

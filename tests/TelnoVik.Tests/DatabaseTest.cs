@@ -20,7 +20,6 @@ namespace TelnoVik.Tests
         protected DatabaseTest(Display display = Display.Unchanged, bool logIn = true)
         {
             SoftwareSetup.AppDirectory = folder;
-            SoftwareSetup.AccessDataPath = "main.db";
             SoftwareSetup.LicenseKey = "local.db";
             Assert.True(DatabaseHelper.ConnectMainDatabase());
             if (logIn) User.CurrentUser = User.Get(1);

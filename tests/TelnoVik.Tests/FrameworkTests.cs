@@ -1,45 +1,55 @@
 using System.Collections.Generic;
-using System;
-using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Core.Shared;
+using TelnoVik.Report;
 using ValdaLor.Classes;
+using ValdaLor.Code;
+using ValdaLor.Controls;
 using Xunit;
 
 namespace TelnoVik.Tests
 {
     [Collection("Database")]
-    public class FrameworkTests
+    public class FrameworkTests : DatabaseTest
     {
-        private static void OpenEmptyDatabase()
+        public FrameworkTests() : base(Display.Read)
         {
-            string file = Path.Combine(Path.GetTempPath(), "fw-" + Guid.NewGuid().ToString("N") + ".db");
-            DatabaseHelper.CreateDatabaseIfMissing(file);
-            DatabaseHelper.MainConnection.Close();
-            DatabaseHelper.MainConnection.ConnectionString = "Data Source=" + file;
         }
 
-        // A form saves its sort under its title the way the report forms do (insert when there is
-        // none, else update the row found), and one row per title is kept.
+        private static T Member<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        // A report saves its sort under its title, one row per title however often it is saved, and
+        // opens with the sort last saved under its own title only.
         [Fact]
         public void SortIsSavedOncePerFormTitle()
         {
-            OpenEmptyDatabase();
-            Assert.Null(CustomSort.Get("Products"));
-            foreach (string level1 in new[] { "Name", "Code" })
+            var closer = new Timer { Interval = 100 };
+            closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.OfType<MessageBoxFa>().ToList()) f.Close(); };
+            closer.Start();
+            using (var form = new AllFinanceReportForm(DocTypes.Received))
             {
-                CustomSort saved = CustomSort.Get("Products");
-                CustomSort sort = new CustomSort(0, "Products") { Level1Name = level1, Level1Asc = false, Level2Name = "Unit", Level2Asc = true, UseCustomShow = true };
-                if (saved == null) sort.ID = CustomSort.Insert(sort);
-                else { sort.ID = saved.ID; CustomSort.Update(sort); }
+                form.Show();
+                foreach (int index in new[] { 3, 4 })
+                {
+                    Member<ComboBox>(form, "cmbOrderBy1").SelectedIndex = index;
+                    Member<ToolStripButton>(form, "tsbSave").PerformClick();
+                }
             }
-            CustomSort read = CustomSort.Get("Products");
-            Assert.Equal("Code", read.Level1Name);
-            Assert.False(read.Level1Asc);
-            Assert.True(read.Level2Asc && read.UseCustomShow);
+            closer.Stop();
             DatabaseHelper.MainConnection.Open();
-            Assert.Equal(1, Convert.ToInt32(DatabaseHelper.ExecuteMainScalar("SELECT COUNT(*) FROM CustomSort")));
+            Assert.Equal(1, DatabaseHelper.ExecuteMainScalar("SELECT COUNT(*) FROM CustomSort"));
             DatabaseHelper.MainConnection.Close();
-            Assert.Null(CustomSort.Get("Persons"));
+            foreach (var kind in new[] { DocTypes.Received, DocTypes.Pay })
+                using (var form = new AllFinanceReportForm(kind))
+                {
+                    form.Show();
+                    Assert.Equal(kind == DocTypes.Received ? 4 : 1, Member<ComboBox>(form, "cmbOrderBy1").SelectedIndex);
+                }
         }
 
         // A stored value of exactly 1 (view) passes every rule, not only view, as the screens ask

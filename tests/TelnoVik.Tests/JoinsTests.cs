@@ -1,20 +1,20 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using Core.Shared;
-using Launcher2;
 using TelnoVik.Backup;
 using TelnoVik.Factor;
 using ValdaLor.Classes;
 using ValdaLor.Code;
+using ValdaLor.Controls;
 using ValdaLor.Data;
 using Xunit;
 
 namespace TelnoVik.Tests
 {
-    // Parts that were written but not joined: backup and restore, the invoice lists, the card
-    // payment of a sales return.
+    // Backup and restore, the invoice lists, the card payment of a sales return.
     [Collection("Database")]
     public class JoinsTests : DatabaseTest
     {
@@ -22,23 +22,13 @@ namespace TelnoVik.Tests
         {
         }
 
-        private static string Names()
-        {
-            DatabaseHelper.MainConnection.Open();
-            object names = DatabaseHelper.ExecuteMainScalar("SELECT group_concat([name], ';') FROM (SELECT [name] FROM Persons ORDER BY ID)");
-            DatabaseHelper.MainConnection.Close();
-            return names.ToString();
-        }
-
-        // BackupForm writes into the folder chosen the file RestoreForm looks for there, and
-        // RestoreForm's copy of it over the file it names as the live database (RestoreForm.cs:318-
-        // 323; the form itself stops earlier, on the backup's hidden access check) brings the rows
-        // back.
+        // BackupForm writes into the folder chosen the file RestoreForm looks for there: pointed at
+        // an empty folder the restore reports the backup missing; pointed at the backup's folder it
+        // goes on to the backup's access check, whose query is hidden, and stops there with another
+        // message.
         [Fact]
-        public void BackupInAFolderIsTheFileRestoreCopiesBack()
+        public void RestoreFindsTheBackupWrittenInAFolder()
         {
-            Execute("INSERT INTO Persons (ID, [name]) VALUES (1, 'Ali')");
-            Execute("INSERT INTO Persons (ID, [name]) VALUES (2, 'Sara')");
             string saved = Path.Combine(folder, "saved");
             using (var form = new BackupForm())
             {
@@ -46,23 +36,29 @@ namespace TelnoVik.Tests
                 form.Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<TextBox>()).Single().Text = saved;
                 ((Button)form.AcceptButton).PerformClick();
             }
-            string backup = Path.Combine(saved, SoftwareSetup.DatabaseFilePrefix + "DNQ.mdb");
-            Assert.True(File.Exists(backup));
-
-            Execute("UPDATE Persons SET [name] = 'Reza' WHERE ID = 1");
-            Execute("DELETE FROM Persons WHERE ID = 2");
-            Assert.Equal("Reza", Names());
-            File.Copy(backup, Path.Combine(SoftwareSetup.AppDirectory, SoftwareSetup.DatabaseFilePrefix + "DNQ.mdb"), true);
-            Assert.Equal("Ali;Sara", Names());
+            var captions = new List<string>();
+            var closer = new System.Windows.Forms.Timer { Interval = 100 };
+            closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.OfType<MessageBoxFa>().ToList()) { captions.Add(f.Text); f.Close(); } };
+            closer.Start();
+            foreach (string path in new[] { Path.Combine(folder, "empty"), saved })
+                using (var form = new RestoreForm())
+                {
+                    form.Show();
+                    form.Controls.Find("pathTextBox", true).Single().Text = path;
+                    ((Button)form.Controls.Find("restoreButton", true).Single()).PerformClick();
+                }
+            closer.Stop();
+            Assert.Equal(2, captions.Count);
+            Assert.NotEqual(captions[0], captions[1]);
         }
 
-        // Each invoice list hides its extra button in the constructor.
+        // Each invoice list hides its extra button in the constructor; the pre-sale list leaves it.
         [Fact]
-        public void InvoiceListsOpen()
+        public void InvoiceListsHideTheirExtraButton()
         {
-            foreach (var kind in new[] { DocTypes.BuyFactor, DocTypes.SellFactor, DocTypes.ReturnFactor, DocTypes.BackFactor })
+            foreach (var kind in new[] { DocTypes.BuyFactor, DocTypes.SellFactor, DocTypes.ReturnFactor, DocTypes.BackFactor, DocTypes.PreSellFactor })
                 using (var form = new FactorListForm(kind))
-                    Assert.NotEqual("", form.Text);
+                    Assert.Equal(kind == DocTypes.PreSellFactor, ((ToolStripItem)typeof(FactorListForm).GetField("extraButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Available);
         }
 
         // The return's card payment goes to the first active terminal of the POS list; the

@@ -1,4 +1,8 @@
-using Core.Shared;
+using System.Collections;
+using System.Reflection;
+using System.Windows.Forms;
+using TelnoVik.Products;
+using ValdaLor.Controls;
 using Xunit;
 
 namespace TelnoVik.Tests
@@ -6,25 +10,49 @@ namespace TelnoVik.Tests
     [Collection("Database")]
     public class ProductCheckTests : DatabaseTest
     {
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
         // The administrator is not logged in here.
         public ProductCheckTests() : base(logIn: false)
         {
             Execute("INSERT INTO Products (ID, PName, cn_Products, PyCode, BarCode) VALUES (5, 'Tea', '1', 'T1', '111')");
         }
 
-        // The product screen's checks, called as ProductAddForm calls them (field type TEXT, the
-        // sub-group filter, the edited row): a taken value is refused, in its sub-group only, and
-        // the edited row does not count against itself.
-        [Fact]
-        public void ProductValuesAreCheckedAsTheProductScreenCallsTheChecks()
+        // Runs the product window's own check of one box as its validator does on saving, for
+        // product id (0: a new one) in sub-group subGroup. The window's load, which would fill
+        // the sub-groups, stops first on its hidden group tables; the sub-group is put in its place.
+        private static bool Accepts(int id, string box, string text, int subGroup = 1)
         {
-            Assert.True(DatabaseHelper.ExistsRecordWithFilter("Products", "PName", "Tea", "TEXT", "1", "cn_Products", 0));
-            Assert.False(DatabaseHelper.ExistsRecordWithFilter("Products", "PName", "Tea", "TEXT", "2", "cn_Products", 0));
-            Assert.False(DatabaseHelper.ExistsRecordWithFilter("Products", "PName", "Tea", "TEXT", "1", "cn_Products", 5));
-            Assert.True(DatabaseHelper.ExistsRecord("Products", "PyCode", "T1", "TEXT", 0));
-            Assert.False(DatabaseHelper.ExistsRecord("Products", "PyCode", "T1", "TEXT", 5));
-            Assert.True(DatabaseHelper.ExistsInTable("Products", "PName", "Tea", "BarCode", "Tea", "TEXT", 0));
-            Assert.False(DatabaseHelper.ExistsInTable("Products", "PName", "222", "BarCode", "222", "TEXT", 0));
+            using (var form = new ProductAddForm(id, 0, "", "", false, ""))
+            {
+                object item = System.Activator.CreateInstance(typeof(ProductAddForm).GetNestedType("ProductItem", BindingFlags.NonPublic));
+                item.GetType().GetField("Id").SetValue(item, subGroup);
+                ((IList)typeof(ProductAddForm).GetField("itemEntries", Private).GetValue(form)).Add(item);
+                var items = (ComboBox)typeof(ProductAddForm).GetField("itemComboBox", Private).GetValue(form);
+                items.Items.Add(item);
+                items.SelectedIndex = 0;
+                var control = (Control)typeof(ProductAddForm).GetField(box, Private).GetValue(form);
+                control.Text = text;
+                var e = new ValidateProEventArgs(control);
+                typeof(ProductAddForm).GetMethod("ValidateProductInput", Private).Invoke(form, new object[] { form, e });
+                return e.ValidateOK;
+            }
+        }
+
+        // A name taken in the same sub-group, a taken mnemonic code and a barcode that is another
+        // product's barcode or name are refused; the product being edited does not count against
+        // itself.
+        [Fact]
+        public void ProductWindowRefusesTakenValues()
+        {
+            Assert.False(Accepts(0, "nameTextBox", "Tea"));
+            Assert.True(Accepts(0, "nameTextBox", "Tea", 2));
+            Assert.True(Accepts(5, "nameTextBox", "Tea"));
+            Assert.False(Accepts(0, "codeTextBox", "T1"));
+            Assert.True(Accepts(5, "codeTextBox", "T1"));
+            Assert.False(Accepts(0, "barcodeTextBox", "Tea"));
+            Assert.False(Accepts(0, "barcodeTextBox", "111"));
+            Assert.True(Accepts(0, "barcodeTextBox", "222"));
         }
     }
 }

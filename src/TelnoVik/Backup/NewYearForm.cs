@@ -4,7 +4,7 @@ namespace TelnoVik.Backup
 {
     public class NewYearForm : LocalForm
     {
-        // Stops here: what a new fiscal year carries over (tables, balances) appears nowhere in the code.
+        // Stops here: the window opens empty and carries no tables or balances into a new fiscal year.
         public NewYearForm() { Name = "NewYearForm"; }
     }
 }

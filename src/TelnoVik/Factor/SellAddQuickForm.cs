@@ -11,7 +11,6 @@ namespace TelnoVik.Factor
 {
     public partial class SellAddQuickForm : LocalForm
     {
-        // Stops here: only this line type is in the code; the window's controls, its loading and saving appear nowhere, plain or hidden.
         /// <summary>
         /// Value type holding one quick-sale line; ToString returns DisplayName so a list control
         /// showing these records displays that name.

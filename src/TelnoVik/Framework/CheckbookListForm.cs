@@ -4,7 +4,7 @@ namespace TelnoVik.Framework
 {
     public class CheckbookListForm : LocalForm
     {
-        // Stops here: the checkbook table (Check.CheckbookID points into it) is named nowhere in the code.
+        // Stops here: the window opens empty; the database has no checkbook table for Check.CheckbookID to point into.
         public CheckbookListForm() { Name = "CheckbookListForm"; }
     }
 }

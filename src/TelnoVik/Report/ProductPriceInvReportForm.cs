@@ -10,8 +10,8 @@ namespace TelnoVik.Report
         {
             Name = "ProductPriceInvReportForm";
             ClientSize = new Size(720, 420);
-            // Stops here: the stock count and price columns of the products (Products / kala) are
-            // seen nowhere in a form this report could read.
+            // Stops here: the window opens empty; it reads no stock counts or prices of the
+            // products.
         }
     }
 }
