@@ -1129,7 +1129,9 @@ namespace ValdaLor.Code
         public static bool IsConnectedtoInternet()
         {
             int Desc;
-            return InternetGetConnectedState(out Desc, 0);
+            // Where wininet.dll can't be had (Mono on Linux), no connection is known.
+            try { return InternetGetConnectedState(out Desc, 0); }
+            catch (DllNotFoundException) { return false; }
         }
 
         /// <summary>
