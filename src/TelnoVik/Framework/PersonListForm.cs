@@ -114,11 +114,13 @@ namespace TelnoVik.Framework
         /// Builds a two-level ORDER BY from the saved sort. For example, level 1 LastName ascending
         /// and level 2 FirstName descending gives " ORDER BY &lt;LastName field&gt;, &lt;FirstName
         /// field&gt; DESC". Each field name comes from LookupLabel. The leading space lets it be
-        /// appended straight after the FROM or WHERE part.
+        /// appended straight after the FROM or WHERE part. With no saved sort the list keeps the
+        /// table's order.
         /// </summary>
         private string GetOrderQuery()
         {
             CustomSort customSort = CustomSort.Get(this.Text);
+            if (customSort == null) return "";
             string orderQuery = " ORDER BY ";
             orderQuery += ReportPrinter.LookupLabel(customSort.Level1Name);
             if (!customSort.Level1Asc) orderQuery += " DESC";

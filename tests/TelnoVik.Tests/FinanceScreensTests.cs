@@ -1,0 +1,34 @@
+using System.Reflection;
+using System.Windows.Forms;
+using TelnoVik.Framework;
+using Xunit;
+
+namespace TelnoVik.Tests
+{
+    [Collection("Database")]
+    public class FinanceScreensTests : DatabaseTest
+    {
+        public FinanceScreensTests() : base(Display.Read)
+        {
+        }
+
+        private static T Member<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        // With no sort saved for it, the person list loads in the table's order: its departments
+        // are offered and the empty list counts none.
+        [Fact]
+        public void PersonListLoadsWithNoSavedSort()
+        {
+            Execute("INSERT INTO Departments (ID, DepartmentName) VALUES (1, 'Sales')");
+            using (var list = new PersonListForm())
+            {
+                list.Show();
+                Assert.Equal(2, Member<ToolStripComboBox>(list, "departmentComboBox").Items.Count);
+                Assert.Equal("0", Member<ToolStripStatusLabel>(list, "countLabel").Text);
+            }
+        }
+    }
+}
