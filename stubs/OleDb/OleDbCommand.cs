@@ -130,7 +130,7 @@ namespace System.Data.OleDb
                 Match glued = Regex.Match(s, @"^(\d+)(AND|OR|ORDER|GROUP|WHERE)$", RegexOptions.IgnoreCase);
                 if (glued.Success) { t[i] = glued.Groups[1].Value + " " + glued.Groups[2].Value; continue; } // Access reads 1AND as 1 AND
                 if (s == "&") { t[i] = "||"; continue; }
-                if (s == "+" && (Neighbour(t, i, -1).StartsWith("'") || Neighbour(t, i, 1).StartsWith("'"))) { t[i] = "||"; continue; }
+                if (s == "+" && (Neighbour(t, i, -1).StartsWith("'") || Neighbour(t, i, 1).StartsWith("'") || JoinsText(t, i))) { t[i] = "||"; continue; }
                 if (u == "XOR") { t[i] = "<>"; continue; }
                 if ((u == "CHECK" || u == "UNION") && Neighbour(t, i, -1).ToUpperInvariant() is string q && (q == "FROM" || q == "JOIN" || q == "INTO" || q == "UPDATE"))
                 {
@@ -185,6 +185,21 @@ namespace System.Data.OleDb
         {
             for (int k = i + 1; k < t.Count; k++) if (t[k].Trim() != "") return k;
             return -1;
+        }
+
+        // A + right after a bracket that already joins text, as in ((a + ' ') + b).
+        private static bool JoinsText(List<string> t, int i)
+        {
+            int k = i - 1, d = 0;
+            while (k >= 0 && t[k].Trim() == "") k--;
+            for (; k >= 0; k--)
+            {
+                if (t[k] == ")") d++;
+                else if (t[k] == "(" && --d == 0) return false;
+                else if (t[k] == "||" && d > 0) return true;
+                if (d == 0) return false;
+            }
+            return false;
         }
 
         private static string Neighbour(List<string> t, int i, int step)

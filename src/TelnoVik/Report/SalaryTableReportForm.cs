@@ -959,7 +959,7 @@ namespace TelnoVik.Report
             salaryRecords.Clear();
             // The first pass fills salaryRecords. Rows that share person code, fixed flag and
             // trimmed column name are merged into one record.
-            var reader = new OleDbCommand("select YEARR, MONTHH, code, code_g_m, code_gm, fixed from F4462" +
+            var reader = new OleDbCommand("select YEARR, MONTHH, code, code_g_m, code_gm, fixed from F4462 A" +
                                           where_year +
                                           " group by YEARR, MONTHH, code, code_g_m, code_gm, fixed",
                                           DatabaseHelper.MainConnection).ExecuteReader();

@@ -1,0 +1,68 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using TelnoVik.Report;
+using TelnoVik.Taxation;
+using Xunit;
+
+namespace TelnoVik.Tests
+{
+    // The payroll and taxation screens of the main menu on a database made from schema.sql.
+    [Collection("Database")]
+    public class PayrollScreensTests : DatabaseTest
+    {
+        public PayrollScreensTests() : base(Display.Read)
+        {
+        }
+
+        private static T Member<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        // The salary report filters its saved query on the year it opens with and builds.
+        [Fact]
+        public void SalaryReportBuildsForTheCurrentYear()
+        {
+            using (var form = new SalaryReportForm())
+            {
+                form.Show();
+                Member<ToolStripButton>(form, "reportToolStripButton").PerformClick();
+            }
+        }
+
+        // The salary table offers the sub codes of the chosen main code, and its first pass reads
+        // the salary rows of the chosen year and codes; the next query is hidden.
+        [Fact]
+        public void SalaryTableOffersTheSubCodesOfItsMainCodeAndReadsItsRows()
+        {
+            Execute("INSERT INTO F4460 (code, name) VALUES (1, 'P1')",
+                "INSERT INTO F4463 (code, name, mobile, code_b) VALUES (5, 'Ali', '', 1)",
+                "INSERT INTO F4463 (code, name, mobile, code_b) VALUES (6, 'Sara', '', 2)");
+            using (var form = new SalaryTableReportForm())
+            {
+                form.Show();
+                Member<ToolStripComboBox>(form, "tscbPelisehCode").SelectedIndex = 1;
+                var sub = Member<ToolStripComboBox>(form, "tscbFardCode");
+                Assert.Equal(2, sub.Items.Count);
+                Assert.Equal("Ali", sub.Items[1].ToString());
+                sub.SelectedIndex = 1;
+                var e = Record.Exception(() => Member<ToolStripButton>(form, "tsbBuildTable").PerformClick());
+                Assert.DoesNotContain("A.", e.Message);
+                Core.Shared.DatabaseHelper.MainConnection.Close();
+            }
+        }
+
+        // The taxation group window offers each employee by last and first name.
+        [Fact]
+        public void TaxationGroupOffersEmployeesByName()
+        {
+            Execute("INSERT INTO Employee (ID, firstname, lastname, FatherName) VALUES (9, 'Reza', 'Ahmadi', 'Ali')");
+            using (var form = new TaxationDetailGroupForm(0))
+            {
+                form.Show();
+                Assert.Equal("Ahmadi Reza (Ali", Member<ComboBox>(form, "cbEmployee").Items[0].ToString());
+            }
+        }
+    }
+}
