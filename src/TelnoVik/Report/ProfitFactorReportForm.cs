@@ -408,7 +408,7 @@ namespace TelnoVik.Report
                 }
             }
 
-            string e1 = "         " + customerTypeComboBox.Text.Replace("", "") + d + appq + c2;
+            string e1 = "         " + customerTypeComboBox.Text + d + appq + c2;
 
             if (d1 != null) e1 += " " + PersianDateHelper.ToPersianDigits(PersianDateHelper.LocalizeDate(d1.Value));
             if (d2 != null) e1 += " " + PersianDateHelper.ToPersianDigits(PersianDateHelper.LocalizeDate(d2.Value));
@@ -447,7 +447,7 @@ namespace TelnoVik.Report
                 t[8] = ValdaLor.Code.Utils.ToNumberString(double.Parse(fu["Profit_Ds"].ToString()), false);
                 t[9] = ValdaLor.Code.Utils.ToNumberString(double.Parse(fu["Value_Discount"].ToString()), true);
                 t[10] = ValdaLor.Code.Utils.ToNumberString(double.Parse(fu["Last_Debt"].ToString()), true);
-                t[11] = ValdaLor.Code.Utils.ToNumberString(double.Parse(fu["Paid"].ToString()), true);
+                t[11] = fu["Paid"].ToString();
                 f += double.Parse(fu["Profit_Ds"].ToString());
                 g += double.Parse(fu["Value_Discount"].ToString());
                 h += double.Parse(fu["Value_Ds"].ToString());
@@ -520,14 +520,14 @@ namespace TelnoVik.Report
             {
                 g = "    ";
             }
-            return @" SELECT ds.dsDate as Date_Ds, HCOUNT(ds.dsId) as Number_Ds, 
-                cu.No_User, cu.cuName as Name_Customer, IIF(ISNULL(ds.IdSub),"" "","" "") AS "", 
-                ds.dsSeries as Customer_Series_Ds, SUM(ISNULL(pds.dsCountCService,0)*ISNULL(pds.dsValueSell) -
+            return @" SELECT ds.dsDate as Date_Ds, COUNT(ds.dsId) as Number_Ds, 
+                cu.No_User, cu.cuName as Name_Customer, IIF(ISNULL(ds.IdSub),"" "","" "") AS [مرجوعی], 
+                ds.dsSeries as Customer_Series_Ds, SUM(ISNULL(pds.dsCountCService,0)*ISNULL(pds.dsValueSell,0) -
                 ISNULL(pds.dsCountCService,0)*pds.dsCFixedPrice) as Value_Ds, SUM((pds.dsCountCService*pds.dsValueSell-pds.dsCountCService*pds.dsCFixedPrice)-((pds.dsCountCService*pds.dsValueSell)*(pds.dsdiscount/100))) as Profit_Ds,
 
         IIF(ISNULL(ds.dsdiscount),"""", IIF(ds.dsdiscountType, ds.dsdiscount & ""% "", ds.dsdiscount)) AS Value_Discount, v.Remain_Debt AS Last_Debt, IIF(IsNull(ds.PreFaktor),"""", IIF(ISNULL(ds.bought),"""", IIF(ds.dspaid,"" "","" "")))  AS Paid,
 
-        ds.Express, ds.Id_Way, ds.payable_discount1, ds.payable_discount2, ds.money_wage, ds.min_buy_dis, us.No_User AS user_sale, ds.dsId FROM ((((fw4V80WxvVXZjULEzkqimQ6NCdo5Iniui  
+        ds.Express, ds.Id_Way, ds.payable_discount1, ds.payable_discount2, ds.money_wage, ds.min_buy_dis, us.No_User AS user_sale, ds.dsId FROM (((fw4V80WxvVXZjULEzkqimQ6NCdo5Iniui  
                 ds
 
                 INNER JOIN cu5h3sYexGRB4Hbh7crW8xtZwCwUYJgNEZd cu ON ds.Id_Customer=cu.Id_User) 
@@ -536,7 +536,7 @@ namespace TelnoVik.Report
                 (SELECT dsId, Sum(Remain) AS Remain_Debt
                 FROM (SELECT ds.dsId, ds.dsValue-ds.dsValuePaid AS Remain FROM fw4V80WxvVXZjULEzkqimQ6NCdo5Iniui  
                  ds
-                WHERE ds.Diverse_Value=false AND ds.dsBuySellType=true AND ds.Accepted_Fa=true), (SELECT dsId, dsValue-dsValuePaidBack AS Remain FROM fw4V80WxvVXZjULEzkqimQ6NCdo5Iniui  
+                WHERE ds.Diverse_Value=false AND ds.dsBuySellType=true AND ds.Accepted_Fa=true UNION SELECT dsId, dsValue-dsValuePaidBack AS Remain FROM fw4V80WxvVXZjULEzkqimQ6NCdo5Iniui  
                  ds
                 WHERE ds.Diverse_Value=false AND ds.dsBuySellType=true AND ds.Accepted_Fa=true) WHERE Remain>0 GROUP BY dsId) AS v ON v.dsId=ds.dsId) LEFT JOIN cu5h3sYexGRB4Hbh7crW8xtZwCwUYJgNEZd us ON ds.Sub_User_Id=us.Id_User) 
 
@@ -620,7 +620,7 @@ namespace TelnoVik.Report
                 }
             }
 
-            string e1 = "           " + customerTypeComboBox.Text.Replace("", "") + d + appq + c2;
+            string e1 = "           " + customerTypeComboBox.Text + d + appq + c2;
 
             if (d1 != null) e1 += " " + PersianDateHelper.ToPersianDigits(PersianDateHelper.LocalizeDate(d1.Value));
             if (d2 != null) e1 += " " + PersianDateHelper.ToPersianDigits(PersianDateHelper.LocalizeDate(d2.Value));
