@@ -39,5 +39,21 @@ namespace TelnoVik.Tests
                 Assert.Equal(new[] { "Ali", Utils.ToNumberString(1000, true), Utils.ToNumberString(4000, true), " " }, new[] { row[3], row[7], row[10], row[11] });
             }
         }
+
+        // The party list shows a group in its tree and a party in its list, with its id as the
+        // row's tag.
+        [Fact]
+        public void SubListShowsGroupAndParty()
+        {
+            Execute("INSERT INTO Subs (SubId, SubName, IsGroup) VALUES (1, 'Shops', 1)",
+                "INSERT INTO Subs (SubId, SubName, IsGroup, IsCustomer, GSubID) VALUES (2, 'Ali', 0, 1, 1)");
+            using (var form = new Products.SubListForm())
+            {
+                form.Show();
+                Assert.Equal("Shops", Member<TreeView>(form, "treeView1").Nodes[0].Nodes[0].Text);
+                ListViewItem party = Member<ListView>(form, "listView1").Items[1];
+                Assert.Equal(new object[] { 2, "True", "Ali" }, new object[] { party.Tag, party.SubItems[1].Text, party.SubItems[2].Text });
+            }
+        }
     }
 }

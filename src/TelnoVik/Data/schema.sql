@@ -223,7 +223,7 @@ CREATE TABLE IF NOT EXISTS [sub1] ([code] INT DEFAULT 0, [namespareh] TEXT);
 CREATE TABLE IF NOT EXISTS [sub2] ([code] INT DEFAULT 0, [namespareh] TEXT);
 CREATE TABLE IF NOT EXISTS [Subjects] ([S_ID] INT DEFAULT 0, [S_NameFa] TEXT);
 CREATE TABLE IF NOT EXISTS [subproduct] ([barcode] TEXT, [ix] INT DEFAULT 0, [parent] TEXT, [title] TEXT);
-CREATE TABLE IF NOT EXISTS [Subs] ([BankID] TEXT, [IsBank] TEXT, [IsCustomer] TEXT, [IsEmployee] TEXT, [IsGroup] TEXT, [IsLab] TEXT, [IsVendor] TEXT, [Name] TEXT, [NationalCode] TEXT, [SubId] TEXT, [SubName] TEXT, [GSubID] INT DEFAULT 0, [SubGrpId] INT DEFAULT 0);
+CREATE TABLE IF NOT EXISTS [Subs] ([BankID] TEXT, [IsBank] BOOLEAN DEFAULT 0, [IsCustomer] BOOLEAN DEFAULT 0, [IsEmployee] BOOLEAN DEFAULT 0, [IsGroup] BOOLEAN DEFAULT 0, [IsLab] BOOLEAN DEFAULT 0, [IsVendor] BOOLEAN DEFAULT 0, [Name] TEXT, [NationalCode] TEXT, [SubId] INT DEFAULT 0, [SubName] TEXT, [GSubID] INT DEFAULT 0, [SubGrpId] INT DEFAULT 0);
 CREATE TABLE IF NOT EXISTS [syCnfg] ([devcde] TEXT, [id] TEXT, [IHRCode] TEXT);
 CREATE TABLE IF NOT EXISTS [Sync_Exchange] ([DOC_ID] TEXT);
 CREATE TABLE IF NOT EXISTS [sysprm] ([code] TEXT, [value_str] TEXT);
