@@ -40,6 +40,27 @@ namespace TelnoVik.Tests
             }
         }
 
+        // The stock report lists a product with its barcode, company and stand-by money.
+        [Fact]
+        public void ProductInvReportListsTheProduct()
+        {
+            Execute("INSERT INTO Mahaleha (Code, namespareh) VALUES ('1', 'Hall A')",
+                "INSERT INTO Mahseollist (CodeVahed, namemahsool) VALUES (1, 'Box')",
+                "INSERT INTO Vahed (Code, CodeVahed) VALUES (1, 1)",
+                "INSERT INTO Mojody (autonumber, codekala) VALUES (1, 'K1')",
+                "INSERT INTO mojody_tab (mojody_id, tab_id) VALUES (1, 1)",
+                "INSERT INTO tbltab (tab_id) VALUES (1)",
+                "INSERT INTO tblPrices (p14, p15, p16, referenceIdProduct, active) VALUES (100, '0', '0', 'K1', 1)",
+                "INSERT INTO KALA (codekala, namekala, code_sub1, code_sub2, Vahed, MainVahedForosh, standbymoney, [date], barcode, Company) VALUES ('K1', 'Pen', 1, 1, 1, 1, 50, '2025-01-05 00:00:00', 'B-1', 'Acme')");
+            using (var form = new ProductInvReportForm())
+            {
+                form.Show();
+                Member<ToolStripButton>(form, "toolStripButton4").PerformClick();
+                string[] row = Member<List<string[]>>(form, "reportRows").ToArray()[0];
+                Assert.Equal(new[] { "B-1", "Pen", "Acme", Utils.ToNumberString(50, true) }, new[] { row[3], row[4], row[10], row[row.Length - 1] });
+            }
+        }
+
         // The party list shows a group in its tree and a party in its list, with its id as the
         // row's tag.
         [Fact]
