@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using TelnoVik.Report;
+using ValdaLor.Code;
+using Xunit;
+
+namespace TelnoVik.Tests
+{
+    // The stock, invoice and profit screens, as MainForm opens them.
+    [Collection("Database")]
+    public class StockScreensTests : DatabaseTest
+    {
+        public StockScreensTests() : base(Display.Read)
+        {
+        }
+
+        private static T Member<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        // The sales profit report lists an invoice of the last month: its sale value (2 at 2500
+        // less 2 at the fixed 2000), its remaining debt and its paid mark as text.
+        [Fact]
+        public void ProfitFactorReportListsTheSale()
+        {
+            string day = DateTime.Today.AddDays(-2).ToString("yyyy-MM-dd");
+            Execute("INSERT INTO cu5h3sYexGRB4Hbh7crW8xtZwCwUYJgNEZd (cuName, Id_Customer, Id_User, No_User) VALUES ('Ali', 1, '7', 'U7')",
+                "INSERT INTO fw4V80WxvVXZjULEzkqimQ6NCdo5Iniui (dsId, dsDate, Id_Customer, Cancel_Ds, Accepted_Fa, Diverse_Value, dsBuySellType, dsValue, dsValuePaid, dsdiscount, dsdiscountType, PreFaktor, bought, dspaid) VALUES ('11', '" + day + "', '7', 0, 1, 0, 1, '5000', '1000', '10', 0, 1, 1, 1)",
+                "INSERT INTO dsXg6iFjSk1P3KfqMseabbdIJ6XWk1gdX68lSd13ivKUG (Id_Ds, dsCountCService, dsValueSell, dsCFixedPrice, dsdiscount) VALUES ('11', '2', '2500', '2000', '0')");
+            using (var form = new ProfitFactorReportForm(0))
+            {
+                form.Show();
+                Member<ToolStripComboBox>(form, "reportTypeComboBox").SelectedIndex = 0;
+                Member<Button>(form, "showReportButton").PerformClick();
+                string[] row = Member<List<string[]>>(form, "reportRows").ToArray()[0];
+                Assert.Equal(new[] { "Ali", Utils.ToNumberString(1000, true), Utils.ToNumberString(4000, true), " " }, new[] { row[3], row[7], row[10], row[11] });
+            }
+        }
+
+        // The stock report lists a product with its barcode, company and stand-by money.
+        [Fact]
+        public void ProductInvReportListsTheProduct()
+        {
+            Execute("INSERT INTO Mahaleha (Code, namespareh) VALUES ('1', 'Hall A')",
+                "INSERT INTO Mahseollist (CodeVahed, namemahsool) VALUES (1, 'Box')",
+                "INSERT INTO Vahed (Code, CodeVahed) VALUES (1, 1)",
+                "INSERT INTO Mojody (autonumber, codekala) VALUES (1, 'K1')",
+                "INSERT INTO mojody_tab (mojody_id, tab_id) VALUES (1, 1)",
+                "INSERT INTO tbltab (tab_id) VALUES (1)",
+                "INSERT INTO tblPrices (p14, p15, p16, referenceIdProduct, active) VALUES (100, '0', '0', 'K1', 1)",
+                "INSERT INTO KALA (codekala, namekala, code_sub1, code_sub2, Vahed, MainVahedForosh, standbymoney, [date], barcode, Company) VALUES ('K1', 'Pen', 1, 1, 1, 1, 50, '2025-01-05 00:00:00', 'B-1', 'Acme')");
+            using (var form = new ProductInvReportForm())
+            {
+                form.Show();
+                Member<ToolStripButton>(form, "toolStripButton4").PerformClick();
+                string[] row = Member<List<string[]>>(form, "reportRows").ToArray()[0];
+                Assert.Equal(new[] { "B-1", "Pen", "Acme", Utils.ToNumberString(50, true) }, new[] { row[3], row[4], row[10], row[row.Length - 1] });
+            }
+        }
+
+        // The party list shows a group in its tree and a party in its list, with its id as the
+        // row's tag.
+        [Fact]
+        public void SubListShowsGroupAndParty()
+        {
+            Execute("INSERT INTO Subs (SubId, SubName, IsGroup) VALUES (1, 'Shops', 1)",
+                "INSERT INTO Subs (SubId, SubName, IsGroup, IsCustomer, GSubID) VALUES (2, 'Ali', 0, 1, 1)");
+            using (var form = new Products.SubListForm())
+            {
+                form.Show();
+                Assert.Equal("Shops", Member<TreeView>(form, "treeView1").Nodes[0].Nodes[0].Text);
+                ListViewItem party = Member<ListView>(form, "listView1").Items[1];
+                Assert.Equal(new object[] { 2, "True", "Ali" }, new object[] { party.Tag, party.SubItems[1].Text, party.SubItems[2].Text });
+            }
+        }
+    }
+}
