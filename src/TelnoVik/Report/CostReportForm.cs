@@ -345,10 +345,10 @@ namespace TelnoVik.Report
             }
 
             Utils.OpenConnection();
-            // The two markers take the picker values GetDateCmd binds, in order, for the date range
-            // on i2Date1.
+            // The picker values that are set bound the range on i2Date1; GetDateCmd binds them in
+            // order.
             OleDbDataReader rd = Utils.GetDateCmd(
-                "Select tblWorksheets.*, tblStations.sName From tblWorksheets Left Join tblStations On tblWorksheets.objId=tblStations.i2Id Where i2Type=1 " + Code + StrDriver + " And i2Date1 BETWEEN ? AND ?" + GetSortString(),
+                "Select tblWorksheets.*, tblStations.sName From tblWorksheets Left Join tblStations On tblWorksheets.objId=tblStations.i2Id Where i2Type=1 " + Code + StrDriver + Utils.AndDateCmd("i2Date1", Tag1, Tag2) + GetSortString(),
                 "i2Date1", Tag1, Tag2
                 ).ExecuteReader();
 
@@ -458,7 +458,7 @@ namespace TelnoVik.Report
             // This query has no i2Type condition and no join. It is filtered only by date and by
             // the optional driver, and it is ordered by i2Date1 rather than by the chosen sort.
             OleDbDataReader rd = Utils.GetDateCmd(
-                "Select * From tblWorksheets Where i2Date1 BETWEEN ? AND ?" + StrDriver + " Order By i2Date1",
+                "Select * From tblWorksheets Where 1=1" + Utils.AndDateCmd("i2Date1", Tag1, Tag2) + StrDriver + " Order By i2Date1",
                 "i2Date1", Tag1, Tag2
                 ).ExecuteReader();
 
@@ -534,7 +534,7 @@ namespace TelnoVik.Report
             // Worksheets with no matching station get an empty sName, which is shown as "ثبت نشده"
             // below.
             OleDbDataReader rd = Utils.GetDateCmd(
-                "Select Sum(txtMablegh) As Jam, tblWorksheets.objId, tblStations.sName From tblWorksheets Left Join tblStations On tblWorksheets.objId=tblStations.i2Id Where i2Type=1 And  i2Date1 BETWEEN ? AND ?" + ObjCode + " Group By tblWorksheets.objId,tblStations.sName",
+                "Select Sum(txtMablegh) As Jam, tblWorksheets.objId, tblStations.sName From tblWorksheets Left Join tblStations On tblWorksheets.objId=tblStations.i2Id Where i2Type=1" + Utils.AndDateCmd("i2Date1", Tag1, Tag2) + ObjCode + " Group By tblWorksheets.objId,tblStations.sName",
                 "i2Date1", Tag1, Tag2
                 ).ExecuteReader();
 

@@ -423,9 +423,8 @@ namespace TelnoVik.Report
             }
 
             ValdaLor.Code.Utils.OpenConnection();
-            // The sales query holds the [@dsDate1] and [@dsDate2] placeholders; d1 and d2 are
-            // handed to GetDateCmd with the "dsDate" name for them.
-            OleDbDataReader fu = ValdaLor.Code.Utils.GetDateCmd(BuildSalesQuery(a + b2), "dsDate", d1, d2).ExecuteReader();
+            // The sales query takes the dates that are set on ds.dsDate, bound by GetDateCmd.
+            OleDbDataReader fu = ValdaLor.Code.Utils.GetDateCmd(BuildSalesQuery(ValdaLor.Code.Utils.AndDateCmd("ds.dsDate", d1, d2) + a + b2), "dsDate", d1, d2).ExecuteReader();
             double f = 0, g = 0, h = 0;
             int j = 0;
 
@@ -545,7 +544,7 @@ namespace TelnoVik.Report
                 dsXg6iFjSk1P3KfqMseabbdIJ6XWk1gdX68lSd13ivKUG  
 
                 pds ON pds.Id_Ds=ds.dsId
-                WHERE ds.Cancel_Ds=false AND ds.dsDate >= [@dsDate1] AND ds.dsDate<= [@dsDate2]" + g + " " + a + @" 
+                WHERE ds.Cancel_Ds=false" + g + " " + a + @" 
 
                 GROUP BY ds.dsDate, ds.dsId, cu.No_User, cu.cuName, ds.dsSeries, v.Remain_Debt, ds.Express, ds.Id_Way, ds.bought, ds.Sub_User_Id, ds.dsdiscount, ds.dsdiscountType, ds.PreFaktor, ds.dspaid, ds.payable_discount1, ds.payable_discount2, ds.diverse, ds.dsIdSaz, ds.dsstatick, ds.ValueFactor, ds.dsIdSale, ds.money_wage, ds.min_buy_dis, us.No_User" + GetOrderByClause();
         }

@@ -197,7 +197,7 @@ namespace TelnoVik.Work
 
             ValdaLor.Code.Utils.OpenConnection();
 
-            string CmdText = "SELECT Work.*, ListLeave.Caption AS Leave, ListVacation.Caption AS Vacation FROM (((Work LEFT JOIN ListLeave ON Work.TypeLeave = ListLeave.No) LEFT JOIN ListVacation ON Work.TypeVacation = ListVacation.No) LEFT JOIN ListMission ON Work.TypeMission = ListMission.No) LEFT JOIN ListRobbery ON Work.TypeRobbery = ListRobbery.No @date";
+            string CmdText = "SELECT Work.*, ListLeave.Caption AS Leave, ListVacation.Caption AS Vacation FROM (((Work LEFT JOIN ListLeave ON Work.TypeLeave = ListLeave.No) LEFT JOIN ListVacation ON Work.TypeVacation = ListVacation.No) LEFT JOIN ListMission ON Work.TypeMission = ListMission.No) LEFT JOIN ListRobbery ON Work.TypeRobbery = ListRobbery.No" + ValdaLor.Code.Utils.WhereDateCmdPostfix();
 
             OleDbDataReader R = ValdaLor.Code.Utils.GetDateCmd(CmdText, "Work.[Date]", FromDate, ToDate).ExecuteReader();
             while (R.Read())

@@ -325,8 +325,8 @@ namespace ValdaLor.Code
             }
             else if (query.Contains("@date"))
             {
-                // With no date, the marker's WHERE and ANDs are removed; a query without the
-                // marker (its condition from AndDateCmd) is left as it is.
+                // With no date, every WHERE and AND in the text of a query holding the marker is
+                // removed; a query without the marker (its condition from AndDateCmd) is left as it is.
                 query = query.Replace("WHERE", "");
                 query = query.Replace("where", "");
                 query = query.Replace("Where", "");
