@@ -1,10 +1,8 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using TelnoVik.Assets;
-using TelnoVik.Backup;
 using ValdaLor;
 using ValdaLor.Code;
 using ValdaLor.Controls;
@@ -95,18 +93,11 @@ namespace TelnoVik.Tests
         [Fact]
         public void MainWindowHasATabPerOpenWindow()
         {
-            // Behind the licence the machine code reads as unknown, as on hardware that can't be read.
-            Licensing.LicenseManager.CachedMachineCode = "1";
-            var closer = new System.Windows.Forms.Timer { Interval = 100 };
-            closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is MessageBoxFa || f is CheckBackupForm).ToList()) f.Close(); };
-            closer.Start();
-            var main = new MainForm();
-            try
+            WithMainWindow(main =>
             {
-                main.Show();
                 foreach (string handler in new[] { "OpenReceivedFinanceReport", "OpenPayFinanceReport" })
                     typeof(MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { main, EventArgs.Empty });
-                var strip = (ToolStrip)typeof(MainForm).GetField("TabStrip", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+                var strip = Member<ToolStrip>(main, "TabStrip");
                 Assert.Equal(3, main.MdiChildren.Length);   // with the history window the load opens
                 while (main.MdiChildren.Length > 0)
                 {
@@ -116,15 +107,7 @@ namespace TelnoVik.Tests
                     main.MdiChildren[0].Close();
                 }
                 Assert.False(strip.Visible);
-            }
-            finally
-            {
-                closer.Stop();
-                // The main window's load makes every later error end the program: not in the tests.
-                Application.ThreadException -= (ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(ThreadExceptionEventHandler), main, "HandleThreadException");
-                AppDomain.CurrentDomain.UnhandledException -= (UnhandledExceptionEventHandler)Delegate.CreateDelegate(typeof(UnhandledExceptionEventHandler), main, "HandleUnhandledException");
-                main.Dispose();
-            }
+            });
         }
 
         // An amount's unit on a screen (the asset window's cost) shows the currency stored in the

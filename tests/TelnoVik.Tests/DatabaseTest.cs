@@ -1,10 +1,16 @@
 // A fresh database made from schema.sql in a folder of its own, the administrator logged in.
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using Core.Shared;
 using Launcher2;
+using TelnoVik.Backup;
 using ValdaLor.Classes;
 using ValdaLor.Code;
+using ValdaLor.Controls;
 using Xunit;
 
 namespace TelnoVik.Tests
@@ -39,6 +45,35 @@ namespace TelnoVik.Tests
             DatabaseHelper.MainConnection.Open();
             foreach (string s in sql) DatabaseHelper.ExecuteMainNonQuery(s);
             DatabaseHelper.MainConnection.Close();
+        }
+
+        protected static T Member<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        // Runs with the main window shown, message boxes and the backup check closed as they come.
+        protected static void WithMainWindow(Action<MainForm> run)
+        {
+            // Behind the licence the machine code reads as unknown, as on hardware that can't be read.
+            Licensing.LicenseManager.CachedMachineCode = "1";
+            var closer = new System.Windows.Forms.Timer { Interval = 100 };
+            closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is MessageBoxFa || f is CheckBackupForm).ToList()) f.Close(); };
+            closer.Start();
+            var main = new MainForm();
+            try
+            {
+                main.Show();
+                run(main);
+            }
+            finally
+            {
+                closer.Stop();
+                // The main window's load makes every later error end the program: not in the tests.
+                Application.ThreadException -= (ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(ThreadExceptionEventHandler), main, "HandleThreadException");
+                AppDomain.CurrentDomain.UnhandledException -= (UnhandledExceptionEventHandler)Delegate.CreateDelegate(typeof(UnhandledExceptionEventHandler), main, "HandleUnhandledException");
+                main.Dispose();
+            }
         }
     }
 }

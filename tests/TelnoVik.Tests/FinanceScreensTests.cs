@@ -1,4 +1,3 @@
-using System.Reflection;
 using System.Windows.Forms;
 using TelnoVik.Framework;
 using Xunit;
@@ -10,11 +9,6 @@ namespace TelnoVik.Tests
     {
         public FinanceScreensTests() : base(Display.Read)
         {
-        }
-
-        private static T Member<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         // With no sort saved for it, the person list loads in the table's order: its departments

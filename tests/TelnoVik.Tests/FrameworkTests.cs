@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Core.Shared;
 using TelnoVik.Report;
@@ -16,11 +15,6 @@ namespace TelnoVik.Tests
     {
         public FrameworkTests() : base(Display.Read)
         {
-        }
-
-        private static T Member<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         // A report saves its sort under its title, one row per title however often it is saved, and

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using TelnoVik.Loan;
 using ValdaLor;
@@ -18,11 +17,6 @@ namespace TelnoVik.Tests
             Execute("INSERT INTO Person (ID, FirstName, LastName) VALUES (1, 'Ali', 'Rahimi')",
                 "INSERT INTO Person (ID, FirstName, LastName) VALUES (2, 'Sara', 'Karimi')");
             User.CurrentUser.AccessList.Add(new UserAccess { FormTag = "LoanPersonListForm", Value = 1 });
-        }
-
-        private static T Member<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         // Fills the add window that the list's New button opens, and saves it.

@@ -1,5 +1,5 @@
 using System;
-using System.Reflection;
+using System.Linq;
 using System.Windows.Forms;
 using TelnoVik.Report;
 using TelnoVik.Taxation;
@@ -13,11 +13,6 @@ namespace TelnoVik.Tests
     {
         public PayrollScreensTests() : base(Display.Read)
         {
-        }
-
-        private static T Member<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         // The salary report filters its saved query on the year it opens with and builds.
@@ -38,7 +33,8 @@ namespace TelnoVik.Tests
         {
             Execute("INSERT INTO F4460 (code, name) VALUES (1, 'P1')",
                 "INSERT INTO F4463 (code, name, mobile, code_b) VALUES (5, 'Ali', '', 1)",
-                "INSERT INTO F4463 (code, name, mobile, code_b) VALUES (6, 'Sara', '', 2)");
+                "INSERT INTO F4463 (code, name, mobile, code_b) VALUES (6, 'Sara', '', 2)",
+                "INSERT INTO F4462 (code, code_g_m, MONTHH, YEARR, code_b, code_f) VALUES (5, 'Base', 3, " + new System.Globalization.PersianCalendar().GetYear(DateTime.Today) + ", 1, 5)");
             using (var form = new SalaryTableReportForm())
             {
                 form.Show();
@@ -49,6 +45,8 @@ namespace TelnoVik.Tests
                 sub.SelectedIndex = 1;
                 var e = Record.Exception(() => Member<ToolStripButton>(form, "tsbBuildTable").PerformClick());
                 Assert.DoesNotContain("A.", e.Message);
+                object record = Assert.Single(Member<System.Collections.IList>(form, "salaryRecords").Cast<object>());
+                Assert.Equal(5, record.GetType().GetField("PersonCode").GetValue(record));
                 Core.Shared.DatabaseHelper.MainConnection.Close();
             }
         }

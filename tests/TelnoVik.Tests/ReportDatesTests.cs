@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using TelnoVik.Report;
 using ValdaLor;
@@ -16,11 +15,6 @@ namespace TelnoVik.Tests
     {
         public ReportDatesTests() : base(Display.Read)
         {
-        }
-
-        private static T Member<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         // The finance report lists and totals the document in its range (the last month) and not

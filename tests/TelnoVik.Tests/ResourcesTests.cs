@@ -1,11 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
-using System.Windows.Forms;
-using TelnoVik.Backup;
 using TelnoVik.Work;
-using ValdaLor.Controls;
 using Xunit;
 
 namespace TelnoVik.Tests
@@ -23,26 +19,11 @@ namespace TelnoVik.Tests
         [Fact]
         public void WorkListOpensFromTheMainMenu()
         {
-            // Behind the licence the machine code reads as unknown, as on hardware that can't be read.
-            Licensing.LicenseManager.CachedMachineCode = "1";
-            var closer = new System.Windows.Forms.Timer { Interval = 100 };
-            closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is MessageBoxFa || f is CheckBackupForm).ToList()) f.Close(); };
-            closer.Start();
-            var main = new MainForm();
-            try
+            WithMainWindow(main =>
             {
-                main.Show();
                 typeof(MainForm).GetMethod("OpenWorkList", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { main, EventArgs.Empty });
                 Assert.True(main.MdiChildren.OfType<WorkListForm>().Single().Visible);
-            }
-            finally
-            {
-                closer.Stop();
-                // The main window's load makes every later error end the program: not in the tests.
-                Application.ThreadException -= (ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(ThreadExceptionEventHandler), main, "HandleThreadException");
-                AppDomain.CurrentDomain.UnhandledException -= (UnhandledExceptionEventHandler)Delegate.CreateDelegate(typeof(UnhandledExceptionEventHandler), main, "HandleUnhandledException");
-                main.Dispose();
-            }
+            });
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Core.Shared;
 using TelnoVik.Assets;
@@ -22,11 +21,6 @@ namespace TelnoVik.Tests
 
         public SchemaTests() : base(Display.Read)
         {
-        }
-
-        private static T Member<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         // Documents of Sanad are listed with their person and amount, and summed by document type.

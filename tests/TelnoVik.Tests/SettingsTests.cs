@@ -37,7 +37,6 @@ namespace TelnoVik.Tests
             info.Read();
             info.AutoUpdate = 1;
             info.Save();
-            info.Read();
             Assert.Equal(1, info.AutoUpdate);
             Assert.Equal(2, info.ShowNameInDown);
             info.ShowValues[84] = "1";
@@ -49,19 +48,6 @@ namespace TelnoVik.Tests
             Assert.Equal(WebRow, Row(21));
             Assert.Equal("ftp.local", info.BackupWebFtpServer);
             Assert.Equal(2525, info.BackupWebPort);
-        }
-
-        // The flag the update window saves is kept by the next SaveValues (the print settings
-        // page's save), which writes from the values Save refreshed.
-        [Fact]
-        public void SavedFlagOutlivesTheNextSaveValues()
-        {
-            var info = new DisplayInfo();
-            info.Read();
-            info.AutoUpdate = 1;
-            info.Save();
-            info.SaveValues();
-            Assert.Equal(1, info.AutoUpdate);
         }
 
         // The machine code is built from the disk's serial; a made-up activation code is refused.

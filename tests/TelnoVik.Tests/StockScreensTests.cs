@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Windows.Forms;
 using TelnoVik.Report;
 using ValdaLor.Code;
@@ -14,11 +13,6 @@ namespace TelnoVik.Tests
     {
         public StockScreensTests() : base(Display.Read)
         {
-        }
-
-        private static T Member<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         // The sales profit report lists an invoice of the last month: its sale value (2 at 2500
