@@ -3,10 +3,7 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 using Core.Shared;
-using ValdaLor.Classes;
 using ValdaLor.Code;
-using ValdaLor.Controls;
-using ValdaLor.Forms;
 
 namespace TelnoVik.Report
 {
@@ -14,29 +11,18 @@ namespace TelnoVik.Report
     /// The assets (table Assets, as AssetAddForm writes them) by unit (Departments), with the sum
     /// of their cost.
     /// </summary>
-    public class AssetReportForm : LocalForm
+    public class AssetReportForm : PeriodReportForm
     {
-        private readonly ListView listView = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, GridLines = true, RightToLeftLayout = true };
-        private readonly StatusStrip statusStrip = new StatusStrip();
-        private readonly ToolStripStatusLabel sumLabel = new ToolStripStatusLabel();
-
-        public AssetReportForm()
+        public AssetReportForm() : base("AssetReportForm", "Name", "Title", "Model", "Location", "UseLife", "Cost")
         {
-            Name = "AssetReportForm";
             ClientSize = new Size(640, 400);
-            foreach (string column in new[] { "Name", "Title", "Model", "Location", "UseLife", "Cost" })
-                listView.Columns.Add(column, 100);
-            statusStrip.Items.Add(sumLabel);
-            Controls.Add(listView);
-            Controls.Add(statusStrip);
-            ControlTools.SetFormFont(this);
-            Utils.EditListViewCurrency(ref listView);
-            Load += (s, e) => Fetch();
+            foreach (ColumnHeader column in listView.Columns)
+                column.Width = 100;
+            UsesDates = false;
         }
 
-        private void Fetch()
+        protected override double Fetch(DateTime from, DateTime to)
         {
-            listView.Items.Clear();
             double sum = 0;
             Utils.OpenConnection();
             OleDbDataReader dr = new OleDbCommand("SELECT d.Name,a.Title,a.Model,a.Location,a.UseLife,a.Cost FROM Assets a LEFT JOIN Departments d ON a.DepartmentID=d.ID ORDER BY d.Name,a.Title", DatabaseHelper.MainConnection).ExecuteReader();
@@ -49,9 +35,7 @@ namespace TelnoVik.Report
             }
             dr.Close();
             DatabaseHelper.MainConnection.Close();
-            sumLabel.Text = Constants.Sum + Utils.ToNumberStringList(sum, true) + " " + CurrencyLabel.Currency;
-            if (Utils.DisplayData.AutoSizeList != 2)
-                ControlTools.ListAutoSizeColumns(listView);
+            return sum;
         }
     }
 }

@@ -12,8 +12,8 @@ using PersianDateUtils;
 namespace TelnoVik.Report
 {
     /// <summary>
-    /// The frame of the plain reports (as BankReportForm): two Persian dates, a show button, a
-    /// list and a sum. Each report reads its rows in Fetch and returns the sum it shows.
+    /// The frame of the plain reports: two Persian dates, a show button, a list and a sum. Each
+    /// report reads its rows in Fetch and returns the sum it shows.
     /// </summary>
     public abstract class PeriodReportForm : LocalForm
     {
@@ -22,7 +22,7 @@ namespace TelnoVik.Report
         private readonly TextBox toBox = new TextBox { AccessibleName = "ToDate", Width = 90 };
         private readonly Button showButton = new Button { Text = "نمایش", AutoSize = true };
         protected ListView listView = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, GridLines = true, RightToLeftLayout = true };
-        private readonly StatusStrip statusStrip = new StatusStrip();
+        protected readonly StatusStrip statusStrip = new StatusStrip();
         private readonly ToolStripStatusLabel sumLabel = new ToolStripStatusLabel();
 
         protected PeriodReportForm(string name, params string[] columns)

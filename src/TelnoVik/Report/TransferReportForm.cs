@@ -3,10 +3,7 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 using Core.Shared;
-using ValdaLor.Classes;
 using ValdaLor.Code;
-using ValdaLor.Controls;
-using ValdaLor.Forms;
 
 namespace TelnoVik.Report
 {
@@ -15,33 +12,23 @@ namespace TelnoVik.Report
     /// them from), newest first, with their sum. DealingReportForm reports the dealings the same
     /// way from Q_Dealing.
     /// </summary>
-    public class TransferReportForm : LocalForm
+    public class TransferReportForm : PeriodReportForm
     {
         private readonly string query;
-        private readonly ListView listView = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, GridLines = true, RightToLeftLayout = true };
-        private readonly StatusStrip statusStrip = new StatusStrip();
-        private readonly ToolStripStatusLabel sumLabel = new ToolStripStatusLabel();
 
         public TransferReportForm() : this("TransferReportForm", "Q_Transfer") { }
 
-        protected TransferReportForm(string name, string query)
+        protected TransferReportForm(string name, string query) : base(name, "FactorID", "Code", "VDate", "Description", "Description_Row", "Value")
         {
-            Name = name;
             this.query = query;
             ClientSize = new Size(760, 400);
-            foreach (string column in new[] { "FactorID", "Code", "VDate", "Description", "Description_Row", "Value" })
-                listView.Columns.Add(column, 110);
-            statusStrip.Items.Add(sumLabel);
-            Controls.Add(listView);
-            Controls.Add(statusStrip);
-            ControlTools.SetFormFont(this);
-            Utils.EditListViewCurrency(ref listView);
-            Load += (s, e) => Fetch();
+            foreach (ColumnHeader column in listView.Columns)
+                column.Width = 110;
+            UsesDates = false;
         }
 
-        private void Fetch()
+        protected override double Fetch(DateTime from, DateTime to)
         {
-            listView.Items.Clear();
             double sum = 0;
             Utils.OpenConnection();
             OleDbDataReader dr = new OleDbCommand("SELECT * FROM " + query + " ORDER BY FactorID DESC", DatabaseHelper.MainConnection).ExecuteReader();
@@ -53,9 +40,7 @@ namespace TelnoVik.Report
             }
             dr.Close();
             DatabaseHelper.MainConnection.Close();
-            sumLabel.Text = Constants.Sum + Utils.ToNumberStringList(sum, true) + " " + CurrencyLabel.Currency;
-            if (Utils.DisplayData.AutoSizeList != 2)
-                ControlTools.ListAutoSizeColumns(listView);
+            return sum;
         }
     }
 }
