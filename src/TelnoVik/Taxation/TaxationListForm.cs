@@ -66,7 +66,7 @@ namespace TelnoVik.Taxation
 
         private void Delete()
         {
-            if (!UserAccess.GetFromTag(UserAccess.GetTag(Name)).HasAccess(AccessRules.Delete, true)) return;
+            if (!UserAccess.GetFromTag(Name).HasAccess(AccessRules.Delete, true)) return;
             if (MessageBoxFa.Show("آیا مورد انتخاب شده حذف شود؟", "حذف", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) != MBFDialogResult.Yes) return;
             Utils.OpenConnection();
             foreach (string sql in new[] { "DELETE FROM TaxationDetail WHERE TaxationID = ?", "DELETE FROM Taxation WHERE ID = ?" })

@@ -40,8 +40,8 @@ namespace ValdaLor.Forms
             Controls.Add(listView);
             Controls.Add(toolBar);
 
-            // Rights are looked up through the access form named like this class.
-            access = UserAccess.GetFromTag(UserAccess.GetTag(Name));
+            // Rights are looked up by the window's name, as the program's own lists do.
+            access = UserAccess.GetFromTag(Name);
             ControlTools.SetFormFont(this);
             if (Utils.DisplayData.ToolbarImageSize == 1)
                 ControlTools.SetToolStripImage(toolBar);
