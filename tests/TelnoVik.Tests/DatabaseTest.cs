@@ -28,7 +28,7 @@ namespace TelnoVik.Tests
             SoftwareSetup.AppDirectory = folder;
             SoftwareSetup.LicenseKey = "local.db";
             Assert.True(DatabaseHelper.ConnectMainDatabase());
-            if (logIn) User.CurrentUser = User.Get(1);
+            if (logIn) { User.CurrentUser = User.Get(1); User.CurrentUser.AccessList = UserAccess.GetList(1); }
             if (display == Display.New) Utils.DisplayData = new DisplayInfo();
             if (display == Display.Read) Utils.ReadDisplayInfo();
         }

@@ -1,5 +1,7 @@
+using System.Linq;
 using System.Windows.Forms;
 using TelnoVik.Framework;
+using ValdaLor.Controls;
 using Xunit;
 
 namespace TelnoVik.Tests
@@ -22,6 +24,31 @@ namespace TelnoVik.Tests
                 list.Show();
                 Assert.Equal(2, Member<ToolStripComboBox>(list, "departmentComboBox").Items.Count);
                 Assert.Equal("0", Member<ToolStripStatusLabel>(list, "countLabel").Text);
+            }
+        }
+
+        // The administrator of a new database adds a bank through the list's New button on the
+        // rights schema.sql gives him; a refusal's message is closed and the bank is missing.
+        [Fact]
+        public void AdministratorAddsABankFromTheList()
+        {
+            var filler = new Timer { Interval = 50 };
+            filler.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.OfType<MessageBoxFa>().ToList()) f.Close();
+                var form = Application.OpenForms.OfType<BankAddForm>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                filler.Stop();
+                Member<TextBox>(form, "nameBox").Text = "Melli";
+                ((Button)form.AcceptButton).PerformClick();
+            };
+            filler.Start();
+            using (var list = new BankListForm())
+            {
+                list.Show();
+                Member<ToolStripButton>(list, "newButton").PerformClick();
+                filler.Dispose();
+                Assert.Contains("Melli", Member<ListView>(list, "listView").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
             }
         }
     }

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using TelnoVik.Loan;
 using ValdaLor;
-using ValdaLor.Classes;
 using ValdaLor.Controls;
 using Xunit;
 
@@ -16,7 +15,6 @@ namespace TelnoVik.Tests
         {
             Execute("INSERT INTO Person (ID, FirstName, LastName) VALUES (1, 'Ali', 'Rahimi')",
                 "INSERT INTO Person (ID, FirstName, LastName) VALUES (2, 'Sara', 'Karimi')");
-            User.CurrentUser.AccessList.Add(new UserAccess { FormTag = "LoanPersonListForm", Value = 1 });
         }
 
         // Fills the add window that the list's New button opens, and saves it.
