@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using ValdaLor.Classes;
 using ValdaLor.Code;
@@ -191,6 +192,8 @@ namespace TelnoVik.Framework
                     if (value != 0)
                         rights.Add(new UserAccess { FormID = ((AccessForm)row.Tag).Id, FormTag = ((AccessForm)row.Tag).Tag, Value = value });
                 }
+                // Rights the grid does not list (their access form has no row) are kept as held.
+                rights.AddRange(user.AccessList.FindAll(a => !grid.Rows.Cast<DataGridViewRow>().Any(r => ((AccessForm)r.Tag).Tag == a.FormTag)));
                 user.AccessList = rights;
                 if (user.ID == 0)
                     User.Insert(user);
