@@ -23,7 +23,7 @@ namespace TelnoVik.Tests
         public void WarehouseListShowsOnlyTheChosenDates()
         {
             Func<int, string> daysAgo = d => DateTime.Today.AddDays(-d).ToString("yyyy-MM-dd") + " 10:30:00";
-            Execute("INSERT INTO Operators (ID, OpName) VALUES (1, 'Hasan')", "INSERT INTO users (id, FullName) VALUES (1, 'Admin')",
+            Execute("INSERT INTO Operators (ID, OpName) VALUES (1, 'Hasan')",
                 "INSERT INTO EnterStorehouse (StoreID, StoreDocNumber, StoreDate, OpID, UserID) VALUES (1, 'W-2', '" + daysAgo(2) + "', 1, 1)",
                 "INSERT INTO EnterStorehouse (StoreID, StoreDocNumber, StoreDate, OpID, UserID) VALUES (2, 'W-40', '" + daysAgo(40) + "', 1, 1)");
             using (var form = new WarehouseListForm(DocTypes.Enter))

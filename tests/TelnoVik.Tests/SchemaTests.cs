@@ -67,14 +67,14 @@ namespace TelnoVik.Tests
             }
         }
 
-        // Each entry document is listed with its operator, user and, where the operator's form
-        // type asks for one, its referee; the star marks a document in the database.
+        // Each entry document is listed with its operator, user (the administrator's name, from
+        // the database's first rows) and, where the operator's form type asks for one, its
+        // referee; the star marks a document in the database.
         [Fact]
         public void WarehouseListShowsEntryDocuments()
         {
             Execute("INSERT INTO Operators (ID, OpName, FormType) VALUES (1, 'Hasan', 1)",
                 "INSERT INTO Referee (ID, RefName) VALUES (2, 'Sara')",
-                "INSERT INTO users (id, FullName) VALUES (1, 'Admin')",
                 "INSERT INTO EnterStorehouse (StoreID, StoreDocNumber, StoreDate, OpID, RefID, DocsType, UserID, Stared) VALUES (1, 'W-1', '" + today + "', 1, 2, 0, 1, 1)",
                 "INSERT INTO EnterStorehouse (StoreID, StoreDocNumber, StoreDate, OpID, DocsType, UserID) VALUES (2, 'W-2', '" + today + "', 1, 0, 1)");
             using (var form = new WarehouseListForm(DocTypes.Enter))
@@ -83,7 +83,7 @@ namespace TelnoVik.Tests
                 Member<ToolStripButton>(form, "RefreshButton").PerformClick();
                 var rows = Member<ListView>(form, "listView1").Items.Cast<ListViewItem>().ToList();
                 Assert.Equal(new[] { "W-1", "W-2" }, rows.Select(r => r.SubItems[1].Text));
-                Assert.Equal(new[] { "Hasan", "Admin", "Sara" }, new[] { rows[0].SubItems[2].Text, rows[0].SubItems[5].Text, rows[0].SubItems[6].Text });
+                Assert.Equal(new[] { "Hasan", "admin", "Sara" }, new[] { rows[0].SubItems[2].Text, rows[0].SubItems[5].Text, rows[0].SubItems[6].Text });
                 Assert.Equal(new[] { 0, -1 }, rows.Select(r => r.ImageIndex));
                 rows[1].Selected = true;
                 Member<ToolStripButton>(form, "Star").PerformClick();
