@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Core.Shared;
+using TelnoVik.Framework;
 using TelnoVik.Report;
 using ValdaLor.Classes;
 using ValdaLor.Code;
@@ -55,6 +56,35 @@ namespace TelnoVik.Tests
             UserAccess products = UserAccess.GetFromTag("Products");
             Assert.True(products.HasAccess(AccessRules.Add) && products.HasAccess(AccessRules.Edit) && products.HasAccess(AccessRules.Delete));
             Assert.False(UserAccess.GetFromTag("Stores").HasAccess(AccessRules.View));
+        }
+
+        // OK on the administrator's edit window, unchanged, keeps his rights rows whose tag no grid
+        // row carries (User.Update rewrites them all), and the schema run again adds none.
+        [Fact]
+        public void EditingTheAdministratorKeepsHisRights()
+        {
+            int before = UserAccess.GetList(1).Count;
+            var presser = new Timer { Interval = 50 };
+            presser.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "UserEditForm" && f.Visible);
+                if (form == null) return;
+                presser.Stop();
+                ((Button)form.AcceptButton).PerformClick();
+            };
+            presser.Start();
+            using (var list = new UserListForm())
+            {
+                list.Show();
+                Member<ListView>(list, "listView").Items.Cast<ListViewItem>().Single(i => (int)i.Tag == 1).Selected = true;
+                Member<ToolStripButton>(list, "editButton").PerformClick();
+            }
+            presser.Dispose();
+            Assert.Equal(before, UserAccess.GetList(1).Count);
+            DatabaseHelper.MainConnection.Open();
+            DatabaseHelper.ApplySchema(DatabaseHelper.MainConnection);
+            DatabaseHelper.MainConnection.Close();
+            Assert.Equal(before, UserAccess.GetList(1).Count);
         }
     }
 }
