@@ -79,6 +79,7 @@ namespace TelnoVik.Tests
                 Member<ListView>(list, "listView").Items.Cast<ListViewItem>().Single(i => (int)i.Tag == 1).Selected = true;
                 Member<ToolStripButton>(list, "editButton").PerformClick();
             }
+            Assert.False(presser.Enabled); // the edit window was reached and OK pressed
             presser.Dispose();
             Assert.Equal(before, UserAccess.GetList(1).Count);
             DatabaseHelper.MainConnection.Open();
