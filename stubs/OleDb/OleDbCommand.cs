@@ -93,7 +93,7 @@ namespace System.Data.OleDb
         }
 
         private static readonly Regex Token = new Regex(
-            @"'(?:[^']|'')*'|""[^""]*""|\[@[^\]]*\]|\[[^\]]*\]|#[^#'\r\n]{1,40}#|@\w+|\?|\w+|\s+|.",
+            @"'(?:[^']|'')*'|--[^\r\n]*|""[^""]*""|\[@[^\]]*\]|\[[^\]]*\]|#[^#'\r\n]{1,40}#|@\w+|\?|\w+|\s+|.",
             RegexOptions.Compiled);
 
         // Access SQL to SQLite SQL; counts the parameter markers, each one becomes @pN in turn.
@@ -117,7 +117,7 @@ namespace System.Data.OleDb
                     depth--;
                     continue;
                 }
-                if (s.StartsWith("'")) continue;
+                if (s.StartsWith("'") || s.StartsWith("--")) continue;
                 if (u == "N" && i + 1 < t.Count && t[i + 1].StartsWith("'")) { t[i] = ""; continue; }
                 if (s == "?" || s.StartsWith("@") || s.StartsWith("[@")) { t[i] = "@p" + markers++; continue; }
                 if (s.StartsWith("#") && s.Length > 2)

@@ -266,7 +266,6 @@ CREATE TABLE IF NOT EXISTS [TransitStation] ([ID] INTEGER PRIMARY KEY, [StationN
 CREATE TABLE IF NOT EXISTS [Union] ([ID] INTEGER PRIMARY KEY, [TaxUnion] TEXT, [UnionName] TEXT);
 CREATE TABLE IF NOT EXISTS [User] ([Default] INT DEFAULT 0, [FirstName] TEXT, [ID] INTEGER PRIMARY KEY, [IncDec] TEXT, [LastName] TEXT, [LockDateTime] TEXT, [Name] TEXT, [Password] TEXT, [SaveName] BOOLEAN DEFAULT 0, [SavePass] BOOLEAN DEFAULT 0, [User ID] TEXT, [UserID] INT DEFAULT 0, [UserName] TEXT, [RegTime] DATETIME DEFAULT (datetime('now','localtime')));
 CREATE TABLE IF NOT EXISTS [User_N] ([Default] INT DEFAULT 0, [FirstName] TEXT, [ID] INTEGER PRIMARY KEY, [IncDec] TEXT, [LastName] TEXT, [LockDateTime] TEXT, [Name] TEXT, [Password] TEXT, [SaveName] BOOLEAN DEFAULT 0, [SavePass] BOOLEAN DEFAULT 0, [User ID] TEXT, [UserID] INT DEFAULT 0, [UserName] TEXT, [RegTime] DATETIME DEFAULT (datetime('now','localtime')));
-CREATE TABLE IF NOT EXISTS [users] ([bm] TEXT, [id] INT DEFAULT 0, [wm] DOUBLE DEFAULT 0, [FullName] TEXT);
 CREATE TABLE IF NOT EXISTS [Vaams] ([Name] TEXT);
 CREATE TABLE IF NOT EXISTS [Vahed] ([Code] INT DEFAULT 0, [CodeVahed] INT DEFAULT 0);
 CREATE TABLE IF NOT EXISTS [Version] ([SendStatus] TEXT, [VName] TEXT);
@@ -313,13 +312,14 @@ CREATE VIEW IF NOT EXISTS [vProductList] AS SELECT 0.0 AS [Balance], 0.0 AS [Bal
 CREATE VIEW IF NOT EXISTS [vProductListAll] AS SELECT 0.0 AS [Balance], 0.0 AS [Balance20], 0 AS [Code], 0.0 AS [CountD], 0.0 AS [CountX], '' AS [Des], 0.0 AS [FinCostRial], 0 AS [Id], 0 AS [KindCode], '' AS [KindName], 0.0 AS [LastChangePriceRial], '' AS [Name], 0.0 AS [PrBalance], 0 AS [PKind], 0 AS [PrKind], '' AS [PrKindName], '' AS [PrSubUnit], 0 AS [PSegment], 0 AS [R], 0 AS [Row], 0.0 AS [SArzeshKol], 0.0 AS [SBuyPriceRial], '' AS [SDes], 0 AS [SegmentCode], '' AS [SegmentName], 0 AS [Show], 0.0 AS [SSalePrice], 0.0 AS [SSalePrice20], 0.0 AS [SSalePriceRial], '' AS [SSubUnit], 0.0 AS [SubArzesh], '' AS [SubUnit], '' AS [TaxPayId], 0.0 AS [TaxPer], '' AS [Unit] WHERE 0;
 CREATE VIEW IF NOT EXISTS [qryCheckList] AS SELECT '' AS [AccountNO], '' AS [BankName], '' AS [CheckDocNO], '' AS [ChecksID], '' AS [CheckValue], '' AS [Code], '' AS [DueDate], '' AS [EvidenceCode], '' AS [ExceptBuyCheckNotPaid], '' AS [FinanceID], '' AS [FinanceNO], '' AS [FinanceType], '' AS [FNO], '' AS [Mobile], '' AS [Notes], '' AS [PaidStatus], '' AS [PersonName], '' AS [RealDueDate], '' AS [Referee] WHERE 0;
 CREATE VIEW IF NOT EXISTS [qryTaxationReport] AS SELECT 0 AS [isIncome], '' AS [levelCode], 0.0 AS [remain], '' AS [taxationCategory], '' AS [titleNature], 0.0 AS [valueOfCurrentPeriod], '' AS [yearTitle] WHERE 0;
+-- The program's users under the name the warehouse lists join (Users.FullName by Users.ID).
+CREATE VIEW IF NOT EXISTS [users] AS SELECT '' AS [bm], [ID] AS [id], 0.0 AS [wm], [Name] AS [FullName] FROM [User];
 
 -- First rows. The administrator (user 1, who cannot be deleted) with no password; no licence
--- rows. Each user added gets his row in [users], whose FullName the warehouse lists show.
-CREATE TRIGGER IF NOT EXISTS [UserFullName] AFTER INSERT ON [User] BEGIN INSERT INTO [users] ([id], [FullName]) VALUES (NEW.[ID], NEW.[Name]); END;
+-- rows.
 INSERT OR IGNORE INTO [User] ([ID], [Name], [UserName], [Password], [FirstName], [LastName], [Default], [LockDateTime], [IncDec]) VALUES (1, 'admin', 'admin', '', '', '', 1, '', '');
--- The administrator's rights: view, add, edit and delete (15) on each tag that the program's
--- checks (UserAccess.GetFromTag) read in plain text, once per tag; the hidden tags have no row.
+-- The rights of the administrator: view, add, edit and delete (15) on each tag that the checks
+-- of the program (UserAccess.GetFromTag) read in plain text, once per tag; hidden tags have none.
 INSERT INTO [AS_USER_ACCESS] ([U_ID], [F_TAG], [U_A_VALUE]) SELECT 1, 'ASSET', 15 WHERE NOT EXISTS (SELECT * FROM [AS_USER_ACCESS] WHERE [U_ID] = 1 AND [F_TAG] = 'ASSET');
 INSERT INTO [AS_USER_ACCESS] ([U_ID], [F_TAG], [U_A_VALUE]) SELECT 1, 'ASFees', 15 WHERE NOT EXISTS (SELECT * FROM [AS_USER_ACCESS] WHERE [U_ID] = 1 AND [F_TAG] = 'ASFees');
 INSERT INTO [AS_USER_ACCESS] ([U_ID], [F_TAG], [U_A_VALUE]) SELECT 1, 'BasesFees', 15 WHERE NOT EXISTS (SELECT * FROM [AS_USER_ACCESS] WHERE [U_ID] = 1 AND [F_TAG] = 'BasesFees');
