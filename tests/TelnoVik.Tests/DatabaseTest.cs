@@ -52,6 +52,28 @@ namespace TelnoVik.Tests
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
+        // Presses the button and hands the window it opens, once shown, to fill (which ends with
+        // its OK); a message box before it is closed. Answers whether the window was reached.
+        protected static bool FillWhenShown(ToolStripButton button, Func<Form, bool> match, Action<Form> fill)
+        {
+            bool reached = false;
+            using (var filler = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                filler.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.OfType<MessageBoxFa>().ToList()) f.Close();
+                    var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
+                    if (form == null) return;
+                    filler.Stop();
+                    reached = true;
+                    fill(form);
+                };
+                filler.Start();
+                button.PerformClick();
+            }
+            return reached;
+        }
+
         // Runs with the main window shown, message boxes and the backup check closed as they come.
         protected static void WithMainWindow(Action<MainForm> run)
         {

@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
 using TelnoVik.Framework;
-using ValdaLor.Controls;
 using Xunit;
 
 namespace TelnoVik.Tests
@@ -32,22 +31,14 @@ namespace TelnoVik.Tests
         [Fact]
         public void AdministratorAddsABankFromTheList()
         {
-            var filler = new Timer { Interval = 50 };
-            filler.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.OfType<MessageBoxFa>().ToList()) f.Close();
-                var form = Application.OpenForms.OfType<BankAddForm>().FirstOrDefault(f => f.Visible);
-                if (form == null) return;
-                filler.Stop();
-                Member<TextBox>(form, "nameBox").Text = "Melli";
-                ((Button)form.AcceptButton).PerformClick();
-            };
-            filler.Start();
             using (var list = new BankListForm())
             {
                 list.Show();
-                Member<ToolStripButton>(list, "newButton").PerformClick();
-                filler.Dispose();
+                FillWhenShown(Member<ToolStripButton>(list, "newButton"), f => f is BankAddForm, form =>
+                {
+                    Member<TextBox>(form, "nameBox").Text = "Melli";
+                    ((Button)form.AcceptButton).PerformClick();
+                });
                 Assert.Contains("Melli", Member<ListView>(list, "listView").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
             }
         }

@@ -64,23 +64,12 @@ namespace TelnoVik.Tests
         public void EditingTheAdministratorKeepsHisRights()
         {
             int before = UserAccess.GetList(1).Count;
-            var presser = new Timer { Interval = 50 };
-            presser.Tick += (s, e) =>
-            {
-                var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "UserEditForm" && f.Visible);
-                if (form == null) return;
-                presser.Stop();
-                ((Button)form.AcceptButton).PerformClick();
-            };
-            presser.Start();
             using (var list = new UserListForm())
             {
                 list.Show();
                 Member<ListView>(list, "listView").Items.Cast<ListViewItem>().Single(i => (int)i.Tag == 1).Selected = true;
-                Member<ToolStripButton>(list, "editButton").PerformClick();
+                Assert.True(FillWhenShown(Member<ToolStripButton>(list, "editButton"), f => f.GetType().Name == "UserEditForm", form => ((Button)form.AcceptButton).PerformClick()));
             }
-            Assert.False(presser.Enabled); // the edit window was reached and OK pressed
-            presser.Dispose();
             Assert.Equal(before, UserAccess.GetList(1).Count);
             DatabaseHelper.MainConnection.Open();
             DatabaseHelper.ApplySchema(DatabaseHelper.MainConnection);

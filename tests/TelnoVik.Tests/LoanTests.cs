@@ -20,22 +20,15 @@ namespace TelnoVik.Tests
         // Fills the add window that the list's New button opens, and saves it.
         private static void Add(Form list, int person, string contract, DateTime date)
         {
-            var filler = new Timer { Interval = 50 };
-            filler.Tick += (s, e) =>
+            FillWhenShown(Member<ToolStripButton>(list, "addBtn"), f => f is LoanPersonAddForm, form =>
             {
-                var form = Application.OpenForms.OfType<LoanPersonAddForm>().FirstOrDefault(f => f.Visible);
-                if (form == null) return;
-                filler.Stop();
                 Member<ComboBox>(form, "personBox").SelectedIndex = person;
                 Member<TextBox>(form, "contractBox").Text = contract;
                 Member<EasyDateTime>(form, "dateBox").Value = date;
                 Member<NumericTextBox>(form, "sumBox").Text = "1000";
                 Member<NumericTextBox>(form, "periodBox").Text = "100";
                 ((Button)form.AcceptButton).PerformClick();
-            };
-            filler.Start();
-            Member<ToolStripButton>(list, "addBtn").PerformClick();
-            filler.Dispose();
+            });
         }
 
         private static string[] Contracts(Form list)
