@@ -40,7 +40,7 @@ namespace TelnoVik.Storehouse
             ClientSize = new System.Drawing.Size(320, 220);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = false;
-            operatorBox.DropDownStyle = refereeBox.DropDownStyle = ComboBoxStyle.DropDownList;
+            operatorBox.DropDownStyle = refereeBox.DropDownStyle = ComboBoxStyle.DropDown;
             operatorBox.DisplayMember = refereeBox.DisplayMember = "Value";
             Control[] boxes = { numberBox, dateBox, operatorBox, refereeBox, refBox };
             string[] texts = { "StoreDocNumber", "StoreDate", "OpName", "RefName", "StoreRef" };
@@ -97,21 +97,38 @@ namespace TelnoVik.Storehouse
                 if (item.Key == key) box.SelectedItem = item;
         }
 
-        private static object Key(ComboBox box)
+        // The row of the name picked or typed in the box: one the table holds by that name, else a
+        // new row with the next ID (an operator's with FormType 1, so the list shows his referee).
+        private static object Key(ComboBox box, string table, string column, string insert)
         {
-            return box.SelectedItem == null ? (object)DBNull.Value : int.Parse(((KeyValuePair<string, string>)box.SelectedItem).Key);
+            string name = box.Text.Trim();
+            if (name == "") return DBNull.Value;
+            OleDbCommand cmd = new OleDbCommand("SELECT ID FROM " + table + " WHERE " + column + "=@Name", DatabaseHelper.MainConnection);
+            cmd.Parameters.AddWithValue("@Name", name);
+            object found = cmd.ExecuteScalar();
+            if (found != null && found != DBNull.Value) return Convert.ToInt32(found);
+            int newId = 1;
+            try { newId = Convert.ToInt32(new OleDbCommand("SELECT Max(ID) FROM " + table, DatabaseHelper.MainConnection).ExecuteScalar()) + 1; }
+            catch { }
+            cmd = new OleDbCommand(insert, DatabaseHelper.MainConnection);
+            cmd.Parameters.AddWithValue("@ID", newId);
+            cmd.Parameters.AddWithValue("@Name", name);
+            cmd.ExecuteNonQuery();
+            return newId;
         }
 
         private void Save(object sender, EventArgs e)
         {
             // The list joins the operator with an inner join, so a document without one would not be listed.
-            if (numberBox.Text.Trim() == "" || operatorBox.SelectedItem == null) return;
+            if (numberBox.Text.Trim() == "" || operatorBox.Text.Trim() == "") return;
             Utils.OpenConnection();
+            object op = Key(operatorBox, "Operators", "OpName", "INSERT INTO Operators (ID, OpName, FormType) VALUES (@ID, @Name, 1)");
+            object referee = Key(refereeBox, "Referee", "RefName", "INSERT INTO Referee (ID, RefName) VALUES (@ID, @Name)");
             OleDbCommand cmd;
             if (id > 0 && !copy)
             {
                 cmd = new OleDbCommand("UPDATE " + section + " SET StoreDocNumber=@Number, StoreDate=@Date, OpID=@Op, RefID=@Ref, StoreRef=@StoreRef WHERE StoreID=@ID", DatabaseHelper.MainConnection);
-                AddHeader(cmd);
+                AddHeader(cmd, op, referee);
                 cmd.Parameters.AddWithValue("@ID", id);
             }
             else
@@ -120,7 +137,7 @@ namespace TelnoVik.Storehouse
                 try { newId = Convert.ToInt32(new OleDbCommand("SELECT Max(StoreID) FROM " + section, DatabaseHelper.MainConnection).ExecuteScalar()) + 1; }
                 catch { }
                 cmd = new OleDbCommand("INSERT INTO " + section + " (StoreDocNumber, StoreDate, OpID, RefID, StoreRef, StoreID, StoreRefID, DocsType, UserID, Stared) VALUES (@Number, @Date, @Op, @Ref, @StoreRef, @ID, @RefDoc, @DocsType, @UserID, False)", DatabaseHelper.MainConnection);
-                AddHeader(cmd);
+                AddHeader(cmd, op, referee);
                 cmd.Parameters.AddWithValue("@ID", newId);
                 cmd.Parameters.AddWithValue("@RefDoc", id < 0 ? docId : 0);
                 cmd.Parameters.AddWithValue("@DocsType", docsType);
@@ -132,12 +149,12 @@ namespace TelnoVik.Storehouse
             Close();
         }
 
-        private void AddHeader(OleDbCommand cmd)
+        private void AddHeader(OleDbCommand cmd, object op, object referee)
         {
             cmd.Parameters.AddWithValue("@Number", numberBox.Text.Trim());
             cmd.Parameters.AddWithValue("@Date", dateBox.Value.Date);
-            cmd.Parameters.AddWithValue("@Op", Key(operatorBox));
-            cmd.Parameters.AddWithValue("@Ref", Key(refereeBox));
+            cmd.Parameters.AddWithValue("@Op", op);
+            cmd.Parameters.AddWithValue("@Ref", referee);
             cmd.Parameters.AddWithValue("@StoreRef", refBox.Text.Trim());
         }
     }
