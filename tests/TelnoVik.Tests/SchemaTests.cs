@@ -93,6 +93,30 @@ namespace TelnoVik.Tests
             }
         }
 
+        // On a new database, two entry documents added through the list's Add button with the same
+        // operator typed in are listed under his name, and his Operators row is made once.
+        [Fact]
+        public void WarehouseAddKeepsATypedOperatorOnce()
+        {
+            using (var list = new WarehouseListForm(DocTypes.Enter))
+            {
+                list.Show();
+                foreach (string number in new[] { "150", "151" })
+                    Assert.True(FillWhenShown(Member<ToolStripButton>(list, "AddButton"), f => f is EnterAddForm, form =>
+                    {
+                        // The window's first text box is the document number, its first combo box the operator.
+                        form.Controls.OfType<TextBox>().First().Text = number;
+                        form.Controls.OfType<ComboBox>().First().Text = "رضا کریمی";
+                        ((Button)form.AcceptButton).PerformClick();
+                        if (form.DialogResult != DialogResult.OK) form.Close(); // a refused Save leaves it open
+                    }));
+                Assert.Equal(new[] { "150 رضا کریمی", "151 رضا کریمی" }, Member<ListView>(list, "listView1").Items.Cast<ListViewItem>().Select(r => r.SubItems[1].Text + " " + r.SubItems[2].Text));
+            }
+            DatabaseHelper.MainConnection.Open();
+            Assert.Equal(1, DatabaseHelper.ExecuteMainScalar("SELECT COUNT(*) FROM Operators"));
+            DatabaseHelper.MainConnection.Close();
+        }
+
         // New assets get their own IDs, and an edit changes only its own row.
         [Fact]
         public void AssetsSavedTwiceKeepTheirOwnRows()
