@@ -98,8 +98,8 @@ namespace TelnoVik.Storehouse
         }
 
         // The row of the name picked or typed in the box: one the table holds by that name, else a
-        // new row with the next ID (an operator's with FormType 1, so the list shows his referee).
-        private static object Key(ComboBox box, string table, string column, string insert)
+        // new row with the next ID and the further fields given.
+        private static object Key(ComboBox box, string table, string column, params DBQueryField[] more)
         {
             string name = box.Text.Trim();
             if (name == "") return DBNull.Value;
@@ -107,14 +107,9 @@ namespace TelnoVik.Storehouse
             cmd.Parameters.AddWithValue("@Name", name);
             object found = cmd.ExecuteScalar();
             if (found != null && found != DBNull.Value) return Convert.ToInt32(found);
-            int newId = 1;
-            try { newId = Convert.ToInt32(new OleDbCommand("SELECT Max(ID) FROM " + table, DatabaseHelper.MainConnection).ExecuteScalar()) + 1; }
-            catch { }
-            cmd = new OleDbCommand(insert, DatabaseHelper.MainConnection);
-            cmd.Parameters.AddWithValue("@ID", newId);
-            cmd.Parameters.AddWithValue("@Name", name);
-            cmd.ExecuteNonQuery();
-            return newId;
+            var fields = new List<DBQueryField> { new DBQueryField("ID", 0, DBDataType.Integer), new DBQueryField(column, name, DBDataType.String) };
+            fields.AddRange(more);
+            return DatabaseHelper.AssignNextId(fields, table);
         }
 
         private void Save(object sender, EventArgs e)
@@ -122,8 +117,9 @@ namespace TelnoVik.Storehouse
             // The list joins the operator with an inner join, so a document without one would not be listed.
             if (numberBox.Text.Trim() == "" || operatorBox.Text.Trim() == "") return;
             Utils.OpenConnection();
-            object op = Key(operatorBox, "Operators", "OpName", "INSERT INTO Operators (ID, OpName, FormType) VALUES (@ID, @Name, 1)");
-            object referee = Key(refereeBox, "Referee", "RefName", "INSERT INTO Referee (ID, RefName) VALUES (@ID, @Name)");
+            // A new operator gets FormType 1, so the list shows his documents' referee.
+            object op = Key(operatorBox, "Operators", "OpName", new DBQueryField("FormType", 1, DBDataType.Integer));
+            object referee = Key(refereeBox, "Referee", "RefName");
             OleDbCommand cmd;
             if (id > 0 && !copy)
             {
@@ -133,9 +129,7 @@ namespace TelnoVik.Storehouse
             }
             else
             {
-                int newId = 1;
-                try { newId = Convert.ToInt32(new OleDbCommand("SELECT Max(StoreID) FROM " + section, DatabaseHelper.MainConnection).ExecuteScalar()) + 1; }
-                catch { }
+                int newId = DatabaseHelper.NextIdForColumn(section, "StoreID");
                 cmd = new OleDbCommand("INSERT INTO " + section + " (StoreDocNumber, StoreDate, OpID, RefID, StoreRef, StoreID, StoreRefID, DocsType, UserID, Stared) VALUES (@Number, @Date, @Op, @Ref, @StoreRef, @ID, @RefDoc, @DocsType, @UserID, False)", DatabaseHelper.MainConnection);
                 AddHeader(cmd, op, referee);
                 cmd.Parameters.AddWithValue("@ID", newId);
