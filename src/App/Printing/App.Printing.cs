@@ -57,7 +57,7 @@ namespace App.Printing
 				}
 				// The opening here and the closing at 55 use the same condition, so the pair
 				// always balances. Any change to one must also be made to the other.
-				if (displayData.FactorNumber != 2 || displayData.FactorDate != 2)
+				if (displayData.FactorNumber == 2 || displayData.FactorDate == 2)
 				{
 					stringBuilder.Append(StringLookup.vFFg9nOlbaS(~744729731 ^ -744701256));
 				}
@@ -71,7 +71,7 @@ namespace App.Printing
 					stringBuilder.Append(StringLookup.vFFg9nOlbaS(2076829610 ^ 2076222454) + TicketPrinter.wGt5hR1hwV(array[3], Escaping.B4N3NrJWEf(labels[1])) + StringLookup.vFFg9nOlbaS(-823689131 ^ -823717683));
 					stringBuilder.Append(StringLookup.vFFg9nOlbaS(1249415627 ^ 1248970107) + num2 + StringLookup.vFFg9nOlbaS(-589058538 ^ -588580136) + Escaping.B4N3NrJWEf(values[1]) + StringLookup.vFFg9nOlbaS(1057417339 >> 1 ^ 528737445));
 				}
-				if (displayData.FactorNumber != 2 || displayData.FactorDate != 2)
+				if (displayData.FactorNumber == 2 || displayData.FactorDate == 2)
 				{
 					stringBuilder.Append(StringLookup.vFFg9nOlbaS(1192354219 ^ 1192325239));
 				}
