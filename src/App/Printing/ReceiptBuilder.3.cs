@@ -183,9 +183,9 @@ internal partial class ReceiptBuilder
 		if (note != "")
 		{
 			html.Append(StringTable.Get(27294));
-			// The line breaks are replaced before encoding, so the note's line breaks are encoded
-			// together with the rest of the text.
-			html.Append(StringTable.Get(181214) + HtmlEncoder.Encode(note.Replace(StringTable.Get(13622), StringTable.Get(27064))) + StringTable.Get(26994));
+			// The line breaks are replaced after encoding, so the break markup is kept as markup
+			// while the rest of the text is encoded.
+			html.Append(StringTable.Get(181214) + HtmlEncoder.Encode(note).Replace(StringTable.Get(13622), StringTable.Get(27064)) + StringTable.Get(26994));
 			html.Append(StringTable.Get(27318));
 		}
 		// Signature boxes are printed only when FactorSign is 2. The image is added only when
