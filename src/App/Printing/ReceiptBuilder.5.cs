@@ -110,9 +110,9 @@ namespace App.Printing
             if (values[7] != "")
             {
                 stringBuilder.Append(Strings.Get(27294));
-                // The line-break replacement runs before encoding, so the inserted markup is
-                // encoded along with the text.
-                stringBuilder.Append(Strings.Get(185390) + FormatFontTag(fontConfigList[3], HtmlEncoder.Encode(labels[7])) + Strings.Get(3342) + HtmlEncoder.Encode(values[7].Replace(Strings.Get(13622), Strings.Get(27064))) + Strings.Get(26994));
+                // The line-break replacement runs after encoding, so the inserted markup is
+                // kept as markup while the text is encoded.
+                stringBuilder.Append(Strings.Get(185390) + FormatFontTag(fontConfigList[3], HtmlEncoder.Encode(labels[7])) + Strings.Get(3342) + HtmlEncoder.Encode(values[7]).Replace(Strings.Get(13622), Strings.Get(27064)) + Strings.Get(26994));
                 stringBuilder.Append(Strings.Get(27318));
             }
             // The item table appears only when columns is not null, and rows must then be
@@ -196,7 +196,7 @@ namespace App.Printing
             // The fixed note prints only when its flag is 2 and the text is not empty.
             if (displayData.FactorConstDesc == 2 && displayData.ConstDesc != "")
             {
-                stringBuilder.Append(Strings.Get(185546) + HtmlEncoder.Encode(displayData.ConstDesc.Replace(Strings.Get(13622), Strings.Get(27064))) + Strings.Get(27270));
+                stringBuilder.Append(Strings.Get(185546) + HtmlEncoder.Encode(displayData.ConstDesc).Replace(Strings.Get(13622), Strings.Get(27064)) + Strings.Get(27270));
             }
             // The signature block prints only when FactorSign is 2. text starts as the placeholder
             // from the string table and is replaced by the image markup when the picture is
