@@ -608,7 +608,7 @@ namespace App.Receipts
                         {
                             stringBuilder.Append(StringTable.StringTable.GetString2(1208235251 ^ 1208859953));
                         }
-                        else if (displayData.FactorUnit == 2 || displayData.FactorAmountFi == 2 || displayData.DiscountUnit == 2)
+                        else if (displayData.FactorUnit == 2 || displayData.FactorAmountFi == 2 || displayData.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(ItemsList[11]))
                         {
                             stringBuilder.Append(StringTable.StringTable.GetString2(-1900315197 ^ -1900873787));
                         }
@@ -625,7 +625,7 @@ namespace App.Receipts
                         {
                             stringBuilder.Append(StringTable.StringTable.GetString2(-426321768 ^ -425766566));
                         }
-                        else if (displayData.FactorUnit == 2 || displayData.FactorAmountFi == 2 || displayData.ShopPrice == 2)
+                        else if (displayData.FactorUnit == 2 || displayData.FactorAmountFi == 2 || displayData.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(ItemsList[11]))
                         {
                             stringBuilder.Append(StringTable.StringTable.GetString2(unchecked(1028852686 + 809886998) ^ 1838250722));
                         }
