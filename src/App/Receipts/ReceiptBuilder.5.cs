@@ -376,7 +376,7 @@ namespace App.Receipts
                 // When both debt settings are on, the amount and its letters print on separate
                 // lines. When only the letters setting is on, labels[16] and values[16] are
                 // printed in the wider C:4 layout instead.
-                if (displayInfo.FactorDebtor == 2 && displayInfo.FactorDebtorLetter == 2) { builder.Append("<" + PrintDocumentBuilder.FormatFontLabel(fonts[3], PersianDateHelper.LocalizeNumber(labels[17])) + "<C:1><" + PersianDateHelper.LocalizeNumber(values[17]) + ":R4>"); }
+                if (displayInfo.FactorDebtor == 2 && displayInfo.FactorDebtorLetter == 2) { if (labels.Count > 17) { builder.Append("<" + PrintDocumentBuilder.FormatFontLabel(fonts[3], PersianDateHelper.LocalizeNumber(labels[17])) + "<C:1><" + PersianDateHelper.LocalizeNumber(values[17]) + ":R4>"); } }
                 else if (displayInfo.FactorDebtorLetter == 2) { builder.Append("<" + PrintDocumentBuilder.FormatFontLabel(fonts[3], PersianDateHelper.LocalizeNumber(labels[16])) + "<C:4><" + PersianDateHelper.LocalizeNumber(values[16]) + ":R4>"); }
             }
             // An empty note is skipped. Line breaks in the note become two spaces, so it prints as
