@@ -648,13 +648,13 @@ namespace App.Receipts
                 {
                     PrintTextNEW.Append(StringTable.StringTable.GetString2(632476) + FormatFontLabel(FontArr[3], PersianDateHelper.LocalizeNumber(discountfield[16])) + StringTable.StringTable.GetString2(632172) + FormatFontLabel(FontArr[3], PersianDateHelper.LocalizeNumber(discountValue[16])) + StringTable.StringTable.GetString2(48792));
                 }
-                // When both debtor settings are on, the letter line uses entry 17. When only
-                // FactorDebtorLetter is on, it falls back to entry 16.
-                if (item_cf.FactorDebtor == 2 && item_cf.FactorDebtorLetter == 2)
+                // When both debtor settings are on and entry 17 exists, the letter line uses entry
+                // 17. When only FactorDebtorLetter is on, it falls back to entry 16.
+                if (item_cf.FactorDebtor == 2 && item_cf.FactorDebtorLetter == 2 && discountfield.Count > 17)
                 {
                     PrintTextNEW.Append(StringTable.StringTable.GetString2(632410) + FormatFontLabel(FontArr[3], PersianDateHelper.LocalizeNumber(discountfield[17])) + StringTable.StringTable.GetString2(10338) + PersianDateHelper.LocalizeNumber(discountValue[17]) + StringTable.StringTable.GetString2(48792));
                 }
-                else if (item_cf.FactorDebtorLetter == 2)
+                else if (item_cf.FactorDebtorLetter == 2 && item_cf.FactorDebtor != 2)
                 {
                     PrintTextNEW.Append(StringTable.StringTable.GetString2(632410) + FormatFontLabel(FontArr[3], PersianDateHelper.LocalizeNumber(discountfield[16])) + StringTable.StringTable.GetString2(10338) + PersianDateHelper.LocalizeNumber(discountValue[16]) + StringTable.StringTable.GetString2(48792));
                 }
