@@ -80,6 +80,8 @@ namespace App.Receipts
             bool badw = true;
 
             List<ReceiptRow> taw = new List<ReceiptRow>();
+            try
+            {
             while (myReader71.Read())
             {
                 ReceiptRow d = new ReceiptRow();
@@ -145,7 +147,11 @@ namespace App.Receipts
                 }
                 taw.Add(d);
             }
-            myReader71.Close();
+            }
+            finally
+            {
+                myReader71.Close();
+            }
 
             // The totals and the unit-tracking flags are reset before the second pass over the
             // collected rows.
@@ -221,15 +227,22 @@ namespace App.Receipts
             string gk2 = "select " + sf + "rowTop, " + sf + "rowBottom, " + sf + "rowItems from " + sf + "header_factora4 where codeFA4=" + uid.ToString();
 
             OleDbDataReader storeFactora4 = new OleDbCommand(gk2, DatabaseHelper.MainConnection).ExecuteReader();
+            double sFactora4_2, sFactora4_1, sFactora4_3;
+            try
+            {
             // With no matching header row, Read returns false and the column access below throws.
             storeFactora4.Read();
-            double sFactora4_2 = double.Parse(storeFactora4[sf + "rowTop"].ToString());
-            double sFactora4_1 = double.Parse(storeFactora4[sf + "rowBottom"].ToString());
-            double sFactora4_3 = double.Parse(storeFactora4[sf + "rowItems"].ToString());
+            sFactora4_2 = double.Parse(storeFactora4[sf + "rowTop"].ToString());
+            sFactora4_1 = double.Parse(storeFactora4[sf + "rowBottom"].ToString());
+            sFactora4_3 = double.Parse(storeFactora4[sf + "rowItems"].ToString());
+            }
+            finally
+            {
+                storeFactora4.Close();
+            }
             // Worked header: items 10000, bottom 1000 and top 500 give sFactora4_4 = 10000 + 1000
             // - 500 = 10500.
             double sFactora4_4 = sFactora4_3 + sFactora4_1 - sFactora4_2;
-            storeFactora4.Close();
 
 
             string sp8 = "";
