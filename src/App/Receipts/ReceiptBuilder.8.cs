@@ -35,6 +35,8 @@ namespace App.Receipts
             // The reader uses the shared main connection, so that connection must already be open
             // before this call.
             OleDbDataReader reader = command.ExecuteReader();
+            try
+            {
             while (reader.Read())
             {
                 // Kind 19 reads its label, amount and trailing field from columns other than those
@@ -42,7 +44,7 @@ namespace App.Receipts
                 if (reportType == 19)
                 {
                     // The amount field is parsed with double.Parse on its string form, so a null
-                    // or non-numeric cell throws and the reader is left unclosed.
+                    // or non-numeric cell throws.
                     object[] objArray1 = new object[] { text, reader[StringTable.GetString2(-157420375 ^ -157439881)], StringTable.GetString2(1297863508 ^ 1297873718), ValdaLor.Code.Utils.ToNumberString(double.Parse(reader[StringTable.GetString2(-144061167 ^ -144673929)].ToString()), false), StringTable.GetString2(unchecked(1490324054 + -1726259448) ^ -235945668), reader[StringTable.GetString2(-2104748461 ^ -2104734865)], StringTable.GetString2(-625316183 ^ -625316583) };
                     text = string.Concat(objArray1);
                 }
@@ -52,9 +54,13 @@ namespace App.Receipts
                     text = string.Concat(objArray2);
                 }
             }
-            // Close happens only when every row is read without an exception; a failure inside the
-            // loop leaves the reader open on the shared connection.
-            reader.Close();
+            }
+            finally
+            {
+                // Close runs even when a row fails inside the loop, so the reader never stays open
+                // on the shared connection.
+                reader.Close();
+            }
             // Each row ends in a two-character separator, and the last one is cut off here; with
             // no rows the text is empty and only the prefix is returned.
             return (StringTable.GetString2(-(-1577060571) ^ 1577104657) + (text.Length >= 2 ? text.Substring(0, text.Length - 2) : text));
