@@ -387,7 +387,7 @@ namespace App.Receipts {
                             builder.Append(StringTable.StringTable.GetString2(-702945589 ^ -703566599));
                         } else if(display.FactorUnit == 2 && display.FactorAmountFi == 2 || (display.FactorUnit == 2 && display.DiscountUnit == 2 && !PersianDateUtils.PersianDateHelper.IsHolidayName(values[11]) || display.FactorAmountFi == 2 && display.DiscountUnit == 2 && !PersianDateUtils.PersianDateHelper.IsHolidayName(values[11]))) {
                             builder.Append(StringTable.StringTable.GetString2(1485183426 ^ 1485803520));
-                        } else if(display.FactorUnit == 2 || display.FactorAmountFi == 2 || display.DiscountUnit == 2) {
+                        } else if(display.FactorUnit == 2 || display.FactorAmountFi == 2 || display.DiscountUnit == 2 && !PersianDateUtils.PersianDateHelper.IsHolidayName(values[11])) {
                             builder.Append(StringTable.StringTable.GetString2(unchecked(-533574636 - 1722370307) ^ 2038466839));
                         }
                     } else if(isA4 && ValdaLor.Code.Utils.DisplayData.FactorA4 == 4 || !isA4 && ValdaLor.Code.Utils.DisplayData.FactorA5 == 4) {
@@ -395,7 +395,7 @@ namespace App.Receipts {
                             builder.Append(StringTable.StringTable.GetString2(-970542865 ^ -969983267));
                         } else if(display.FactorUnit == 2 && display.FactorAmountFi == 2 || (display.FactorUnit == 2 && display.ShopPrice == 2 && !PersianDateUtils.PersianDateHelper.IsHolidayName(values[11]) || display.FactorAmountFi == 2 && display.ShopPrice == 2 && !PersianDateUtils.PersianDateHelper.IsHolidayName(values[11]))) {
                             builder.Append(StringTable.StringTable.GetString2(1483675461 ^ 1483120263));
-                        } else if(display.FactorUnit == 2 || display.FactorAmountFi == 2 || display.ShopPrice == 2) {
+                        } else if(display.FactorUnit == 2 || display.FactorAmountFi == 2 || display.ShopPrice == 2 && !PersianDateUtils.PersianDateHelper.IsHolidayName(values[11])) {
                             builder.Append(StringTable.StringTable.GetString2(-1087557395 ^ -215485804 ^ 1275283583));
                         }
                     }
