@@ -794,7 +794,7 @@ namespace App.Reports
                     string[] Row = new string[Header.Count];
                     Row[0] = (i + 1).ToString();
                     Row[1] = Transaction[i].FinanceID.ToString();
-                    Row[2] = ValdaLor.Classes.Finance.GetFinanceType(Transaction[i].FinanceType);
+                    Row[2] = ValdaLor.Classes.Finance.GetFinanceTypeEn(Transaction[i].FinanceType);
                     Row[3] = PersianDateHelper.LocalizeDate(Transaction[i].FinanceDate);
                     Row[4] = Utils.ToNumberString(Transaction[i].FinancePrice, true);
                     Body.Add(Row);
