@@ -75,6 +75,7 @@ namespace Attendance
             reader.Close();
 
             command = new System.Data.OleDb.OleDbCommand(StringTable.StringTable.GetString2(-2092720775 << 3 ^ 437927252), Core.Shared.DatabaseHelper.MainConnection);
+            Shifts.Clear();
             reader = command.ExecuteReader();
             while (reader.Read()) {
                 ShiftRecord shift = new ShiftRecord();
@@ -143,24 +144,29 @@ namespace Attendance
                     try {
                         isHoliday = (bool)rows[row].Values[5];
                     } catch {
+                        isHoliday = false;
                     }
                     try {
                         additionalMinutes = (int)rows[row].Values[6];
                     } catch {
+                        additionalMinutes = 0;
                     }
                     try {
                         leaveMinutes = (int)rows[row].Values[7];
                     } catch {
+                        leaveMinutes = 0;
                     }
 
                     absenceType = (string)rows[row].Values[8];
                     try {
                         secondEntryTime = (int)rows[row].Values[9];
                     } catch {
+                        secondEntryTime = 0;
                     }
                     try {
                         secondExitTime = (int)rows[row].Values[10];
                     } catch {
+                        secondExitTime = 0;
                     }
                     extraShiftCode = (string)rows[row].Values[11];
                     description = (string)rows[row].Values[12];
