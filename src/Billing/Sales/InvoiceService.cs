@@ -338,9 +338,10 @@ namespace Billing.Sales
             // The first filter is repeated in several sub-parts, the second and third filters each
             // appear once, and the account id always ends the statement.
             OleDbDataReader reader = new OleDbCommand(StringTable.StringTable.GetString2(-970542865 ^ -970493801) + filter + StringTable.StringTable.GetString2(-2060120776 ^ -2060138148) + filter + StringTable.StringTable.GetString2(-625316183 ^ -625235793) + filter + StringTable.StringTable.GetString2(-1263446301 ^ -1263496823) + filter + StringTable.StringTable.GetString2(-2060120776 ^ -2060139010) + filter + StringTable.StringTable.GetString2(-1283141262 ^ -1283122340) + secondFilter + StringTable.StringTable.GetString2(341681863 ^ 341600915) + thirdFilter + StringTable.StringTable.GetString2(-1707147642 ^ -1707134742) + filter + StringTable.StringTable.GetString2(120645507 >> 3 ^ 15192884) + filter + StringTable.StringTable.GetString2(-970542865 ^ -970497575) + accountId.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
-            // DebitTotal and CreditTotal are static and are only assigned when the query returns a
-            // row. With no row, the comparison below uses whatever values an earlier call left in
-            // them.
+            // DebitTotal and CreditTotal are static. They are reset to zero first, so with no row
+            // the comparison below uses zero for both.
+            DebitTotal = 0.0;
+            CreditTotal = 0.0;
             if (((DbDataReader)reader).HasRows)
             {
                 ((DbDataReader)reader).Read();
@@ -520,7 +521,9 @@ namespace Billing.Sales
                 // written.
                 if (SoftwareSetup.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Accounting || SoftwareSetup.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus)
                 {
-                    double debt = GetPendingTax(int.Parse(((DbDataReader)reader)[StringTable.StringTable.GetString2(844479089 ^ 844605779)].ToString()));
+                    int personId = int.Parse(((DbDataReader)reader)[StringTable.StringTable.GetString2(844479089 ^ 844605779)].ToString());
+                    ((DbDataReader)reader).Close();
+                    double debt = GetPendingTax(personId);
                     // A negative tax value is turned into a positive amount owed. Zero or a
                     // positive value is shown as 0. For example, -250 becomes 250, and 120 becomes
                     // 0.
