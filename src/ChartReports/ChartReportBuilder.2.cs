@@ -137,7 +137,10 @@ namespace ChartReports
             sb.Append(@"<tr class='driving-header2'><td height='12' background='images/main_08.jpg' colspan='" + length.ToString() + @"' valign='top' align='center'>" + uY3KhSuAcP(fonts[3], DateFormatter.twHK7fFZmF(chartType)) + @"</td></tr>");//图标行
 
             sb.Append(@"<tr valign='top'><td align='center'>");
-            sb.Append(BuildChartScript(xLength, chartData, model, chartStype, haveData));
+            if (chartData.Count > 0)
+            {
+                sb.Append(BuildChartScript(xLength, chartData, model, chartStype, haveData));
+            }
             // The settings are read again right before the footer so the contact row shows the
             // current Tel and Address flags. A value of 3 on either flag turns its part of the row
             // on.
