@@ -955,7 +955,7 @@ namespace CheckFinanceReports
                     string[] arr1 = new string[s1.Count];
                     arr1[0] = (i + 1).ToString();
                     arr1[1] = L1[i].FinanceID.ToString();
-                    arr1[2] = ValdaLor.Classes.Finance.GetFinanceType(L1[i].FinanceType);
+                    arr1[2] = ValdaLor.Classes.Finance.GetFinanceTypeEn(L1[i].FinanceType);
                     arr1[3] = DateFormatter.XAZKr0fpOt(L1[i].FinanceDate);
                     arr1[4] = ValdaLor.Code.Utils.ToNumberString(L1[i].FinancePrice, true);
                     sa1.Add(arr1);
