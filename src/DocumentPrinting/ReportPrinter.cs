@@ -65,12 +65,11 @@ namespace DocumentPrinting
 			string result = "";
 			if (pointSum != "")
 			{
-				// This opens with a closing brace and never opens one, so the output depends on an
-				// enclosing group being left open before it.
-				result += "}";
+				// The row is wrapped in its own group, so braces stay balanced.
+				result += "{";
 				result += "积分" + "{\\fs" + FormatFontLabel(font, PersianDateHelper.LocalizeNumber(point)) + "}" + "积分，现累计";
 				result += "{\\fs" + PersianDateHelper.LocalizeNumber(pointSum) + "}";
-				result += "分。";
+				result += "分。}";
 			}
 
 			return result;
