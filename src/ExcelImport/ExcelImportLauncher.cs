@@ -241,7 +241,7 @@ namespace ExcelImport {
                         }
                         reader.Close();
                         rows[i].Values[2] = ((string)rows[i].Values[2]).Replace(ValdaLor.Classes.StringTools.AddHiddenChar(), "");
-                        rows[i].Values[3] = ((string)rows[i].Values[3]).Replace(ValdaLor.Classes.StringTools.AddHiddenChar(), "");
+                        rows[i].Values[6] = ((string)rows[i].Values[6]).Replace(ValdaLor.Classes.StringTools.AddHiddenChar(), "");
 
                         if ((string)rows[i].Values[1] != "" && Core.Shared.DatabaseHelper.ExistsRecordKeepOpen(StringTable.StringTable.GetString2(-255096722 + -1468754158 ^ -1723430690), StringTable.StringTable.GetString2(718239629 ^ 717873397), (string)rows[i].Values[1], StringTable.StringTable.GetString2(-2029386765 ^ -2029363397), id, true)) {
                             rows[i].AddResult = ValdaLor.Forms.AddDBResult.Ignored;
