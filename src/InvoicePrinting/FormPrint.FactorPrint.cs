@@ -367,7 +367,7 @@ namespace InvoicePrinting
             bodyText.Append(signPath);
 
             // The debtor entries are used only when strColet has more than 13 entries; this guards
-            // the reads of index 13 and 14.
+            // the reads of index 13, and index 14 is checked where it is read.
             if (strColet.Count > 13)
             {
                 if (displayInfo.FactorDebtor == 2)
@@ -380,7 +380,10 @@ namespace InvoicePrinting
                 // instead.
                 if (displayInfo.FactorDebtor == 2 && displayInfo.FactorDebtorLetter == 2)
                 {
-                    bodyText.Append(StringTable.Get(193206) + FormatFontTag(fontArr[3], HtmlEncoder.Encode(strColet[14])) + StringTable.Get(3342) + HtmlEncoder.Encode(showSeles[14]) + StringTable.Get(27270));
+                    if (strColet.Count > 14 && showSeles.Count > 14)
+                    {
+                        bodyText.Append(StringTable.Get(193206) + FormatFontTag(fontArr[3], HtmlEncoder.Encode(strColet[14])) + StringTable.Get(3342) + HtmlEncoder.Encode(showSeles[14]) + StringTable.Get(27270));
+                    }
                 }
                 else if (displayInfo.FactorDebtorLetter == 2)
                 {
@@ -388,15 +391,15 @@ namespace InvoicePrinting
                 }
             }
 
-            // Line breaks in the description are replaced with the markup break before encoding,
+            // Line breaks in the description are replaced with the markup break after encoding,
             // so they survive in the printed layout.
             if (displayInfo.FactorDesc == 2 && showSeles[8] != "")
             {
-                bodyText.Append(StringTable.Get(193272) + FormatFontTag(fontArr[3], HtmlEncoder.Encode(strColet[8])) + StringTable.Get(3342) + HtmlEncoder.Encode(showSeles[8].Replace(StringTable.Get(13622), StringTable.Get(27064))) + StringTable.Get(27270));
+                bodyText.Append(StringTable.Get(193272) + FormatFontTag(fontArr[3], HtmlEncoder.Encode(strColet[8])) + StringTable.Get(3342) + HtmlEncoder.Encode(showSeles[8]).Replace(StringTable.Get(13622), StringTable.Get(27064)) + StringTable.Get(27270));
             }
             if (displayInfo.FactorConstDesc == 2 && displayInfo.ConstDesc != "")
             {
-                bodyText.Append(StringTable.Get(193272) + HtmlEncoder.Encode(displayInfo.ConstDesc.Replace(StringTable.Get(13622), StringTable.Get(27064))) + StringTable.Get(27270));
+                bodyText.Append(StringTable.Get(193272) + HtmlEncoder.Encode(displayInfo.ConstDesc).Replace(StringTable.Get(13622), StringTable.Get(27064)) + StringTable.Get(27270));
             }
 
             //امضاکنندگان
