@@ -256,12 +256,12 @@ namespace InvoicePrinting
         else if (displayData.FactorDebtorLetter == 2)
           stringBuilder.Append(Strings.bJBBm7i7ajK(193206) + ReceiptBuilder.FormatFontTag(pFont[3], HtmlEncoder.VqaS4MQeau(plbal[13])) + Strings.bJBBm7i7ajK(3342) + HtmlEncoder.VqaS4MQeau(FRS[13]) + Strings.bJBBm7i7ajK(27270));
       }
-      // The line-break token in the notes is replaced before encoding, so the inserted break text
-      // is encoded along with the note.
+      // The line-break token in the notes is replaced after encoding, so the inserted break text
+      // is kept as markup.
       if (displayData.FactorDesc == 2 && FRS[8] != "")
-        stringBuilder.Append(Strings.bJBBm7i7ajK(193272) + ReceiptBuilder.FormatFontTag(pFont[3], HtmlEncoder.VqaS4MQeau(plbal[8])) + Strings.bJBBm7i7ajK(3342) + HtmlEncoder.VqaS4MQeau(FRS[8].Replace(Strings.bJBBm7i7ajK(13622), Strings.bJBBm7i7ajK(27064))) + Strings.bJBBm7i7ajK(27270));
+        stringBuilder.Append(Strings.bJBBm7i7ajK(193272) + ReceiptBuilder.FormatFontTag(pFont[3], HtmlEncoder.VqaS4MQeau(plbal[8])) + Strings.bJBBm7i7ajK(3342) + HtmlEncoder.VqaS4MQeau(FRS[8]).Replace(Strings.bJBBm7i7ajK(13622), Strings.bJBBm7i7ajK(27064)) + Strings.bJBBm7i7ajK(27270));
       if (displayData.FactorConstDesc == 2 && displayData.ConstDesc != "")
-        stringBuilder.Append(Strings.bJBBm7i7ajK(193272) + HtmlEncoder.VqaS4MQeau(displayData.ConstDesc.Replace(Strings.bJBBm7i7ajK(13622), Strings.bJBBm7i7ajK(27064))) + Strings.bJBBm7i7ajK(27270));
+        stringBuilder.Append(Strings.bJBBm7i7ajK(193272) + HtmlEncoder.VqaS4MQeau(displayData.ConstDesc).Replace(Strings.bJBBm7i7ajK(13622), Strings.bJBBm7i7ajK(27064)) + Strings.bJBBm7i7ajK(27270));
       if (displayData.FactorSign == 2)
       {
         string str = Strings.bJBBm7i7ajK(75384);
