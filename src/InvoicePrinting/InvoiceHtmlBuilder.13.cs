@@ -53,9 +53,9 @@ internal class InvoiceHtmlBuilder : ReceiptBuilder
             z = 4;
         if (ObjdisplayObject.FactorDate != 2)
             j = 4;
-        // The row is opened only when one of the two fields is hidden. When both are shown, their
-        // cells go straight into the row opened at line 34, which closes at line 53 is skipped.
-        if (ObjdisplayObject.FactorNumber != 2 || ObjdisplayObject.FactorDate != 2)
+        // The row is opened only when at least one of the two fields is shown. When both are
+        // hidden, no row is written.
+        if (ObjdisplayObject.FactorNumber == 2 || ObjdisplayObject.FactorDate == 2)
             str.Append(StringTable.StringTable.Get(27294));
 
         if (ObjdisplayObject.FactorNumber == 2)
@@ -68,7 +68,7 @@ internal class InvoiceHtmlBuilder : ReceiptBuilder
             str.Append(StringTable.StringTable.Get(183068) + FormatFontTag(fontList[3], HtmlEncoder.Encode(TitleFactorName[1])) + StringTable.StringTable.Get(26994));
             str.Append(StringTable.StringTable.Get(189018) + z + StringTable.StringTable.Get(189048) + HtmlEncoder.Encode(TitleFactorValue[1]) + StringTable.StringTable.Get(26994));
         }
-        if (ObjdisplayObject.FactorNumber != 2 || ObjdisplayObject.FactorDate != 2)
+        if (ObjdisplayObject.FactorNumber == 2 || ObjdisplayObject.FactorDate == 2)
             str.Append(StringTable.StringTable.Get(27318));
 
         // The third header line is written as a plain row unless its title matches one of two
@@ -216,10 +216,10 @@ internal class InvoiceHtmlBuilder : ReceiptBuilder
         // Line breaks in the note text are replaced after encoding with the same line separator
         // used elsewhere in this page.
         if (ObjdisplayObject.FactorDesc == 2 && TitleFactorValue[3] != "")
-            str.Append(StringTable.StringTable.Get(194936) + FormatFontTag(fontList[3], HtmlEncoder.Encode(TitleFactorName[3])) + StringTable.StringTable.Get(3342) + FormatFontTag(fontList[4], HtmlEncoder.Encode(TitleFactorValue[3].Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064)))) + StringTable.StringTable.Get(27270));
+            str.Append(StringTable.StringTable.Get(194936) + FormatFontTag(fontList[3], HtmlEncoder.Encode(TitleFactorName[3])) + StringTable.StringTable.Get(3342) + FormatFontTag(fontList[4], HtmlEncoder.Encode(TitleFactorValue[3]).Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064))) + StringTable.StringTable.Get(27270));
 
         if (ObjdisplayObject.FactorConstDesc == 2 && ObjdisplayObject.ConstDesc != "")
-            str.Append(StringTable.StringTable.Get(194936) + HtmlEncoder.Encode(ObjdisplayObject.ConstDesc.Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064))) + StringTable.StringTable.Get(27270));
+            str.Append(StringTable.StringTable.Get(194936) + HtmlEncoder.Encode(ObjdisplayObject.ConstDesc).Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064)) + StringTable.StringTable.Get(27270));
 
         #region Sign
         if (ObjdisplayObject.FactorSign == 2)
