@@ -226,13 +226,13 @@ namespace InvoicePrinting
             }
             if (display.FactorDesc == 2 && values[3] != "")
             {
-                // The Text(13622) to Text(27064) replacement happens before encoding, so the
-                // replacement text is encoded too.
-                html.Append(Text(196910) + FormatFontTag(fonts[3], HtmlEncoder.Encode(labels[3])) + Text(3342) + HtmlEncoder.Encode(values[3].Replace(Text(13622), Text(27064))) + Text(27270));
+                // The Text(13622) to Text(27064) replacement happens after encoding, so the
+                // replacement text is kept as markup.
+                html.Append(Text(196910) + FormatFontTag(fonts[3], HtmlEncoder.Encode(labels[3])) + Text(3342) + HtmlEncoder.Encode(values[3]).Replace(Text(13622), Text(27064)) + Text(27270));
             }
             if (display.FactorConstDesc == 2 && display.ConstDesc != "")
             {
-                html.Append(Text(196910) + HtmlEncoder.Encode(display.ConstDesc.Replace(Text(13622), Text(27064))) + Text(27270));
+                html.Append(Text(196910) + HtmlEncoder.Encode(display.ConstDesc).Replace(Text(13622), Text(27064)) + Text(27270));
             }
 
             if (display.FactorSign == 2)
