@@ -186,16 +186,16 @@ namespace InvoicePrinting
             {
                 if (values[4] != "")
                 {
-                    // The <BR> marks are rewritten before the text is passed to the encoder, not
-                    // after.
-                    sb.Append(@"<tr><td align=right colspan=" + (2 * w - 1).ToString() + @">" + FormatFontTag(fonts[3],Helpers.HtmlEncoder.VqaS4MQeau(factors[4])) + ":" + Helpers.HtmlEncoder.VqaS4MQeau(values[4].Replace("<BR>", "<br />")) + "</td></tr>");//توضیحات
+                    // The <BR> marks become line breaks, and the text between them is passed to
+                    // the encoder.
+                    sb.Append(@"<tr><td align=right colspan=" + (2 * w - 1).ToString() + @">" + FormatFontTag(fonts[3],Helpers.HtmlEncoder.VqaS4MQeau(factors[4])) + ":" + EncodeWithBreaks(values[4]) + "</td></tr>");//توضیحات
                 }
             }
             if (ci.FactorConstDesc == 2 )
             {
                 if (ci.ConstDesc != "")
                 {
-                    sb.Append(@"<tr><td align=right colspan=" + (2 * w - 1).ToString() + @">" + Helpers.HtmlEncoder.VqaS4MQeau(ci.ConstDesc.Replace("<BR>", "<br />")) + "</td></tr>");//توضیحات
+                    sb.Append(@"<tr><td align=right colspan=" + (2 * w - 1).ToString() + @">" + EncodeWithBreaks(ci.ConstDesc) + "</td></tr>");//توضیحات
                 }
             }
             if (ci.FactorSign == 2)
@@ -328,6 +328,14 @@ namespace InvoicePrinting
             sb.Append("</BODY></HTML>");
 
             return sb.ToString();
+        }
+
+        private static string EncodeWithBreaks(string text)
+        {
+            string[] parts = text.Split(new string[] { "<BR>" }, StringSplitOptions.None);
+            for (int i = 0; i < parts.Length; i++)
+                parts[i] = Helpers.HtmlEncoder.VqaS4MQeau(parts[i]);
+            return string.Join("<br />", parts);
         }
     }
 }
