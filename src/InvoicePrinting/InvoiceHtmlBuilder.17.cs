@@ -366,14 +366,14 @@ namespace InvoicePrinting
 				    {
                         sb.Append(@"<tr>");
 					    sb.Append(@"<td colspan=5>" + ReceiptBuilder.FormatFontTag(font[3], fc.SignList[0]) + @"</td>");
-					    sb.Append(@"<td colspan=5>" + ReceiptBuilder.FormatFontTag(font[3], fc.SignList[2]) + @"<br />" + people + @"</td>");
+					    sb.Append(@"<td colspan=5>" + ReceiptBuilder.FormatFontTag(font[3], fc.SignList[2]) + @"<br />" + people + @" /></td>");
                         sb.Append(@"</tr>");
 				    }
 				    else if(fc.SignCount==3) 
 				    {
                         sb.Append(@"<tr>");
 					    sb.Append(@"<td colspan=5>" + ReceiptBuilder.FormatFontTag(font[3], fc.SignList[0]) + @"</td>");
-					    sb.Append(@"<td colspan=5>" + ReceiptBuilder.FormatFontTag(font[3], fc.SignList[2]) + @"<br />" + people + @"</td>");
+					    sb.Append(@"<td colspan=5>" + ReceiptBuilder.FormatFontTag(font[3], fc.SignList[2]) + @"<br />" + people + @" /></td>");
                         sb.Append(@"</tr>");
                         sb.Append(@"<tr><td colspan=5>" + ReceiptBuilder.FormatFontTag(font[3], fc.SignList[4]) + @"</td></tr>");
 				    }
@@ -381,7 +381,7 @@ namespace InvoicePrinting
 				    {
                         sb.Append(@"<tr>");
 					    sb.Append(@"<td colspan=5>" + ReceiptBuilder.FormatFontTag(font[3], fc.SignList[0]) + @"</td>");
-					    sb.Append(@"<td colspan=5>" + ReceiptBuilder.FormatFontTag(font[3], fc.SignList[2]) + @"<br />" + people + @"</td>");
+					    sb.Append(@"<td colspan=5>" + ReceiptBuilder.FormatFontTag(font[3], fc.SignList[2]) + @"<br />" + people + @" /></td>");
                         sb.Append(@"</tr>");
                         sb.Append(@"<tr>");
 					    sb.Append(@"<td colspan=5>" + ReceiptBuilder.FormatFontTag(font[3], fc.SignList[4]) + @"</td>");
