@@ -343,14 +343,14 @@ namespace InvoicePrinting
 				}
 			}
 			// Both note blocks replace the line breaks matched by the string table entry with the
-			// break markup before encoding.
+			// break markup after encoding.
 			if (di.FactorDesc == 2 && values[8] != "")
 			{
-				sb.Append(StringTable.StringTable.Get(189822) + App.Printing.ReceiptBuilder.FormatFontTag(fonts[3], Helpers.HtmlEncoder.Encode(labels[8])) + StringTable.StringTable.Get(3342) + Helpers.HtmlEncoder.Encode(values[8].Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064))) + StringTable.StringTable.Get(27270));
+				sb.Append(StringTable.StringTable.Get(189822) + App.Printing.ReceiptBuilder.FormatFontTag(fonts[3], Helpers.HtmlEncoder.Encode(labels[8])) + StringTable.StringTable.Get(3342) + Helpers.HtmlEncoder.Encode(values[8]).Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064)) + StringTable.StringTable.Get(27270));
 			}
 			if (di.FactorConstDesc == 2 && di.ConstDesc != "")
 			{
-				sb.Append(StringTable.StringTable.Get(189822) + Helpers.HtmlEncoder.Encode(di.ConstDesc.Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064))) + StringTable.StringTable.Get(27270));
+				sb.Append(StringTable.StringTable.Get(189822) + Helpers.HtmlEncoder.Encode(di.ConstDesc).Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064)) + StringTable.StringTable.Get(27270));
 			}
 			// Signature boxes print only on type 1 invoices. SignList is read at even indices 0,
 			// 2, 4 and 6, so a count of 4 needs at least 7 entries. A SignCount outside 1 to 4
