@@ -97,13 +97,13 @@ namespace InvoicePrinting
 			{
 				columnWidth++;
 			}
-			// The start and end columns also count as hidden when values[11] is an empty amount.
+			// The discount and start columns also count as hidden when values[11] is an empty amount.
 			// This matches the tests that decide whether those cells are drawn.
-			if (factorReport.FactorStartTime != 2 || HtmlEncoder.IsEmptyAmount(values[11]))
+			if (factorReport.DiscountUnit != 2 || HtmlEncoder.IsEmptyAmount(values[11]))
 			{
 				columnWidth++;
 			}
-			if (factorReport.FactorEndTime != 2 || HtmlEncoder.IsEmptyAmount(values[11]))
+			if (factorReport.FactorStartTime != 2 || HtmlEncoder.IsEmptyAmount(values[11]))
 			{
 				columnWidth++;
 			}
