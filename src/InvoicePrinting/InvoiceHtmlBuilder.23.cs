@@ -91,13 +91,13 @@ namespace InvoicePrinting {
             {
                 RowCountForTBL1 += 1;
             }
-            // The start and end columns count as hidden when their setting is not 2 or when
+            // The discount and start columns count as hidden when their setting is not 2 or when
             // Values[11] is empty. This matches the skip test in the header and item loops.
-            if (di.FactorStartTime != 2 || Helpers.HtmlEncoder.IsEmpty(Values[11]))
+            if (di.DiscountUnit != 2 || Helpers.HtmlEncoder.IsEmpty(Values[11]))
             {
                 RowCountForTBL1 += 1;
             }
-            if (di.FactorEndTime != 2 || Helpers.HtmlEncoder.IsEmpty(Values[11]))
+            if (di.FactorStartTime != 2 || Helpers.HtmlEncoder.IsEmpty(Values[11]))
             {
                 RowCountForTBL1 += 1;
             }
@@ -141,8 +141,7 @@ namespace InvoicePrinting {
                 }
                 else if (FactorValue == StringTable.StringTable.Get(7918))
                 {
-                    // The discount column needs both its setting and a non-empty Values[11]. It
-                    // has no term in RowCountForTBL1.
+                    // The discount column needs both its setting and a non-empty Values[11].
                     if (di.DiscountUnit != 2 || Helpers.HtmlEncoder.IsEmpty(Values[11])) { continue; }
                     s.Append(StringTable.StringTable.Get(183504) + FormatFontTag(Fonts[3], Helpers.HtmlEncoder.Encode(FactorValue)) + StringTable.StringTable.Get(26994));
                 }
