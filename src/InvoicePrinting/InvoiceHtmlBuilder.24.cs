@@ -87,10 +87,8 @@ namespace InvoicePrinting {
                     case "计量": if(display.FactorUnit == 2) html.Append("<td class=\"center\">" + FormatFontTag(fonts[3], HtmlEncoder.Encode(column)) + "</td>"); break;
                     case "数量": if(display.FactorCount == 2) html.Append("<td class=\"center\">" + FormatFontTag(fonts[3], HtmlEncoder.Encode(column)) + "</td>"); break;
                     case "金额": if(display.FactorAmountFi == 2) html.Append("<td class=\"center\">" + FormatFontTag(fonts[3], HtmlEncoder.Encode(column)) + "</td>"); break;
-                    // The header cell for price and start time spans two columns, but each body
-                    // cell for these columns is a single cell.
-                    case "售价": if(display.ShopPrice == 2 && !HtmlEncoder.IsBlank(values[11])) html.Append("<td class=\"center\" colspan=\"2\">" + FormatFontTag(fonts[3], HtmlEncoder.Encode(column)) + "</td>"); break;
-                    case "开始时间": if(display.FactorStartTime == 2 && !HtmlEncoder.IsBlank(values[11])) { html.Append("<td class=\"center\" colspan=\"2\">" + FormatFontTag(fonts[3], HtmlEncoder.Encode(column)) + "</td>"); } break;
+                    case "售价": if(display.ShopPrice == 2 && !HtmlEncoder.IsBlank(values[11])) html.Append("<td class=\"center\">" + FormatFontTag(fonts[3], HtmlEncoder.Encode(column)) + "</td>"); break;
+                    case "开始时间": if(display.FactorStartTime == 2 && !HtmlEncoder.IsBlank(values[11])) { html.Append("<td class=\"center\">" + FormatFontTag(fonts[3], HtmlEncoder.Encode(column)) + "</td>"); } break;
                     default: html.Append("<td class=\"center\">" + FormatFontTag(fonts[3], HtmlEncoder.Encode(column)) + "</td>"); break;
                 } 
             } html.Append("</tr>");
