@@ -372,17 +372,17 @@ namespace InvoicePrinting
 					stringBuilder.Append(StringTable.StringTable.Get(193206) + FormatFontTag(array[3], Helpers.HtmlEncoder.Encode(factorFixedTitles[14])) + StringTable.StringTable.Get(3342) + Helpers.HtmlEncoder.Encode(factorFixedValues[14]) + StringTable.StringTable.Get(27270));
 				}
 			}
-			// Line breaks in the notes are replaced before encoding, so the replacement markup is
-			// encoded along with the text.
+			// Line breaks in the notes are replaced after encoding, so the replacement markup is
+			// kept as markup.
 			bool flag47 = displayData.FactorDesc == 2 && factorFixedValues[8] != "";
 			if (flag47)
 			{
-				stringBuilder.Append(StringTable.StringTable.Get(193272) + FormatFontTag(array[3], Helpers.HtmlEncoder.Encode(factorFixedTitles[8])) + StringTable.StringTable.Get(3342) + Helpers.HtmlEncoder.Encode(factorFixedValues[8].Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064))) + StringTable.StringTable.Get(27270));
+				stringBuilder.Append(StringTable.StringTable.Get(193272) + FormatFontTag(array[3], Helpers.HtmlEncoder.Encode(factorFixedTitles[8])) + StringTable.StringTable.Get(3342) + Helpers.HtmlEncoder.Encode(factorFixedValues[8]).Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064)) + StringTable.StringTable.Get(27270));
 			}
 			bool flag48 = displayData.FactorConstDesc == 2 && displayData.ConstDesc != "";
 			if (flag48)
 			{
-				stringBuilder.Append(StringTable.StringTable.Get(193272) + Helpers.HtmlEncoder.Encode(displayData.ConstDesc.Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064))) + StringTable.StringTable.Get(27270));
+				stringBuilder.Append(StringTable.StringTable.Get(193272) + Helpers.HtmlEncoder.Encode(displayData.ConstDesc).Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064)) + StringTable.StringTable.Get(27270));
 			}
 			// Only the first print carries signature boxes.
 			bool flag49 = PrintCount == 1 && displayData.FactorSign == 2;
