@@ -87,7 +87,7 @@ namespace InvoicePrinting
             }
             // This condition must match the one that skips the amount cell below. Otherwise the
             // name span and the number of cells drawn disagree, and the table goes out of line.
-            if (showinfo.FactorAmountFi != 2 && (showinfo.FactorStartTime != 2 || Helpers.HtmlEncoder.IsEmpty(fNameTXT[11])))
+            if (showinfo.FactorAmountFi != 2 && (showinfo.ShopPrice != 2 || Helpers.HtmlEncoder.IsEmpty(fNameTXT[11])))
             {
                 colC++;
             }
@@ -312,15 +312,15 @@ namespace InvoicePrinting
                     html.Append(StringTable.StringTable.Get(193206) + FormatFontTag(font[3], Helpers.HtmlEncoder.Encode(fNameSQL[14])) + StringTable.StringTable.Get(3342) + Helpers.HtmlEncoder.Encode(fNameTXT[14]) + StringTable.StringTable.Get(27270));
                 }
             }
-            // The multi-line description has its line breaks swapped for the break markup before
+            // The multi-line description has its line breaks swapped for the break markup after
             // encoding.
             if (showinfo.FactorDesc == 2 && fNameTXT[8] != "")
             {
-                html.Append(StringTable.StringTable.Get(193272) + FormatFontTag(font[3], Helpers.HtmlEncoder.Encode(fNameSQL[8])) + StringTable.StringTable.Get(3342) + Helpers.HtmlEncoder.Encode(fNameTXT[8].Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064))) + StringTable.StringTable.Get(27270));
+                html.Append(StringTable.StringTable.Get(193272) + FormatFontTag(font[3], Helpers.HtmlEncoder.Encode(fNameSQL[8])) + StringTable.StringTable.Get(3342) + Helpers.HtmlEncoder.Encode(fNameTXT[8]).Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064)) + StringTable.StringTable.Get(27270));
             }
             if (showinfo.FactorConstDesc == 2 && showinfo.ConstDesc != "")
             {
-                html.Append(StringTable.StringTable.Get(193272) + Helpers.HtmlEncoder.Encode(showinfo.ConstDesc.Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064))) + StringTable.StringTable.Get(27270));
+                html.Append(StringTable.StringTable.Get(193272) + Helpers.HtmlEncoder.Encode(showinfo.ConstDesc).Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064)) + StringTable.StringTable.Get(27270));
             }
             if (JTWithPrice == 1 && showinfo.FactorSign == 2)
             {
