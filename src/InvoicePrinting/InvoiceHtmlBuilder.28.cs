@@ -195,15 +195,14 @@ namespace InvoicePrinting
 
             if (di.FactorDesc == 2)
             {
-                // The note is written only when it is non-empty. Line breaks are turned into
-                // markup before Encode runs, so what reaches the page depends on whether Encode
-                // escapes that markup.
+                // The note is written only when it is non-empty. Encode runs first and line
+                // breaks are then turned into markup, so that markup reaches the page unescaped.
                 if (zhuVals[3] != "")
                 {
                     // This index 3 assumes tableVals and zhuVals have at least four entries.
                     // Indexes 0 and 2 are read only when their settings are 2, but index 1 is
                     // always read.
-                    tables.Append("<tr><td>" + App.Printing.ReceiptBuilder.FormatFontTag(fonts[3], Helpers.HtmlEncoder.Encode(tableVals[3])) + "：" + Helpers.HtmlEncoder.Encode(zhuVals[3].Replace("\n", "&nbsp;<br/>")) + "</td></tr>");
+                    tables.Append("<tr><td>" + App.Printing.ReceiptBuilder.FormatFontTag(fonts[3], Helpers.HtmlEncoder.Encode(tableVals[3])) + "：" + Helpers.HtmlEncoder.Encode(zhuVals[3]).Replace("\n", "&nbsp;<br/>") + "</td></tr>");
                 }
             }
             if (di.FactorConstDesc == 2)
@@ -212,7 +211,7 @@ namespace InvoicePrinting
                 // call.
                 if (di.ConstDesc != "")
                 {
-                    tables.Append("<tr><td>" + Helpers.HtmlEncoder.Encode(di.ConstDesc.Replace("\n", "&nbsp;<br/>")) + "</td></tr>");
+                    tables.Append("<tr><td>" + Helpers.HtmlEncoder.Encode(di.ConstDesc).Replace("\n", "&nbsp;<br/>") + "</td></tr>");
                 }
             }
 
