@@ -262,10 +262,11 @@ namespace InvoicePrinting
 				if (displayData.FactorCount == 2 && displayData.FactorDuration == 2)
 				{
 					stringBuilder.Append("<th>" + ReceiptBuilder.FormatFontTag(fontArray[3], HtmlEncoder.xefSCwgvqg(y[9])) + "</th>");
-					// All three branches add one blank cell. So exactly one filler is written
-					// whenever unit price or sale price is shown.
+					// One blank cell is written for each of unit price and sale price that is
+					// shown.
 					if (displayData.FactorAmountFi == 2 && displayData.ShopPrice == 2 && !HtmlEncoder.Ne1Sl1YEUI(y[11]))
 					{
+						stringBuilder.Append("<th>&nbsp</th>");
 						stringBuilder.Append("<th>&nbsp</th>");
 					}
 					else if (displayData.FactorAmountFi == 2)
