@@ -87,7 +87,7 @@ namespace InvoicePrinting
             html.Append("<table><tr>");
             if (displayInfo.FactorDuration == 2)
             {
-                html.Append("<td width='20'>" + ReceiptBuilder.FormatFontTag(fonts[4], HtmlEncoder.Encode("&nbsp;&nbsp;" + values[2])) + "</td>");
+                html.Append("<td width='20'>" + ReceiptBuilder.FormatFontTag(fonts[4], "&nbsp;&nbsp;" + HtmlEncoder.Encode(values[2])) + "</td>");
             }
             if (displayInfo.FactorUnit == 2)
             {
@@ -102,7 +102,7 @@ namespace InvoicePrinting
             html.Append("<table><tr>");
             if (displayInfo.FactorDuration == 2)
             {
-                html.Append("<td width='20'>" + ReceiptBuilder.FormatFontTag(fonts[4], HtmlEncoder.Encode("&nbsp;&nbsp;" + values[6])) + "</td>");
+                html.Append("<td width='20'>" + ReceiptBuilder.FormatFontTag(fonts[4], "&nbsp;&nbsp;" + HtmlEncoder.Encode(values[6])) + "</td>");
             }
             if (displayInfo.FactorUnit == 2)
             {
@@ -186,13 +186,13 @@ namespace InvoicePrinting
             // in the note text marks a line break.
             if (displayInfo.FactorDesc == 2 && values[10] != "")
             {
-                html.Append("<table><tr><td width='" + ReceiptBuilder.FormatFontTag(fonts[3], HtmlEncoder.Encode(labels[6])) + "'><td width='2'>&nbsp;&nbsp;</td><td width='100'>" + HtmlEncoder.Encode(values[10].Replace("~", "<br />")) + "</td></tr></table>");
+                html.Append("<table><tr><td>" + ReceiptBuilder.FormatFontTag(fonts[3], HtmlEncoder.Encode(labels[6])) + "</td><td width='2'>&nbsp;&nbsp;</td><td width='100'>" + HtmlEncoder.Encode(values[10]).Replace("~", "<br />") + "</td></tr></table>");
             }
             // This fixed note comes from the display settings rather than from the caller, and is
             // printed only when it is not empty.
             if (displayInfo.FactorConstDesc == 2 && displayInfo.ConstDesc != "")
             {
-                html.Append("<table><tr><td width='" + HtmlEncoder.Encode(displayInfo.ConstDesc.Replace("~", "<br />")) + "</td></tr></table>");
+                html.Append("<table><tr><td>" + HtmlEncoder.Encode(displayInfo.ConstDesc).Replace("~", "<br />") + "</td></tr></table>");
             }
             if (displayInfo.FactorSign == 2)
             {
