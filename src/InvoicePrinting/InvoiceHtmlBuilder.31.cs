@@ -211,17 +211,17 @@ namespace InvoicePrinting
                 builder.Append("</tr>");
             }
             // The note prints only when it is enabled and list2[10] is not empty. Line breaks are
-            // turned into "<BR>" before encoding, so the encoder gets the tag along with the text.
+            // turned into "<BR>" after encoding, so the tag reaches the printer unescaped.
             if (display.FactorDesc == 2 && list2[10] != "")
             {
                 builder.Append("<tr>");
-                builder.Append("<td><FS>" + FormatFontTag(fonts[3], HtmlEncoder.Encode(list[6])) + ":" + HtmlEncoder.Encode(list2[10].Replace("\n", "<BR>")) + "</td>");
+                builder.Append("<td><FS>" + FormatFontTag(fonts[3], HtmlEncoder.Encode(list[6])) + ":" + HtmlEncoder.Encode(list2[10]).Replace("\n", "<BR>") + "</td>");
                 builder.Append("</tr>");
             }
             if (display.FactorConstDesc == 2 && display.ConstDesc != "")
             {
                 builder.Append("<tr>");
-                builder.Append("<td><FS>" + HtmlEncoder.Encode(display.ConstDesc.Replace("\n", "<BR>")) + "</td>");
+                builder.Append("<td><FS>" + HtmlEncoder.Encode(display.ConstDesc).Replace("\n", "<BR>") + "</td>");
                 builder.Append("</tr>");
             }
             if (display.FactorSign == 2)
