@@ -158,13 +158,13 @@ namespace InvoicePrinting
             }
             // The three sums are aliased as the table name followed by TaxAmount, Amount and
             // TotalAmount, and the reads below build the same names. A change to either side has
-            // to keep the two spellings identical. The filter is on ID, not on the item foreign
-            // key used above.
-            sql = ("select sum(TaxAmount)") + tableName + ("TaxAmount, sum(Amount)") + tableName + ("Amount,sum(TotalAmount)") + tableName + ("TotalAmount from [") + tableName + ("] where ID=") + documentId.ToString();
+            // to keep the two spellings identical. The filter is on the same item foreign key
+            // used above.
+            sql = ("select sum(TaxAmount)") + tableName + ("TaxAmount, sum(Amount)") + tableName + ("Amount,sum(TotalAmount)") + tableName + ("TotalAmount from [") + tableName + ("] where ") + tableName.Replace(("_Item"), "") + ("ID=") + documentId.ToString();
             dr = new OleDbCommand(sql, DatabaseConfig.Connection).ExecuteReader();
             // An aggregate query always returns one row, so a single Read is enough. If no row
             // matches, the sums come back NULL, ToString gives an empty string, and double.Parse
-            // throws. So the document row must exist with non-null amounts.
+            // throws. So the document must have item rows with non-null amounts.
             dr.Read();
             double taxAmount = double.Parse(dr[tableName + ("TaxAmount")].ToString());
             double amount = double.Parse(dr[tableName + ("Amount")].ToString());
