@@ -337,12 +337,13 @@ namespace InvoicePrinting
 				{
 					stringBuilder.Append(StringTable.StringTable.Get(189646) + ReceiptBuilder.FormatFontTag(fonts[3], Helpers.HtmlEncoder.Encode(labels[19])) + StringTable.StringTable.Get(189712) + ReceiptBuilder.FormatFontTag(fonts[3], Helpers.HtmlEncoder.Encode(values[19])) + StringTable.StringTable.Get(27270));
 				}
-				// When both debt settings are on, the amount in words comes from index 20. When
-				// only the words setting is on, index 19 is written in the words layout in place
-				// of the plain debt line.
+				// When both debt settings are on, the amount in words comes from index 20 if the
+				// caller supplied it. When only the words setting is on, index 19 is written in the
+				// words layout in place of the plain debt line.
 				if (displayInfo.FactorDebtor == 2 && displayInfo.FactorDebtorLetter == 2)
 				{
-					stringBuilder.Append(StringTable.StringTable.Get(189756) + ReceiptBuilder.FormatFontTag(fonts[3], Helpers.HtmlEncoder.Encode(labels[20])) + StringTable.StringTable.Get(3342) + Helpers.HtmlEncoder.Encode(values[20]) + StringTable.StringTable.Get(27270));
+					if (labels.Count > 20 && values.Count > 20)
+						stringBuilder.Append(StringTable.StringTable.Get(189756) + ReceiptBuilder.FormatFontTag(fonts[3], Helpers.HtmlEncoder.Encode(labels[20])) + StringTable.StringTable.Get(3342) + Helpers.HtmlEncoder.Encode(values[20]) + StringTable.StringTable.Get(27270));
 				}
 				else if (displayInfo.FactorDebtorLetter == 2)
 				{
@@ -350,14 +351,14 @@ namespace InvoicePrinting
 				}
 			}
 			// The notes line is skipped only for an exact empty string. Line breaks are replaced
-			// before encoding, so the replacement text itself passes through the encoder.
+			// after encoding, so the replacement text is kept as markup.
 			if (displayInfo.FactorDesc == 2 && values[14] != "")
 			{
-				stringBuilder.Append(StringTable.StringTable.Get(189822) + ReceiptBuilder.FormatFontTag(fonts[3], Helpers.HtmlEncoder.Encode(labels[14])) + StringTable.StringTable.Get(3342) + Helpers.HtmlEncoder.Encode(values[14].Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064))) + StringTable.StringTable.Get(27270));
+				stringBuilder.Append(StringTable.StringTable.Get(189822) + ReceiptBuilder.FormatFontTag(fonts[3], Helpers.HtmlEncoder.Encode(labels[14])) + StringTable.StringTable.Get(3342) + Helpers.HtmlEncoder.Encode(values[14]).Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064)) + StringTable.StringTable.Get(27270));
 			}
 			if (displayInfo.FactorConstDesc == 2 && displayInfo.ConstDesc != "")
 			{
-				stringBuilder.Append(StringTable.StringTable.Get(189822) + Helpers.HtmlEncoder.Encode(displayInfo.ConstDesc.Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064))) + StringTable.StringTable.Get(27270));
+				stringBuilder.Append(StringTable.StringTable.Get(189822) + Helpers.HtmlEncoder.Encode(displayInfo.ConstDesc).Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064)) + StringTable.StringTable.Get(27270));
 			}
 			if (displayInfo.FactorSign == 2)
 			{
