@@ -306,14 +306,14 @@ namespace InvoicePrinting
                 else if (displayInfo.FactorDebtorLetter == 2)
                     strHtml.Append(Strings.Get(189756) + FormatFontTag(cFont[3], HtmlEncoder.Encode(labels[19])) + Strings.Get(3342) + HtmlEncoder.Encode(values[19]) + tableEnd);
             }
-            // Line breaks in the note are replaced with the lineBreak fragment before encoding.
+            // Line breaks in the note are replaced with the lineBreak fragment after encoding.
             if (displayInfo.FactorDesc == 2 && values[14] != "")
             {
-                strHtml.Append(Strings.Get(189822) + FormatFontTag(cFont[3], HtmlEncoder.Encode(labels[14])) + Strings.Get(3342) + HtmlEncoder.Encode(values[14].Replace(Strings.Get(13622), lineBreak)) + tableEnd);
+                strHtml.Append(Strings.Get(189822) + FormatFontTag(cFont[3], HtmlEncoder.Encode(labels[14])) + Strings.Get(3342) + HtmlEncoder.Encode(values[14]).Replace(Strings.Get(13622), lineBreak) + tableEnd);
             }
             if (displayInfo.FactorConstDesc == 2 && displayInfo.ConstDesc != "")
             {
-                strHtml.Append(Strings.Get(189822) + HtmlEncoder.Encode(displayInfo.ConstDesc.Replace(Strings.Get(13622), lineBreak)) + tableEnd);
+                strHtml.Append(Strings.Get(189822) + HtmlEncoder.Encode(displayInfo.ConstDesc).Replace(Strings.Get(13622), lineBreak) + tableEnd);
             }
             if (displayInfo.FactorSign == 2)
             {
