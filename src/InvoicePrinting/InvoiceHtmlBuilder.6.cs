@@ -347,15 +347,15 @@ namespace InvoicePrinting
 					stringBuilder.Append(StringTable.Get(189756) + FormatFontTag(fonts[3], Helpers.HtmlEncoder.Encode(labels[19])) + StringTable.Get(3342) + Helpers.HtmlEncoder.Encode(values[19]) + StringTable.Get(27270));
 				}
 			}
-			// Newlines in the description are replaced before encoding, so the replacement
+			// Newlines in the description are replaced after encoding, so the replacement
 			// survives as markup.
 			if (displayInfo.FactorDesc == 2 && values[14] != "")
 			{
-				stringBuilder.Append(StringTable.Get(189822) + FormatFontTag(fonts[3], Helpers.HtmlEncoder.Encode(labels[14])) + StringTable.Get(3342) + Helpers.HtmlEncoder.Encode(values[14].Replace(StringTable.Get(13622), StringTable.Get(27064))) + StringTable.Get(27270));
+				stringBuilder.Append(StringTable.Get(189822) + FormatFontTag(fonts[3], Helpers.HtmlEncoder.Encode(labels[14])) + StringTable.Get(3342) + Helpers.HtmlEncoder.Encode(values[14]).Replace(StringTable.Get(13622), StringTable.Get(27064)) + StringTable.Get(27270));
 			}
 			if (displayInfo.FactorConstDesc == 2 && displayInfo.ConstDesc != "")
 			{
-				stringBuilder.Append(StringTable.Get(189822) + Helpers.HtmlEncoder.Encode(displayInfo.ConstDesc.Replace(StringTable.Get(13622), StringTable.Get(27064))) + StringTable.Get(27270));
+				stringBuilder.Append(StringTable.Get(189822) + Helpers.HtmlEncoder.Encode(displayInfo.ConstDesc).Replace(StringTable.Get(13622), StringTable.Get(27064)) + StringTable.Get(27270));
 			}
 			// SignList is read only at even indexes 0, 2, 4 and 6. SignCount n therefore needs at
 			// least 2n-1 entries. A SignCount outside 1 to 4 writes no signature boxes.
