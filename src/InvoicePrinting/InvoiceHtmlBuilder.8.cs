@@ -318,7 +318,7 @@ namespace InvoicePrinting
                 string p = StringTable.StringTable.bJBBm7i7ajK(75384);
                 if (DisplayData.FactorSignPic == 2)
                     p = StringTable.StringTable.bJBBm7i7ajK(185590)
-                        + (w * 0.4).ToString()
+                        + (w * 0.4).ToString(System.Globalization.CultureInfo.InvariantCulture)
                         + StringTable.StringTable.bJBBm7i7ajK(185648)
                         + PrintConfig.SignatureAssets.SignImageSuffix
                         + StringTable.StringTable.bJBBm7i7ajK(75550);
