@@ -422,7 +422,7 @@ namespace InvoicePrinting
                 {
                     // The signature image is 40% of the table width. For example, a width of 294
                     // gives 117.6, and the fraction is kept in the string.
-                    sgn = StringTable.bJBBm7i7ajK(185590) + (width * 0.4).ToString() + StringTable.bJBBm7i7ajK(185648)
+                    sgn = StringTable.bJBBm7i7ajK(185590) + (width * 0.4).ToString(System.Globalization.CultureInfo.InvariantCulture) + StringTable.bJBBm7i7ajK(185648)
                         + SignatureAssets.SignImageSuffix + StringTable.bJBBm7i7ajK(75550);
                 }
 
