@@ -438,7 +438,7 @@ namespace InvoicePrinting
             {
                 Html.Append("<tr>");
                 Html.Append("<td valign='top' align='right' colspan='9'>");
-                Html.Append(FormatFontTag(Fonts[3], Helpers.HtmlEncoder.Encode(BasicInformationFieldList[8])) + ": " + Helpers.HtmlEncoder.Encode(OtherFieldList[8].Replace("\r", "<br>")));
+                Html.Append(FormatFontTag(Fonts[3], Helpers.HtmlEncoder.Encode(BasicInformationFieldList[8])) + ": " + Helpers.HtmlEncoder.Encode(OtherFieldList[8]).Replace("\r", "<br>"));
                 Html.Append("</td>");
                 Html.Append("</tr>");
             }
@@ -448,7 +448,7 @@ namespace InvoicePrinting
             {
                 Html.Append("<tr>");
                 Html.Append("<td valign='top' align='right' colspan='9'>");
-                Html.Append(Helpers.HtmlEncoder.Encode(display.ConstDesc.Replace("\r", "<br>")));
+                Html.Append(Helpers.HtmlEncoder.Encode(display.ConstDesc).Replace("\r", "<br>"));
                 Html.Append("</td>");
                 Html.Append("</tr>");
             }
