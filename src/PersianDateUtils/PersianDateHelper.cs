@@ -838,14 +838,15 @@ namespace PersianDateUtils
             return result;
         }
         /// <summary>
-        /// Spells a money amount. The value is rounded to a whole number on entry, and a negative
-        /// amount gets a prefix and is made positive.
+        /// Spells a money amount. Unless the precision is negative, the value is rounded to a whole
+        /// number on entry. A negative amount gets a prefix and is made positive.
         /// </summary>
         public static string FormatMoney(double dValue)
         {
             // Math.Round with no MidpointRounding argument rounds halves to even, so 2.5 becomes 2
             // and 3.5 becomes 4. The cast to long would overflow for values beyond the long range.
-            dValue = (long)Math.Round(dValue);
+            if (ValdaLor.Code.Utils.DisplayData.FormatMoney >= 0)
+                dValue = (long)Math.Round(dValue);
             long integerPart;
             var result = "";
             // The precision comes from DisplayData.FormatMoney and decides which branch runs.
