@@ -35,16 +35,18 @@ internal class ReceiptBuilder : PrintDocumentBuilder {
         builder.Append(StringTable.StringTable.GetString2(206248768 ^ 206431084) + FormatFontLabel(fonts[3], PersianDateHelper.LocalizeNumberWithSeparator(firstAmount)) + StringTable.StringTable.GetString2(-1263446301 ^ -1263409029));
         builder.Append(StringTable.StringTable.GetString2(~797863334 ^ -797480393) + FormatFontLabel(fonts[3], PersianDateHelper.LocalizeNumberWithSeparator(secondAmount)) + StringTable.StringTable.GetString2(unchecked(-(-469257057)) ^ 469300965));
         builder.Append(StringTable.StringTable.GetString2(-1087557395 ^ -215485804 ^ 1275869897) + FormatFontLabel(fonts[3], StringTable.StringTable.GetString2(-625316183 ^ -625275147)) + StringTable.StringTable.GetString2(unchecked(-(-1235189090)) ^ 1235207162));
-        // The loop runs (count - 1) / 2 times because the last entry is kept for its own row
-        // below. For count 7 that is 3 iterations.
-        for (int index = 0; index < (count - 1) / 2; index++) {
+        // The loop runs count / 2 times and the last entry is kept for its own row below; for
+        // an even count the final loop row has only its first column. For count 7 that is 3 iterations.
+        for (int index = 0; index < count / 2; index++) {
             builder.Append(StringTable.StringTable.GetString2(unchecked(1087424773 + -1729382709) ^ -641941152));
             builder.Append(StringTable.StringTable.GetString2(1257761383 ^ 1257723057) + FormatFontLabel(fonts[3], PersianDateHelper.LocalizeNumberWithSeparator(labels[index])) + StringTable.StringTable.GetString2(~1478348767 ^ -1478324828));
             builder.Append(StringTable.StringTable.GetString2(989523572 >> 3 ^ 123724568) + FormatFontLabel(fonts[4], PersianDateHelper.LocalizeNumberWithSeparator(values[index])) + StringTable.StringTable.GetString2(unchecked(-1773616239 - 2088887090) ^ 432430555));
+            if (index + half < count - 1) {
             builder.Append(StringTable.StringTable.GetString2(-970542865 ^ -970584519) + FormatFontLabel(fonts[3],
                          PersianDateHelper.LocalizeNumberWithSeparator(labels[index + half])) + StringTable.StringTable.GetString2(~1745065628 ^ -1745038105));
             builder.Append(StringTable.StringTable.GetString2(unchecked(-(-817955613)) ^ 818003403) + FormatFontLabel(fonts[4],
                          PersianDateHelper.LocalizeNumberWithSeparator(values[index + half])) + StringTable.StringTable.GetString2(unchecked(1028852686 + 809886998) ^ 1838697824));
+            }
             builder.Append(StringTable.StringTable.GetString2(-1087557395 ^ -215485804 ^ 1275755697));
         }
         // The last label/value pair is written on its own, outside the two-column rows.
