@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Drawing;
+using System.Globalization;
 using ValdaLor.Code;
 using PersianDateUtils;
 using Launcher2;
@@ -65,9 +66,9 @@ namespace Receipts2
                 startIndex = 4;
             }
 
-            // The extra row wrapper is opened only when at least one of number or date is hidden.
+            // The extra row wrapper is opened only when at least one of number or date is shown.
             // Its closing at line 72 uses the same condition, so the two must be changed together.
-            if (disInfo.FactorNumber != 2 || disInfo.FactorDate != 2)
+            if (disInfo.FactorNumber == 2 || disInfo.FactorDate == 2)
             {
                 sb.Append(StringTable.StringTable.GetString2(844479089 ^ 844432577));
             }
@@ -85,7 +86,7 @@ namespace Receipts2
             }
 
             // Closes the wrapper opened at line 55. The condition has to match it exactly.
-            if (disInfo.FactorNumber != 2 || disInfo.FactorDate != 2)
+            if (disInfo.FactorNumber == 2 || disInfo.FactorDate == 2)
             {
                 sb.Append(StringTable.StringTable.GetString2(-668339857 ^ 766590919 ^ -174559136));
             }
@@ -669,9 +670,9 @@ namespace Receipts2
                 if (disInfo.SignDescList[2].SignDigitalEnable)
                 {
                     // The digital sign width is 40% of the reduced slip width. For example, a
-                    // FishWidth of 80 gives 74 * 0.4 = 29.6. double.ToString uses the current
-                    // culture, so the decimal separator follows the machine's regional settings.
-                    DigitalLable = StringTable.StringTable.GetString2(unchecked(-1513597700 + 357454206) ^ -1155586096) + (width * 0.4).ToString() + StringTable.StringTable.GetString2(973781915 ^ 973290111) + SoftwareSetup.AppDirectory + StringTable.StringTable.GetString2(1757446115 ^ 1758049523);
+                    // FishWidth of 80 gives 74 * 0.4 = 29.6. The invariant culture is used, so the
+                    // decimal separator is always a dot.
+                    DigitalLable = StringTable.StringTable.GetString2(unchecked(-1513597700 + 357454206) ^ -1155586096) + (width * 0.4).ToString(CultureInfo.InvariantCulture) + StringTable.StringTable.GetString2(973781915 ^ 973290111) + SoftwareSetup.AppDirectory + StringTable.StringTable.GetString2(1757446115 ^ 1758049523);
                 }
 
                 // Layout is chosen by a substring of xReg. SignCount values other than 1 to 4 add
