@@ -81,12 +81,12 @@ namespace ReportPrinting
 				sb.Append(StringLookup.Get(-1057878505 ^ 1512062667 ^ -1697477110) + ReportBase.GetPrint(fontList[4], DateFormatter.FormatValue(listNameRight[pos])) + StringLookup.Get(-641860112 ^ -641908620));
 				// When the second entry of a pair matches this lookup value, its right-hand value
 				// is printed without FormatValue, so it is written as given.
-				if (listNameLeft[pos + 1] == StringLookup.Get(-1137747087 ^ -1137936425))
+				if (pos + 1 < listNameLeft.Count - 2 && listNameLeft[pos + 1] == StringLookup.Get(-1137747087 ^ -1137936425))
 				{
 					sb.Append(StringLookup.Get(1150327047 ^ 1150298065) + ReportBase.GetPrint(fontList[3], DateFormatter.FormatValue(listNameLeft[pos + 1])) + StringLookup.Get(-1537579042 ^ -1537549734));
 					sb.Append(StringLookup.Get(-1529082535 ^ -1529039985) + ReportBase.GetPrint(fontList[4], listNameRight[pos + 1]) + StringLookup.Get(-390324158 ^ -390292026));
 				}
-				else
+				else if (pos + 1 < listNameLeft.Count - 2)
 				{
 					sb.Append(StringLookup.Get(1456273854 ^ 1456228200) + ReportBase.GetPrint(fontList[3], DateFormatter.FormatValue(listNameLeft[pos + 1])) + StringLookup.Get(137655841 ^ 137677733));
 					sb.Append(StringLookup.Get(1903005539 ^ 1902981557) + ReportBase.GetPrint(fontList[4], DateFormatter.FormatValue(listNameRight[pos + 1])) + StringLookup.Get(-1338413789 ^ 1768602564 ^ -648844445));
