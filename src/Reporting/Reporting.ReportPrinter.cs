@@ -57,12 +57,10 @@ namespace Reporting
                 builder.Append(StringTable.StringTable.GetString2(unchecked(-1482147772 - 641397732) ^ -2123498826) + FormatFontLabel(fontArray[4], PersianDateHelper.LocalizeNumberWithSeparator(values[index])) + StringTable.StringTable.GetString2(1542543350 << 1 ^ -1209920920));
                 builder.Append(StringTable.StringTable.GetString2(-1601749776 ^ -1361259728 ^ 240865544));
             }
-            // From index 5, two pairs share one line (index and index+1), stopping before the last
-            // two entries, which the next loop writes. Because of the step of 2, if the count of
-            // middle entries is odd, the final index+1 reaches labels.Count-2, and that pair is
-            // written here and again by the last loop. For example, with 10 labels this loop
-            // covers 5-6 and 7-8, and the last loop covers 8-9, so entry 8 prints twice. With 7 or
-            // fewer labels this loop does not run.
+            // From index 5, two pairs share one line (index and index+1), while index is below
+            // labels.Count-2. The next loop starts at the first entry this loop did not write, so
+            // no entry prints twice. For example, with 10 labels this loop covers 5-6 and 7-8, and
+            // the last loop covers 9. With 7 or fewer labels this loop does not run.
             for (int index = 5; index < (labels.Count - 2); index += 2)
             {
                 builder.Append(StringTable.StringTable.GetString2(-699391404 ^ -699360028));
@@ -83,9 +81,9 @@ namespace Reporting
                 }
                 builder.Append(StringTable.StringTable.GetString2(~797863334 ^ -797889391));
             }
-            // The last two entries are always written as single full rows. With fewer than two
-            // labels, this start index goes negative and the list access throws.
-            for (int index = labels.Count - 2; index < labels.Count; index++)
+            // The entries left after the loops above are written as single full rows, never
+            // before index 5, which the first loop already wrote.
+            for (int index = Math.Max(5, labels.Count - 2 + (labels.Count + 1) % 2); index < labels.Count; index++)
             {
                 builder.Append(StringTable.StringTable.GetString2(-2060120776 ^ -2060078200));
                 builder.Append(StringTable.StringTable.GetString2(~830851839 ^ -830829610) + FormatFontLabel(fontArray[3], PersianDateHelper.LocalizeNumberWithSeparator(labels[index])) + StringTable.StringTable.GetString2(1451830473 << 6 ^ -1572106300));
