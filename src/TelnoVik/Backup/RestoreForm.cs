@@ -109,8 +109,8 @@ namespace TelnoVik.Backup {
             }
             OleDbConnection connection = new OleDbConnection(connectionString);
 
-            connection.Open();
             try {
+                connection.Open();
                 Version backupVersion = new Version((string)new OleDbCommand("ososeleteced", connection).ExecuteScalar());
                 Version appVersion = Assembly.GetExecutingAssembly().GetName().Version;
                 if (appVersion.CompareTo(backupVersion) > 0) {
@@ -162,7 +162,7 @@ namespace TelnoVik.Backup {
                     return;
                 }
                 ProgressForm progressForm = new ProgressForm();
-                // This copy of the live database is taken before any table is dropped. The catch
+                // This copy of the live database is taken before any table is emptied. The catch
                 // block copies it back over the main database file if any later step throws.
                 string safetyBackupFile = DatabaseHelper.CreateBackupInDefaultFolder(DatabaseHelper.BackupKind.BeforeRestore, "", true);
                 try {
@@ -191,17 +191,17 @@ namespace TelnoVik.Backup {
                     }
                     OleDbConnection backupConnection = new OleDbConnection(backupConnectionString);
                     var tableNames = DatabaseHelper.GetTableNames(backupConnection);
-                    // The progress bar has one step per copied table, plus one for the drop pass
+                    // The progress bar has one step per copied table, plus one for the clear pass
                     // and one for the final clean-up. For example, 12 tables give a maximum of 14.
                     progressForm.ProgressMax = tableNames.Count + 2;
                     progressForm.Show();
                     ValdaLor.Code.Utils.OpenConnection();
-                    // Tables are dropped by the names found in the backup, so a table that exists
+                    // Tables are emptied by the names found in the backup, so a table that exists
                     // only in the live database is left in place. One name is skipped and keeps
                     // its current contents.
                     foreach (var tableName in tableNames) {
                         if (tableName != "蜳COND") {
-                            DatabaseHelper.ExecuteMainNonQuery("Drop Table [" + tableName + "]");
+                            DatabaseHelper.ExecuteMainNonQuery("DELETE FROM [" + tableName + "]");
                         }
                     }
                     DatabaseHelper.MainConnection.Close();
@@ -247,20 +247,28 @@ namespace TelnoVik.Backup {
                     backupConnection.Close();
                     DatabaseHelper.MainConnection.Close();
                     ValdaLor.Code.Utils.OpenConnection();
-                    OleDbCommand baseInfCommand = new OleDbCommand("DELETE FROM BaseInf", DatabaseHelper.MainConnection);
+                    bool isDND = false;
+                    if (SoftwareSetup.SelectedSoftwareGroup == Constants.SoftwareGroups.Salary) {
+                        try {
+                            new OleDbCommand("Select devcde from DEVCDEINF", DatabaseHelper.MainConnection).ExecuteReader().Close();
+                            isDND = true;
+                        } catch {
+                        }
+                    }
+                    OleDbCommand baseInfCommand = new OleDbCommand("UPDATE BaseInf SET " + (isDND ? "devcde" : "IHRCde") + "=? WHERE id=1", DatabaseHelper.MainConnection);
                     baseInfCommand.Parameters.AddWithValue("????", baseInfoCode);
                     baseInfCommand.ExecuteNonQuery();
-                    OleDbCommand nbspInfCommand = new OleDbCommand("DELETE FROM NbspInf", DatabaseHelper.MainConnection);
+                    OleDbCommand nbspInfCommand = new OleDbCommand("UPDATE NbspInf SET " + (isDND ? "devcde" : "IHRCde") + "=? WHERE id=1", DatabaseHelper.MainConnection);
                     nbspInfCommand.Parameters.AddWithValue("????", nbspInfoCode);
                     nbspInfCommand.ExecuteNonQuery();
-                    OleDbCommand configCommand = new OleDbCommand("DELETE FROM syCnfg", DatabaseHelper.MainConnection);
+                    OleDbCommand configCommand = new OleDbCommand("UPDATE syCnfg SET " + (isDND ? "devcde" : "IHRCode") + "=? WHERE id=1", DatabaseHelper.MainConnection);
                     configCommand.Parameters.AddWithValue("????", configCode);
                     configCommand.ExecuteNonQuery();
-                    OleDbCommand creditLimitCommand = new OleDbCommand("DELETE FROM CdtLmt", DatabaseHelper.MainConnection);
+                    OleDbCommand creditLimitCommand = new OleDbCommand("UPDATE CdtLmt SET " + (isDND ? "devcde" : "DvcCde") + "=?,dvcIp=? WHERE id=1", DatabaseHelper.MainConnection);
                     creditLimitCommand.Parameters.AddWithValue("????", creditLimitCode);
                     creditLimitCommand.Parameters.AddWithValue("?I?", creditLimitIp);
                     creditLimitCommand.ExecuteNonQuery();
-                    OleDbCommand consumeCommand = new OleDbCommand("DELETE FROM CnsmCnt", DatabaseHelper.MainConnection);
+                    OleDbCommand consumeCommand = new OleDbCommand("UPDATE CnsmCnt SET " + (isDND ? "devcde" : "DvcCode") + "=? WHERE id=1", DatabaseHelper.MainConnection);
                     consumeCommand.Parameters.AddWithValue("?", consumeCode);
                     consumeCommand.ExecuteNonQuery();
                     DatabaseHelper.MainConnection.Close();
