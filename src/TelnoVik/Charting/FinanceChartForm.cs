@@ -285,7 +285,7 @@ namespace TelnoVik.Charting
             }
 
             string chequeGetTitle = "";
-            if (tsComBoChequeGet.SelectedIndex > 0)
+            if (tsComboEnumType.SelectedIndex == 4 && tsComBoChequeGet.SelectedIndex > 0)
             {
                 try
                 {
@@ -304,7 +304,7 @@ namespace TelnoVik.Charting
             }
 
             string chequePayTitle = "";
-            if (tsComBoChequePay.SelectedIndex > 0)
+            if (tsComboEnumType.SelectedIndex == 5 && tsComBoChequePay.SelectedIndex > 0)
             {
                 try
                 {
