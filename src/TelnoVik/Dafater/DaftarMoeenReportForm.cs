@@ -547,7 +547,7 @@ namespace TelnoVik.Dafater
             _cmbMoeen.Items.Add(Texts.GetString2(1320919480 ^ 1320619376));
 
             ValdaLor.Code.Utils.OpenConnection();
-            IDataReader rdMoein = new System.Data.OleDb.OleDbCommand("SELECT AccAccounts.AccAccountsID,AccAccounts.AccAccountsAccounts FROM AccAccounts WHERE AccAccounts.AccAccountsIsActive = True " + selectedString1 + " ORDER BY AccAccounts.AccAccountsCode", DatabaseHelper.MainConnection).ExecuteReader();
+            IDataReader rdMoein = new System.Data.OleDb.OleDbCommand("SELECT AccAccounts.AccAccountsID,AccAccounts.AccAccountsAccounts,AccAccounts.AccAccountsMobile FROM AccAccounts WHERE AccAccounts.AccAccountsIsActive = True " + selectedString1 + " ORDER BY AccAccounts.AccAccountsCode", DatabaseHelper.MainConnection).ExecuteReader();
             while (rdMoein.Read())
             {
                 AccountChoice daftarMoeen = new AccountChoice();
