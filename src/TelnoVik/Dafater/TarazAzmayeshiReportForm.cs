@@ -122,6 +122,7 @@ namespace TelnoVik.Dafater
             // closed only after the loop, so an exception while reading leaves both open.
             OleDbDataReader objRd = Utils.GetDateCmd(QuryShowTarazAzmayeshi(), Resources.GlobalMessageError027, fromdate, todate).ExecuteReader();
             double sum = 0;
+            double sumNegative = 0;
 
             colTitles.Add(Resources.FormPayInvoiceMessageError009);
             colTitles.Add(Resources.QDate);
@@ -141,14 +142,14 @@ namespace TelnoVik.Dafater
                 {
                     Values[2] = Utils.ToNumberString(Double.Parse(objRd[Resources.GlobalMessageError015].ToString()) * -1, true);
                     Values[3] = Utils.ToNumberString(0, true);
+                    sumNegative = sumNegative - Double.Parse(objRd[Resources.GlobalMessageError015].ToString());
                 }
                 else
                 {
                     Values[2] = Utils.ToNumberString(0, true);
                     Values[3] = Utils.ToNumberString(Double.Parse(objRd[Resources.GlobalMessageError015].ToString()), true);
-                    // Only non-negative balances are summed, and the same total is written under
-                    // both balance columns of the footer. Rows -250 and 400 give 400 in both
-                    // footer cells.
+                    // Non-negative balances are summed here and negatives, made positive, are
+                    // summed separately. Rows -250 and 400 give 250 and 400 in the footer cells.
                     sum = sum + Double.Parse(objRd[Resources.GlobalMessageError015].ToString());
                 }
 
@@ -161,7 +162,7 @@ namespace TelnoVik.Dafater
             }
             objRd.Close();
             DatabaseHelper.MainConnection.Close();
-            totalSum[1] = Utils.ToNumberString(sum, true);
+            totalSum[1] = Utils.ToNumberString(sumNegative, true);
             totalSum[2] = Utils.ToNumberString(sum, true);
 
             wbrLedger.Refresh();
@@ -201,6 +202,7 @@ namespace TelnoVik.Dafater
             double sumDebtor = 0;
             double sumCreditor = 0;
             double sum = 0;
+            double sumNegative = 0;
 
             colTitles.Add(Resources.FormPayInvoiceMessageError009);
             colTitles.Add(Resources.QDate);
@@ -223,6 +225,7 @@ namespace TelnoVik.Dafater
                 {
                     Values[4] = Utils.ToNumberString(Double.Parse(objRd[Resources.GlobalMessageError015].ToString()) * -1, true);
                     Values[5] = Utils.ToNumberString(0, true);
+                    sumNegative = sumNegative - Double.Parse(objRd[Resources.GlobalMessageError015].ToString());
                 }
                 else
                 {
@@ -240,7 +243,7 @@ namespace TelnoVik.Dafater
                 rowValues.Add(Rows);
 
                 // The turnover totals add every row's two turnover values whatever the sign of the
-                // balance. The balance footer cells 3 and 4 both get the same non-negative sum.
+                // balance. Balance footer cell 3 gets the negatives made positive and cell 4 the non-negative sum.
                 sumDebtor = sumDebtor + Double.Parse(objRd[Resources.GlobalMessageError013].ToString());
                 sumCreditor = sumCreditor + Double.Parse(objRd[Resources.GlobalMessageError014].ToString());
             }
@@ -248,7 +251,7 @@ namespace TelnoVik.Dafater
             DatabaseHelper.MainConnection.Close();
             totalSum[1] = Utils.ToNumberString(sumDebtor, true);
             totalSum[2] = Utils.ToNumberString(sumCreditor, true);
-            totalSum[3] = Utils.ToNumberString(sum, true);
+            totalSum[3] = Utils.ToNumberString(sumNegative, true);
             totalSum[4] = Utils.ToNumberString(sum, true);
 
             wbrLedger.Refresh();
