@@ -250,13 +250,13 @@ namespace TelnoVik.Evidence
 				// LorryrentStatus holds the bank account id and LorryrentBankId holds the cheque
 				// leaf id, matching the parameters SaveCheck writes.
 				ownerId = int.Parse(reader["LorryrentStatus"].ToString());
+				// bankChequeId is set in edit and view modes. It becomes the lower bound of the
+				// leaf query and the "previous leaf" in SaveCheck.
+				this.bankChequeId = (subjectId = int.Parse(reader["LorryrentBankId"].ToString()));
 				if (this.mode == "ViewBuyChecks")
 				{
 					this.numberTextBox.Text = reader["Number"].ToString();
 					this.holderTextBox.Text = reader["Holder"].ToString();
-					// bankChequeId is set only in view mode. It becomes the lower bound of the
-					// leaf query and the "previous leaf" in SaveCheck.
-					this.bankChequeId = (subjectId = int.Parse(reader["LorryrentBankId"].ToString()));
 				}
 				reader.Close();
 			}
@@ -271,7 +271,10 @@ namespace TelnoVik.Evidence
 				this.costTextBox.Text = reader["Cost"].ToString();
 				this.descriptionTextBox.Text = reader["Description"].ToString();
 				this.referenceTextBox.Text = reader["Reference"].ToString();
-				this.chequeDateTime.Value = new DateTime?((DateTime)reader["ChequeDate"]);
+				if (reader["ChequeDate"].ToString() != "")
+				{
+					this.chequeDateTime.Value = new DateTime?((DateTime)reader["ChequeDate"]);
+				}
 				this.holderTextBox.Text = reader["Holder"].ToString();
 				reader.Close();
 				// Return mode saves a new row tagged ReturnBuyChecks. Clearing checkId makes
@@ -397,8 +400,8 @@ namespace TelnoVik.Evidence
 				oleDbCommand.Parameters.AddWithValue("@Number", this.numberTextBox.Text);
 				oleDbCommand.Parameters.AddWithValue("@CustomerID", this.customers[this.customerComboBox.SelectedIndex].Id);
 				oleDbCommand.Parameters.AddWithValue("@CustomerName", this.customers[this.customerComboBox.SelectedIndex].Name);
-				oleDbCommand.Parameters.AddWithValue("@BuyerId", this.buyers[this.buyerComboBox.SelectedIndex].Id);
-				oleDbCommand.Parameters.AddWithValue("@Buyer", this.buyers[this.buyerComboBox.SelectedIndex].Name);
+				oleDbCommand.Parameters.AddWithValue("@BuyerId", (this.buyerComboBox.SelectedIndex > -1) ? this.buyers[this.buyerComboBox.SelectedIndex].Id : 0);
+				oleDbCommand.Parameters.AddWithValue("@Buyer", (this.buyerComboBox.SelectedIndex > -1) ? this.buyers[this.buyerComboBox.SelectedIndex].Name : "");
 				oleDbCommand.Parameters.AddWithValue("@Reference", this.referenceTextBox.Text);
 				oleDbCommand.Parameters.AddWithValue("@EntryDate", this.entryDateTime.Value);
 				oleDbCommand.Parameters.AddWithValue("@Cost", double.Parse(this.costTextBox.Text));
@@ -448,8 +451,8 @@ namespace TelnoVik.Evidence
 				oleDbCommand.Parameters.AddWithValue("@Number", this.numberTextBox.Text);
 				oleDbCommand.Parameters.AddWithValue("@CustomerID", this.customers[this.customerComboBox.SelectedIndex].Id);
 				oleDbCommand.Parameters.AddWithValue("@CustomerName", this.customers[this.customerComboBox.SelectedIndex].Name);
-				oleDbCommand.Parameters.AddWithValue("@BuyerId", this.buyers[this.buyerComboBox.SelectedIndex].Id);
-				oleDbCommand.Parameters.AddWithValue("@Buyer", this.buyers[this.buyerComboBox.SelectedIndex].Name);
+				oleDbCommand.Parameters.AddWithValue("@BuyerId", (this.buyerComboBox.SelectedIndex > -1) ? this.buyers[this.buyerComboBox.SelectedIndex].Id : 0);
+				oleDbCommand.Parameters.AddWithValue("@Buyer", (this.buyerComboBox.SelectedIndex > -1) ? this.buyers[this.buyerComboBox.SelectedIndex].Name : "");
 				oleDbCommand.Parameters.AddWithValue("@Reference", this.referenceTextBox.Text);
 				oleDbCommand.Parameters.AddWithValue("@EntryDate", this.entryDateTime.Value);
 				oleDbCommand.Parameters.AddWithValue("@Cost", double.Parse(this.costTextBox.Text));
@@ -762,11 +765,11 @@ namespace TelnoVik.Evidence
 				return;
 			}
 			double num = this.costTextBox.GetValue();
-			// When the currency is toman, the value is divided by 10 and labelled in rial. For
-			// example, 50,000 shows as 5,000 ریال.
+			// When the currency is toman, the value is multiplied by 10 and labelled in rial. For
+			// example, 50,000 shows as 500,000 ریال.
 			if (CurrencyLabel.Currency == "تومان")
 			{
-				num /= 10.0;
+				num *= 10.0;
 				this.convertedCostLabel.Text = PersianDateHelper.FormatMoney(num) + " ریال";
 				return;
 			}
@@ -797,9 +800,9 @@ namespace TelnoVik.Evidence
 			}
 			int num = this.bankAccounts[this.bankAccountComboBox.SelectedIndex].Id;
 			Utils.OpenConnection();
-			// Only leaves with TType 2 and an ID above bankChequeId are listed, ordered by number.
+			// Only leaves with TType 2 and an ID at or above bankChequeId are listed, ordered by number.
 			// The BBC sum is selected but not read.
-			OleDbDataReader oleDbDataReader = new OleDbCommand("SELECT ID, Number, Holder, (SELECT SUM(IIF(PcPosAccTreeBank.UserType = 2, TRows.Mines, IIF(PcPosAccTreeBank.UserType = 1 or PcPosAccTreeBank.UserType = 3, TRows.Plus, 0 ))) FROM (PcPosDocumentRowsRegister as TRows INNER JOIN PcPosAccTreeBank ON TRows.AccTreeId = PcPosAccTreeBank.AccTreeId) ) as BBC FROM BankAccountCheques WHERE TType = 2 and ID > " + this.bankChequeId.ToString() + " and BankAccountId = " + num.ToString() + " ORDER BY Number", DatabaseHelper.MainConnection).ExecuteReader();
+			OleDbDataReader oleDbDataReader = new OleDbCommand("SELECT ID, Number, Holder, (SELECT SUM(IIF(PcPosAccTreeBank.UserType = 2, TRows.Mines, IIF(PcPosAccTreeBank.UserType = 1 or PcPosAccTreeBank.UserType = 3, TRows.Plus, 0 ))) FROM (PcPosDocumentRowsRegister as TRows INNER JOIN PcPosAccTreeBank ON TRows.AccTreeId = PcPosAccTreeBank.AccTreeId) ) as BBC FROM BankAccountCheques WHERE TType = 2 and ID >= " + this.bankChequeId.ToString() + " and BankAccountId = " + num.ToString() + " ORDER BY Number", DatabaseHelper.MainConnection).ExecuteReader();
 			while (oleDbDataReader.Read())
 			{
 				BuyCheckAddForm.ComboItem item = default(BuyCheckAddForm.ComboItem);
