@@ -460,19 +460,20 @@ namespace TelnoVik.Evidence
 
 				bool b             = false;
 				// Each selected row deletes its finance record and then the cheques under that
-				// FinanceID. The row's status is still read from the list afterwards because the
-				// list is refetched only at the end.
+				// FinanceID. The row's status is read from the list first, and a paid cheque is
+				// skipped.
 				for (int i = 0; i < listView.SelectedItems.Count; i++)
 				{
 					string[] s     = listView.SelectedItems[i].Tag.ToString().Split('#');
 					int FID        = Int32.Parse(s[0]);
 					Int32.Parse(s[1]);
-					DatabaseHelper.ExecuteMainNonQuery("Delete From BuyFinance Where ID=" + FID);
-					DatabaseHelper.ExecuteMainNonQuery("Delete From BuyCheck Where FinanceID=" + FID);
 					if (listView.SelectedItems[i].SubItems[8].Text != TextTable.GetString2(650809123 >> 3 ^ 80346156) && listView.SelectedItems[i].SubItems[9].Text == Constants.Paid)
 					{
 						b          = true;
+						continue;
 					}
+					DatabaseHelper.ExecuteMainNonQuery("Delete From BuyFinance Where ID=" + FID);
+					DatabaseHelper.ExecuteMainNonQuery("Delete From BuyCheck Where FinanceID=" + FID);
 				}
 				DatabaseHelper.MainConnection.Close();
 
@@ -786,7 +787,7 @@ namespace TelnoVik.Evidence
 			Id                     = Id.Substring(0, Id.Length - 3);
 			Utils.OpenConnection();
 			OleDbDataReader dr     = new OleDbCommand("Select Mobile,ExceptBuyCheckNotPaid,NO,BankName,AccountNO,DueDate,RealDueDate," +
-				"PaidStatus,CheckValue,Notes,PersonName,Date,FNO,Referee From qryCheckList Where " + Id, DatabaseHelper.MainConnection).ExecuteReader();
+				"PaidStatus,CheckValue,Notes,PersonName,Date,FNO,Referee,FinanceNO,EvidenceCode From qryCheckList Where " + Id, DatabaseHelper.MainConnection).ExecuteReader();
 			while (dr.Read())
 			{
 				// Rows where this field is empty get a message with an empty body. Only the other
