@@ -92,7 +92,10 @@ namespace TelnoVik.Factor
 					this.bankCombo.Items.Add(bankRow);
 				}
 				reader.Close();
-				this.bankCombo.SelectedIndex = 0;
+				if (this.bankCombo.Items.Count > 0)
+				{
+					this.bankCombo.SelectedIndex = 0;
+				}
 			}
 			// A nonzero FactorId means an existing invoice is being opened. Zero means a new one.
 			if (this.FactorId != 0)
@@ -247,7 +250,7 @@ namespace TelnoVik.Factor
 			{
 				// For a new invoice, the first bank is shown by name when its id is nonzero.
 				// Otherwise the first combo item is selected, if there is one.
-				if (this.bankEntries[0].QBGdk5vESu5 != 0)
+				if (this.bankEntries.Count > 0 && this.bankEntries[0].QBGdk5vESu5 != 0)
 				{
 					this.bankCombo.Text = this.bankEntries[0].cwtdksbeqa8;
 				}
