@@ -258,7 +258,9 @@ namespace TelnoVik.Factor
                             // are deleted below, because the finance delete matches on those three
                             // values.
                             OleDbDataReader ozdrRdr =
-                                new OleDbCommand("Select Qty1,Date1,Peygiri From " + this.accessTag + " Where " +
+                                new OleDbCommand("Select Qty1," + this.accessTag + "Date1," + this.accessTag +
+                                                 StringTable.StringTable.GetString2(639304) + "," + this.accessTag +
+                                                 "Peygiri From " + this.accessTag + " Where " +
                                                  this.accessTag + "Id=" + Index.ToString(), DatabaseHelper.MainConnection).
                                     ExecuteReader();
                             // The result of Read is not checked, so the field reads that follow
