@@ -163,6 +163,10 @@ namespace TelnoVik.Factor
 							{
 								strs[i++] = Keywords.LFLAllPersons;
 							}
+							else
+							{
+								strs[i++] = dr[FieldIndex].ToString();
+							}
 							break;
 						default:
 							// Tax columns take their header from a runtime setting, so they cannot
