@@ -148,7 +148,7 @@ namespace TelnoVik.Factor
                     detailsButton.Enabled = editButton.Enabled = detailsButton.Visible = false;
                     extraButton.Enabled = extraButton.Visible = false;
                     copyButton.Enabled = copyButton.Visible = false;
-                    accessTag = ModulesProgramName.BACK_FACTOR;
+                    accessTag = ModulesProgramName.RETBACK_FACTOR;
                     factorListView.Columns[3].Text = "مبلغ برگشت از فروش";
                     Icon = Properties.Resources.up_48;
                     editButton.Image = Properties.Resources.FolderDown_48;
