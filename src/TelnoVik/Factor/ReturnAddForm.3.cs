@@ -39,13 +39,13 @@ namespace TelnoVik.Factor
                 {
                     // The header updates below run only when at least one line has a positive
                     // quantity.
-                    string query = @"UPDATE Returns SET StoreID1=" + this.ReturnNumber;
+                    string query = @"UPDATE Returns SET StoreID1=" + this.ReturnNumber + " Where RetID=" + this.ReturnNumber;
                     DatabaseHelper.ExecuteMainNonQuery(query);
-                    query = @"Select Store From [Returns] Where RetID=";
+                    query = @"Select Store From [Returns] Where RetID=" + this.ReturnNumber;
                     int num2 = (int)DatabaseHelper.ExecuteMainScalar(query);
-                    query = @"Select TempFactorID From [Returns] Where RetID=";
+                    query = @"Select TempFactorID From [Returns] Where RetID=" + this.ReturnNumber;
                     string str2 = (string)DatabaseHelper.ExecuteMainScalar(query);
-                    query = "Select [TempFactorNumber] From [Returns] Where Store=";
+                    query = "Select Max(Number) From [Returns] Where Store=" + num2;
                     // Falls back to 1 when the scalar cannot be cast to int, for example when no
                     // row matches and the result is null or DBNull.
                     int num3 = 1;
@@ -61,7 +61,7 @@ namespace TelnoVik.Factor
                     // array must match the placeholders in cmdText: Number, TempFactorID, FID,
                     // TurnID, CorrectDate, FinanceID, Creator.
                     object[] values = new object[] { num3, str3, this.Accounts[this.AccountComboBox.SelectedIndex].ID, this.Accounts[this.AccountComboBox.SelectedIndex].TurnID, this.ReturnDate.Value, this.ReturnNumber, User.CurrentUser.ID };
-                    string cmdText = @"UPDATE [Returns] SET [Number]=?,TempFactorID=?,FID=?,TurnID=?,CorrectDate=?,FinanceID=?,Creator=?,StoreID2=";
+                    string cmdText = @"UPDATE [Returns] SET [Number]=?,TempFactorID=?,FID=?,TurnID=?,CorrectDate=?,FinanceID=?,Creator=?,StoreID2=" + this.ReturnNumber + " Where RetID=" + this.ReturnNumber;
                     OleDbCommand command2 = new OleDbCommand(cmdText, DatabaseHelper.MainConnection);
                     int index = 0;
                     int count = values.Length;
@@ -130,7 +130,7 @@ namespace TelnoVik.Factor
                 // Stays 0 when the scalar cannot be cast to int, and that sends the code into the
                 // new-header branch below.
                 int num2 = 0;
-                string query = @"SELECT Max(RetID) From [Returns]" + this.ReturnNumber;
+                string query = @"SELECT Max(RetID) From [Returns] Where RetID=" + this.ReturnNumber;
                 try
                 {
                     num2 = (int)DatabaseHelper.ExecuteMainScalar(query);
@@ -138,18 +138,18 @@ namespace TelnoVik.Factor
                 catch
                 {
                 }
-                query = @"UPDATE Returns SET StoreID1=" + num2;
+                query = @"UPDATE Returns SET StoreID1=" + num2 + " Where RetID=" + num2;
                 DatabaseHelper.ExecuteMainNonQuery(query);
                 // When no line has a positive quantity, only the StoreID columns are updated and
                 // no detail rows are written.
                 if (flag)
                 {
-                    DatabaseHelper.ExecuteMainNonQuery(@"UPDATE Returns SET StoreID2=" + num2);
+                    DatabaseHelper.ExecuteMainNonQuery(@"UPDATE Returns SET StoreID2=" + num2 + " Where RetID=" + num2);
                     return;
                 }
-                query = @"Select Store From [Returns] Where RetID=";
+                query = @"Select Store From [Returns] Where RetID=" + this.ReturnNumber;
                 int num3 = (int)DatabaseHelper.ExecuteMainScalar(query);
-                query = @"Select TempFactorID From [Returns] Where RetID=";
+                query = @"Select TempFactorID From [Returns] Where RetID=" + this.ReturnNumber;
                 string str2 = (string)DatabaseHelper.ExecuteMainScalar(query);
                 // A value of 0 means no existing RetID was found. In that case a header number is
                 // computed as the highest Number for the store plus one, and it becomes the key
