@@ -13,6 +13,7 @@ namespace TelnoVik.Factor
 {
 	public partial class SellAddFastForm : LocalForm
 	{
+		private bool factorSaved;
 		/// <summary>
 		/// All five buttons are hidden and disabled first. If fewer than five rows come back, the
 		/// remaining buttons stay hidden. Rows after the fifth are still read but ignored.
@@ -147,6 +148,10 @@ namespace TelnoVik.Factor
 		private void PrintButtonClick(object sender, EventArgs e)
 		{
 			this.SaveFactor();
+			if (!this.factorSaved)
+			{
+				return;
+			}
 			// Printing always saves first, so it prints the invoice just written, identified by
 			// FactorId. The template combo is zero-based and the value passed is one-based.
 			FactorPrintForm printForm = new FactorPrintForm(this.FactorId, this.PrintTemplateComboBox.SelectedIndex + 1, ValdaLor.Code.DocTypes.SellFactor);
@@ -161,6 +166,7 @@ namespace TelnoVik.Factor
 		}
 		private void SaveFactor()
 		{
+			this.factorSaved = false;
 			// With no lines, only a message is shown and nothing is saved.
 			bool noItems = this.ItemListView.Items.Count == 0;
 			if (noItems)
@@ -350,6 +356,7 @@ namespace TelnoVik.Factor
 						// are written and the connection is closed.
 						ValdaLor.Code.Pattern.UpdateNumber(ValdaLor.Classes.Constants.FactorPatterns.Sell);
 						this.SendSmsNotifications(factorId);
+						this.factorSaved = true;
 						MessageBoxFa.Show(StringTable.StringTable.GetString2(53269270 ^ 53890376), StringTable.StringTable.GetString2(1208235251 ^ 1208234977), MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
 						// Resetting clears the lines and payments and generates a new number, so
 						// the form is ready for the next invoice.
