@@ -73,12 +73,12 @@ namespace TelnoVik.Factor
             // connection holds one open reader at a time.
             dr.Close();
 
-            dr = new OleDbCommand("select AVG(SellPriceForUser) from SellPriceRow where finance_id=" + finance_id.ToString() + " and dom_import=0", DatabaseHelper.MainConnection).ExecuteReader();
-            if (dr.Read())
+            dr = new OleDbCommand("select AVG(SellPriceForUser), MAX(created_at) from SellPriceRow where finance_id=" + finance_id.ToString() + " and dom_import=0", DatabaseHelper.MainConnection).ExecuteReader();
+            if (dr.Read() && dr[0].ToString() != "")
             {
                 averageBuyPrice = double.Parse(dr[0].ToString());
-                averageBuyProfit = averageBuyPrice - double.Parse(dr[0].ToString());
-                averageBuyPriceDate = (DateTime)dr["created_at"];
+                averageBuyProfit = averageBuyPrice - moueinBuyPrice;
+                averageBuyPriceDate = DateTime.Parse(dr[1].ToString());
             }
             dr.Close();
 
@@ -88,7 +88,7 @@ namespace TelnoVik.Factor
             if (dr.Read())
             {
                 maxBuyPrice = double.Parse(dr["SellPriceForUser"].ToString());
-                maxBuyProfit = double.Parse(dr["SellPriceForUser"].ToString()) - double.Parse(dr[0].ToString());
+                maxBuyProfit = double.Parse(dr["SellPriceForUser"].ToString()) - moueinBuyPrice;
                 maxBuyPriceDate = (DateTime)dr["created_at"];
             }
             dr.Close();
