@@ -90,7 +90,7 @@ namespace TelnoVik.Financial
 
             Utils.OpenConnection();
             #region Groups
-            OleDbDataReader dr = new OleDbCommand("SELECT * FROM [G" + WC_ + ";", DatabaseHelper.MainConnection).ExecuteReader();
+            OleDbDataReader dr = new OleDbCommand("SELECT * FROM [G" + WC_ + "]", DatabaseHelper.MainConnection).ExecuteReader();
             while (dr.Read())
             {
                 _DisplayMember = new CreditorItem();
@@ -171,11 +171,11 @@ namespace TelnoVik.Financial
                     // three customers checked, the rows get 41, 42 and 43.
                     TagID++;
                     OleDbCommand myCmd = new OleDbCommand("INSERT INTO [H" + WC_ + "] ([Code],[Tag],[CreatedDate],[Value],[Description],[OperatorID]) VALUES (@FillerCode,@TagID,@CreatedDate,@Value,@Description,@OperatorID)", DatabaseHelper.MainConnection);
-                    myCmd.Parameters.AddWithValue("@TagID", TagID);
                     // This index only matches the checked-list position because _DisplayMember2 is
                     // kept in the same order as the list items, and the search box was cleared at
                     // the start of this method so every item of the current group is shown.
                     myCmd.Parameters.AddWithValue("@FillerCode", _DisplayMember2[i].Id);
+                    myCmd.Parameters.AddWithValue("@TagID", TagID);
                     myCmd.Parameters.AddWithValue("@CreatedDate", txtCreatedDate.Value);
                     // The value can be parsed here because the validator has already rejected
                     // empty or non-numeric text.
