@@ -913,7 +913,7 @@ namespace TelnoVik.Financial
                     this.groupAddButton_Click(sender, e);
                 }
             }
-            else if (e.Control && e.KeyCode == Keys.X)
+            else if (e.Control && e.KeyCode == Keys.X && !this.searchTextBox.Focused)
             {
                 // The same doc-type rule as the group-add shortcut applies to the import shortcut.
                 if (this.docType != DocTypes.Cost && this.docType != DocTypes.Income)
@@ -921,7 +921,7 @@ namespace TelnoVik.Financial
                     this.excelButton_Click(sender, e);
                 }
             }
-            else if (e.Control && e.KeyCode == Keys.V)
+            else if (e.Control && e.KeyCode == Keys.V && !this.searchTextBox.Focused)
             {
                 // Only Creditor and Debtor have the report.
                 if (this.docType == DocTypes.Debtor || this.docType == DocTypes.Creditor)
@@ -945,7 +945,7 @@ namespace TelnoVik.Financial
                 {
                     this.deleteButton_Click(sender, e);
                 }
-                else if (e.Control && e.KeyCode == Keys.C)
+                else if (e.Control && e.KeyCode == Keys.C && !this.searchTextBox.Focused)
                 {
                     this.copyButton_Click(sender, e);
                 }
@@ -978,7 +978,7 @@ namespace TelnoVik.Financial
                         this.smsButton_Click(sender, e);
                     }
                 }
-                else if (e.Control && e.KeyCode == Keys.K && this.docType != DocTypes.Creditor && this.docType != DocTypes.Debtor)
+                else if (e.Control && e.KeyCode == Keys.K && this.docType != DocTypes.Creditor && this.docType != DocTypes.Debtor && this.checksButton.Available)
                 {
                     this.checksButton_Click(sender, e);
                 }
