@@ -96,24 +96,7 @@ namespace TelnoVik.Framework
             OleDbDataReader MyReader = new OleDbCommand("Select * from Customers WHERE CustomerID="+ CustomerID , DatabaseHelper.MainConnection).ExecuteReader();
             MyReader.Read();
 
-            // Every "ü#}" marker ending in the template is rewritten according to Gender before
-            // any field replacement below runs. "خانم" and "آقای" get their own suffixes, and any
-            // other value strips the ending.
-            if (MyReader["Gender"].ToString()=="خانم")
-            {
-                htmlContents = htmlContents.Replace("ü#}","_Preg#}");
-            }
-            else
-            {
-                if (MyReader["Gender"].ToString()=="آقای")
-                {
-                    htmlContents = htmlContents.Replace("ü#}","_Male#}");
-                }
-                else
-                {
-                    htmlContents = htmlContents.Replace("ü#}","");
-                }
-            }
+            string Gender = MyReader["Gender"].ToString();
             htmlContents = htmlContents.Replace("{#نام_مشتری_ü#}",MyReader["Name"].ToString());
             htmlContents = htmlContents.Replace("{#آدرس_مشتری_ü#}",MyReader["Address"].ToString());
             htmlContents = htmlContents.Replace("{#تلفن_ثابت_مشتری_ü#}",MyReader["TelephoneNumber"].ToString());
@@ -193,6 +176,25 @@ namespace TelnoVik.Framework
             htmlContents = htmlContents.Replace("{#کد_ملی_شرکت_ü#}",ValdaLor.Code.Utils.DisplayData.NationalCodeText);
             htmlContents = htmlContents.Replace("{#کد_شعبه_شرکت_ü#}",ValdaLor.Code.Utils.DisplayData.ShShText);
             htmlContents = htmlContents.Replace("{#کد_اقتصادی_شرکت_ü#}",ValdaLor.Code.Utils.DisplayData.EconomicalCodeText);
+
+            // Every "ü#}" marker ending left in the template is rewritten according to Gender after
+            // all field replacements above have run. "خانم" and "آقای" get their own suffixes, and any
+            // other value strips the ending.
+            if (Gender=="خانم")
+            {
+                htmlContents = htmlContents.Replace("ü#}","_Preg#}");
+            }
+            else
+            {
+                if (Gender=="آقای")
+                {
+                    htmlContents = htmlContents.Replace("ü#}","_Male#}");
+                }
+                else
+                {
+                    htmlContents = htmlContents.Replace("ü#}","");
+                }
+            }
 
             // Assigning DocumentText replaces the whole preview. Print, preview and PDF export all
             // act on this content.
