@@ -145,7 +145,7 @@ public class FeeLoadForm : LocalSoftForm
 					command.Parameters.AddWithValue("@codeFee", lastCode);
 					command.Parameters.AddWithValue("@FacultyTitle", feesListView.Items[i].SubItems[1].Text);
 					command.Parameters.AddWithValue("@FeeTitle", feesListView.Items[i].SubItems[2].Text);
-					command.Parameters.AddWithValue("@FeeValue", true);
+					command.Parameters.AddWithValue("@FeeValue", double.Parse(feesListView.Items[i].SubItems[2].Text, NumberStyles.Currency));
 					command.Parameters.AddWithValue("@IsAuto", isAuto);
 					command.Parameters.AddWithValue("@IsActive", isActive);
 					command.Parameters.AddWithValue("@FeeState", feeState);
@@ -156,7 +156,7 @@ public class FeeLoadForm : LocalSoftForm
 				string costClause = "";
 				if (!isIncome)
 				{
-					costClause = ",IsCost=0";
+					costClause = ",IsCost=1";
 				}
 				command = new OleDbCommand("UPDATE Fee SET FacultyTitle=@FacultyTitle,FeeTitle=@FeeTitle,IsAuto=@IsAuto,IsActive=@IsActive,FeeState=@FeeState" + costClause + " WHERE codeFee=@codeFee", DatabaseHelper.MainConnection);
 				command.Parameters.AddWithValue("@FacultyTitle", feesListView.Items[i].SubItems[1].Text);
