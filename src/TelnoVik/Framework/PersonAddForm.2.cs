@@ -62,8 +62,10 @@ namespace TelnoVik.Framework
                 filter = StringTable.StringTable.GetString2(-1392940562 << 6 ^ 1044605800) + ParentId;
             }
             // The connection stays open across all queries below and is closed only at the end of
-            // this method. An exception midway leaves it open.
+            // this method, including when an exception occurs midway.
             Utils.OpenConnection();
+            try
+            {
             OleDbCommand command =
                 new OleDbCommand(
                     StringTable.StringTable.GetString2(53269270 ^ 52608916) +
@@ -92,9 +94,12 @@ namespace TelnoVik.Framework
                     state.Reader[StringTable.StringTable.GetString2(1496851848 ^ 1496904524)].ToString());
             }
             state.Reader.Close();
-            // Throws ArgumentOutOfRangeException when the query returns no rows, because the combo
-            // box then has no item at index 0.
-            DetailComboBox02.SelectedIndex = 0;
+            // When the query returns no rows the combo box has no item at index 0, so nothing is
+            // selected.
+            if (DetailComboBox02.Items.Count > 0)
+            {
+                DetailComboBox02.SelectedIndex = 0;
+            }
             // Only these editions load the second lookup list. In any other edition,
             // DetailCompletion03 gets no items here, but its text can still be set further down
             // for an existing person.
@@ -304,7 +309,15 @@ namespace TelnoVik.Framework
                                                    unchecked(571327481 + -1657432764) ^ -1085725137);
                 }
             }
-            DatabaseHelper.MainConnection.Close();
+            }
+            finally
+            {
+                if (state.Reader != null && !state.Reader.IsClosed)
+                {
+                    state.Reader.Close();
+                }
+                DatabaseHelper.MainConnection.Close();
+            }
         }
 
         /// <summary>
