@@ -306,8 +306,11 @@ namespace TelnoVik.Framework
             DatabaseHelper.ExecuteMainNonQuery("DELETE FROM Persons " +
                 "WHERE [ID] = " + idPerson.ToString());
             DatabaseHelper.MainConnection.Close();
-            // Only the visible row is removed; the list is not reloaded.
-            personsList.SelectedItems[0].Remove();
+            // The row is removed from the screen and from originalList; the list is not reloaded.
+            ListViewItem deletedItem = personsList.SelectedItems[0];
+            originalList.Remove(deletedItem);
+            deletedItem.Remove();
+            countLabel.Text = personsList.Items.Count.ToString();
         }
 
         private void searchTextBox_TextChanged(object sender, EventArgs e)
@@ -375,7 +378,10 @@ namespace TelnoVik.Framework
                 else if ((e.Control) && (e.KeyCode == Keys.D))
                     deletePerson_Click(sender, e);
                 else if ((e.Control) && (e.KeyCode == Keys.P))
-                    printPerson_Click(sender, e);
+                {
+                    if ((printPerson.Enabled) && (printPerson.Available))
+                        printPerson_Click(sender, e);
+                }
                 else if ((e.Control) && (e.KeyCode == Keys.Y))
                     dayOff_Click(sender, e);
                 else if ((e.Control) && (e.KeyCode == Keys.R))
@@ -416,15 +422,15 @@ namespace TelnoVik.Framework
                     return;
                 }
             }
-            // The row colour is flipped first, then the stored flag is toggled with XOR 1, so
+            // The row colour is flipped first, then the stored flag is toggled with NOT, so
             // screen and database stay in step without a reload.
             if (personsList.SelectedItems[0].BackColor == Color.Silver)
                 personsList.SelectedItems[0].BackColor = Color.White;
             else
                 personsList.SelectedItems[0].BackColor = Color.Silver;
             Utils.OpenConnection();
-            DatabaseHelper.ExecuteMainNonQuery("UPDATE [Persons] SET [Active] = [Active] "
-                + " XOR 1 WHERE [ID] = " + id.ToString());
+            DatabaseHelper.ExecuteMainNonQuery("UPDATE [Persons] SET [Active] = NOT [Active] "
+                + " WHERE [ID] = " + id.ToString());
             DatabaseHelper.MainConnection.Close();
             // Clearing the selection disables the per-row buttons again.
             personsList.SelectedItems.Clear();
