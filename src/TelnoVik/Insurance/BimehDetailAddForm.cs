@@ -598,7 +598,7 @@ namespace TelnoVik.Insurance
             string PAM = "";
             string PRN = "";
             DateTime ST = new DateTime(1900, 1, 1);
-            string StrSql6 = "Select  FirstName,LestName FileNo,FatherName,SocialNo,IDNo,BirthTDate,IDPlace from COMPONENT WHERE ID=@ID";
+            string StrSql6 = "Select  FirstName,LestName,FileNo,NationalCode,FatherName,SocialNo,IDNo,BirthTDate,IDPlace from COMPONENT WHERE ID=@ID";
             Utils.OpenConnection();
             var VCmd = new OleDbCommand(StrSql6, DatabaseHelper.MainConnection);
             VCmd.Parameters.AddWithValue("@ID", PID);
@@ -888,7 +888,7 @@ namespace TelnoVik.Insurance
             double _ExcelPrice = 0;
             double _LOwnersPrice = 0;
 
-            string StrTmp = "SELECT Code,Code2, Value1,Value2,Value3 from CON_Insurance_Values where BimegarID = @BimegarID And EYear=@EYear AND EMonth=@EMonth AND TypeID<>4";
+            string StrTmp = "SELECT Code,Code2, Value1,Value2,Value3,Value4,Value5,Value6,Check1 from CON_Insurance_Values where BimegarID = @BimegarID And EYear=@EYear AND EMonth=@EMonth AND TypeID<>4";
             Utils.OpenConnection();
             var VCmd = new OleDbCommand(StrTmp, DatabaseHelper.MainConnection);
             VCmd.Parameters.AddWithValue("@BimegarID", _BimeID);
