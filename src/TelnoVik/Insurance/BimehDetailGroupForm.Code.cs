@@ -115,7 +115,7 @@ namespace TelnoVik.Insurance
                 cmbNoeTakhfif.Items.Add(S);
             }
             dr.Close();
-            dr = new OleDbCommand("SELECT auto_kod,Code_Title,title,tafsilititle FROM TakhfifaatBimeh WHERE tafsili>-1", DatabaseHelper.MainConnection).ExecuteReader();
+            dr = new OleDbCommand("SELECT auto_kod,Code_Title,title,tafsilititle,Bimeh FROM TakhfifaatBimeh WHERE tafsili>-1", DatabaseHelper.MainConnection).ExecuteReader();
             while (dr.Read())
             {
                 S = new GroupRecord();
@@ -546,7 +546,7 @@ namespace TelnoVik.Insurance
             List<string> bbar = new List<string>();
             List<DateTime> asd = new List<DateTime>();
 
-            OleDbDataReader dr = new OleDbCommand("SELECT person.code FROM person INNER JOIN person_history ON person.code = person_history.code WHERE (person.Checked = FALSE) AND ((person.Last_Order_Ref = 0) OR (person.Last_Order_Ref IS NULL)) AND (person.status <> 2) OR (person.Checked = FALSE) AND ((person.Last_Order_Ref = 0) OR (person.Last_Order_Ref IS NULL)) AND (person_history.date_worked < #01/01/1805#) ORDER BY person_history.date_worked DESC", DatabaseHelper.MainConnection).ExecuteReader();
+            OleDbDataReader dr = new OleDbCommand("SELECT person.code, nname, pfam, KarKos_Mazaya, Bimeh, code_m, KarKosBimeKar, Azay_Mazaya, Karf_Mazaya, KarKosBimeKarPors, DateAsar FROM person INNER JOIN person_history ON person.code = person_history.code WHERE (person.Checked = FALSE) AND ((person.Last_Order_Ref = 0) OR (person.Last_Order_Ref IS NULL)) AND (person.status <> 2) OR (person.Checked = FALSE) AND ((person.Last_Order_Ref = 0) OR (person.Last_Order_Ref IS NULL)) AND (person_history.date_worked < #01/01/1805#) ORDER BY person_history.date_worked DESC", DatabaseHelper.MainConnection).ExecuteReader();
             while (dr.Read())
             {
                 int kk = int.Parse(dr["code"].ToString());
