@@ -127,7 +127,7 @@ namespace TelnoVik.Manufacturing
             ValdaLor.Code.Utils.OpenConnection();
             // The first reader supplies the detail rows, ordered by IdentityFlag. Each row's
             // number on the sheet is its position in this order.
-            OleDbDataReader mrDataReader = new OleDbCommand("--频道优先打印机长名称和开工时间\r\n--暂时加入PrintType，原先为tProcessSpoolPrint\r\nSELECT  [ProcessSpoolPrint].tChannelName + [ProcessSpoolPrint].tThisFactorSerial tChannelName, \r\n        [ProcessSpoolPrint].tWokeYardName + [ProcessSpoolPrint].F_ThisBedNum tWokeYardName, \r\n        [ProcessSpoolPrint].tMnemonicCode,\r\n        [ProcessSpoolPrint].tAssemblyName,\r\n        [ProcessSpoolPrint].tProcessName,\r\n        [ProcessSpoolPrint].PlanInputFactor,\r\n        [ProcessSpoolPrint].tOLNumber,\r\n        [ProcessSpoolPrint].tOLFactorSerial,\r\n        [ProcessSpoolPrint].tCheckSpoolNumNote,\r\n        [ProcessSpoolPrint].tFQBatchID,\r\n        [ProcessSpoolPrint].FromBillNumber,[ProcessSpoolPrint].FromFactorSerial\r\n  FROM  [ProcessSpoolPrint]\r\n  WHERE [ID]=" + mid.ToString() +
+            OleDbDataReader mrDataReader = new OleDbCommand("--频道优先打印机长名称和开工时间\r\n--暂时加入PrintType，原先为tProcessSpoolPrint\r\nSELECT  [ProcessSpoolPrint].tChannelName + [ProcessSpoolPrint].tThisFactorSerial tChannelName, \r\n        [ProcessSpoolPrint].tWokeYardName + [ProcessSpoolPrint].F_ThisBedNum tWokeYardName, \r\n        [ProcessSpoolPrint].tMnemonicCode,\r\n        [ProcessSpoolPrint].tAssemblyName,\r\n        [ProcessSpoolPrint].tProcessName,\r\n        [ProcessSpoolPrint].PlanInputFactor,\r\n        [ProcessSpoolPrint].tOLNumber,\r\n        [ProcessSpoolPrint].tOLFactorSerial,\r\n        [ProcessSpoolPrint].tCheckSpoolNumNote,\r\n        [ProcessSpoolPrint].tFQBatchID,\r\n        [ProcessSpoolPrint].FromBillNumber,[ProcessSpoolPrint].FromFactorSerial,\r\n        [ProcessSpoolPrint].F_ThisBedNum,\r\n        [ProcessSpoolPrint].tThisFactorSerial\r\n  FROM  [ProcessSpoolPrint]\r\n  WHERE [ID]=" + mid.ToString() +
                 "\r\n  GROUP BY [IdentityFlag],[tChannelName],tThisFactorSerial,[tWokeYardName],[F_ThisBedNum],[tMnemonicCode],[tAssemblyName],\r\n           [tProcessName],[PlanInputFactor],[tOLNumber],[tOLFactorSerial],[tCheckSpoolNumNote],[tFQBatchID],[PrintType]\r\n           ,FromBillNumber,FromFactorSerial\r\n  ORDER BY [IdentityFlag]", Core.Shared.DatabaseHelper.MainConnection).ExecuteReader();
             while (mrDataReader.Read())
             {
@@ -260,7 +260,7 @@ namespace TelnoVik.Manufacturing
             labels.Add("批次:");
             labels.Add("BCHQ:");
             ValdaLor.Code.Utils.OpenConnection();
-            OleDbDataReader mrDataReader = new OleDbCommand("--频道优先打印机长名称和开工时间\r\n--暂时加入PrintType，原先为tProcessSpoolPrint\r\nSELECT  [ProcessSpoolPrint].tChannelName + [ProcessSpoolPrint].tThisFactorSerial tChannelName, \r\n        [ProcessSpoolPrint].tWokeYardName + [ProcessSpoolPrint].F_ThisBedNum tWokeYardName, \r\n        [ProcessSpoolPrint].tMnemonicCode,\r\n        [ProcessSpoolPrint].tAssemblyName,\r\n        [ProcessSpoolPrint].tProcessName,\r\n        [ProcessSpoolPrint].PlanInputFactor,\r\n        [ProcessSpoolPrint].tOLNumber,\r\n        [ProcessSpoolPrint].tOLFactorSerial,\r\n        [ProcessSpoolPrint].tCheckSpoolNumNote,\r\n        [ProcessSpoolPrint].tFQBatchID\r\n  FROM  [ProcessSpoolPrint]\r\n  WHERE [ID]=" + mid.ToString() +
+            OleDbDataReader mrDataReader = new OleDbCommand("--频道优先打印机长名称和开工时间\r\n--暂时加入PrintType，原先为tProcessSpoolPrint\r\nSELECT  [ProcessSpoolPrint].tChannelName + [ProcessSpoolPrint].tThisFactorSerial tChannelName, \r\n        [ProcessSpoolPrint].tWokeYardName + [ProcessSpoolPrint].F_ThisBedNum tWokeYardName, \r\n        [ProcessSpoolPrint].tMnemonicCode,\r\n        [ProcessSpoolPrint].tAssemblyName,\r\n        [ProcessSpoolPrint].tProcessName,\r\n        [ProcessSpoolPrint].PlanInputFactor,\r\n        [ProcessSpoolPrint].tOLNumber,\r\n        [ProcessSpoolPrint].tOLFactorSerial,\r\n        [ProcessSpoolPrint].tCheckSpoolNumNote,\r\n        [ProcessSpoolPrint].tFQBatchID,\r\n        [ProcessSpoolPrint].F_ThisBedNum,\r\n        [ProcessSpoolPrint].tThisFactorSerial\r\n  FROM  [ProcessSpoolPrint]\r\n  WHERE [ID]=" + mid.ToString() +
                 "\r\n  GROUP BY [IdentityFlag],[tChannelName],tThisFactorSerial,[tWokeYardName],[F_ThisBedNum],[tMnemonicCode],[tAssemblyName],\r\n           [tProcessName],[PlanInputFactor],[tOLNumber],[tOLFactorSerial],[tCheckSpoolNumNote],[tFQBatchID],[PrintType]\r\n  ORDER BY [IdentityFlag]", Core.Shared.DatabaseHelper.MainConnection).ExecuteReader();
             while (mrDataReader.Read())
             {
@@ -371,7 +371,7 @@ namespace TelnoVik.Manufacturing
         {
             // The box is hidden only in mode 2, so its visibility is what selects the layout
             // builder here.
-            if (comboBox1.Visible)
+            if (comboBox1.Available)
                 ShowVoucher();
             else
                 VoucherShowVoucher();
