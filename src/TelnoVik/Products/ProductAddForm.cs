@@ -89,9 +89,13 @@ namespace TelnoVik.Products
                 }
                 cmd = new OleDbCommand(sql, DatabaseHelper.MainConnection);
                 dr = cmd.ExecuteReader();
-                // The result of Read is not checked, so a missing row makes the column reads below
-                // throw.
-                dr.Read();
+                // A missing row closes the reader and the connection and ends the load early.
+                if (!dr.Read())
+                {
+                    dr.Close();
+                    DatabaseHelper.MainConnection.Close();
+                    return;
+                }
                 nameTextBox.Text = dr["GoodFName"].ToString();
                 codeTextBox.Text = dr["GoodFSame"].ToString();
                 // Each edition stores its fields in different columns, so these checks decide
