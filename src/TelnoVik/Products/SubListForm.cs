@@ -160,7 +160,7 @@ namespace TelnoVik.Products
 				// Column 1 shows the sixth selected field (IsCustomer) and column 2 the name,
 				// matching the designer column order of columnHeader1, columnHeader3,
 				// columnHeader2.
-				stritm[1] = rdr[5].ToString();
+				stritm[1] = rdr.FieldCount > 5 ? rdr[5].ToString() : "";
 				stritm[2] = rdr[1].ToString();
 
 				ListViewItem li = new ListViewItem(stritm);
