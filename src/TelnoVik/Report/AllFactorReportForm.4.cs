@@ -431,8 +431,8 @@ namespace TelnoVik.Report
             string w = "";
             if (Utils.DisplayData.PersonSeparation == 2)
             {
-                // This fragment begins with "And", so it only forms valid SQL when fl has already
-                // added a Where clause in front of it.
+                // This fragment begins with "And" for when fl adds a Where clause in front of it;
+                // without one it becomes the Where clause below.
                 w = " And NotComplete=False ";
             }
             string fl = "";
@@ -457,14 +457,18 @@ namespace TelnoVik.Report
 
 
             Utils.OpenConnection();
-            OleDbDataReader r = new OleDbCommand("Select IDPerson,NamePer  from Tbl_Person" + fl + w, DatabaseHelper.MainConnection).ExecuteReader();
+            if (fl == "" && w != "")
+            {
+                w = " Where NotComplete=False ";
+            }
+            OleDbDataReader r = new OleDbCommand("Select IDPerson,NamePer,Tell  from Tbl_Person" + fl + w, DatabaseHelper.MainConnection).ExecuteReader();
 
             while (r.Read())
             {
                 ComboItem L = new ComboItem();
                 L.Index = (int)r["IDPErson"];
                 L.Title = r["NamePer"].ToString();
-                // The Tell column is read here, but the query selects only IDPerson and NamePer.
+                // The Tell column is read here, and the query selects it with IDPerson and NamePer.
                 if (Utils.DisplayData.ShowMobile == 2 && r["Tell"].ToString() != "")
                 {
                     L.Title += " - " + r["Tell"].ToString();
