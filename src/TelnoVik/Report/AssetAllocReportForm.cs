@@ -423,7 +423,7 @@ namespace TelnoVik.Report
                 try
                 {
                     GroupItem cd1 = (GroupItem)cboShPerson.SelectedItem;
-                    Prefx = " AND PersonsPersonCode BETWEEN " + cd1.GroupId.ToString() + " AND 2147483647";
+                    Prefx = " AND Person.PersonsCode BETWEEN " + cd1.GroupId.ToString() + " AND 2147483647";
                     PersonStr = TelnoVik.Report.Language.GetWord("PersonBetween") + cd1.GroupName;
                 }
                 catch { }
@@ -436,7 +436,7 @@ namespace TelnoVik.Report
                 try
                 {
                     GroupItem cd2 = (GroupItem)cboShPersonEnd.SelectedItem;
-                    PrefxE = " AND PersonsPersonCode BETWEEN 0 AND " + cd2.GroupId.ToString();
+                    PrefxE = " AND Person.PersonsCode BETWEEN 0 AND " + cd2.GroupId.ToString();
                     PersonEndStr = TelnoVik.Report.Language.GetWord("And") + cd2.GroupName;
                 }
                 catch { }
