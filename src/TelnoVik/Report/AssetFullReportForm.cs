@@ -133,7 +133,7 @@ namespace TelnoVik.Report
             string bInformation = "";
             if (AssetName != "")
             {
-                bInformation = " WHERE B.BFNumber='" + AssetNumber + "' OR B.BFName Like '%" + AssetName;
+                bInformation = " (" + AssetNumber + " - " + AssetName + ")";
             }
             // An ID of 0 drops the WHERE clause, so every K_BuyingFiche row is read.
             string Query = "SELECT * FROM K_BuyingFiche" + bID + "";
