@@ -273,8 +273,7 @@ namespace TelnoVik.Report
 		}
 
 		/// <summary>
-		/// This builds the ORDER BY clause. KALA.ID always sorts first, and the chosen levels
-		/// follow only as tie-breakers within one ID. It returns "" when neither level maps to a
+		/// This builds the ORDER BY clause from the chosen levels, first level first. It returns "" when neither level maps to a
 		/// column, leaving the query unordered.
 		/// </summary>
 		private string Where_address()
@@ -301,9 +300,8 @@ namespace TelnoVik.Report
 				return "";
 			}
 
-			// Because KALA.ID leads the clause, the two chosen levels never change the order
-			// across different assets.
-			string result = " order by KALA.ID, ";
+			// The two chosen levels lead the clause and set the order across assets.
+			string result = " order by ";
 			
 			if (s1 != "")
 			{
