@@ -429,11 +429,12 @@ namespace TelnoVik.Report
                 }
                 else if (cmbpersontype.SelectedIndex == 1)
                 {
-                    // Unlike the other person types, rows of type 1 are listed but never added to
-                    // totAmounts, so the footer total stays zero for this choice.
+                    // As with the other person types, rows of type 1 are listed and added to
+                    // totAmounts.
                     if (rs[Strings.GetString2(-130134246 >> 4 ^ -7203937)].ToString() == Strings.GetString2(1474545509 ^ -936097339 ^ -1613257188))
                     {
                         datasAll.Add(totColumns);
+                        totAmounts += amnt;
                     }
                 }
                 else if (cmbpersontype.SelectedIndex == 2)
