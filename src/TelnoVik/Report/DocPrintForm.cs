@@ -276,7 +276,7 @@ namespace TelnoVik.Report
                     break;
                 case DocTypes.LoanDetail:
                     sqlCommand = "SELECT * FROM Q_LoanDetail WHERE FactorID=" + FactorID.ToString();
-                    sqlCommand += " AND FLD_LoanDetail.Type=" + Utils.DisplayData.CompanyType + " AND FactorID=" + FactorID.ToString();
+                    sqlCommand += " AND Type=" + Utils.DisplayData.CompanyType;
                     break;
                 case DocTypes.Transfer:
                     sqlCommand = "SELECT * FROM Q_Transfer WHERE FactorID=" + FactorID.ToString();
