@@ -342,7 +342,7 @@ namespace TelnoVik.Report
                     {
                         array[num2++] = StringTools.GetShenasnamehSerial(oleDbDataReader["ShenasnamehSerial"].ToString(), oleDbDataReader["ShenasnamehValue"].ToString(), oleDbDataReader["ShenasnamehRagamSerial"].ToString());
                     }
-                    else if (checkedItem2.ToString() == "تاریخ صدور شماره شناسنامه")
+                    else if (checkedItem2.ToString() == "تاریخ صدور")
                     {
                         // This is a direct cast, so a DBNull in DateSodour throws instead of
                         // printing as empty. Only values later than t produce a localized date.
