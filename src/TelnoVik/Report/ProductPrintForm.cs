@@ -524,11 +524,14 @@ namespace TelnoVik.Report
             string sql = Strings.GetString2(1916253098 ^ 1914954158);
 
             string sortString = BuildSortString();
+            if (Ordering != "" && sortString != "")
+                sortString = "," + sortString.Substring(" ORDER BY ".Length);
 
             OleDbDataReader dr;
             Utils.OpenConnection();
             // Final query is the base SELECT, then the filter, then the fixed ordering, then the
-            // user sort; when both orderings are set the text holds two ORDER BY clauses.
+            // user sort; when both orderings are set the user sort follows the fixed one in a single
+            // ORDER BY clause.
             dr = new OleDbCommand(sql + Customer + Ordering + sortString, DatabaseHelper.MainConnection).ExecuteReader();
             while (dr.Read())
             {
