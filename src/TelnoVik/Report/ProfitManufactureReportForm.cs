@@ -401,6 +401,8 @@ namespace TelnoVik.Report
 
             double total = 0;
             int i = 0;
+            try
+            {
             while (reader.Read())
             {
                 // The row number starts at 1 and counts rows as they are read. The database does
@@ -437,11 +439,15 @@ namespace TelnoVik.Report
                 }
                 dgData.Add(data);
             }
+            }
+            finally
+            {
             reader.Close();
 
             // The reader is closed before the connection. The connection is closed on every
-            // successful build, so each build opens its own connection.
+            // build, also when a row fails to parse, so each build opens its own connection.
             DatabaseHelper.MainConnection.Close();
+            }
 
             bool sum = true;
             // The footer total appears only when the last column (profit) is visible. Otherwise s
