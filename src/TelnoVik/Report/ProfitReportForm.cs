@@ -210,7 +210,7 @@ namespace TelnoVik.Report
             }
 
             double inventoryValue = 0;
-            if (this.includeInventoryCheckBox.Checked)
+            if (this.includeInventoryCheckBox.Checked && GetInventoryQuery() != "")
             {
                 inventoryValue = ProductPriceSum();
             }
@@ -238,8 +238,9 @@ namespace TelnoVik.Report
             {
                 rows.Add(new string[3] { (rowNumber++).ToString(), StringTable.StringTable.GetString2(-668339857 ^ 766590919 ^ -175413948), Utils.ToNumberString(costE, true) });
             }
-            // The inventory row is hidden for Check, Finance and Loan, but inventoryValue is added
-            // to the total whenever the box is checked. Load hides the inventory strip for Finance
+            // The inventory row is hidden for Check, Finance and Loan, and inventoryValue is added
+            // to the total only when the box is checked and the edition has an inventory query.
+            // Load hides the inventory strip for Finance
             // and Loan, yet toggleFiltersButton shows it again.
             if (this.includeInventoryCheckBox.Checked && SoftwareSetup.SelectedSoftware != Constants.Softwares.Check && SoftwareSetup.SelectedSoftware != Constants.Softwares.Finance && SoftwareSetup.SelectedSoftware != Constants.Softwares.Loan)
             {
