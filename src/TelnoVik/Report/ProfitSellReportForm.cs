@@ -394,9 +394,9 @@ namespace TelnoVik.Report {
                         rowData[7] = "";
                     }
                 }
-                // Unlike its neighbours, this parse has no empty-value guard, so an empty or
-                // non-numeric totalelsefactor throws here.
-                rowData[8] = ValdaLor.Code.Utils.ToNumberString(double.Parse(dataReader["totalelsefactor"].ToString()), false);
+                // An empty totalelsefactor is shown as a formatted zero, like its neighbours. A
+                // non-numeric value still throws here.
+                rowData[8] = dataReader["totalelsefactor"].ToString() == "" ? ValdaLor.Code.Utils.ToNumberString(0d, false) : ValdaLor.Code.Utils.ToNumberString(double.Parse(dataReader["totalelsefactor"].ToString()), false);
                 if (dataReader["totalelsefactor"].ToString() == "") {
                     rowData[9] = ValdaLor.Code.Utils.ToNumberString(0d, true);
                 } else {
@@ -465,8 +465,8 @@ namespace TelnoVik.Report {
             string[] headerData2 = new string[] { "بدهی گزارش", "" };
             if (previousDebt > 0) {
                 headerData1[1] = ValdaLor.Code.Utils.ToNumberString(previousDebt, true);
-                // Here the report debt is taken from the profit total rather than from sales.
-                headerData2[1] = ValdaLor.Code.Utils.ToNumberString(totalFactorProfit - previousDebt, true);
+                // Here the report debt is taken from the sales total, as in the detailed statement.
+                headerData2[1] = ValdaLor.Code.Utils.ToNumberString(totalFactorSell - previousDebt, true);
             } else {
                 headerData1 = null;
                 headerData2 = null;
