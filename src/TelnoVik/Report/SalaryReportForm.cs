@@ -334,16 +334,16 @@ namespace TelnoVik.Report
         #region General
         /// <summary>
         /// Builds the two-level ORDER BY from the summary sort combos. For example, choices Person
-        /// and id with level 2 descending give " ORDER BY Person, id DESC ".
+        /// and id with level 2 descending give " ORDER BY [Person], [id] DESC ".
         /// </summary>
         string GetOrderBy()
         {
             string s = " ORDER BY ";
-            s += ConvertColNametoENName(this.level1ComboBox.Text);
+            s += "[" + ConvertColNametoENName(this.level1ComboBox.Text) + "]";
             if (!Level1Ascending)
                 s += " DESC ";
             s += ", ";
-            s += ConvertColNametoENName(this.level2ComboBox.Text);
+            s += "[" + ConvertColNametoENName(this.level2ComboBox.Text) + "]";
             if (!Level2Ascending)
                 s += " DESC ";
             return s;
@@ -450,6 +450,8 @@ namespace TelnoVik.Report
 
             Utils.OpenConnection();
             OleDbDataReader dr = new OleDbCommand("SELECT * FROM Summary2View" + Year_Filter + GetOrderBy(), DatabaseHelper.MainConnection).ExecuteReader();
+            try
+            {
 
             foreach (var item in summaryCheckedListBox.CheckedItems)
                 headerString.Add(item.ToString());
@@ -538,9 +540,12 @@ namespace TelnoVik.Report
             if (isdelete)
                 sumValue = null;
             #endregion
-
-            dr.Close();
-            DatabaseHelper.MainConnection.Close();
+            }
+            finally
+            {
+                dr.Close();
+                DatabaseHelper.MainConnection.Close();
+            }
             webBrowser1.DocumentText = ReportBuilder4.PrintDocumentBuilder.BuildTableWithFooter(htmlValue, headerString, rowValues, sumValue, isPortrait, null);
         }
 
@@ -654,6 +659,8 @@ namespace TelnoVik.Report
             if (nameParameter != null)
                 command.Parameters.Add(nameParameter);
             OleDbDataReader dr = command.ExecuteReader();
+            try
+            {
 
             foreach (var item in detailCheckedListBox.CheckedItems)
                 headerString.Add(item.ToString());
@@ -722,9 +729,12 @@ namespace TelnoVik.Report
             else
                 sumValue = null;
             #endregion
-
-            dr.Close();
-            DatabaseHelper.MainConnection.Close();
+            }
+            finally
+            {
+                dr.Close();
+                DatabaseHelper.MainConnection.Close();
+            }
             webBrowser1.DocumentText = ReportBuilder4.PrintDocumentBuilder.BuildTableWithFooter(htmlValue, headerString, rowValues, sumValue, isPortrait, null);
         }
 
