@@ -300,9 +300,8 @@ namespace TelnoVik.Report
 where cc.density=true ";
 
             // areaStr starts with "and", so it only works because build ends with a where clause.
-            // pageLayout is appended straight into the SQL text as well, so a non-empty value
-            // lands between the filter and the order by.
-            string query = query0 + build + areaStr + pageLayout + OrderString();
+            // pageLayout is not part of the SQL text; the order by follows the filter directly.
+            string query = query0 + build + areaStr + OrderString();
 
             OleDbDataReader oconn = new OleDbCommand(query, DatabaseHelper.MainConnection).ExecuteReader();
             int ii = 0;
