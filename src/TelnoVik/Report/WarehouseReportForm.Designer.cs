@@ -191,6 +191,8 @@ namespace TelnoVik.Report
             string check_code = "";
 
             int iRowNumber = 0;
+            try
+            {
             while (dr.Read())
             {
                 iRowNumber++;
@@ -258,7 +260,12 @@ namespace TelnoVik.Report
                 }
             }
 
-            dr.Close();
+            }
+            finally
+            {
+                dr.Close();
+                DatabaseHelper.MainConnection.Close();
+            }
 
             if (b_show_sum_row)
             {
