@@ -153,7 +153,7 @@ namespace TelnoVik.Salary
                             b += (int)sr["CIKIS4"];
                         if (sr["CIKIS"].ToString() != "" && sr["CIST"].ToString() != "" && sr["GIST"].ToString() != "")
                         {
-                            int s = (int)sr["CIKIS"] - (int)sr["GIST"];
+                            int s = (int)sr["CIST"] - (int)sr["GIST"];
                             if (s < 0)
                                 s += 1440;
                             c += s;
@@ -223,7 +223,7 @@ namespace TelnoVik.Salary
         {
             double txtSalaryNormal = 0;
             int ay = PersianDateHelper.GetDaysInPersianMonth(int.Parse(yearComboBox.Text), monthComboBox.SelectedIndex + 1);
-            OleDbDataReader srCarihar = new OleDbCommand("SELECT * FROM CARIHAR WHERE CK=" + yearComboBox.Text, DatabaseHelper.MainConnection).ExecuteReader();
+            OleDbDataReader srCarihar = new OleDbCommand("SELECT * FROM CARIHAR WHERE CK=" + ((EmployeeItem)employeeComboBox.SelectedItem).Id.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
             if (srCarihar.HasRows)
             {
                 srCarihar.Read();
@@ -245,7 +245,7 @@ namespace TelnoVik.Salary
             double normal = 0;
             int ay = PersianDateHelper.GetDaysInPersianMonth(int.Parse(yearComboBox.Text), monthComboBox.SelectedIndex + 1);
 
-            OleDbDataReader sr2 = new OleDbCommand("SELECT * FROM CARIHAR WHERE CK=" + yearComboBox.Text, DatabaseHelper.MainConnection).ExecuteReader();
+            OleDbDataReader sr2 = new OleDbCommand("SELECT * FROM CARIHAR WHERE CK=" + ((EmployeeItem)employeeComboBox.SelectedItem).Id.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
 
             if (sr2.HasRows)
             {
@@ -268,7 +268,7 @@ namespace TelnoVik.Salary
             double normal = 0;
             int ay = PersianDateHelper.GetDaysInPersianMonth(int.Parse(yearComboBox.Text), monthComboBox.SelectedIndex + 1);
 
-            OleDbDataReader sr2 = new OleDbCommand("SELECT * FROM CARIHAR WHERE CK=" + yearComboBox.Text, DatabaseHelper.MainConnection).ExecuteReader();
+            OleDbDataReader sr2 = new OleDbCommand("SELECT * FROM CARIHAR WHERE CK=" + ((EmployeeItem)employeeComboBox.SelectedItem).Id.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
 
             if (sr2.HasRows)
             {
