@@ -259,18 +259,16 @@ namespace TelnoVik.Salary
 			while (r.Read())
 			{
 				EmployeeItem o = new EmployeeItem();
-				o.Label = r["REIDisActive"].ToString();
+				o.Label = r["LFTitle"].ToString();
 				o.Id = (int)r["LFID"];
 				o.Name = r["LFTitle"].ToString();
 				employeeComboBox.Items.Add(o);
 			}
 			r.Close();
-			// Both rates come from one row; the second Read moves past it, so YRate is read after
-			// a Read that returns false.
+			// Both rates come from one row, read with a single Read.
 			r = new OleDbCommand("Select MRate,YRate From T35 Where ID=1", DatabaseHelper.MainConnection).ExecuteReader();
 			r.Read();
 			accountCode = r["MRate"].ToString();
-			r.Read();
 			accountTitle = r["YRate"].ToString();
 			r.Close();
 			if (accountCode.Length == 6)
