@@ -87,8 +87,8 @@ namespace TelnoVik.Salary
             reader = new OleDbCommand("SELECT strRule FROM tblOption WHERE intAutoNumber = 1", DatabaseHelper.MainConnection).ExecuteReader();
             reader.Read();
             rule21 = reader["strRule"].ToString();
-            reader.Read();
-            rule22 = reader["strRule"].ToString();
+            if (reader.Read())
+                rule22 = reader["strRule"].ToString();
             reader.Close();
             // A six-character rule string is padded to seven. Only the first six are read, as
             // paired base/taxable flags.
@@ -743,7 +743,7 @@ namespace TelnoVik.Salary
 
             int xpyear = int.Parse(cmbYear.Text);
             int xpmonth = cmbMonth.SelectedIndex + 1;
-            // The upper bound is the first day of the next month and is inclusive. Month 12 rolls
+            // The upper bound is the first day of the next month and is exclusive. Month 12 rolls
             // to month 1 of the following year.
             DateTime sta = PersianDateHelper.GetFirstDayOfPersianMonth(xpyear, xpmonth);
             xpmonth += 1;
@@ -753,7 +753,7 @@ namespace TelnoVik.Salary
                 xpyear += 1;
             }
             DateTime fin = PersianDateHelper.GetFirstDayOfPersianMonth(xpyear, xpmonth);
-            OleDbCommand ocmd = new OleDbCommand("SELECT * FROM tblTrafficAll WHERE intOwnerType=0 AND intOwner=@INTOWNER AND fn_pf23>=@OverTimeStart and fn_pf23<=@OverTimeFinish", DatabaseHelper.MainConnection);
+            OleDbCommand ocmd = new OleDbCommand("SELECT * FROM tblTrafficAll WHERE intOwnerType=0 AND intOwner=@INTOWNER AND fn_pf23>=@OverTimeStart and fn_pf23<@OverTimeFinish", DatabaseHelper.MainConnection);
             ocmd.Parameters.AddWithValue("INTOWNER", xoid);
             ocmd.Parameters.AddWithValue("OverTimeStart", sta);
             ocmd.Parameters.AddWithValue("OverTimeFinish", fin);
