@@ -312,6 +312,7 @@ namespace TelnoVik.Salary
                     remaining = double.Parse(dr1["Remaining"].ToString());
                     bool isAdded = (bool)dr1["IsAdded"];
                     double amount = double.Parse(dr1["Amount"].ToString());
+                    dr1.Close();
                     if (isAdded)
                     {
                         // For an added line, the amount is taken back out of Debt and Remaining.
