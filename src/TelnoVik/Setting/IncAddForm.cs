@@ -149,9 +149,14 @@ namespace TelnoVik.Setting
                 if (st == "")
                     st = "0";
 
-                // The record's PostCode must be one of the posts in listPost, since Find returns
-                // null when nothing matches.
-                cmbPost.Text = listPost.Find(x => x.PostCode == int.Parse(myReader["PostCode"].ToString())).PostName;
+                // When the record's PostCode is empty or not among the posts in listPost, the
+                // combo keeps its first entry.
+                int postCode;
+                structPost post = null;
+                if (int.TryParse(myReader["PostCode"].ToString(), out postCode))
+                    post = listPost.Find(x => x.PostCode == postCode);
+                if (post != null)
+                    cmbPost.Text = post.PostName;
 
                 myReader.Close();
 
