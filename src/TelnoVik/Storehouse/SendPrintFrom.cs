@@ -198,9 +198,9 @@ namespace TelnoVik.Storehouse
             // str floats the business details right so the logo in str3 can sit beside them; both
             // are added only when Logo is checked, so the div tags stay balanced.
             string str = "<div  style='float: right;'>";
-            // logoSizeA is inserted as raw attribute text. The src path is unquoted, so it would
-            // break if AppDirectory contained spaces.
-            string str3 = "</div><div style=\"margin:0 auto;\">&nbsp;&nbsp;&nbsp;&nbsp;<img style=\"margin:0 auto;\" " + logoSizeA + " src=" + SoftwareSetup.AppDirectory + "\\system\\picture\\CompanyLogo.bmp></div>";
+            // logoSizeA is inserted as raw attribute text. The src path is quoted, so spaces in
+            // AppDirectory are kept.
+            string str3 = "</div><div style=\"margin:0 auto;\">&nbsp;&nbsp;&nbsp;&nbsp;<img style=\"margin:0 auto;\" " + logoSizeA + " src=\"" + SoftwareSetup.AppDirectory + "\\system\\picture\\CompanyLogo.bmp\"></div>";
             StringBuilder builder = new StringBuilder();
             builder.Append("<!DOCTYPE html><html><head><meta charset=\"gb2312\" http-equiv='Content-Type' content='text/html; charset=utf-8'>");
             builder.Append("<title></title><style type=\"text/css\">body {  overflow-x:hidden;font-family: \"宋体\"; font-size: 12px; color:#000000;}  html{overflow:hidden}</style></head>");
