@@ -260,10 +260,13 @@ namespace TelnoVik.Taxation
             DateTime Pdate = new DateTime(1900, 1, 2);
             //fill records
             Utils.OpenConnection();
+            OleDbDataReader SelectedQuery = null;
+            try
+            {
 
             // Only the first row is read, and Read's result is not checked. If no row matches the
             // ID, the field reads below throw instead of showing an empty page.
-            OleDbDataReader SelectedQuery = new OleDbCommand("select * from CustomerDoc where cast(ID as int)=" + ID.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
+            SelectedQuery = new OleDbCommand("select * from CustomerDoc where cast(ID as int)=" + ID.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
             SelectedQuery.Read();
 
             labels.Add("شماره فاکتور");
@@ -295,10 +298,14 @@ namespace TelnoVik.Taxation
 
             ItemIn = SelectedQuery["Date_"].ToString() + " - " + PersianDateHelper.TeensWord(SelectedQuery["SSCode"].ToString()) + " - " + SelectedQuery["NCustom"].ToString() + " ";
 
-            // The reader must be closed before the shared MainConnection is closed. Both run only
-            // on the success path, so an exception above leaves the connection open.
-            SelectedQuery.Close();
+            }
+            finally
+            {
+            // The reader must be closed before the shared MainConnection is closed. Both run in
+            // a finally block, so an exception above still releases them.
+            if (SelectedQuery != null) SelectedQuery.Close();
             DatabaseHelper.MainConnection.Close();
+            }
 
             viewer.DocumentText = ReceiptBuilder.BuildReceiptText("تاخیر در ارائه فاکتور دریافتی فروش", ItemIn, labels, details, AllignRight);
         }
@@ -320,8 +327,11 @@ namespace TelnoVik.Taxation
             DateTime Pdate = new DateTime(1900, 1, 2);
             //fill records
             Utils.OpenConnection();
+            OleDbDataReader SelectedQuery = null;
+            try
+            {
 
-            OleDbDataReader SelectedQuery = new OleDbCommand("select * from CustomerDoc where cast(ID as int)=" + ID.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
+            SelectedQuery = new OleDbCommand("select * from CustomerDoc where cast(ID as int)=" + ID.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
             SelectedQuery.Read();
 
             labels.Add("شماره فاکتور");
@@ -391,8 +401,12 @@ namespace TelnoVik.Taxation
             // The subtitle starts with Reff6 here, where the purchase layout starts with the date.
             ItemIn = SelectedQuery["Reff6"].ToString() + " - " + PersianDateHelper.TeensWord(SelectedQuery["SSCode"].ToString()) + " - " + SelectedQuery["NCustom"].ToString() + " ";
 
-            SelectedQuery.Close();
+            }
+            finally
+            {
+            if (SelectedQuery != null) SelectedQuery.Close();
             DatabaseHelper.MainConnection.Close();
+            }
 
             viewer.DocumentText = ReceiptBuilder.BuildReceiptText("صورتحساب فروش", ItemIn, labels, details, AllignRight);
         }
