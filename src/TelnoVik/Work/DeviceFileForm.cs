@@ -105,6 +105,7 @@ namespace TelnoVik.Work
             }
             R.Close();
 
+            DeviceList.Clear();
             R = new OleDbCommand(BLL.Common.SQL.SELECT.T_Device.SelectAll, DatabaseHelper.MainConnection).ExecuteReader();
             while (R.Read())
             {
@@ -223,10 +224,10 @@ namespace TelnoVik.Work
 
             if (cmbDateType.SelectedIndex == 0)
             {
-                cmbDateFormat.Items.Add("س-م-ر");
                 cmbDateFormat.Items.Add("س/م/ر");
-                cmbDateFormat.Items.Add("م-ر-س");
+                cmbDateFormat.Items.Add("س-م-ر");
                 cmbDateFormat.Items.Add("م/ر/س");
+                cmbDateFormat.Items.Add("م-ر-س");
             }
             else
             {
@@ -250,7 +251,7 @@ namespace TelnoVik.Work
                 // The pattern is chosen by the cmbDateFormat index, so each array must be as long
                 // as the list built in cmbDateType_SelectedIndexChanged: 4 for Persian and 8 for
                 // Gregorian.
-                string[] p = new string[] { @"\d+/\d+/\d+", @"\d+/\d+/\d+", @"\d+-\d+-\d+", @"\d+-\d+-\d+" };
+                string[] p = new string[] { @"\d+/\d+/\d+", @"\d+-\d+-\d+", @"\d+/\d+/\d+", @"\d+-\d+-\d+" };
 				Item0 = Regex.Match(line, p[Type]).Value;
             }
             else
@@ -329,7 +330,7 @@ namespace TelnoVik.Work
                     lvLog.Items[i].BackColor = Color.Pink;
                     Error++;
                 }
-                else if (!NoList.Exists(delegate (DeviceRecord x) { return x.Name == lvLog.Items[i].SubItems[0].Text; }))
+                else if (!NoList.Exists(delegate (DeviceRecord x) { return x.CardNo == lvLog.Items[i].SubItems[0].Text; }))
                 {
                     lvLog.Items[i].SubItems[3].Text = "کد کارت نامعتبر است";
                     lvLog.Items[i].BackColor = Color.Pink;
@@ -345,7 +346,7 @@ namespace TelnoVik.Work
                 {
                     // Tag holds the UserID. It is set only on rows marked valid, and Save casts it
                     // back only for those rows.
-                    lvLog.Items[i].Tag = NoList.Find(delegate (DeviceRecord x) { return x.Name == lvLog.Items[i].SubItems[0].Text; }).UserID;
+                    lvLog.Items[i].Tag = NoList.Find(delegate (DeviceRecord x) { return x.CardNo == lvLog.Items[i].SubItems[0].Text; }).UserID;
                     lvLog.Items[i].SubItems[3].Text = "کارت معتبر";
                     Read++;
                 }
@@ -366,7 +367,7 @@ namespace TelnoVik.Work
             // Access is granted when the device code appears in the comma-separated HourToIgnore
             // list. An empty value was stored as "00:00:00", which never equals a device code, so
             // such a user passes no device.
-            string[] a = NoList.Find(delegate (DeviceRecord x) { return x.Name == UserID; }).HourToIgnore;
+            string[] a = NoList.Find(delegate (DeviceRecord x) { return x.CardNo == UserID; }).HourToIgnore;
             foreach (string av in a)
             {
                 if (av == Code.ToString())
@@ -376,7 +377,7 @@ namespace TelnoVik.Work
         }
         bool CheckTime(string Time)
         {
-            string[] a = Time.Split(':');
+            string[] a = Time.Substring(Time.LastIndexOf(' ') + 1).Split(':');
             // Only hour and minute are range-checked. Any seconds part is ignored.
             if (int.Parse(a[0]) > 23 || int.Parse(a[1]) > 59)
                 return false;
@@ -739,7 +740,7 @@ namespace TelnoVik.Work
         /// </summary>
         int GetIntTime(string time)
         {
-            string[] temp = time.Split(':');
+            string[] temp = time.Substring(time.LastIndexOf(' ') + 1).Split(':');
             int h = int.Parse(temp[0]);
             int m = int.Parse(temp[1]);
             return (h * 60) + m;
