@@ -983,7 +983,8 @@ namespace TelnoVik.Work
             else if (exitText == "")
             {
                 isExit = true;
-                int entryTime = int.Parse(entryText);
+                int entryTime;
+                int.TryParse(entryText, out entryTime);
                 int exitTime = Zaman.SetTime(DateTime.Now.ToString(StringTable.StringTable.GetString2(102677060 >> 1 ^ 51372280)));
                 // An exit earlier than the entry is taken as the next day. For example, in 1320
                 // and out 60 is stored as 1500.
