@@ -239,7 +239,12 @@ namespace Terminal.Messaging
                 _sResponse = _sResponse + _port.ReadExisting();
             }
             //read the response length
-            int _iPos = Int32.Parse(_sResponse.Substring(0, 4));
+            int _iPos;
+            if (!Int32.TryParse(_sResponse.Substring(0, 4), out _iPos))
+            {
+                _port.Close();
+                return;
+            }
 
             while (_sResponse.Length < _iPos)
             {
@@ -293,13 +298,28 @@ namespace Terminal.Messaging
         private void ReadResponse(NetworkStream stream)
         {
 
-            // A single Read of up to 500 bytes is taken as the whole reply. The string decodes the
-            // full buffer, so unused bytes appear as '\0' characters at the end.
+            // Reads continue until the length given by the 4-digit prefix has arrived or the
+            // connection ends. Only the bytes actually received are decoded.
             byte[] ansibuf = new byte[500];
-            stream.Read(ansibuf, 0, 500);
+            List<byte> received = new List<byte>();
+            int _iLen = 0;
+            bool _bHaveLen = false;
+            while (!_bHaveLen || received.Count < _iLen)
+            {
+                int n = stream.Read(ansibuf, 0, ansibuf.Length);
+                if (n <= 0)
+                    break;
+                for (int i = 0; i < n; i++)
+                    received.Add(ansibuf[i]);
+                if (!_bHaveLen && received.Count >= 4)
+                {
+                    Int32.TryParse(Encoding.ASCII.GetString(received.ToArray(), 0, 4), out _iLen);
+                    _bHaveLen = true;
+                }
+            }
 
 
-            GetResponse().RawResponse = Encoding.ASCII.GetString(ansibuf);
+            GetResponse().RawResponse = Encoding.ASCII.GetString(received.ToArray());
             this.RaiseResponse(GetResponse().RawResponse);
 
             _myTcpCl.Close();
