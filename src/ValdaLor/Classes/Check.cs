@@ -310,20 +310,20 @@ namespace ValdaLor.Classes
             if (GetCheckEvidence(financeType) == "BANK")
             {
                 // The clauses start with a seed term, and one OR clause is appended per row read.
-                // If no rows are read, the strings stay equal to the seed and both deletes are
-                // skipped.
-                string str = "PERSON_CHECK -1";
-                string str2 = "CH_BANK -1";
-                OleDbDataReader reader = new OleDbCommand("SELECT * FROM CHECK WHERE FINANCE_TYPE=" + GetFinanceType(financeType).ToString() + " AND FINANCE_ID=" + financeID.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
+                // If no rows are read, the strings stay equal to the seed and the clause-based
+                // deletes are skipped.
+                string str = "PERSON_CHECK=-1 OR ";
+                string str2 = "CH_BANK=-1 OR ";
+                OleDbDataReader reader = new OleDbCommand("SELECT * FROM CH_BANK WHERE FINANCE_TYPE=" + GetFinanceType(financeType).ToString() + " AND FINANCE_ID=" + financeID.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
                 while (reader.Read())
                 {
-                    str = str + " OR PERSON_CHECK=" + reader["ID"].ToString() + " ";
-                    str2 = str2 + " OR CH_BANK=" + reader["ID"].ToString() + " ";
+                    str = str + "PERSON_CHECK=" + reader["ID"].ToString() + " OR ";
+                    str2 = str2 + "CH_BANK=" + reader["ID"].ToString() + " OR ";
                 }
                 // The reader is closed before the deletes, so the connection has no open reader
                 // while the other commands run.
                 reader.Close();
-                if (str != "PERSON_CHECK -1")
+                if (str != "PERSON_CHECK=-1 OR ")
                 {
                     // Trims the tail of the built clause before it is used in the DELETE
                     // statements.
@@ -331,11 +331,13 @@ namespace ValdaLor.Classes
                     DatabaseHelper.ExecuteMainNonQuery("DELETE FROM PERSONCHECK_ACCEPTANCE WHERE " + str);
                     DatabaseHelper.ExecuteMainNonQuery("DELETE FROM PERSONCHECK_TAG WHERE " + str);
                 }
-                if (str2 != "CH_BANK -1")
+                if (str2 != "CH_BANK=-1 OR ")
                 {
                     str2 = str2.Substring(0, str2.Length - 4);
                     DatabaseHelper.ExecuteMainNonQuery("DELETE FROM CHBANK_ACCEPTANCE WHERE " + str2);
+                    DatabaseHelper.ExecuteMainNonQuery("DELETE FROM PERSON_CHECK WHERE " + str2);
                 }
+                DatabaseHelper.ExecuteMainNonQuery("DELETE FROM CH_BANK WHERE FINANCE_TYPE=" + GetFinanceType(financeType).ToString() + " AND FINANCE_ID=" + financeID.ToString());
             }
             else
             {
@@ -382,7 +384,7 @@ namespace ValdaLor.Classes
                     // OleDb binds parameters by position, not by name, so each value lands in the
                     // column at the same position in the list. Keep the AddWithValue calls in
                     // exactly this order when adding or moving columns.
-                    command = new OleDbCommand("INSERT INTO CH_BANK (ID, CODE, PERSON_ID, PERSON_NAME, BANK_ID, BANK_NAME, BANK_ACCOUNT_NUMBER, CODE_COMMISSION, ENTER_DATE, PAYMENT_DATE, MONEY, ACC_CHBANK_TYPE, ACC_BANK_NAME, BRANCH, STATUS, NOTE, ACC_CHBANK_DATE, FINANCE_TYPE, FINANCE_ID, CHEQUEBOOK_NUMBER, USER_ID, SAADAT, CHEQUEBOOK_ID, CHEQUESHEET_ID) VALUES (@ID, @CODE, @PERSON_ID, @PERSON_NAME, @BANK_ID, @BANK_NAME, @BANK_ACCOUNT_NUMBER, @CODE_COMMISSION, @ENTER_DATE, @PAYMENT_DATE, @MONEY, @ACC_CHBANK_TYPE, @ACC_BANK_NAME, @BRANCH, @STATUS, @NOTE, @ACC_CHBANK_DATE, @FINANCE_TYPE, @FINANCE_ID, @CHEQUEBOOK_NUMBER, @USER_ID, @SAADAT, @CHEQUEBOOK_ID, @CHEQUESHEET_ID)", DatabaseHelper.MainConnection);
+                    command = new OleDbCommand("INSERT INTO CH_BANK (ID, CODE, PERSON_ID, PERSON_NAME, BANK_ID, BANK_NAME, BANK_ACCOUNT_NUMBER, CODE_COMMISSION, ENTER_DATE, PAYMENT_DATE, MONEY, ACC_CHBANK_TYPE, NOTE, FINANCE_TYPE, FINANCE_ID, STATUS, USER_ID, CHEQUEBOOK_ID, CHEQUESHEET_ID) VALUES (@ID, @CODE, @PERSON_ID, @PERSON_NAME, @BANK_ID, @BANK_NAME, @BANK_ACCOUNT_NUMBER, @CODE_COMMISSION, @ENTER_DATE, @PAYMENT_DATE, @MONEY, @ACC_CHBANK_TYPE, @NOTE, @FINANCE_TYPE, @FINANCE_ID, @STATUS, @USER_ID, @CHEQUEBOOK_ID, @CHEQUESHEET_ID)", DatabaseHelper.MainConnection);
                     command.Parameters.AddWithValue("@ID", num);
                     command.Parameters.AddWithValue("@CODE", check.CheckNumber);
                     // A personID of 0 means each cheque keeps its own person. Any other value
@@ -421,7 +423,7 @@ namespace ValdaLor.Classes
                     if (check.HasReminder)
                     {
                         num2++;
-                        command = new OleDbCommand("INSERT INTO PERSON_CHECK (ID, TYPE, INFO_DATE, INFO, COUNTER_ACTION, CH_BANK, USER_ID) VALUES (@ID, @TYPE, @INFO_DATE, @INFO, @COUNTER_ACTION, @CH_BANK, @USER_ID)", DatabaseHelper.MainConnection);
+                        command = new OleDbCommand("INSERT INTO PERSON_CHECK (ID, INFO_DATE, INFO, COUNTER_ACTION, CH_BANK, USER_ID) VALUES (@ID, @INFO_DATE, @INFO, @COUNTER_ACTION, @CH_BANK, @USER_ID)", DatabaseHelper.MainConnection);
                         command.Parameters.AddWithValue("@ID", num2);
                         command.Parameters.AddWithValue("@INFO_DATE", check.CheckDate);
                         command.Parameters.AddWithValue("@INFO", "چک شماره " + check.CheckNumber);
@@ -515,8 +517,8 @@ namespace ValdaLor.Classes
                     // being skipped.
                     item.CheckDate = (DateTime) reader["CODE_COMMISSION"];
                     item.CheckPrice = double.Parse(reader["ENTER_DATE"].ToString());
-                    item.CheckStatus = reader["MONEY"].ToString();
-                    item.CheckDesc = reader["PAYMENT_DATE"].ToString();
+                    item.CheckStatus = reader["PAYMENT_DATE"].ToString();
+                    item.CheckDesc = reader["MONEY"].ToString();
                     item.BankID = int.Parse(reader["BANK_ID"].ToString());
                     item.BankName = reader["BANK_NAME"].ToString();
                     item.CheckTo = reader["BANK_ACCOUNT_NUMBER"].ToString();
