@@ -86,7 +86,9 @@ namespace ValdaLor.Classes
                 {152,0xED},
                 {144,0xEF},
                 {161,0x8A},
-                {191,0x8C}
+                {191,0x8C},
+                {198,0xFD},
+                {199,0x90}
             };
 
             /// A table for RAM replacements
