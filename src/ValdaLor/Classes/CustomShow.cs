@@ -201,6 +201,7 @@ namespace ValdaLor.Classes
                 (int)dr["ID"],
                 dr["Name"].ToString())
             {
+                FormName = dr["FormName"].ToString(),
                 ColumnName = dr["ColumnName"].ToString(),
                 ColumnNameFa = dr["ColumnNameFa"].ToString(),
                 RegTime = (DateTime)dr["RegTime"],
