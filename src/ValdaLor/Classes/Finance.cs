@@ -45,16 +45,16 @@ namespace ValdaLor.Classes
         public static int FinanceDelete(string factorType, int factorID)
         {
             string finFactor = GetFinanceFactor(factorType);
-            OleDbDataReader Reader = new OleDbCommand("SELECT * FROM tblFinance WHERE " + finFactor + "=" + GetFactorType(factorType).ToString() + "AND SaleFactor=" + factorID.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
+            OleDbDataReader Reader = new OleDbCommand("SELECT * FROM tblFinance WHERE FinanceFactor=" + GetFactorType(factorType).ToString() + " AND FactorID=" + factorID.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
             // The cheques go before the payment rows so they are still found through those rows.
             while (Reader.Read())
             {
-                ValdaLor.Classes.Check.CheckDelete(finFactor, int.Parse(Reader[finFactor + "ID"].ToString()));
+                ValdaLor.Classes.Check.CheckDelete(finFactor, int.Parse(Reader["FinanceID"].ToString()));
             }
             // The reader is closed before the delete runs on the same shared connection, since
             // that connection cannot serve a second command while a reader is open.
             Reader.Close();
-            return DatabaseHelper.ExecuteMainNonQuery("DELETE * FROM tblFinance WHERE " + GetFinanceFactor(factorType) + "=" + GetFactorType(factorType).ToString() + "AND SaleFactor=" + factorID.ToString());
+            return DatabaseHelper.ExecuteMainNonQuery("DELETE * FROM tblFinance WHERE FinanceFactor=" + GetFactorType(factorType).ToString() + " AND FactorID=" + factorID.ToString());
         }
 
 
@@ -165,7 +165,7 @@ namespace ValdaLor.Classes
             // reads as "Buy".
             if (GetFinanceFactor(factorType) == "Sale")
             {
-                OleDbDataReader Reader = new OleDbCommand("SELECT * FROM tblFinance WHERE SaleFactor=" + GetFactorType(factorType).ToString() + "AND SaleFactor=" + factorID.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
+                OleDbDataReader Reader = new OleDbCommand("SELECT * FROM tblFinance WHERE FinanceFactor=" + GetFactorType(factorType).ToString() + " AND FactorID=" + factorID.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
                 while (Reader.Read())
                 {
                     Finance finDoc = new Finance();
@@ -175,7 +175,7 @@ namespace ValdaLor.Classes
                     finDoc.FinanceDate = (DateTime)Reader["FinanceDate"];
                     finDoc.FinancePrice = double.Parse(Reader["FinancePrice"].ToString());
                     finDoc.FinanceDesc = Reader["FinanceDesc"].ToString();
-                    finDoc.FinancePeygiri = Reader["FinPeygiri"].ToString();
+                    finDoc.FinancePeygiri = Reader["FinancePeygiri"].ToString();
                     finDoc.BankID = int.Parse(Reader["BankID"].ToString());
                     // A BankID of -1 means no bank, so the name is set to empty whatever the
                     // column holds.
@@ -200,7 +200,7 @@ namespace ValdaLor.Classes
             }
             else
             {
-                OleDbDataReader Reader = new OleDbCommand("SELECT * FROM tblFinance WHERE BuyFactor=" + GetFactorType(factorType).ToString() + "AND SaleFactor=" + factorID.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
+                OleDbDataReader Reader = new OleDbCommand("SELECT * FROM tblFinance WHERE FinanceFactor=" + GetFactorType(factorType).ToString() + " AND FactorID=" + factorID.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
                 while (Reader.Read())
                 {
                     Finance finDoc = new Finance();
@@ -210,7 +210,7 @@ namespace ValdaLor.Classes
                     finDoc.FinanceDate = (DateTime)Reader["FinanceDate"];
                     finDoc.FinancePrice = double.Parse(Reader["FinancePrice"].ToString());
                     finDoc.FinanceDesc = Reader["FinanceDesc"].ToString();
-                    finDoc.FinancePeygiri = Reader["FinPeygiri"].ToString();
+                    finDoc.FinancePeygiri = Reader["FinancePeygiri"].ToString();
                     finDoc.BankID = int.Parse(Reader["BankID"].ToString());
                     if (finDoc.BankID == -1)
                     {
