@@ -115,7 +115,7 @@ namespace ValdaLor.Classes
                         {
                             Code.Utils.OpenConnection();
 
-                            DatabaseHelper.ExecuteMainNonQuery("Update Version Set SendStatus = true Where VName = " + version + " And SendStatus = false");
+                            DatabaseHelper.ExecuteMainNonQuery("Update Version Set SendStatus = true Where VName = '" + version + "' And SendStatus = false");
 
                             DatabaseHelper.MainConnection.Close();
                         }
