@@ -3,6 +3,7 @@ using Launcher;
 using Launcher2;
 using PersianDateUtils;
 using System;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -92,21 +93,22 @@ namespace ValdaLor.Classes
         }
 
         /// <summary>
-        /// Reads yyyy MM dd from indices 0 to 7, skips index 8, then HH mm ss from 9 to 14. Any
+        /// Reads yy MM dd from indices 0 to 5, then HH mm ss from 6 to 11. Any
         /// name that does not fit this layout falls back to the current time.
         /// </summary>
         private static DateTime FilaNameToDate(string fileName)
         {
             try
             {
-                var year = int.Parse(fileName.Substring(0, 4));
-                var month = int.Parse(fileName.Substring(4, 2));
-                var day = int.Parse(fileName.Substring(6, 2));
-                var hour = int.Parse(fileName.Substring(9, 2));
-                var min = int.Parse(fileName.Substring(11, 2));
-                var sec = int.Parse(fileName.Substring(13, 2));
+                var calendar = CultureInfo.CurrentCulture.Calendar;
+                var year = calendar.ToFourDigitYear(int.Parse(fileName.Substring(0, 2)));
+                var month = int.Parse(fileName.Substring(2, 2));
+                var day = int.Parse(fileName.Substring(4, 2));
+                var hour = int.Parse(fileName.Substring(6, 2));
+                var min = int.Parse(fileName.Substring(8, 2));
+                var sec = int.Parse(fileName.Substring(10, 2));
 
-                return new DateTime(year, month, day, hour, min, sec);
+                return new DateTime(year, month, day, hour, min, sec, calendar);
             }
             catch
             {
