@@ -79,6 +79,7 @@ namespace ValdaLor.Classes
         private static int serialPosTerminalNo = 0;
         private PcPosFactory posFactory;
         private PCPos RahyabPcPosService;
+        private int rahyabPort = 17000;
         private TerminalClient MellatPcPosService;
         private string logpathSuccess = Strings.GetString2(-492266871 >> 3 ^ -60925991);
         private string logpathError = Strings.GetString2(523185688 ^ 522480342);
@@ -271,8 +272,13 @@ namespace ValdaLor.Classes
             Terminal = Terminal + (string.IsNullOrEmpty(Terminal) ? "" : "");
             IP = IP + (string.IsNullOrEmpty(IP) ? "" : "");
             Com = Com + (string.IsNullOrEmpty(Com) ? "" : "");
-            // Each call creates a new watcher and drops the previous one without disabling it, so
-            // an older watcher can still raise Changed for the same file name.
+            // Each call stops and releases the previous watcher before creating a new one, so an
+            // older watcher cannot raise Changed for the same file name.
+            if (watcher != null)
+            {
+                watcher.EnableRaisingEvents = false;
+                watcher.Dispose();
+            }
             watcher = new FileSystemWatcher();
             // The watcher looks in the executable's folder. OutputFile must therefore resolve to a
             // file in that folder, or the watcher never fires for the reply.
@@ -301,36 +307,45 @@ namespace ValdaLor.Classes
             tmr.Start();
         }
         /// <summary>
-        /// Changed can fire more than once for one write. Each firing reports a result and tries to
-        /// delete the file, so a later firing may read a missing file and report the exception
-        /// text.
+        /// Changed can fire more than once for one write. A firing that finds the file still in use
+        /// or already gone is ignored, and the first complete read disables the watcher, reports
+        /// the result and deletes the file.
         /// </summary>
         private void watcher_Changed(object sender, FileSystemEventArgs e)
         {
             string str = "";
+            FileSystemWatcher source = sender as FileSystemWatcher;
 
-            try
+            lock (this)
             {
-                StreamReader stream1 = new StreamReader(OutputFile);
-                // The reply file can carry NUL characters, which are removed before parsing.
-                str = stream1.ReadToEnd().Replace("\0", "");
-                stream1.Close();
-
-            }
-            catch (Exception ex)
-            {
-                str = ex.Message;
-            }
-            finally
-            {
-                tmr.Stop();
-                run(str);
+                if (source != null && !source.EnableRaisingEvents)
+                    return;
                 try
                 {
-                    File.Delete(OutputFile);
+                    StreamReader stream1 = new StreamReader(new FileStream(OutputFile, FileMode.Open, FileAccess.Read, FileShare.None));
+                    // The reply file can carry NUL characters, which are removed before parsing.
+                    str = stream1.ReadToEnd().Replace("\0", "");
+                    stream1.Close();
+
                 }
-                catch { }
+                catch (IOException)
+                {
+                    return;
+                }
+                catch (Exception ex)
+                {
+                    str = ex.Message;
+                }
+                if (source != null)
+                    source.EnableRaisingEvents = false;
             }
+            tmr.Stop();
+            run(str);
+            try
+            {
+                File.Delete(OutputFile);
+            }
+            catch { }
         }
         /// <summary>
         /// Splits "host:port" into two parts. Without a colon it returns a single element, and
@@ -372,17 +387,19 @@ namespace ValdaLor.Classes
         #endregion
         #region رهیاب
         /// <summary>
-        /// A new PCPos is built on each call using the port from IP, or 17000 by default. The one
-        /// made in the constructor is replaced.
+        /// A new PCPos is built only when the port from IP, or 17000 by default, differs from the
+        /// one already listening. Otherwise the existing one is reused.
         /// </summary>
         private void run_Pos_Rahyab(double price)
         {
             string[] ipa = GetIP(IP);
-            if (ipa.Length > 1)
-                RahyabPcPosService = new PCPos(int.Parse(ipa[1]));
-            else
-                RahyabPcPosService = new PCPos(17000);
-            RahyabPcPosService.ListenPos(this);
+            int port = ipa.Length > 1 ? int.Parse(ipa[1]) : 17000;
+            if (port != rahyabPort)
+            {
+                RahyabPcPosService = new PCPos(port);
+                rahyabPort = port;
+                RahyabPcPosService.ListenPos(this);
+            }
 
             // Only ConType 1 and 2 initialise a link. Other types call the payment with no link
             // set.
@@ -1049,12 +1066,18 @@ namespace ValdaLor.Classes
                         Owner.run(result.ErrorMessage);
                     else
                         Owner.run(Strings.GetString2(unchecked(1171175830 - -1366863289) ^ -1755728553));
-                    // Close is skipped when SyncSale throws.
-                    pcPos.Close();
                 }
                 catch (Exception ex)
                 {
                     Owner.run(ex.Message);
+                }
+                finally
+                {
+                    try
+                    {
+                        pcPos.Close();
+                    }
+                    catch { }
                 }
             }
         }
@@ -1103,9 +1126,12 @@ namespace ValdaLor.Classes
                 {
                     VPCPOS.clsMessage message = new VPCPOS.clsMessage() { CancelTimeout = 60, crequest = new VPCPOS.clsrequests() { msgTyp = default(VPCPOS.clsMessage.MsgType), bankId = 1, POSSerialEnable = false, POSSerialData = "", terminalID = Owner.Terminal, amount = Amount.ToString(), printStr = "" } };
                     int code = message.SendMessage(1);
-                    // Code 0 returns without calling run, so no result is reported for it.
+                    // Code 0 is reported as its number.
                     if (code == 0)
+                    {
+                        Owner.run(code.ToString());
                         return;
+                    }
                     string text = "";
                     switch (code)
                     {
