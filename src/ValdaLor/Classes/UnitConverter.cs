@@ -167,7 +167,7 @@ namespace ValdaLor.Classes
                                     new UnitConverter(UnitGroup.UnitGroups[0],"micrometer","میکرون","μm",1e-6),
                                     new UnitConverter(UnitGroup.UnitGroups[0],"nanometer","نانومتر","nm",1e-9),
                                     new UnitConverter(UnitGroup.UnitGroups[0],"picometer","پیکومتر","pm",1e-12),
-                                    new UnitConverter(UnitGroup.UnitGroups[0],"millimicro","میلیمیکرون","millimicron",1e-6),
+                                    new UnitConverter(UnitGroup.UnitGroups[0],"millimicro","میلیمیکرون","millimicron",1e-9),
 
                                     new UnitConverter(UnitGroup.UnitGroups[0],"mile","مایل","mi",1609.344),
                                     new UnitConverter(UnitGroup.UnitGroups[0],"yard","یاردپا","yd",0.9144),
@@ -184,7 +184,7 @@ namespace ValdaLor.Classes
                                     new UnitConverter(UnitGroup.UnitGroups[1],"ounce","اونس","ounce",0.02834952),
                                     new UnitConverter(UnitGroup.UnitGroups[1],"mesghal","مثقال","mesghal",0.004608),
                                     new UnitConverter(UnitGroup.UnitGroups[1],"gherat","قیراط","gherat",0.0002),
-                                    new UnitConverter(UnitGroup.UnitGroups[1],"nanogram","نانوگرم","ng",1e-06)
+                                    new UnitConverter(UnitGroup.UnitGroups[1],"nanogram","نانوگرم","ng",1e-12)
             },
 
             new List<UnitConverter>{new UnitConverter(UnitGroup.UnitGroups[2],"meter square","متر مربع","m^2",1),
@@ -201,10 +201,10 @@ namespace ValdaLor.Classes
 
             new List<UnitConverter>{new UnitConverter(UnitGroup.UnitGroups[3],"meter cube","متر مکعب","m^3",1),
                                     new UnitConverter(UnitGroup.UnitGroups[3],"liter","لیتر","L",0.001),
-                                    new UnitConverter(UnitGroup.UnitGroups[3],"feet cube","فوت مکعب","ft^3",1e-06),
+                                    new UnitConverter(UnitGroup.UnitGroups[3],"feet cube","فوت مکعب","ft^3",0.028316846592),
                                     new UnitConverter(UnitGroup.UnitGroups[3],"gallon","گالن","gallon",0.00378541),
                                     new UnitConverter(UnitGroup.UnitGroups[3],"centimeter cube","سانتی متر مکعب","cm^3",1e-06),
-                                    new UnitConverter(UnitGroup.UnitGroups[3],"ounce","اونس","ounce",1e-06),
+                                    new UnitConverter(UnitGroup.UnitGroups[3],"ounce","اونس","ounce",2.95735295625e-05),
             },
 
             new List<UnitConverter>{new UnitConverter(UnitGroup.UnitGroups[4],"second","ثانیه","s",1),
