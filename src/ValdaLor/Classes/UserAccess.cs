@@ -231,10 +231,8 @@ namespace ValdaLor.Classes
         public bool HasAccess(AccessRules rule, bool displayError = false)
         {
 
-            // A stored value of exactly 1 passes every rule, not only view, so a view-only row
-            // grants add, edit and delete too; any other value is checked bit by bit against the
-            // rule.
-            if (Value == 1 || (Value & (int)rule) != 0)
+            // The stored value is checked bit by bit against the rule.
+            if ((Value & (int)rule) != 0)
             {
                 return true;
             }
