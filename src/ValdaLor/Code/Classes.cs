@@ -207,7 +207,7 @@ namespace ValdaLor.Code
                  number.ToString().PadLeft(7,'0'),
                  number.ToString().PadLeft(10,'0')};
             string str = pat;
-            for (int i = 0; i < pat1.Length; i++) str = str.Replace(pat1[i], pat2[i]);
+            for (int i = pat1.Length - 1; i >= 0; i--) str = str.Replace(pat1[i], pat2[i]);
             return str;
         }
         public static void UpdateNumber(FactorPatterns pat)
