@@ -52,7 +52,7 @@ namespace ValdaLor.Code
             SMSDataType.String, SMSDataType.String, SMSDataType.String, SMSDataType.String, SMSDataType.String, SMSDataType.String, SMSDataType.Number,
             SMSDataType.String, SMSDataType.Date, SMSDataType.Date, SMSDataType.Date, SMSDataType.Money, SMSDataType.String,
             SMSDataType.Money, SMSDataType.String, SMSDataType.String, SMSDataType.String, SMSDataType.String, SMSDataType.Date,
-            SMSDataType.String, SMSDataType.String, SMSDataType.String, SMSDataType.Money, SMSDataType.Money
+            SMSDataType.String, SMSDataType.String, SMSDataType.String, SMSDataType.Money, SMSDataType.Money, SMSDataType.Date
         };
         public enum SMSSections
         {
