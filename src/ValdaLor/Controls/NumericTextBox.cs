@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Windows.Forms;
 using PersianDateUtils;
 
@@ -92,7 +93,7 @@ namespace ValdaLor.Controls {
                         } else {
                             // If Parse throws, the exception is swallowed below and value keeps
                             // its previous number.
-                            this.value = decimal.Parse(text4);
+                            this.value = decimal.Parse(text4, CultureInfo.InvariantCulture);
                             // Only the whole part goes through Format, and the fraction digits are
                             // put back as typed, so "12." or "12.50" survive while editing. For
                             // example, "1234.5" becomes "1,234.5" under N0 with a comma group
@@ -102,7 +103,7 @@ namespace ValdaLor.Controls {
                             if (this.acceptNegative && flag2) {
                                 this.Text += "-";
                             }
-                            this.Text += num2.ToString(this.format);
+                            this.Text += num2.ToString(this.format, CultureInfo.InvariantCulture);
                             if (this.hasDecimal && flag) {
                                 this.Text = this.Text + "." + text;
                             }
