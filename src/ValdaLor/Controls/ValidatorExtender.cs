@@ -267,6 +267,10 @@ namespace ValdaLor.Controls {
             if (listBox != null) {
                 return listBox.SelectedIndex == -1;
             }
+            TreeView treeView = control as TreeView;
+            if (treeView != null) {
+                return treeView.SelectedNode == null;
+            }
             NumericUpDown numericUpDown = control as NumericUpDown;
             return numericUpDown != null && numericUpDown.Value == decimal.Zero;
         }
