@@ -287,7 +287,7 @@ namespace ValdaLor.Forms
                     return false;
 
                 int rowCount = worksheet.Dimension.Rows;
-                int colCount = worksheet.Dimension.Columns;
+                int colCount = worksheet.Dimension.End.Column;
                 _excelData.RawData = new List<string[]>();
 
                 lst_RawData.Columns.Clear();
