@@ -676,6 +676,7 @@ namespace ValdaLor.Forms {
             Controls.Add(tabControl1);
             Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             KeyPreview = true;
+            KeyDown += new KeyEventHandler(MediaPlayerStableForm_KeyDown);
             Name = "GameToolsForm";
             Text = "Game Tools";
             Load += new EventHandler(MediaPlayerStableForm_Load);
