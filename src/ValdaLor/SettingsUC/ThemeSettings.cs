@@ -31,6 +31,7 @@ namespace ValdaLor.SettingsUC
         private IContainer components;
         private GroupBox grpBackground;
         private PictureBox picBg;
+        private bool bgImageFromFile;
         private ComboBox cboBgModel;
         private Label lblBgModel;
         private Button btnBgColor;
@@ -126,6 +127,13 @@ namespace ValdaLor.SettingsUC
             this.btnSelImg.Enabled = false;
             this.cboBgLayout.Enabled = true;
 
+            if (this.bgImageFromFile && this.picBg.BackgroundImage != null)
+            {
+                this.picBg.BackgroundImage.Dispose();
+                this.picBg.BackgroundImage = null;
+            }
+            this.bgImageFromFile = false;
+
             if (this.cboBgModel.SelectedIndex == 0)
             {
                 this.picBg.BackgroundImage = null;
@@ -134,6 +142,7 @@ namespace ValdaLor.SettingsUC
             if (this.cboBgModel.SelectedIndex == 1)
             {
                 this.btnSelImg.Enabled = true;
+                this.bgImageFromFile = true;
                 this.picBg.BackgroundImage = Image.FromFile(SoftwareSetup.AppDirectory + "\\data\\back1a.jpg");
                 // The layout items are listed in ImageLayout order, so index 3 ("Stretch") casts
                 // to ImageLayout.Stretch.
