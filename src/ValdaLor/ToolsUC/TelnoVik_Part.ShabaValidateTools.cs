@@ -67,7 +67,7 @@ namespace ValdaLor.ToolsUC
             // bank and account boxes so old results are not left on screen.
             if (ValdaLor.EasyLock.Int128.Parse(strNumber) % 97 == 1)
             {
-                this.txtNormalShaba.Text = "60";
+                this.txtNormalShaba.Text = "YES";
                 // Characters 4 to 6 hold the bank code. An unknown code gives an empty bank name,
                 // not an error.
                 this.textBox3.Text = GetTextBankName(strShaba.Substring(4, 3));
