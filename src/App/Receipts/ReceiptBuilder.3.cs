@@ -640,7 +640,7 @@ namespace App.Receipts {
                         {
                             stringBuilder.Append(Strings.GetString2(1485183426 ^ 1485803520));
                         }
-                        else if (displayData.FactorUnit == 2 || displayData.FactorAmountFi == 2 || displayData.DiscountUnit == 2)
+                        else if (displayData.FactorUnit == 2 || displayData.FactorAmountFi == 2 || displayData.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(values[11]))
                         {
                             stringBuilder.Append(Strings.GetString2(-2092720775 << 3 ^ 437608910));
                         }
@@ -655,7 +655,7 @@ namespace App.Receipts {
                         {
                             stringBuilder.Append(Strings.GetString2(-399707475 << 1 ^ -800035688));
                         }
-                        else if (displayData.FactorUnit == 2 || displayData.FactorAmountFi == 2 || displayData.ShopPrice == 2)
+                        else if (displayData.FactorUnit == 2 || displayData.FactorAmountFi == 2 || displayData.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(values[11]))
                         {
                             stringBuilder.Append(Strings.GetString2(121189729 ^ 120635239));
                         }
