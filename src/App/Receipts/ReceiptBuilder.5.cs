@@ -320,13 +320,13 @@ namespace App.Receipts
                     {
                         if (displayInfo.FactorUnit == 2 && displayInfo.FactorAmountFi == 2 && displayInfo.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(values[11])) { builder.Append("RRRRB2>"); }
                         else if (displayInfo.FactorUnit == 2 && displayInfo.FactorAmountFi == 2 || displayInfo.FactorUnit == 2 && displayInfo.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(values[11]) || displayInfo.FactorAmountFi == 2 && displayInfo.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(values[11])) { builder.Append("RRRB2>"); }
-                        else if (displayInfo.FactorUnit == 2 || displayInfo.FactorAmountFi == 2 || displayInfo.DiscountUnit == 2) { builder.Append("RRB2>"); }
+                        else if (displayInfo.FactorUnit == 2 || displayInfo.FactorAmountFi == 2 || displayInfo.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(values[11])) { builder.Append("RRB2>"); }
                     }
                     else if (ValdaLor.Code.Utils.DisplayData.FactorRoll == 7)
                     {
                         if (displayInfo.FactorUnit == 2 && displayInfo.FactorAmountFi == 2 && displayInfo.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(values[11])) { builder.Append("RRRRB2>"); }
                         else if (displayInfo.FactorUnit == 2 && displayInfo.FactorAmountFi == 2 || displayInfo.FactorUnit == 2 && displayInfo.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(values[11]) || displayInfo.FactorAmountFi == 2 && displayInfo.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(values[11])) { builder.Append("RRRB2>"); }
-                        else if (displayInfo.FactorUnit == 2 || displayInfo.FactorAmountFi == 2 || displayInfo.ShopPrice == 2) { builder.Append("RRB2>"); }
+                        else if (displayInfo.FactorUnit == 2 || displayInfo.FactorAmountFi == 2 || displayInfo.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(values[11])) { builder.Append("RRB2>"); }
                     }
                 }
                 // values[10] is the StartTime column total. It is shown under the same condition
