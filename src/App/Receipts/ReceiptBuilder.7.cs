@@ -770,7 +770,7 @@ namespace App.Receipts
                         {
                             sjd.Append("<td  style='border-style: solid; border-width: 1px'>&nbsp;</td>");
                         }
-                        else if (df.FactorUnit == 2 || df.FactorAmountFi == 2 || df.DiscountUnit == 2)
+                        else if (df.FactorUnit == 2 || df.FactorAmountFi == 2 || df.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(totalRow[11]))
                         {
                             sjd.Append("<td  style='border-style: solid; border-width: 1px'>&nbsp;</td>");
                         }
@@ -785,7 +785,7 @@ namespace App.Receipts
                         {
                             sjd.Append("<td  style='border-style: solid; border-width: 1px'>&nbsp;</td>");
                         }
-                        else if (df.FactorUnit == 2 || df.FactorAmountFi == 2 || df.ShopPrice == 2)
+                        else if (df.FactorUnit == 2 || df.FactorAmountFi == 2 || df.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(totalRow[11]))
                         {
                             sjd.Append("<td  style='border-style: solid; border-width: 1px'>&nbsp;</td>");
                         }
