@@ -679,9 +679,8 @@ namespace App.Receipts
             {
                 string cha = StringTable.StringTable.GetString2(451214);
                 // The signature image width is 40% of the table width. For example, 74 × 0.4 =
-                // 29.6. double.ToString uses the current culture, so the decimal mark can come out
-                // as a comma.
-                if (item_cf.SignDescList[1].SignDigitalEnable) { cha = StringTable.StringTable.GetString2(623018) + (w_cf * 0.4).ToString() + StringTable.StringTable.GetString2(623076) + SoftwareSetup.AppDirectory + StringTable.StringTable.GetString2(451380); }
+                // 29.6. The invariant culture is used, so the decimal mark is always a dot.
+                if (item_cf.SignDescList[1].SignDigitalEnable) { cha = StringTable.StringTable.GetString2(623018) + (w_cf * 0.4).ToString(System.Globalization.CultureInfo.InvariantCulture) + StringTable.StringTable.GetString2(623076) + SoftwareSetup.AppDirectory + StringTable.StringTable.GetString2(451380); }
                 // The signature layout depends on whether the bill number contains string 625818.
                 // The two branches place the image and the signer names differently. SignCount
                 // values other than 1 to 4 write no signature lines.
