@@ -80,12 +80,12 @@ namespace InvoicePrinting
                 colspan++;
             if (displayData.FactorAmountFi != 2)
                 colspan++;
-            // The start and end time slots count as hidden when their setting is off or when
-            // values[11] is empty. The time cells below use the same test with the opposite
+            // The shop price and start time slots count as hidden when their setting is off or when
+            // values[11] is empty. The cells below use the same test with the opposite
             // result, so the two must stay in step.
-            if (displayData.FactorStartTime != 2 || Helpers.HtmlEncoder.IsEmpty(values[11]))
+            if (displayData.ShopPrice != 2 || Helpers.HtmlEncoder.IsEmpty(values[11]))
                 colspan++;
-            if (displayData.FactorEndTime != 2 || Helpers.HtmlEncoder.IsEmpty(values[11]))
+            if (displayData.FactorStartTime != 2 || Helpers.HtmlEncoder.IsEmpty(values[11]))
                 colspan++;
             stringBuilder2.Append(StringTable.StringTable.Get(27294));
             foreach (string column in columns)
