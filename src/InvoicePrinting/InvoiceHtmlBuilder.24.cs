@@ -69,11 +69,11 @@ namespace InvoicePrinting {
             
             if(display.FactorRow != 2) nameColSpan++; if(display.FactorProductCode != 2)                     nameColSpan++;
             if(display.FactorUnit != 2)    nameColSpan++; if(display.FactorCount != 2)                       nameColSpan++;
-            // The start and end time columns also count as hidden when values[11] is blank,
+            // The sale price and start time columns also count as hidden when values[11] is blank,
             // matching the header and body switches, which show them only when values[11] is not
             // blank.
-            if(display.FactorAmountFi != 2)nameColSpan++; if(display.FactorStartTime != 2 || HtmlEncoder.IsBlank(values[11])) nameColSpan++; 
-            if(display.FactorEndTime != 2 || HtmlEncoder.IsBlank(values[11])) nameColSpan++;
+            if(display.FactorAmountFi != 2)nameColSpan++; if(display.ShopPrice != 2 || HtmlEncoder.IsBlank(values[11])) nameColSpan++; 
+            if(display.FactorStartTime != 2 || HtmlEncoder.IsBlank(values[11])) nameColSpan++;
 
             html.Append("<tr>");
             // A column name that matches no case is always shown. So a hidden optional column must
