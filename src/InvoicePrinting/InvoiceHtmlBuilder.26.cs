@@ -100,10 +100,10 @@ namespace InvoicePrinting
 			bool flag14 = displayData.FactorAmountFi != 2;
 			if (flag14)
 			{
-				// A hidden unit-price column adds to the span only if the start-time column is
-				// also off or value 11 is empty. Otherwise its space is used by the start-time
-				// value stacked in the last column.
-				bool flag15 = displayData.FactorStartTime != 2 || Helpers.HtmlEncoder.IsEmptyValue(factorFixedValues[11]);
+				// A hidden unit-price column adds to the span only if the discount unit is also
+				// off or value 11 is empty. Otherwise the unit-price cell is still drawn to carry
+				// the discount-unit value, as in the header and item loops.
+				bool flag15 = displayData.DiscountUnit != 2 || Helpers.HtmlEncoder.IsEmptyValue(factorFixedValues[11]);
 				if (flag15)
 				{
 					num++;
