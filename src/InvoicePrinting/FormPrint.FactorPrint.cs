@@ -412,7 +412,7 @@ namespace InvoicePrinting
                 {
                     // The signature image width is 40% of the content width. Example: a width
                     // setting of 306 gives 300 after the margin, so the image is 120 wide.
-                    head3 = StringTable.Get(185590) + (width * 0.4).ToString() + StringTable.Get(185648) + SignatureAssets.SignImageSuffix + StringTable.Get(75550);
+                    head3 = StringTable.Get(185590) + (width * 0.4).ToString(System.Globalization.CultureInfo.InvariantCulture) + StringTable.Get(185648) + SignatureAssets.SignImageSuffix + StringTable.Get(75550);
                 }
 
 
