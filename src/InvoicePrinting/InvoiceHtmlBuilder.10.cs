@@ -268,7 +268,7 @@ namespace InvoicePrinting
         // The signature image width is 40% of the usable width. For example, a num2 of 74 gives
         // 29.6.
         if (displayData.FactorSignPic == 2)
-          str = Strings.bJBBm7i7ajK(185590) + (num2 * 0.4).ToString() + Strings.bJBBm7i7ajK(185648) + SignatureAssets.SignImageSuffix + Strings.bJBBm7i7ajK(75550);
+          str = Strings.bJBBm7i7ajK(185590) + (num2 * 0.4).ToString(System.Globalization.CultureInfo.InvariantCulture) + Strings.bJBBm7i7ajK(185648) + SignatureAssets.SignImageSuffix + Strings.bJBBm7i7ajK(75550);
         // When prntid contains this marker, the image or blank goes under the first signature box.
         // Otherwise, with two or more boxes, it goes under the second. Only the even entries of
         // SignList (0, 2, 4, 6) are used as box titles. SignList must hold at least 2 × SignCount
