@@ -242,7 +242,7 @@ namespace InvoicePrinting
                 {
                     // The signature image width is 40% of the usable width. A width of 300 gives
                     // 120.
-                    signImage = Text(185590) + (width * 0.4).ToString() + Text(185648) + SignatureAssets.SignImageSuffix + Text(75550);
+                    signImage = Text(185590) + (width * 0.4).ToString(System.Globalization.CultureInfo.InvariantCulture) + Text(185648) + SignatureAssets.SignImageSuffix + Text(75550);
                 }
                 // The title text decides whether, with two or more signers, the image goes under
                 // the first signer only or after the pair.
