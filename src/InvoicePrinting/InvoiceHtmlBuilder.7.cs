@@ -537,7 +537,7 @@ namespace InvoicePrinting
                 {
                     // The image width is 40% of the usable width. For example, 74 * 0.4 gives
                     // 29.6.
-                    pic1 = Strings.bJBBm7i7ajK(185590) + (iPrintWidth * 0.4).ToString() + Strings.bJBBm7i7ajK(185648)
+                    pic1 = Strings.bJBBm7i7ajK(185590) + (iPrintWidth * 0.4).ToString(System.Globalization.CultureInfo.InvariantCulture) + Strings.bJBBm7i7ajK(185648)
                            + PrintConfig.SignatureAssets.SignImageSuffix + Strings.bJBBm7i7ajK(75550);
                 }
                 // The title marker chooses between two layouts, and they differ in where pic1
