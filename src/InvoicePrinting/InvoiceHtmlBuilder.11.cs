@@ -261,8 +261,8 @@ namespace InvoicePrinting { 		internal partial class InvoiceHtmlBuilder:ReceiptB
 				string signPic = GetText(75384);
 				if (ac.FactorSignPic == 2) {
 					// The signature image width is 40% of the usable width, so 74 gives 29.6. It
-					// is formatted with the current culture.
-					signPic = GetText(185590) + (ad * 0.4).ToString() + GetText(185648) + SignImageSuffix + GetText(75550);
+					// is formatted with the invariant culture.
+					signPic = GetText(185590) + (ad * 0.4).ToString(System.Globalization.CultureInfo.InvariantCulture) + GetText(185648) + SignImageSuffix + GetText(75550);
 				}
 				// Two layouts are used, depending on whether strFinout contains this text. In the
 				// first, the image follows the first signer. In the second, it follows the second
