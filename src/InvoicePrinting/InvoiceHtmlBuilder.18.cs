@@ -282,7 +282,7 @@ namespace InvoicePrinting
 
                 if (display.FactorSignPic == 2)
                 {
-                    tinyfoot = ".divcell31{max-width:" + (printWidth * 0.4).ToString() + "px; display:block;" + "text-align: center;" + "height:" + PrintConfig.SignatureAssets.SignImageSuffix + "}";
+                    tinyfoot = ".divcell31{max-width:" + (printWidth * 0.4).ToString(System.Globalization.CultureInfo.InvariantCulture) + "px; display:block;" + "text-align: center;" + "height:" + PrintConfig.SignatureAssets.SignImageSuffix + "}";
                 }
 
                 // Invoices whose title contains "اعتباری" put the picture rule on the first
