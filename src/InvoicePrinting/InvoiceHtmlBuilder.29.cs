@@ -173,8 +173,8 @@ namespace InvoicePrinting
                 if (displayData.FactorSignPic == 2)
                 {
                     // The signature image width is 40 percent of the usable width, so 74 gives
-                    // 29.6. The double is concatenated using the current culture's number format.
-                    picPath = StringTable.StringTable.bJBBm7i7ajK(185590) + (width * 0.4) +
+                    // 29.6. The double is formatted with the invariant culture.
+                    picPath = StringTable.StringTable.bJBBm7i7ajK(185590) + (width * 0.4).ToString(System.Globalization.CultureInfo.InvariantCulture) +
                      StringTable.StringTable.bJBBm7i7ajK(185648) + PrintConfig.SignatureAssets.SignImageSuffix + StringTable.StringTable.bJBBm7i7ajK(75550);
 
                 }
