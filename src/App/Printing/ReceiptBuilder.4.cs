@@ -104,9 +104,8 @@ namespace App.Printing
             if (values[7] != "")
             {
                 sb.Append(Strings.Get(27294));
-                // The substitution runs before encoding, so any markup-like text it inserts is
-                // escaped along with the user text.
-                sb.Append(Strings.Get(183290) + FormatFontTag(fonts[3], HtmlEncoder.Encode(labels[7])) + Strings.Get(3342) + HtmlEncoder.Encode(values[7].Replace(Strings.Get(13622), Strings.Get(27064))) + Strings.Get(26994));
+                // The substitution runs after encoding, so the markup it inserts is kept as markup.
+                sb.Append(Strings.Get(183290) + FormatFontTag(fonts[3], HtmlEncoder.Encode(labels[7])) + Strings.Get(3342) + HtmlEncoder.Encode(values[7]).Replace(Strings.Get(13622), Strings.Get(27064)) + Strings.Get(26994));
                 sb.Append(Strings.Get(27318));
             }
 
@@ -187,7 +186,7 @@ namespace App.Printing
             // enabled.
             if (display.FactorConstDesc == 2 && display.ConstDesc != "")
             {
-                sb.Append(Strings.Get(183596) + HtmlEncoder.Encode(display.ConstDesc.Replace(Strings.Get(13622), Strings.Get(27064))) + Strings.Get(27270));
+                sb.Append(Strings.Get(183596) + HtmlEncoder.Encode(display.ConstDesc).Replace(Strings.Get(13622), Strings.Get(27064)) + Strings.Get(27270));
             }
             if (display.FactorSign == 2)
             {
