@@ -248,12 +248,12 @@ namespace InvoicePrinting { 		internal partial class InvoiceHtmlBuilder:ReceiptB
 			#endregion
 			#region توضیحات
 			// The note is written only when it is not an empty string. Its line breaks are
-			// replaced before encoding.
+			// replaced after encoding.
 			if (ac.FactorDesc == 2 && listFactorVariable[8] != "") {
-				sb.Append(GetText(193272) + FormatFontTag(fonts[3], Encode(listFactorLabel[8])) + GetText(3342) + Encode(listFactorVariable[8].Replace(GetText(13622), GetText(27064))) + GetText(27270));
+				sb.Append(GetText(193272) + FormatFontTag(fonts[3], Encode(listFactorLabel[8])) + GetText(3342) + Encode(listFactorVariable[8]).Replace(GetText(13622), GetText(27064)) + GetText(27270));
 			}
 			if (ac.FactorConstDesc == 2 && ac.ConstDesc != "") {
-				sb.Append(GetText(193272) + Encode(ac.ConstDesc.Replace(GetText(13622), GetText(27064))) + GetText(27270));
+				sb.Append(GetText(193272) + Encode(ac.ConstDesc).Replace(GetText(13622), GetText(27064)) + GetText(27270));
 			}
 			#endregion
 			#region امضا و تاییدیه
