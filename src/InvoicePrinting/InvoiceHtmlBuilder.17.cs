@@ -291,15 +291,15 @@ namespace InvoicePrinting
             }
 
             // Only an exactly empty note is skipped. A whitespace-only note still prints a row.
-            // Line breaks become <br /> before encoding.
+            // Line breaks become <br /> after encoding.
             if (fc.FactorDesc == 2 && txts[8] != "")
             {
-                sb.Append(@"<tr><td colspan=10>" + ReceiptBuilder.FormatFontTag(font[3], HtmlEncoder.Encode(nois[8])) + @" " + HtmlEncoder.Encode(txts[8].Replace("\n", @"<br />")) + @"</td></tr>");
+                sb.Append(@"<tr><td colspan=10>" + ReceiptBuilder.FormatFontTag(font[3], HtmlEncoder.Encode(nois[8])) + @" " + HtmlEncoder.Encode(txts[8]).Replace("\n", @"<br />") + @"</td></tr>");
             }
 
             if (fc.FactorConstDesc == 2 && fc.ConstDesc != "")
             {
-                sb.Append(@"<tr><td colspan=10>" + HtmlEncoder.Encode(fc.ConstDesc.Replace("\n", @"<br />")) + @"</td></tr>");
+                sb.Append(@"<tr><td colspan=10>" + HtmlEncoder.Encode(fc.ConstDesc).Replace("\n", @"<br />") + @"</td></tr>");
             }
 
             // people is an unclosed img tag. Every place that uses it supplies the rest of the
