@@ -250,13 +250,12 @@ namespace InvoicePrinting
         else if (displayData.FactorDebtorLetter == 2)
           builder.Append("<tr><td align='center' style='padding : 5px !important; font-weight: bold' class='rh'>" + App.Printing.ReceiptBuilder.FormatFontTag(fonts[3], Helpers.HtmlEncoder.Encode(x[13])) + " : " + Helpers.HtmlEncoder.Encode(y[13]) + "</td></tr>");
       }
-      // Newlines become <br> before Encode runs; whether that tag survives depends on what Encode
-      // does with it.
+      // Newlines become <br> after Encode runs, so that tag reaches the page as markup.
       if (displayData.FactorDesc == 2 && y[8] != "")
-        builder.Append("<tr><td align='center' style='padding : 5px !important; font-weight: bold' class='rh'>" + App.Printing.ReceiptBuilder.FormatFontTag(fonts[3], Helpers.HtmlEncoder.Encode(x[8])) + " : " + Helpers.HtmlEncoder.Encode(y[8].Replace("\n", "<br>")) + "</td></tr>");
+        builder.Append("<tr><td align='center' style='padding : 5px !important; font-weight: bold' class='rh'>" + App.Printing.ReceiptBuilder.FormatFontTag(fonts[3], Helpers.HtmlEncoder.Encode(x[8])) + " : " + Helpers.HtmlEncoder.Encode(y[8]).Replace("\n", "<br>") + "</td></tr>");
       // This row has no label and no font tag, only the fixed text from display settings.
       if (displayData.FactorConstDesc == 2 && displayData.ConstDesc != "")
-        builder.Append("<tr><td align='center' style='padding : 5px !important; font-weight: bold' class='rh'>" + Helpers.HtmlEncoder.Encode(displayData.ConstDesc.Replace("\n", "<br>")) + "</td></tr>");
+        builder.Append("<tr><td align='center' style='padding : 5px !important; font-weight: bold' class='rh'>" + Helpers.HtmlEncoder.Encode(displayData.ConstDesc).Replace("\n", "<br>") + "</td></tr>");
       if (displayData.FactorSign == 2)
       {
         string signAttributes = "style='width:110px;padding-bottom:15px;'";
