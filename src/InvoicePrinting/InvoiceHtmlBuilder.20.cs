@@ -335,14 +335,14 @@ namespace InvoicePrinting
 					stringBuilder.Append(StringTable.Get(189756) + FormatFontTag(fonts[3], HtmlEncoder.Encode(labels[14])) + StringTable.Get(3342) + HtmlEncoder.Encode(values[14]) + StringTable.Get(27270));
 				}
 			}
-			// Both free-text notes swap the same string-table sequence before encoding.
+			// Both free-text notes swap the same string-table sequence after encoding.
 			if (factorReport.FactorDesc == 2 && values[8] != "")
 			{
-				stringBuilder.Append(StringTable.Get(189822) + FormatFontTag(fonts[3], HtmlEncoder.Encode(labels[8])) + StringTable.Get(3342) + HtmlEncoder.Encode(values[8].Replace(StringTable.Get(13622), StringTable.Get(27064))) + StringTable.Get(27270));
+				stringBuilder.Append(StringTable.Get(189822) + FormatFontTag(fonts[3], HtmlEncoder.Encode(labels[8])) + StringTable.Get(3342) + HtmlEncoder.Encode(values[8]).Replace(StringTable.Get(13622), StringTable.Get(27064)) + StringTable.Get(27270));
 			}
 			if (factorReport.FactorConstDesc == 2 && factorReport.ConstDesc != "")
 			{
-				stringBuilder.Append(StringTable.Get(189822) + HtmlEncoder.Encode(factorReport.ConstDesc.Replace(StringTable.Get(13622), StringTable.Get(27064))) + StringTable.Get(27270));
+				stringBuilder.Append(StringTable.Get(189822) + HtmlEncoder.Encode(factorReport.ConstDesc).Replace(StringTable.Get(13622), StringTable.Get(27064)) + StringTable.Get(27270));
 			}
 			if (printMode == 1 && factorReport.FactorSign == 2)
 			{
