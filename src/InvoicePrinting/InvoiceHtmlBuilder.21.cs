@@ -259,11 +259,11 @@ namespace InvoicePrinting
                     stringBuilder2.Append(StringTable.StringTable.Get(189756) + ReceiptBuilder.FormatFontTag(fonts[3], Helpers.HtmlEncoder.Encode(captions[14])) + StringTable.StringTable.Get(3342) + Helpers.HtmlEncoder.Encode(values[14]) + StringTable.StringTable.Get(27270));
             }
             // Only an exact empty string skips the note. Each occurrence of one string table entry
-            // in the note is replaced by another before encoding.
+            // in the note is replaced by another after encoding.
             if (displayData.FactorDesc == 2 && values[8] != "")
-                stringBuilder2.Append(StringTable.StringTable.Get(189822) + ReceiptBuilder.FormatFontTag(fonts[3], Helpers.HtmlEncoder.Encode(captions[8])) + StringTable.StringTable.Get(3342) + Helpers.HtmlEncoder.Encode(values[8].Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064))) + StringTable.StringTable.Get(27270));
+                stringBuilder2.Append(StringTable.StringTable.Get(189822) + ReceiptBuilder.FormatFontTag(fonts[3], Helpers.HtmlEncoder.Encode(captions[8])) + StringTable.StringTable.Get(3342) + Helpers.HtmlEncoder.Encode(values[8]).Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064)) + StringTable.StringTable.Get(27270));
             if (displayData.FactorConstDesc == 2 && displayData.ConstDesc != "")
-                stringBuilder2.Append(StringTable.StringTable.Get(189822) + Helpers.HtmlEncoder.Encode(displayData.ConstDesc.Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064))) + StringTable.StringTable.Get(27270));
+                stringBuilder2.Append(StringTable.StringTable.Get(189822) + Helpers.HtmlEncoder.Encode(displayData.ConstDesc).Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064)) + StringTable.StringTable.Get(27270));
             // Signature lines are printed only when printMode is 1. In that mode the user's full
             // name is left out (see above).
             if (printMode == 1 && displayData.FactorSign == 2)
