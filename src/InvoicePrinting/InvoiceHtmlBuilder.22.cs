@@ -347,13 +347,13 @@ namespace InvoicePrinting
 			// Replace, which throws.
 			if (displayData.FactorDesc == 2 && data[8] != "")
 			{
-				// One fixed substring is swapped for another before encoding, and the same pair is
+				// One fixed substring is swapped for another after encoding, and the same pair is
 				// used for ConstDesc.
-				stringBuilder.Append(StringTable.Get(192892) + ReceiptBuilder.FormatFontTag(fonts[3], HtmlEncoder.Encode(footer[8])) + StringTable.Get(3342) + HtmlEncoder.Encode(data[8].Replace(StringTable.Get(13622), StringTable.Get(27064))) + StringTable.Get(27270));
+				stringBuilder.Append(StringTable.Get(192892) + ReceiptBuilder.FormatFontTag(fonts[3], HtmlEncoder.Encode(footer[8])) + StringTable.Get(3342) + HtmlEncoder.Encode(data[8]).Replace(StringTable.Get(13622), StringTable.Get(27064)) + StringTable.Get(27270));
 			}
 			if (displayData.FactorConstDesc == 2 && displayData.ConstDesc != "")
 			{
-				stringBuilder.Append(StringTable.Get(192892) + HtmlEncoder.Encode(displayData.ConstDesc.Replace(StringTable.Get(13622), StringTable.Get(27064))) + StringTable.Get(27270));
+				stringBuilder.Append(StringTable.Get(192892) + HtmlEncoder.Encode(displayData.ConstDesc).Replace(StringTable.Get(13622), StringTable.Get(27064)) + StringTable.Get(27270));
 			}
 			if (factorType == 1 && displayData.FactorSign == 2)
 			{
