@@ -293,12 +293,12 @@ namespace InvoicePrinting {
             //Print Discription
             if (di.FactorDesc == 2 && Values[8] != "")
             {
-                // The description has one token replaced with another before encoding.
-                s.Append(StringTable.StringTable.Get(192892) + FormatFontTag(Fonts[3], Helpers.HtmlEncoder.Encode(FactorLabel[8])) + StringTable.StringTable.Get(3342) + Helpers.HtmlEncoder.Encode(Values[8].Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064))) + StringTable.StringTable.Get(27270));
+                // The description has one token replaced with another after encoding.
+                s.Append(StringTable.StringTable.Get(192892) + FormatFontTag(Fonts[3], Helpers.HtmlEncoder.Encode(FactorLabel[8])) + StringTable.StringTable.Get(3342) + Helpers.HtmlEncoder.Encode(Values[8]).Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064)) + StringTable.StringTable.Get(27270));
             }
             if (di.FactorConstDesc == 2 && di.ConstDesc != "")
             {
-                s.Append(StringTable.StringTable.Get(192892) + Helpers.HtmlEncoder.Encode(di.ConstDesc.Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064))) + StringTable.StringTable.Get(27270));
+                s.Append(StringTable.StringTable.Get(192892) + Helpers.HtmlEncoder.Encode(di.ConstDesc).Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064)) + StringTable.StringTable.Get(27270));
             }
             //Sign
             if (Type == 1 && di.FactorSign == 2)
