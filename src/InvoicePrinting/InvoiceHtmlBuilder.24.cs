@@ -212,11 +212,11 @@ namespace InvoicePrinting {
             } 
             
             // The note is compared with an empty string, not IsBlank, so a note of only spaces
-            // still prints. Each "<br />" is swapped for two spaces before encoding.
+            // still prints. Each "<br />" is swapped for two spaces after encoding.
             if(display.FactorDesc == 2 && values[8] != "") {
-                html.Append("<tr><td colspan=\"3\" style=\"padding-left:0px;letter-spacing: 0px;word-break:break-all\">" + FormatFontTag(fonts[3], HtmlEncoder.Encode(labels[8])) + "&#65306;" + HtmlEncoder.Encode(values[8].Replace("<br />","&nbsp;&nbsp;")) + "</td></tr>");
+                html.Append("<tr><td colspan=\"3\" style=\"padding-left:0px;letter-spacing: 0px;word-break:break-all\">" + FormatFontTag(fonts[3], HtmlEncoder.Encode(labels[8])) + "&#65306;" + HtmlEncoder.Encode(values[8]).Replace(HtmlEncoder.Encode("<br />"),"&nbsp;&nbsp;") + "</td></tr>");
             } if(display.FactorConstDesc == 2 && display.ConstDesc != "") {
-                html.Append("<tr><td colspan=\"3\" style=\"padding-left:0px;letter-spacing: 0px;word-break:break-all\">" + HtmlEncoder.Encode(display.ConstDesc.Replace("<br />","&nbsp;&nbsp;")) + "</td></tr>");
+                html.Append("<tr><td colspan=\"3\" style=\"padding-left:0px;letter-spacing: 0px;word-break:break-all\">" + HtmlEncoder.Encode(display.ConstDesc).Replace(HtmlEncoder.Encode("<br />"),"&nbsp;&nbsp;") + "</td></tr>");
             }
         
 
