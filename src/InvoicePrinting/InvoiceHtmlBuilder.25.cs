@@ -380,17 +380,17 @@ namespace InvoicePrinting
                     }
                 }
             }
-            // Line breaks in the note are replaced before encoding. A note with only whitespace
+            // Line breaks in the note are replaced after encoding. A note with only whitespace
             // still passes this check, because it compares against "" rather than calling IsEmpty.
             bool flag56 = displayData.FactorDesc == 2 && values[8] != "";
             if (flag56)
             {
-                stringBuilder.Append(StringTable.StringTable.GetString(193272) + ReceiptBuilder.FormatFontTag(fonts[3], HtmlEncoder.Encode(labels[8])) + StringTable.StringTable.GetString(3342) + HtmlEncoder.Encode(values[8].Replace(StringTable.StringTable.GetString(13622), StringTable.StringTable.GetString(27064))) + StringTable.StringTable.GetString(27270));
+                stringBuilder.Append(StringTable.StringTable.GetString(193272) + ReceiptBuilder.FormatFontTag(fonts[3], HtmlEncoder.Encode(labels[8])) + StringTable.StringTable.GetString(3342) + HtmlEncoder.Encode(values[8]).Replace(StringTable.StringTable.GetString(13622), StringTable.StringTable.GetString(27064)) + StringTable.StringTable.GetString(27270));
             }
             bool flag57 = displayData.FactorConstDesc == 2 && displayData.ConstDesc != "";
             if (flag57)
             {
-                stringBuilder.Append(StringTable.StringTable.GetString(193272) + HtmlEncoder.Encode(displayData.ConstDesc.Replace(StringTable.StringTable.GetString(13622), StringTable.StringTable.GetString(27064))) + StringTable.StringTable.GetString(27270));
+                stringBuilder.Append(StringTable.StringTable.GetString(193272) + HtmlEncoder.Encode(displayData.ConstDesc).Replace(StringTable.StringTable.GetString(13622), StringTable.StringTable.GetString(27064)) + StringTable.StringTable.GetString(27270));
             }
             // The signature block is printed only in printMode 1 and when signatures are enabled.
             // When the picture setting is 2, the signature image markup replaces the default
