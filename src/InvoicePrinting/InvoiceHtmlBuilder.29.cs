@@ -155,17 +155,17 @@ namespace InvoicePrinting
                 stringBuilder.Append(StringTable.StringTable.bJBBm7i7ajK(27318));
             }
             // The notes block is written only when the setting is 2 and values[3] is non-empty;
-            // the same line-break substitution is applied before encoding so it survives into the
+            // the same line-break substitution is applied after encoding so it survives into the
             // HTML.
             if (displayData.FactorDesc == 2 && values[3] != "")
             {
                 stringBuilder.Append(StringTable.StringTable.bJBBm7i7ajK(185546) + FormatFontTag(fonts[3], Helpers.HtmlEncoder.VqaS4MQeau(captions[3])) +
                                       StringTable.StringTable.bJBBm7i7ajK(3342) +
-                                     Helpers.HtmlEncoder.VqaS4MQeau(values[3].Replace(StringTable.StringTable.bJBBm7i7ajK(13622), StringTable.StringTable.bJBBm7i7ajK(27064))) + StringTable.StringTable.bJBBm7i7ajK(27270));
+                                     Helpers.HtmlEncoder.VqaS4MQeau(values[3]).Replace(StringTable.StringTable.bJBBm7i7ajK(13622), StringTable.StringTable.bJBBm7i7ajK(27064)) + StringTable.StringTable.bJBBm7i7ajK(27270));
             }
             if (displayData.FactorConstDesc == 2 && displayData.ConstDesc != "")
             {
-                stringBuilder.Append(StringTable.StringTable.bJBBm7i7ajK(185546) + Helpers.HtmlEncoder.VqaS4MQeau(displayData.ConstDesc.Replace(StringTable.StringTable.bJBBm7i7ajK(13622), StringTable.StringTable.bJBBm7i7ajK(27064))) + StringTable.StringTable.bJBBm7i7ajK(27270));
+                stringBuilder.Append(StringTable.StringTable.bJBBm7i7ajK(185546) + Helpers.HtmlEncoder.VqaS4MQeau(displayData.ConstDesc).Replace(StringTable.StringTable.bJBBm7i7ajK(13622), StringTable.StringTable.bJBBm7i7ajK(27064)) + StringTable.StringTable.bJBBm7i7ajK(27270));
             }
             if (displayData.FactorSign == 2)
             {
