@@ -324,13 +324,13 @@ namespace InvoicePrinting
 			}
 			if (displayData.FactorDesc == 2 && y[8] != "")
 			{
-				// Newlines in the note are turned into line breaks before the text is passed to
+				// Newlines in the note are turned into line breaks after the text is passed to
 				// VqaS4MQeau.
-				stringBuilder.Append("<th width=\"12%\">" + ReceiptBuilder.FormatFontTag(fontArray[3], HtmlEncoder.VqaS4MQeau(x[8])) + "</th>" + "<td>" + HtmlEncoder.VqaS4MQeau(y[8].Replace("" + Environment.NewLine + "", "<br />")) + "</td>" + "</tbody>");
+				stringBuilder.Append("<th width=\"12%\">" + ReceiptBuilder.FormatFontTag(fontArray[3], HtmlEncoder.VqaS4MQeau(x[8])) + "</th>" + "<td>" + HtmlEncoder.VqaS4MQeau(y[8]).Replace("" + Environment.NewLine + "", "<br />") + "</td>" + "</tbody>");
 			}
 			if (displayData.FactorConstDesc == 2 && displayData.ConstDesc != "")
 			{
-				stringBuilder.Append("<th  colspan=\"2\">" + HtmlEncoder.VqaS4MQeau(displayData.ConstDesc.Replace("" + Environment.NewLine + "", "<br />")) + "</td>" + "</tbody>");
+				stringBuilder.Append("<th  colspan=\"2\">" + HtmlEncoder.VqaS4MQeau(displayData.ConstDesc).Replace("" + Environment.NewLine + "", "<br />") + "</td>" + "</tbody>");
 			}
 			// Signature cells read SignList at even indices only: 0, 2, 4 and 6. A SignCount of n
 			// therefore needs at least 2n − 1 entries. Counts outside 1–4 print no signature
