@@ -509,23 +509,22 @@ namespace InvoicePrinting
                         + Strings.bJBBm7i7ajK(3342) + HtmlEncoder.VqaS4MQeau(values[13]) + Strings.bJBBm7i7ajK(27270));
                 }
             }
-            // The check is only against the empty string. The replacement runs before
-            // HtmlEncoder.VqaS4MQeau, so the replacement text is encoded along with the rest of
-            // the description.
+            // The check is only against the empty string. The replacement runs after
+            // HtmlEncoder.VqaS4MQeau, so the replacement text is kept as markup.
             if (di.FactorDesc == 2 && values[8] != "")
             {
                 sb.Append(
                     Strings.bJBBm7i7ajK(192892) + FormatFontTag(fonts[3], HtmlEncoder.VqaS4MQeau(labels[8]))
                     + Strings.bJBBm7i7ajK(3342)
-                    + HtmlEncoder.VqaS4MQeau(values[8].Replace(Strings.bJBBm7i7ajK(13622), Strings.bJBBm7i7ajK(27064)))
+                    + HtmlEncoder.VqaS4MQeau(values[8]).Replace(Strings.bJBBm7i7ajK(13622), Strings.bJBBm7i7ajK(27064))
                     + Strings.bJBBm7i7ajK(27270));
             }
-            // ConstDesc goes through the same replace-then-encode step as the description above.
+            // ConstDesc goes through the same encode-then-replace step as the description above.
             if (di.FactorConstDesc == 2 && di.ConstDesc != "")
             {
                 sb.Append(
                     Strings.bJBBm7i7ajK(192892)
-                    + HtmlEncoder.VqaS4MQeau(di.ConstDesc.Replace(Strings.bJBBm7i7ajK(13622), Strings.bJBBm7i7ajK(27064)))
+                    + HtmlEncoder.VqaS4MQeau(di.ConstDesc).Replace(Strings.bJBBm7i7ajK(13622), Strings.bJBBm7i7ajK(27064))
                     + Strings.bJBBm7i7ajK(27270));
             }
             if (di.FactorSign == 2)
