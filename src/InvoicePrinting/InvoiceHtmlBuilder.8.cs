@@ -302,13 +302,13 @@ namespace InvoicePrinting
                     ss.Append(StringTable.StringTable.bJBBm7i7ajK(189756) + FormatFontTag(fonts[3], HtmlEncoder.cuAll(listCap[13])) + StringTable.StringTable.bJBBm7i7ajK(3342) + HtmlEncoder.cuAll(ListInfo[13]) + StringTable.StringTable.bJBBm7i7ajK(27270));
 
             }
-            // The description is written only when it is not empty. The Replace runs before
-            // encoding, so any markup it inserts is encoded along with the text.
+            // The description is written only when it is not empty. The Replace runs after
+            // encoding, so the markup it inserts is kept as markup.
             if (DisplayData.FactorDesc == 2 && ListInfo[8] != "")
-                ss.Append(StringTable.StringTable.bJBBm7i7ajK(192892) + FormatFontTag(fonts[3], HtmlEncoder.cuAll(listCap[8])) + StringTable.StringTable.bJBBm7i7ajK(3342) + HtmlEncoder.cuAll(ListInfo[8].Replace(StringTable.StringTable.bJBBm7i7ajK(13622), StringTable.StringTable.bJBBm7i7ajK(27064))) + StringTable.StringTable.bJBBm7i7ajK(27270));
+                ss.Append(StringTable.StringTable.bJBBm7i7ajK(192892) + FormatFontTag(fonts[3], HtmlEncoder.cuAll(listCap[8])) + StringTable.StringTable.bJBBm7i7ajK(3342) + HtmlEncoder.cuAll(ListInfo[8]).Replace(StringTable.StringTable.bJBBm7i7ajK(13622), StringTable.StringTable.bJBBm7i7ajK(27064)) + StringTable.StringTable.bJBBm7i7ajK(27270));
 
             if (DisplayData.FactorConstDesc == 2 && DisplayData.ConstDesc != "")
-                ss.Append(StringTable.StringTable.bJBBm7i7ajK(192892) + HtmlEncoder.cuAll(DisplayData.ConstDesc.Replace(StringTable.StringTable.bJBBm7i7ajK(13622), StringTable.StringTable.bJBBm7i7ajK(27064))) + StringTable.StringTable.bJBBm7i7ajK(27270));
+                ss.Append(StringTable.StringTable.bJBBm7i7ajK(192892) + HtmlEncoder.cuAll(DisplayData.ConstDesc).Replace(StringTable.StringTable.bJBBm7i7ajK(13622), StringTable.StringTable.bJBBm7i7ajK(27064)) + StringTable.StringTable.bJBBm7i7ajK(27270));
 
             // The signature block defaults to one fixed fragment. When the signature picture is
             // enabled, it is replaced by an image sized to 40 percent of the reduced width; for
