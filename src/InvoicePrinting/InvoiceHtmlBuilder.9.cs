@@ -396,19 +396,19 @@ namespace InvoicePrinting
             }
 
             // The note is printed only when it is not exactly the empty string. Its line breaks
-            // are replaced before encoding.
+            // are replaced after encoding.
             if (display.FactorDesc == 2 && values[8] != "")
             {
                 sb.Append(StringTable.bJBBm7i7ajK(192892) +
                     FormatFontTag(fonts[3], HtmlEncoder.VqaS4MQeau(names[8]))
-                    + ": " + HtmlEncoder.VqaS4MQeau(values[8].Replace(StringTable.bJBBm7i7ajK(13622), StringTable.bJBBm7i7ajK(27064)))
+                    + ": " + HtmlEncoder.VqaS4MQeau(values[8]).Replace(StringTable.bJBBm7i7ajK(13622), StringTable.bJBBm7i7ajK(27064))
                     + StringTable.bJBBm7i7ajK(27270));
             }
 
             if (display.FactorConstDesc == 2 && display.ConstDesc != "")
             {
                 sb.Append(StringTable.bJBBm7i7ajK(192892) +
-                    HtmlEncoder.VqaS4MQeau(display.ConstDesc.Replace(StringTable.bJBBm7i7ajK(13622), StringTable.bJBBm7i7ajK(27064)))
+                    HtmlEncoder.VqaS4MQeau(display.ConstDesc).Replace(StringTable.bJBBm7i7ajK(13622), StringTable.bJBBm7i7ajK(27064))
                     + StringTable.bJBBm7i7ajK(27270));
             }
 
