@@ -246,11 +246,11 @@ namespace InvoicePrinting
                 PrintStr += StringTable.StringTable.Get(197126) + FormatFontTag(print_fonts[3], HtmlEncoder.Encode(labels[4])) + StringTable.StringTable.Get(3342) + FormatFontTag(print_fonts[4], HtmlEncoder.Encode(values[4])) + StringTable.StringTable.Get(27270);
             }
 
-            // The fixed footer text has one table string replaced with another before encoding.
+            // The fixed footer text has one table string replaced with another after encoding.
             // Nothing is written when the text is empty.
             if (display_info.FactorConstDesc == 2 && display_info.ConstDesc != "")
             {
-                PrintStr += StringTable.StringTable.Get(197126) + HtmlEncoder.Encode(display_info.ConstDesc.Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064))) + StringTable.StringTable.Get(27270);
+                PrintStr += StringTable.StringTable.Get(197126) + HtmlEncoder.Encode(display_info.ConstDesc).Replace(StringTable.StringTable.Get(13622), StringTable.StringTable.Get(27064)) + StringTable.StringTable.Get(27270);
             }
 
 
