@@ -212,6 +212,8 @@ namespace TelnoVik.Report
             bool t = true;
             string r = "";
             int rowNum = 0;
+            try
+            {
             while (a.Read())
             {
                 rowNum++;
@@ -269,7 +271,12 @@ namespace TelnoVik.Report
                     f = false;
                 }
             }
-            a.Close();
+            }
+            finally
+            {
+                a.Close();
+                DatabaseHelper.MainConnection.Close();
+            }
 
             // The total row appears only when all rows share one LName, the last column is
             // checked, and at least one other column is checked to hold the "جمع کل" label. With
