@@ -519,6 +519,8 @@ namespace TelnoVik.Report
 
             double total = 0;
             int i = 0;
+            try
+            {
             while (reader.Read())
             {
                 i++;
@@ -572,9 +574,13 @@ namespace TelnoVik.Report
                 }
                 dgData.Add(data);
             }
+            }
+            finally
+            {
             reader.Close();
 
             DatabaseHelper.MainConnection.Close();
+            }
 
             bool sum = true;
             if (chlstVisitors.GetItemChecked(chlstVisitors.Items.Count - 1))
