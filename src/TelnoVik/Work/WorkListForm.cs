@@ -818,7 +818,8 @@ namespace TelnoVik.Work
                 {
                     Iran = true;
 
-                    int BJ = int.Parse(WorkDate);
+                    int BJ;
+                    int.TryParse(WorkDate, out BJ);
                     int TimeInt = ValdaLor.Classes.Zaman.SetTime(DateTime.Now.ToString("HH:mm"));
                     // A time earlier than the stored earlier time is taken to be after midnight,
                     // so 1440 is added: 30 (00:30) after 1380 becomes 1470.
