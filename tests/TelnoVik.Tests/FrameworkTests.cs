@@ -47,14 +47,15 @@ namespace TelnoVik.Tests
                 }
         }
 
-        // A stored value of exactly 1 (view) passes every rule, not only view, as the screens ask
-        // it (LoanPersonListForm: GetFromTag(tag).HasAccess(rule)); an unknown tag passes none.
+        // A stored value of exactly 1 (view) passes view only, as the screens ask it
+        // (LoanPersonListForm: GetFromTag(tag).HasAccess(rule)); an unknown tag passes none.
         [Fact]
-        public void StoredValueOnePassesEveryRule()
+        public void StoredValueOnePassesOnlyView()
         {
             User.CurrentUser = new User { AccessList = new List<UserAccess> { new UserAccess { FormTag = "Products", Value = (int)AccessRules.View } } };
             UserAccess products = UserAccess.GetFromTag("Products");
-            Assert.True(products.HasAccess(AccessRules.Add) && products.HasAccess(AccessRules.Edit) && products.HasAccess(AccessRules.Delete));
+            Assert.True(products.HasAccess(AccessRules.View));
+            Assert.False(products.HasAccess(AccessRules.Add) || products.HasAccess(AccessRules.Edit) || products.HasAccess(AccessRules.Delete));
             Assert.False(UserAccess.GetFromTag("Stores").HasAccess(AccessRules.View));
         }
 
