@@ -478,17 +478,37 @@ namespace ValdaLor.Classes
         /// <summary>
         /// Runs when the reply file changes. It reports either a fixed message when a marker is
         /// present, or the text up to a second marker, or the whole text when that marker is
-        /// absent. The reply file is deleted afterward.
+        /// absent. The reply file is deleted afterward. A firing that finds the file still in use
+        /// or already gone is ignored, and the first complete read disables the watcher.
         /// </summary>
         private void watcher2_Changed(object sender, FileSystemEventArgs e)
         {
+            FileSystemWatcher source = sender as FileSystemWatcher;
+            string str;
+            lock (this)
+            {
+                if (source != null && !source.EnableRaisingEvents)
+                    return;
+                try
+                {
+                    StreamReader stream1 = new StreamReader(new FileStream(e.FullPath, FileMode.Open, FileAccess.Read, FileShare.None));
+                    str = stream1.ReadToEnd();
+                    stream1.Close();
+                }
+                catch (IOException)
+                {
+                    return;
+                }
+                catch (Exception ex)
+                {
+                    str = ex.Message;
+                }
+                if (source != null)
+                    source.EnableRaisingEvents = false;
+            }
             tmr.Stop();
             try
             {
-                string str;
-                StreamReader stream1 = new StreamReader(e.FullPath);
-                str = stream1.ReadToEnd();
-                stream1.Close();
                 if (str.ToLower().Contains(Strings.GetString2(1483675461 ^ 1482969077)))
                     run(Strings.GetString2(~2135269751 ^ -2135877140));
                 else
