@@ -87,8 +87,10 @@
  					bankCombo.Items.Add(bankEntry);
  				}
  				reader.Close();
- 				// Setting SelectedIndex to 0 requires at least one bank row.
- 				bankCombo.SelectedIndex = 0;
+ 				if (bankCombo.Items.Count > 0)
+ 				{
+ 					bankCombo.SelectedIndex = 0;
+ 				}
  			}
  			if (ReturnNumber != 0)
  			{
@@ -255,10 +257,7 @@
  			{
  				if (SoftwareSetup.SelectedSoftware != Constants.Softwares.Factor && SoftwareSetup.SelectedSoftware != Constants.Softwares.Taxpayer && SoftwareSetup.SelectedSoftware != Constants.Softwares.Asset)
  				{
- 					// This reads bankItems[0] without checking for an empty list. It relies on the
- 					// Banks query above returning at least one row, since the same software check
- 					// guards both.
- 					if (bankItems[0].IKsddYlpNij != 0)
+ 					if (bankItems.Count > 0 && bankItems[0].IKsddYlpNij != 0)
  					{
  						bankCombo.Text = bankItems[0].zoiddScheRi;
  					}
