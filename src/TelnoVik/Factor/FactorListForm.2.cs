@@ -410,7 +410,7 @@ namespace TelnoVik.Factor
                          this.PrintDocument(sender,e);
                     }
                 }
-                else if (e.Control && e.KeyCode == Keys.C)
+                else if (e.Control && e.KeyCode == Keys.C && !this.searchBox.Focused)
                 {
                     this.EditToolStripMenuItem1_Click(sender,e);
                 }
@@ -438,7 +438,7 @@ namespace TelnoVik.Factor
                         this.OnPrintClick(sender, e);
                     }
                 }
-                else if (e.Control && e.KeyCode == Keys.V && this.copyButton.Visible)
+                else if (e.Control && e.KeyCode == Keys.V && this.copyButton.Visible && !this.searchBox.Focused)
                 {
                     if (this.docType == DocTypes.SellFactor)
                     {
