@@ -362,7 +362,7 @@ namespace TelnoVik.Framework
             }
             else if ((e.Control) && (e.KeyCode == Keys.N))
                 addPerson_Click(sender, e);
-            else if ((e.Control) && (!e.Alt) && (e.KeyCode == Keys.X))
+            else if ((e.Control) && (!e.Alt) && (e.KeyCode == Keys.X) && (!searchTextBox.Focused))
                 reportsPersons_Click(sender, e);
             else if ((e.Control) && (e.Alt) && (e.KeyCode == Keys.X))
             {
