@@ -931,7 +931,7 @@ namespace TelnoVik.Products
                     priceButton_Click(sender, e);
                 }
             }
-            else if (e.Control && e.KeyCode == Keys.X)
+            else if (e.Control && e.KeyCode == Keys.X && !searchTextBox.Focused && !treeSearchTextBox.Focused)
             {
                 importButton_Click(sender, e);
             }
@@ -968,7 +968,7 @@ namespace TelnoVik.Products
                 {
                     lockButton_Click(sender, e);
                 }
-                else if (e.Control && e.KeyCode == Keys.C)
+                else if (e.Control && e.KeyCode == Keys.C && !searchTextBox.Focused && !treeSearchTextBox.Focused)
                 {
                     copyButton_Click(sender, e);
                 }
@@ -979,7 +979,7 @@ namespace TelnoVik.Products
                         stepPriceButton_Click(sender, e);
                     }
                 }
-                else if (e.Control && e.KeyCode == Keys.V)
+                else if (e.Control && e.KeyCode == Keys.V && !searchTextBox.Focused && !treeSearchTextBox.Focused)
                 {
                     if (SoftwareSetup.SelectedSoftware != Constants.Softwares.Inventory && SoftwareSetup.SelectedSoftware != Constants.Softwares.Taxpayer)
                     {
