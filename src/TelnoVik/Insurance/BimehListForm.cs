@@ -307,7 +307,7 @@ namespace TelnoVik.Insurance
 	        {
 		        tb_edit_Click(sender, e);
 	        }
-	        else if (e.Control && e.KeyCode == Keys.C)
+	        else if (e.Control && e.KeyCode == Keys.C && !txtSearch.Focused)
 	        {
 		        tb_copy_Click(sender, e);
 	        }
