@@ -267,7 +267,7 @@ order by StorehouseFromReceipt.StorehouseFromReceiptID desc",
                     tsbPrint_Click(sender, e);
                 else if (e.Control && e.KeyCode == Keys.Q)
                     tsbPrint2_Click(sender, e);
-                else if (e.Control && e.KeyCode == Keys.C)
+                else if (e.Control && e.KeyCode == Keys.C && !txtSearch.Focused)
                     tsbCopy_Click(sender, e);
             }
         }
