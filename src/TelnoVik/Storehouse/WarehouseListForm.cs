@@ -412,7 +412,7 @@ namespace TelnoVik.Storehouse
                 {
                     OnReport2_Click(sender, e);
                 }
-                else if (e.Control && e.KeyCode == Keys.C)
+                else if (e.Control && e.KeyCode == Keys.C && !toolStripTextBox1.Focused)
                 {
                     OnCopy_Click(sender, e);
                 }
