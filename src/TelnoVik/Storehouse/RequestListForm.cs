@@ -370,7 +370,7 @@ namespace TelnoVik.Storehouse
                     // Print Request
                     toolStripButton9_Click(sender, e);
                 }
-                else if (e.Control && e.KeyCode == Keys.C)
+                else if (e.Control && e.KeyCode == Keys.C && !txtSearch.Focused)
                 {
                     // Create Copy
                     LVwMain_Copy(sender, e);
