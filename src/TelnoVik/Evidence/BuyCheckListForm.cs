@@ -709,7 +709,7 @@ namespace TelnoVik.Evidence
 			{
 				tsBnew_Click(sender, e);
 			}
-			else if (e.Control && (e.KeyCode == Keys.X))
+			else if (e.Control && (e.KeyCode == Keys.X) && !tsfSearch.Focused)
 			{
 				tsbexcel_Click(sender, e);
 			}
@@ -750,7 +750,7 @@ namespace TelnoVik.Evidence
 				{
 					tsbBounceCheck_Click(sender, e);
 				}
-				else if (e.Control && (e.KeyCode == Keys.V))
+				else if (e.Control && (e.KeyCode == Keys.V) && !tsfSearch.Focused)
 				{
 					tsbClearCheck_Click(sender, e);
 				}
@@ -758,7 +758,7 @@ namespace TelnoVik.Evidence
 				{
 					tsbSendSms_Click(sender, e);
 				}
-				else if (e.Control && (e.KeyCode == Keys.C) && tsbPrintCheck.Enabled && tsbPrintCheck.Visible)
+				else if (e.Control && (e.KeyCode == Keys.C) && !tsfSearch.Focused && tsbPrintCheck.Enabled && tsbPrintCheck.Visible)
 				{
 					print_Click(sender, e);
 				}
