@@ -100,7 +100,7 @@ namespace TelnoVik.Report
                 reportBrowser.ShowPrintDialog();
             if (e.Control && e.KeyCode == Keys.Q)
                 reportBrowser.ShowPrintPreviewDialog();
-            if (e.Control && e.KeyCode == Keys.X)
+            if (e.Control && e.KeyCode == Keys.X && !searchTextBox.Focused)
                 ExportToExcel(sender, e);
             if (e.Control && e.KeyCode == Keys.T)
                 ExportToPdf(sender, e);
