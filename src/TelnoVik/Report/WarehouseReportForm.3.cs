@@ -89,7 +89,7 @@ namespace TelnoVik.Report
             {
                 reportViewer.ShowPrintPreviewDialog();
             }
-            else if (e.Control && e.KeyCode == Keys.X)
+            else if (e.Control && e.KeyCode == Keys.X && !filterTextBox.Focused)
             {
                 ExportExcelClick(sender, e);
             }
