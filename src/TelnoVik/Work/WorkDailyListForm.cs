@@ -707,7 +707,7 @@ namespace TelnoVik.Work
             {
                 this.MissionButton_Click(sender, e);
             }
-            else if (e.Control && e.KeyCode == Keys.V)
+            else if (e.Control && e.KeyCode == Keys.V && !this.searchTextBox.Focused)
             {
                 this.VacationButton_Click(sender, e);
             }
@@ -715,7 +715,7 @@ namespace TelnoVik.Work
             {
                 this.AbsenceButton_Click(sender, e);
             }
-            else if (e.Control && e.KeyCode == Keys.X)
+            else if (e.Control && e.KeyCode == Keys.X && !this.searchTextBox.Focused)
             {
                 this.ImportButton_Click(sender, e);
             }
