@@ -730,7 +730,7 @@ namespace TelnoVik.Salary
 					editButton_Click(sender, e);
 				else if (e.Control && e.KeyCode == Keys.D)
 					deleteButton_Click(sender, e);
-				else if (e.Control && e.KeyCode == Keys.C)
+				else if (e.Control && e.KeyCode == Keys.C && !searchTextBox.Focused)
 					copyButton_Click(sender, e);
 				else if (e.Control && e.KeyCode == Keys.P)
 					printButton_Click(sender, e);
