@@ -502,7 +502,7 @@ namespace TelnoVik.Report
             {
                 reportBrowser.ShowPrintPreviewDialog();
             }
-            else if (e.Control && e.KeyCode == Keys.X)
+            else if (e.Control && e.KeyCode == Keys.X && !freeTextBox.Focused)
             {
                 OnExportExcelClick(sender, e);
             }
