@@ -1,6 +1,10 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Core.Shared;
 using TelnoVik.Framework;
+using ValdaLor.Classes;
 using Xunit;
 
 namespace TelnoVik.Tests
@@ -41,6 +45,21 @@ namespace TelnoVik.Tests
                 });
                 Assert.Contains("Melli", Member<ListView>(list, "listView").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
             }
+        }
+
+        // A purchase invoice's payments, saved and loaded under "Doc" as BuyAddForm does, are read
+        // back and deleted, and another invoice's payment stays.
+        [Fact]
+        public void PurchasePaymentsAreReadBackAndDeleted()
+        {
+            Finance Cash(double price) => new Finance { FinanceDate = DateTime.Today, FinancePrice = price, FinanceDesc = "", FinanceType = "Naghd", BankID = -1, BankName = "", FinancePeygiri = "" };
+            DatabaseHelper.MainConnection.Open();
+            Finance.FinanceAdd("Doc", 5, new List<Finance> { Cash(100), Cash(50) }, 1, "Ali");
+            Finance.FinanceAdd("Doc", 6, new List<Finance> { Cash(70) }, 1, "Ali");
+            Assert.Equal(new[] { 100.0, 50.0 }, Finance.FinanceFill("Doc", 5).Select(f => f.FinancePrice));
+            Finance.FinanceDelete("Doc", 5);
+            Assert.Empty(Finance.FinanceFill("Doc", 5));
+            Assert.Equal(new[] { 70.0 }, Finance.FinanceFill("Doc", 6).Select(f => f.FinancePrice));
         }
     }
 }
