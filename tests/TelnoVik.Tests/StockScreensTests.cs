@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using TelnoVik.Factor;
 using TelnoVik.Report;
 using ValdaLor.Code;
 using Xunit;
@@ -68,6 +69,23 @@ namespace TelnoVik.Tests
                 Assert.Equal("Shops", Member<TreeView>(form, "treeView1").Nodes[0].Nodes[0].Text);
                 ListViewItem party = Member<ListView>(form, "listView1").Items[1];
                 Assert.Equal(new object[] { 2, "True", "Ali" }, new object[] { party.Tag, party.SubItems[1].Text, party.SubItems[2].Text });
+            }
+        }
+
+        // The product list's price window shows the average and the highest price of an item,
+        // each with its profit over the item's buy price.
+        [Fact]
+        public void PriceWindowShowsAverageAndMaxProfit()
+        {
+            Execute("INSERT INTO moueinSellByFinanceId (finance_id, SellPriceForUser, BuyPriceForUser) VALUES ('5', 150, 100)",
+                "INSERT INTO SellPriceRow (id, finance_id, dom_import, SellPriceForUser, created_at) VALUES ('1', '5', '0', 120, '2025-01-05 00:00:00')",
+                "INSERT INTO SellPriceRow (id, finance_id, dom_import, SellPriceForUser, created_at) VALUES ('2', '5', '0', 140, '2025-01-06 00:00:00')");
+            using (var form = new ShowPriceForm(5))
+            {
+                form.Show();
+                ListView.ListViewItemCollection rows = Member<ListView>(form, "ListViewPrice").Items;
+                Assert.Equal(new[] { Utils.ToNumberStringList(130, true), Utils.ToNumberStringList(30, true) }, new[] { rows[1].SubItems[1].Text, rows[1].SubItems[2].Text });
+                Assert.Equal(new[] { Utils.ToNumberStringList(140, true), Utils.ToNumberStringList(40, true) }, new[] { rows[4].SubItems[1].Text, rows[4].SubItems[2].Text });
             }
         }
     }
