@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using TelnoVik.Report;
 using TelnoVik.Taxation;
@@ -60,6 +62,23 @@ namespace TelnoVik.Tests
             {
                 form.Show();
                 Assert.Equal("Ahmadi Reza (Ali", Member<ComboBox>(form, "cbEmployee").Items[0].ToString());
+            }
+        }
+
+        // The selling bill prints each of its 18 fields once, the buyer number (entry 8) too.
+        [Fact]
+        public void SellingBillPrintsEveryFieldOnce()
+        {
+            Execute("INSERT INTO CustomerDoc (ID, Num_, Date_, BCustom, Reff4, Reff11, FDate_, UDate_) VALUES ('1', 'NumX', 'DateX', 'BuyerX', 'BuyerNumberX', 'GoodsX', '2024-01-01', '2024-01-01')");
+            using (var form = new TaxationPrintForm(1, 2))
+            {
+                form.Show();
+                // Mono's browser keeps no text, so the bill's own fields are built again as it builds them.
+                var labels = Member<List<string>>(form, "labels");
+                Assert.Equal(18, labels.Count);
+                string text = Receipts.ReceiptBuilder.BuildReceiptText("", "", labels, Member<List<string>>(form, "details"), true);
+                Assert.All(new[] { "NumX", "DateX", "BuyerX", "BuyerNumberX", "GoodsX", "شماره خریدار", "نام کالا" },
+                    value => Assert.Single(Regex.Matches(text, value).Cast<Match>()));
             }
         }
     }
