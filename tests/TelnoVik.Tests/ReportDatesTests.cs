@@ -40,5 +40,25 @@ namespace TelnoVik.Tests
                 Assert.Equal(Utils.ToNumberString(2200, true), Member<List<string[]>>(form, "data").Single()[2]);
             }
         }
+
+        // With the default settings (no status chosen) the factor reports' person box offers
+        // complete persons with their mobile and leaves out incomplete ones.
+        [Fact]
+        public void FactorReportOffersCompletePersonsWithTheirMobile()
+        {
+            Assert.Equal(new[] { 2, 2 }, new[] { Utils.DisplayData.PersonSeparation, Utils.DisplayData.ShowMobile });
+            Execute("INSERT INTO Tbl_Person (IDPerson, NamePer, Tell, NotComplete) VALUES (1, 'Reza', 'MobileR', 0)",
+                "INSERT INTO Tbl_Person (IDPerson, NamePer, Tell, NotComplete) VALUES (2, 'Sara', 'MobileS', 1)");
+            using (var form = new AllFactorReportForm(DocTypes.SellFactor))
+            {
+                // The window's load stops on its hidden SQL (README), its connection open, before it
+                // picks "all" in the status box; picking it here runs the same handler.
+                form.Show();
+                Core.Shared.DatabaseHelper.MainConnection.Close();
+                Member<ToolStripComboBox>(form, "FirstPartyBox").SelectedIndex = 0;
+                var persons = Member<ToolStripComboBox>(form, "SecondPartyBox").Items.Cast<object>().Skip(1).Select(o => o.ToString());
+                Assert.Equal(new[] { "Reza - MobileR" }, persons);
+            }
+        }
     }
 }
