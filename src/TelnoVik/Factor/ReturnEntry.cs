@@ -20,7 +20,7 @@ namespace TelnoVik.Factor
 		public string Io5ddVPcxdt;
 		public string OEUddhHnf30;
 
-		// The store code (.3) reads a row under these names: the id, the person name it stores as
+		// The store code (ReturnAddForm.StoreAndAmounts.cs) reads a row under these names: the id, the person name it stores as
 		// TurnID, the item's stock flag (column 6, the IsLimited of SellAddFastForm's products) and
 		// the rate column 24 that it multiplies the unit price by.
 		public int ID => IKsddYlpNij;

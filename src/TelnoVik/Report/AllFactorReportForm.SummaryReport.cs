@@ -93,7 +93,7 @@ namespace TelnoVik.Report
         }
 
         /// <summary>
-        /// Sort field of a detail column caption: the reader column the detail report (.3) puts at
+        /// Sort field of a detail column caption: the reader column the detail report (AllFactorReportForm.DetailReport.cs) puts at
         /// the caption's place in columnChecklist; "" for the row number or an unknown caption.
         /// </summary>
         private string ExtractCode(string text)

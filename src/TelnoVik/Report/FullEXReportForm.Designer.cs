@@ -6,7 +6,7 @@ namespace TelnoVik.Report
         // handlers. The captions of the column lists are named nowhere in the program, so those
         // lists start empty. The output mode is summary (0) or detail, worded as
         // AllFactorReportForm's report types; the date-type group is the code's (0) or the
-        // store's (1), worded as the report's caption names them (FullEXReportForm.3.cs).
+        // store's (1), worded as the report's caption names them (FullEXReportForm.DetailReport.cs).
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();

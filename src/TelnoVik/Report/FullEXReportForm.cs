@@ -519,7 +519,7 @@ namespace TelnoVik.Report
         }
 
 
-        // Reader column keys of the statement (FullEXReportForm.2.cs), in columnList order after
+        // Reader column keys of the statement (FullEXReportForm.SummaryReport.cs), in columnList order after
         // the row number; the balance column is computed and has none.
         private static readonly int[] SummaryFields = {
             783123034 ^ 782494828, -(-1577060571) ^ 1578304201, 1314539880 ^ 1313346608, 1065793432 ^ 1066913428,
