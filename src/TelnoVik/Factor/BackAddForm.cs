@@ -29,18 +29,18 @@ namespace TelnoVik.Factor
                     // mm stays true only when no listed product has a BCount above zero. In that
                     // case nothing is written to the database.
                     bool mm = true;
-                    for (int i = 0; i < cVykoQIIpbA.Items.Count; i++)
+                    for (int i = 0; i < itemsListView.Items.Count; i++)
                     {
                         // Each row's Tag must parse as an int and match a FactorProduct ID.
                         // Otherwise Find returns null and reading BCount throws.
-                        if (M3WkjwgLJwN.Find(delegate (FactorProduct with) { return with.ID == int.Parse(cVykoQIIpbA.Items[i].Tag.ToString()); }).BCount > 0)
+                        if (factorProducts.Find(delegate (FactorProduct with) { return with.ID == int.Parse(itemsListView.Items[i].Tag.ToString()); }).BCount > 0)
                         {
                             mm = false;
                             break;
                         }
                     }
                     if (mm) return;
-                    var massageQury = "Select count(*) From Transactions Where FactorNo = " + X7DkjZ6eta6.ToString();
+                    var massageQury = "Select count(*) From Transactions Where FactorNo = " + FactorId.ToString();
                     DatabaseHelper.ExecuteMainNonQuery(massageQury);
 
                     massageQury = "Select DCase From BankCase Where ID = ";
@@ -57,10 +57,10 @@ namespace TelnoVik.Factor
                     OleDbCommand okCommand = new OleDbCommand(massageQury, DatabaseHelper.MainConnection);
                     okCommand.Parameters.AddWithValue("@ID", couMax);
                     okCommand.Parameters.AddWithValue("@DocumentNO", documentNumber);
-                    okCommand.Parameters.AddWithValue("@AccountingID", YIRkjSLx5Fq[XrRkNWvEI7r.SelectedIndex].ID);
-                    okCommand.Parameters.AddWithValue("@AccountingName", YIRkjSLx5Fq[XrRkNWvEI7r.SelectedIndex].WName);
-                    okCommand.Parameters.AddWithValue("@CountingDate", VYRkN3yM1km.Value);
-                    okCommand.Parameters.AddWithValue("@FactorNo", X7DkjZ6eta6);
+                    okCommand.Parameters.AddWithValue("@AccountingID", warehouseItems[warehouseComboBox.SelectedIndex].ID);
+                    okCommand.Parameters.AddWithValue("@AccountingName", warehouseItems[warehouseComboBox.SelectedIndex].WName);
+                    okCommand.Parameters.AddWithValue("@CountingDate", countingDatePicker.Value);
+                    okCommand.Parameters.AddWithValue("@FactorNo", FactorId);
                     okCommand.Parameters.AddWithValue("@UserID", User.CurrentUser.ID);
                     okCommand.ExecuteNonQuery();
 
@@ -69,12 +69,12 @@ namespace TelnoVik.Factor
                     // the first row written gets 1.
                     int lastID = 0; try { lastID = (int)DatabaseHelper.ExecuteMainScalar(massageQury); } catch { }
 
-                    for (int i = 0; i < cVykoQIIpbA.Items.Count; i++)
+                    for (int i = 0; i < itemsListView.Items.Count; i++)
                     {
                         // Rows with a BCount of zero are skipped. A negative BCount still gets a
                         // row here, although the check above needed a positive one before anything
                         // was written.
-                        if (M3WkjwgLJwN.Find(delegate (FactorProduct with) { return with.ID == int.Parse(cVykoQIIpbA.Items[i].Tag.ToString()); }).BCount != 0)
+                        if (factorProducts.Find(delegate (FactorProduct with) { return with.ID == int.Parse(itemsListView.Items[i].Tag.ToString()); }).BCount != 0)
                         {
                             lastID++;
                             massageQury = "InAsFa";
@@ -83,15 +83,15 @@ namespace TelnoVik.Factor
                             // Item rows point at the transaction's AutoID, not at the generated
                             // document number.
                             okCommand1.Parameters.AddWithValue("@DocumentNO", couMax);
-                            okCommand1.Parameters.AddWithValue("@ItemsID", cVykoQIIpbA.Items[i].Tag);
-                            okCommand1.Parameters.AddWithValue("@ItemsName", cVykoQIIpbA.Items[i].SubItems[1].Text);
+                            okCommand1.Parameters.AddWithValue("@ItemsID", itemsListView.Items[i].Tag);
+                            okCommand1.Parameters.AddWithValue("@ItemsName", itemsListView.Items[i].SubItems[1].Text);
                             // The count text must parse as a double in the current culture. A
                             // failure throws after earlier rows and the transaction have already
                             // been written.
-                            okCommand1.Parameters.AddWithValue("@Count", Double.Parse(cVykoQIIpbA.Items[i].SubItems[3].Text));
+                            okCommand1.Parameters.AddWithValue("@Count", Double.Parse(itemsListView.Items[i].SubItems[3].Text));
                             okCommand1.Parameters.AddWithValue("@DCase", storeTag);
                             okCommand1.Parameters.AddWithValue("@SCase", storeTitle);
-                            okCommand1.Parameters.AddWithValue("@CountingDate", cVykoQIIpbA.Items[i].SubItems[9].Text);
+                            okCommand1.Parameters.AddWithValue("@CountingDate", itemsListView.Items[i].SubItems[9].Text);
                             okCommand1.ExecuteNonQuery();
                             System.Threading.Thread.Sleep(10);
                         }
@@ -111,9 +111,9 @@ namespace TelnoVik.Factor
                 if (DisplayData.AutoStore == 2)
                 {
                     bool mm = true;
-                    for (int i = 0; i < cVykoQIIpbA.Items.Count; i++)
+                    for (int i = 0; i < itemsListView.Items.Count; i++)
                     {
-                        if (M3WkjwgLJwN.Find(delegate (FactorProduct with) { return with.ID == int.Parse(cVykoQIIpbA.Items[i].Tag.ToString()); }).BCount > 0)
+                        if (factorProducts.Find(delegate (FactorProduct with) { return with.ID == int.Parse(itemsListView.Items[i].Tag.ToString()); }).BCount > 0)
                         {
                             mm = false;
                             break;
@@ -122,7 +122,7 @@ namespace TelnoVik.Factor
                     // couMax stays 0 when no transaction carries this FactorNo, because the failed
                     // cast is swallowed.
                     int couMax = 0;
-                    var massageQury = "Select AutoID From Transactions Where FactorNo = " + X7DkjZ6eta6.ToString();
+                    var massageQury = "Select AutoID From Transactions Where FactorNo = " + FactorId.ToString();
                     try
                     {
                         couMax = (int)DatabaseHelper.ExecuteMainScalar(massageQury);
@@ -153,10 +153,10 @@ namespace TelnoVik.Factor
                         OleDbCommand okCommand = new OleDbCommand(massageQury, DatabaseHelper.MainConnection);
                         okCommand.Parameters.AddWithValue("@ID", maxNumber);
                         okCommand.Parameters.AddWithValue("@DocumentNO", documentNumber);
-                        okCommand.Parameters.AddWithValue("@AccountingID", YIRkjSLx5Fq[XrRkNWvEI7r.SelectedIndex].ID);
-                        okCommand.Parameters.AddWithValue("@AccountingName", YIRkjSLx5Fq[XrRkNWvEI7r.SelectedIndex].WName);
-                        okCommand.Parameters.AddWithValue("@CountingDate", VYRkN3yM1km.Value);
-                        okCommand.Parameters.AddWithValue("@FactorNo", X7DkjZ6eta6);
+                        okCommand.Parameters.AddWithValue("@AccountingID", warehouseItems[warehouseComboBox.SelectedIndex].ID);
+                        okCommand.Parameters.AddWithValue("@AccountingName", warehouseItems[warehouseComboBox.SelectedIndex].WName);
+                        okCommand.Parameters.AddWithValue("@CountingDate", countingDatePicker.Value);
+                        okCommand.Parameters.AddWithValue("@FactorNo", FactorId);
                         okCommand.Parameters.AddWithValue("@UserID", User.CurrentUser.ID);
                         okCommand.ExecuteNonQuery();
                         couMax = maxNumber;
@@ -167,10 +167,10 @@ namespace TelnoVik.Factor
                         // Where clause, whatever name it is given.
                         massageQury = "Update Transactions Set AccountingID = ?, AccountingName =? , CountingDate = ?, Escription = ?,  UserID = ? Where AutoID = ?";
                         OleDbCommand okCommand1 = new OleDbCommand(massageQury, DatabaseHelper.MainConnection);
-                        okCommand1.Parameters.AddWithValue("@ID", YIRkjSLx5Fq[XrRkNWvEI7r.SelectedIndex].ID);
-                        okCommand1.Parameters.AddWithValue("@WName", YIRkjSLx5Fq[XrRkNWvEI7r.SelectedIndex].WName);
-                        okCommand1.Parameters.AddWithValue("@CountingDate", VYRkN3yM1km.Value);
-                        okCommand1.Parameters.AddWithValue("@Description", yxTkjNGqYE3.Text);
+                        okCommand1.Parameters.AddWithValue("@ID", warehouseItems[warehouseComboBox.SelectedIndex].ID);
+                        okCommand1.Parameters.AddWithValue("@WName", warehouseItems[warehouseComboBox.SelectedIndex].WName);
+                        okCommand1.Parameters.AddWithValue("@CountingDate", countingDatePicker.Value);
+                        okCommand1.Parameters.AddWithValue("@Description", descriptionBox.Text);
                         okCommand1.Parameters.AddWithValue("@UserID", User.CurrentUser.ID);
                         okCommand1.Parameters.AddWithValue("@DocumentNo", couMax);
                         okCommand1.ExecuteNonQuery();
@@ -181,21 +181,21 @@ namespace TelnoVik.Factor
                     // start at 1 on an empty table.
                     int lastID = 0; try { lastID = (int)DatabaseHelper.ExecuteMainScalar(massageQury); } catch { }
 
-                    for (int i = 0; i < cVykoQIIpbA.Items.Count; i++)
+                    for (int i = 0; i < itemsListView.Items.Count; i++)
                     {
-                        if (M3WkjwgLJwN.Find(delegate (FactorProduct with) { return with.ID == int.Parse(cVykoQIIpbA.Items[i].Tag.ToString()); }).BCount != 0)
+                        if (factorProducts.Find(delegate (FactorProduct with) { return with.ID == int.Parse(itemsListView.Items[i].Tag.ToString()); }).BCount != 0)
                         {
                             lastID++;
                             massageQury = "InAsFa";
                             OleDbCommand okCommand1 = new OleDbCommand(massageQury, DatabaseHelper.MainConnection);
                             okCommand1.Parameters.AddWithValue("@AutoID", lastID);
                             okCommand1.Parameters.AddWithValue("@DocumentNO", couMax);
-                            okCommand1.Parameters.AddWithValue("@ItemsID", cVykoQIIpbA.Items[i].Tag);
-                            okCommand1.Parameters.AddWithValue("@ItemsName", cVykoQIIpbA.Items[i].SubItems[1].Text);
-                            okCommand1.Parameters.AddWithValue("@Count", Double.Parse(cVykoQIIpbA.Items[i].SubItems[3].Text));
+                            okCommand1.Parameters.AddWithValue("@ItemsID", itemsListView.Items[i].Tag);
+                            okCommand1.Parameters.AddWithValue("@ItemsName", itemsListView.Items[i].SubItems[1].Text);
+                            okCommand1.Parameters.AddWithValue("@Count", Double.Parse(itemsListView.Items[i].SubItems[3].Text));
                             okCommand1.Parameters.AddWithValue("@DCase", storeTag);
                             okCommand1.Parameters.AddWithValue("@SCase", storeTitle);
-                            okCommand1.Parameters.AddWithValue("@CountingDate", cVykoQIIpbA.Items[i].SubItems[8].Text);
+                            okCommand1.Parameters.AddWithValue("@CountingDate", itemsListView.Items[i].SubItems[8].Text);
                             okCommand1.ExecuteNonQuery();
                             System.Threading.Thread.Sleep(10);
                         }
@@ -205,14 +205,14 @@ namespace TelnoVik.Factor
         }
 
         /// <summary>
-        /// Only an unsaved invoice (X7DkjZ6eta6 still 0) that has rows triggers the question.
+        /// Only an unsaved invoice (FactorId still 0) that has rows triggers the question.
         /// Answering No cancels the close, while Yes lets the form close.
         /// </summary>
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (X7DkjZ6eta6 == 0)
+            if (FactorId == 0)
             {
-                if (cVykoQIIpbA.Items.Count > 0)
+                if (itemsListView.Items.Count > 0)
                 {
                     if (MessageBoxFa.Show(Lang.DoYouWantToRegisterThisDocumentsRegister, Lang.DocumentsRegister, MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.No)
                     {
@@ -230,24 +230,24 @@ namespace TelnoVik.Factor
         private void textBox7_Leave(object sender, EventArgs e)
         {
             double s1 = 0; double s2 = 0;
-            if (double.TryParse(SSSkNAb4FMl.Text, out s1) && double.TryParse(YKAkNTTWlwj.Text, out s2))
+            if (double.TryParse(QuantityBox.Text, out s1) && double.TryParse(PriceBox.Text, out s2))
             {
                 try
                 {
-                    vE5kNgIP7bt.Text = (Double.Parse(SSSkNAb4FMl.Text) * Double.Parse(YKAkNTTWlwj.Text)).ToString();
+                    GrossTotalBox.Text = (Double.Parse(QuantityBox.Text) * Double.Parse(PriceBox.Text)).ToString();
                 }
                 catch
                 {
                 }
             }
-            if (double.TryParse(SSSkNAb4FMl.Text, out s1))
+            if (double.TryParse(QuantityBox.Text, out s1))
             {
                 try
                 {
                     // The discount percent is reset to 0 and the amount is set from the selected
                     // product's CCostForKol, so any typed percent is discarded.
-                    fLkkNaXm9mD.Text = "0";
-                    lBskNlZVJIR.Text = (Double.Parse(SSSkNAb4FMl.Text) * M3WkjwgLJwN[yTkkNy6iQl0.SelectedIndex].CCostForKol).ToString();
+                    discountPercentBox.Text = "0";
+                    DiscountAmountBox.Text = (Double.Parse(QuantityBox.Text) * factorProducts[productComboBox.SelectedIndex].CCostForKol).ToString();
                 }
                 catch
                 {
@@ -255,13 +255,13 @@ namespace TelnoVik.Factor
             }
             // Tax is (first field × second field − discount) × percent / 100. For example, 2 × 50
             // − 10 at 9 percent gives 8.1.
-            if (double.TryParse(SSSkNAb4FMl.Text, out s1) && double.TryParse(hf4kot7N6VX.Text, out s2) && double.TryParse(lBskNlZVJIR.Text, out s2))
+            if (double.TryParse(QuantityBox.Text, out s1) && double.TryParse(TaxPercentBox.Text, out s2) && double.TryParse(DiscountAmountBox.Text, out s2))
             {
                 try
                 {
-                    double perc = Double.Parse(hf4kot7N6VX.Text);
-                    double mozd = (Double.Parse(SSSkNAb4FMl.Text) * Double.Parse(YKAkNTTWlwj.Text)) - Double.Parse(lBskNlZVJIR.Text);
-                    DObkoPovjm0.Text = (mozd * perc / 100).ToString();
+                    double perc = Double.Parse(TaxPercentBox.Text);
+                    double mozd = (Double.Parse(QuantityBox.Text) * Double.Parse(PriceBox.Text)) - Double.Parse(DiscountAmountBox.Text);
+                    TaxAmountBox.Text = (mozd * perc / 100).ToString();
                 }
                 catch
                 {
@@ -274,9 +274,9 @@ namespace TelnoVik.Factor
             double s1 = 0; double s2 = 0;
             try
             {
-                if (double.TryParse(SSSkNAb4FMl.Text, out s1) && double.TryParse(YKAkNTTWlwj.Text, out s2))
+                if (double.TryParse(QuantityBox.Text, out s1) && double.TryParse(PriceBox.Text, out s2))
                 {
-                    vE5kNgIP7bt.Text = (Double.Parse(SSSkNAb4FMl.Text) * Double.Parse(YKAkNTTWlwj.Text)).ToString();
+                    GrossTotalBox.Text = (Double.Parse(QuantityBox.Text) * Double.Parse(PriceBox.Text)).ToString();
                 }
             }
             catch
@@ -289,11 +289,11 @@ namespace TelnoVik.Factor
             double s1 = 0;
             // The final amount is total − discount + tax. With the numbers above: 100 − 10 + 8.1 =
             // 98.1.
-            if (double.TryParse(vE5kNgIP7bt.Text, out s1) && double.TryParse(lBskNlZVJIR.Text, out s1) && double.TryParse(DObkoPovjm0.Text, out s1))
+            if (double.TryParse(GrossTotalBox.Text, out s1) && double.TryParse(DiscountAmountBox.Text, out s1) && double.TryParse(TaxAmountBox.Text, out s1))
             {
                 try
                 {
-                    sFGkNwiwjeh.Text = (Double.Parse(vE5kNgIP7bt.Text) - Double.Parse(lBskNlZVJIR.Text) + Double.Parse(DObkoPovjm0.Text)).ToString();
+                    NetTotalBox.Text = (Double.Parse(GrossTotalBox.Text) - Double.Parse(DiscountAmountBox.Text) + Double.Parse(TaxAmountBox.Text)).ToString();
                 }
                 catch
                 {
@@ -306,11 +306,11 @@ namespace TelnoVik.Factor
             double k = 0; double p = 0;
             try
             {
-                k = Double.Parse(fLkkNaXm9mD.Text);
+                k = Double.Parse(discountPercentBox.Text);
                 // The percent is capped at 100 so the discount never exceeds the line total. For
                 // example, 15 percent of 2 × 50 gives 15.
                 if (k > 100) k = 100;
-                p = Double.Parse(SSSkNAb4FMl.Text) * Double.Parse(YKAkNTTWlwj.Text);
+                p = Double.Parse(QuantityBox.Text) * Double.Parse(PriceBox.Text);
             }
             catch
             {
@@ -318,21 +318,21 @@ namespace TelnoVik.Factor
 
             // If either parse fails, k or p stays 0 and the discount is written as 0 rather than
             // left unchanged.
-            lBskNlZVJIR.Text = (p * k / 100).ToString();
+            DiscountAmountBox.Text = (p * k / 100).ToString();
         }
         private void listMain_ColumnWidthChanged(object sender, EventArgs e)
         {
-            ControlTools.ListAutoSizeColumns(uEwkNjwFHvG);
+            ControlTools.ListAutoSizeColumns(FinanceListView);
         }
         private void listMain_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (uEwkNjwFHvG.SelectedItems.Count > 0)
+            if (FinanceListView.SelectedItems.Count > 0)
             {
-                KkhkNsH9C0W.Enabled = true;
+                deleteMenuItem.Enabled = true;
             }
             else
             {
-                KkhkNsH9C0W.Enabled = false;
+                deleteMenuItem.Enabled = false;
             }
         }
 
@@ -343,10 +343,10 @@ namespace TelnoVik.Factor
             {
                 // Each new payment gets a tag one above the previous counter value. Deleting a
                 // payment relies on these tags being unique within the list.
-                showAdd.pay.FinanceTag = ++MrqkjIdYJwi;
-                XNCkjbV409N.Add(showAdd.pay);
+                showAdd.pay.FinanceTag = ++FinanceTagCounter;
+                financeList.Add(showAdd.pay);
                 DisplayFinance();
-                if (DisplayData.AutoSizeList != 2) ControlTools.ListAutoSizeColumns(uEwkNjwFHvG);
+                if (DisplayData.AutoSizeList != 2) ControlTools.ListAutoSizeColumns(FinanceListView);
             }
         }
 
@@ -354,14 +354,14 @@ namespace TelnoVik.Factor
         {
             if (MessageBoxFa.Show(Lang.DeleteRecords, Lang.DeleteRecordsTitle, MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.Yes)
             {
-                for (int j = 0; j < uEwkNjwFHvG.SelectedItems.Count; j++)
+                for (int j = 0; j < FinanceListView.SelectedItems.Count; j++)
                 {
                     // The list item's Tag must be the int FinanceTag of a payment. If no payment
                     // matches, Find returns null and Remove does nothing.
-                    XNCkjbV409N.Remove(XNCkjbV409N.Find(delegate (Finance fi) { return fi.FinanceTag == (int)uEwkNjwFHvG.SelectedItems[j].Tag; }));
+                    financeList.Remove(financeList.Find(delegate (Finance fi) { return fi.FinanceTag == (int)FinanceListView.SelectedItems[j].Tag; }));
                 }
                 DisplayFinance();
-                if (DisplayData.AutoSizeList != 2) ControlTools.ListAutoSizeColumns(uEwkNjwFHvG);
+                if (DisplayData.AutoSizeList != 2) ControlTools.ListAutoSizeColumns(FinanceListView);
             }
         }
 
@@ -370,15 +370,15 @@ namespace TelnoVik.Factor
             double p = 0; double a = 0;
             try
             {
-                p = Double.Parse(hf4kot7N6VX.Text);
-                a = Double.Parse(SSSkNAb4FMl.Text) * Double.Parse(YKAkNTTWlwj.Text) - Double.Parse(lBskNlZVJIR.Text);
+                p = Double.Parse(TaxPercentBox.Text);
+                a = Double.Parse(QuantityBox.Text) * Double.Parse(PriceBox.Text) - Double.Parse(DiscountAmountBox.Text);
             }
             catch
             {
             }
             // Unparsable input leaves p or a at 0, so the tax box shows 0 instead of keeping its
             // old value.
-            DObkoPovjm0.Text = (a * p / 100).ToString();
+            TaxAmountBox.Text = (a * p / 100).ToString();
         }
     }
 }
