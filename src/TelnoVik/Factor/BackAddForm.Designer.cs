@@ -143,7 +143,7 @@ namespace TelnoVik.Factor
             this.QuantityBox.Size = new System.Drawing.Size(100, 21);
             this.QuantityBox.TabIndex = 4;
             this.QuantityBox.Text = "0";
-            this.QuantityBox.Leave += new System.EventHandler(this.textBox7_Leave);
+            this.QuantityBox.Leave += new System.EventHandler(this.RecalculateAmounts);
             // 
             // PriceBox
             // 
@@ -154,7 +154,7 @@ namespace TelnoVik.Factor
             this.PriceBox.Size = new System.Drawing.Size(100, 21);
             this.PriceBox.TabIndex = 5;
             this.PriceBox.Text = "0";
-            this.PriceBox.TextChanged += new System.EventHandler(this.element_Changedtxtprice);
+            this.PriceBox.TextChanged += new System.EventHandler(this.UpdateGrossTotal);
             // 
             // GrossTotalBox
             // 
@@ -166,7 +166,7 @@ namespace TelnoVik.Factor
             this.GrossTotalBox.TabIndex = 6;
             this.GrossTotalBox.ReadOnly = true;
             this.GrossTotalBox.Text = "0";
-            this.GrossTotalBox.TextChanged += new System.EventHandler(this.lejimoney_TextChanged);
+            this.GrossTotalBox.TextChanged += new System.EventHandler(this.UpdateNetTotal);
             // 
             // discountPercentBox
             // 
@@ -177,7 +177,7 @@ namespace TelnoVik.Factor
             this.discountPercentBox.Size = new System.Drawing.Size(100, 21);
             this.discountPercentBox.TabIndex = 7;
             this.discountPercentBox.Text = "0";
-            this.discountPercentBox.Leave += new System.EventHandler(this.Kscnt_Leave);
+            this.discountPercentBox.Leave += new System.EventHandler(this.UpdateDiscountAmount);
             // 
             // DiscountAmountBox
             // 
@@ -188,7 +188,7 @@ namespace TelnoVik.Factor
             this.DiscountAmountBox.Size = new System.Drawing.Size(100, 21);
             this.DiscountAmountBox.TabIndex = 8;
             this.DiscountAmountBox.Text = "0";
-            this.DiscountAmountBox.TextChanged += new System.EventHandler(this.lejimoney_TextChanged);
+            this.DiscountAmountBox.TextChanged += new System.EventHandler(this.UpdateNetTotal);
             // 
             // TaxPercentBox
             // 
@@ -199,7 +199,7 @@ namespace TelnoVik.Factor
             this.TaxPercentBox.Size = new System.Drawing.Size(100, 21);
             this.TaxPercentBox.TabIndex = 9;
             this.TaxPercentBox.Text = "0";
-            this.TaxPercentBox.Leave += new System.EventHandler(this.Imptaxs_Leave);
+            this.TaxPercentBox.Leave += new System.EventHandler(this.UpdateTaxAmount);
             // 
             // TaxAmountBox
             // 
@@ -210,7 +210,7 @@ namespace TelnoVik.Factor
             this.TaxAmountBox.Size = new System.Drawing.Size(100, 21);
             this.TaxAmountBox.TabIndex = 10;
             this.TaxAmountBox.Text = "0";
-            this.TaxAmountBox.TextChanged += new System.EventHandler(this.lejimoney_TextChanged);
+            this.TaxAmountBox.TextChanged += new System.EventHandler(this.UpdateNetTotal);
             // 
             // NetTotalBox
             // 
@@ -295,7 +295,7 @@ namespace TelnoVik.Factor
             this.Controls.Add(this.itemsListView);
             this.Controls.Add(this.FinanceListView);
             this.Name = "BackAddForm";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ConfirmUnsavedClose);
             this.financeMenu.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -208,7 +208,7 @@ namespace TelnoVik.Factor
         /// Only an unsaved invoice (FactorId still 0) that has rows triggers the question.
         /// Answering No cancels the close, while Yes lets the form close.
         /// </summary>
-        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+        private void ConfirmUnsavedClose(object sender, FormClosingEventArgs e)
         {
             if (FactorId == 0)
             {
@@ -227,7 +227,7 @@ namespace TelnoVik.Factor
         /// Recalculates the line amounts when the field is left. Each step first checks its inputs
         /// with TryParse, so a blank or non-numeric field leaves the dependent boxes unchanged.
         /// </summary>
-        private void textBox7_Leave(object sender, EventArgs e)
+        private void RecalculateAmounts(object sender, EventArgs e)
         {
             double s1 = 0; double s2 = 0;
             if (double.TryParse(QuantityBox.Text, out s1) && double.TryParse(PriceBox.Text, out s2))
@@ -269,7 +269,7 @@ namespace TelnoVik.Factor
             }
         }
 
-        private void element_Changedtxtprice(object sender, EventArgs e)
+        private void UpdateGrossTotal(object sender, EventArgs e)
         {
             double s1 = 0; double s2 = 0;
             try
@@ -284,7 +284,7 @@ namespace TelnoVik.Factor
             }
         }
 
-        private void lejimoney_TextChanged(object sender, EventArgs e)
+        private void UpdateNetTotal(object sender, EventArgs e)
         {
             double s1 = 0;
             // The final amount is total − discount + tax. With the numbers above: 100 − 10 + 8.1 =
@@ -301,7 +301,7 @@ namespace TelnoVik.Factor
             }
         }
 
-        private void Kscnt_Leave(object sender, EventArgs e)
+        private void UpdateDiscountAmount(object sender, EventArgs e)
         {
             double k = 0; double p = 0;
             try
@@ -365,7 +365,7 @@ namespace TelnoVik.Factor
             }
         }
 
-        private void Imptaxs_Leave(object sender, EventArgs e)
+        private void UpdateTaxAmount(object sender, EventArgs e)
         {
             double p = 0; double a = 0;
             try
