@@ -164,7 +164,7 @@ namespace TelnoVik.Evidence
 		/// Fills the customer, buyer and bank account lists, then loads the cheque for edit, view
 		/// or return mode.
 		/// </summary>
-		private void BuyCheckAddForm_Load(object a, EventArgs c)
+		private void BuyCheckAddForm_Load(object sender, EventArgs e)
 		{
 			this.entryDateTime.Value = new DateTime?(DateTime.Today);
 			this.chequeDateTime.Value = new DateTime?(DateTime.Today);
@@ -315,7 +315,7 @@ namespace TelnoVik.Evidence
 		/// <summary>
 		/// Saves and closes the dialog with DialogResult.OK.
 		/// </summary>
-		private void okButton_Click(object a, EventArgs c)
+		private void okButton_Click(object sender, EventArgs e)
 		{
 			this.SaveCheck(true);
 		}
@@ -323,7 +323,7 @@ namespace TelnoVik.Evidence
 		/// <summary>
 		/// Saves and keeps the dialog open for the next cheque.
 		/// </summary>
-		private void saveButton_Click(object a, EventArgs c)
+		private void saveButton_Click(object sender, EventArgs e)
 		{
 			if (this.SaveCheck(false))
 			{
@@ -631,7 +631,7 @@ namespace TelnoVik.Evidence
 			}
 		}
 
-		private void cancelButton_Click(object a, EventArgs c)
+		private void cancelButton_Click(object sender, EventArgs e)
 		{
 			base.DialogResult = DialogResult.Cancel;
 			base.Close();
@@ -641,44 +641,44 @@ namespace TelnoVik.Evidence
 		/// Custom checks per control. PerformDefault false replaces the validator's built-in
 		/// required check with these messages.
 		/// </summary>
-		private void validator_ValidatePro(object a, ValidateProEventArgs c)
+		private void validator_ValidatePro(object sender, ValidateProEventArgs e)
 		{
 			// This check is not in the else-if chain, so the customer check below is still
 			// reached.
-			if (c.Control.Name == "numberTextBox")
+			if (e.Control.Name == "numberTextBox")
 			{
-				c.PerformDefault = false;
+				e.PerformDefault = false;
 				if (this.numberTextBox.Text == "")
 				{
-					c.ErrorString = "شماره سند چک خرج/مصرف خود را وارد نمایید.";
-					c.ValidateOK = false;
+					e.ErrorString = "شماره سند چک خرج/مصرف خود را وارد نمایید.";
+					e.ValidateOK = false;
 				}
 			}
-			if (c.Control.Name == "customerComboBox")
+			if (e.Control.Name == "customerComboBox")
 			{
-				c.PerformDefault = false;
+				e.PerformDefault = false;
 				if (this.customerComboBox.Text == "")
 				{
-					c.ErrorString = "نام طرف حساب خود را وارد نمایید.";
-					c.ValidateOK = false;
+					e.ErrorString = "نام طرف حساب خود را وارد نمایید.";
+					e.ValidateOK = false;
 					return;
 				}
 				// Typed text that matches no list item leaves SelectedIndex at -1. SaveCheck
 				// indexes the list with it, so this check must pass first.
 				if (this.customerComboBox.SelectedIndex == -1)
 				{
-					c.ErrorString = "نام طرف حساب یافت نشد.";
-					c.ValidateOK = false;
+					e.ErrorString = "نام طرف حساب یافت نشد.";
+					e.ValidateOK = false;
 					return;
 				}
 			}
-			else if (c.Control.Name == "costTextBox")
+			else if (e.Control.Name == "costTextBox")
 			{
-				c.PerformDefault = false;
+				e.PerformDefault = false;
 				if (this.costTextBox.Text == "")
 				{
-					c.ErrorString = "مبلغ چک را وارد نمایید.";
-					c.ValidateOK = false;
+					e.ErrorString = "مبلغ چک را وارد نمایید.";
+					e.ValidateOK = false;
 					return;
 				}
 				double num;
@@ -686,50 +686,50 @@ namespace TelnoVik.Evidence
 				// below must be an int.
 				if (!double.TryParse(this.costTextBox.Text, out num))
 				{
-					c.ErrorString = "مبلغ چک وارد شده صحیح نمی باشد.";
-					c.ValidateOK = false;
+					e.ErrorString = "مبلغ چک وارد شده صحیح نمی باشد.";
+					e.ValidateOK = false;
 					return;
 				}
 			}
-			else if (c.Control.Name == "transactionCostTextBox")
+			else if (e.Control.Name == "transactionCostTextBox")
 			{
-				c.PerformDefault = false;
+				e.PerformDefault = false;
 				if (this.transactionCostTextBox.Text == "")
 				{
-					c.ErrorString = "مبلغ سند تراگنش را وارد نمایید.";
-					c.ValidateOK = false;
+					e.ErrorString = "مبلغ سند تراگنش را وارد نمایید.";
+					e.ValidateOK = false;
 					return;
 				}
 				int num2;
 				if (!int.TryParse(this.transactionCostTextBox.Text, out num2))
 				{
-					c.ErrorString = "مبلغ چک وارد شده در سند تراگنش صحیح نمی باشد.";
-					c.ValidateOK = false;
+					e.ErrorString = "مبلغ چک وارد شده در سند تراگنش صحیح نمی باشد.";
+					e.ValidateOK = false;
 					return;
 				}
 			}
-			else if (c.Control.Name == "entryDateTime")
+			else if (e.Control.Name == "entryDateTime")
 			{
-				c.PerformDefault = false;
+				e.PerformDefault = false;
 				if (!this.entryDateTime.Value.HasValue)
 				{
-					c.ErrorString = "تاریخ چک را وارد نمایید.";
-					c.ValidateOK = false;
+					e.ErrorString = "تاریخ چک را وارد نمایید.";
+					e.ValidateOK = false;
 					return;
 				}
 			}
-			else if (c.Control.Name == "chequeDateTime")
+			else if (e.Control.Name == "chequeDateTime")
 			{
-				c.PerformDefault = false;
+				e.PerformDefault = false;
 				if (!this.chequeDateTime.Value.HasValue)
 				{
-					c.ErrorString = "تاریخ سند را وارد نمایید.";
-					c.ValidateOK = false;
+					e.ErrorString = "تاریخ سند را وارد نمایید.";
+					e.ValidateOK = false;
 				}
 			}
 		}
 
-		private void addCustomerButton_Click(object a, EventArgs c)
+		private void addCustomerButton_Click(object sender, EventArgs e)
 		{
 			// After the person dialog, the newest customer is taken to be the row with the highest
 			// ID.
@@ -757,7 +757,7 @@ namespace TelnoVik.Evidence
 		/// <summary>
 		/// Shows the cost in a second unit under the form.
 		/// </summary>
-		private void costTextBox_TextChanged(object a, EventArgs c)
+		private void costTextBox_TextChanged(object sender, EventArgs e)
 		{
 			this.convertedCostLabel.Text = "";
 			if (this.costTextBox.Text == "")
@@ -776,7 +776,7 @@ namespace TelnoVik.Evidence
 			this.convertedCostLabel.Text = PersianDateHelper.FormatMoney(num) + " " + CurrencyLabel.Currency;
 		}
 
-		private void copyCustomerButton_Click(object a, EventArgs c)
+		private void copyCustomerButton_Click(object sender, EventArgs e)
 		{
 			if (this.customerComboBox.SelectedIndex > -1)
 			{
@@ -790,7 +790,7 @@ namespace TelnoVik.Evidence
 		/// Reloads the cheque leaves for the selected account. Both lists are cleared first so
 		/// their indexes stay aligned.
 		/// </summary>
-		private void bankAccountComboBox_SelectedIndexChanged(object a, EventArgs c)
+		private void bankAccountComboBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			this.chequeLeaves.Clear();
 			this.chequeLeafComboBox.Items.Clear();
@@ -819,7 +819,7 @@ namespace TelnoVik.Evidence
 		/// <summary>
 		/// Picking a leaf fills the cheque number and holder from it, overwriting what was typed.
 		/// </summary>
-		private void chequeLeafComboBox_SelectedIndexChanged(object a, EventArgs c)
+		private void chequeLeafComboBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (this.chequeLeafComboBox.SelectedIndex < 0)
 			{

@@ -15,7 +15,7 @@ namespace TelnoVik.Factor
 {
     public partial class SellAddFastForm : LocalForm
     {
-        private void AddCustomer(object a, System.EventArgs c)
+        private void AddCustomer(object sender, System.EventArgs e)
         {
             PersonAddForm pf = new PersonAddForm(0, 1);
 
@@ -56,7 +56,7 @@ namespace TelnoVik.Factor
             return StipPersons;
         }
 
-        private void AddProduct(object a, System.EventArgs c)
+        private void AddProduct(object sender, System.EventArgs e)
         {
             ProductAddForm pf = new ProductAddForm(0, 0, "", "", false, "");
 
@@ -122,11 +122,11 @@ namespace TelnoVik.Factor
             }
             return StipProducts;
         }
-        private void SaveShortcut(object a, System.EventArgs c)
+        private void SaveShortcut(object sender, System.EventArgs e)
         {
             ResetForm();
         }
-        private void RecalculateNetFromDiscount(object a, System.EventArgs c)
+        private void RecalculateNetFromDiscount(object sender, System.EventArgs e)
         {
             // Text that won't parse leaves the percent at 0. Values above 100 are capped, but
             // negatives are not.
@@ -157,7 +157,7 @@ namespace TelnoVik.Factor
             // discount 100, 9% gives 81.
             DiscountBox.Text = ((MaxPrice - discS) * taxP / 100).ToString();
         }
-        private void RecalculateDiscountAmount(object a, System.EventArgs c)
+        private void RecalculateDiscountAmount(object sender, System.EventArgs e)
         {
             double discP = 0;
             try
@@ -176,7 +176,7 @@ namespace TelnoVik.Factor
             // For example, MaxPrice 2000 at 5% gives 100. Text that won't parse gives 0.
             DiscountAmountBox.Text = (MaxPrice * discP / 100).ToString();
         }
-        private void RecalculateTotal(object a, System.EventArgs c)
+        private void RecalculateTotal(object sender, System.EventArgs e)
         {
             try
             {
@@ -191,48 +191,48 @@ namespace TelnoVik.Factor
             {
             }
         }
-        private void HandleShortcutKeys(object a, KeyEventArgs c)
+        private void HandleShortcutKeys(object sender, KeyEventArgs e)
         {
-            if (c.KeyCode == Keys.F9)
+            if (e.KeyCode == Keys.F9)
             {
-                AddItemButtonClick(a, c);
+                AddItemButtonClick(sender, e);
             }
-            else if (c.KeyCode == Keys.F10)
+            else if (e.KeyCode == Keys.F10)
             {
-                SaveButtonClick(a, c);
+                SaveButtonClick(sender, e);
             }
-            else if (c.KeyCode == Keys.F11)
+            else if (e.KeyCode == Keys.F11)
             {
-                PrintButtonClick(a, c);
+                PrintButtonClick(sender, e);
             }
-            else if (c.KeyCode == Keys.F12)
+            else if (e.KeyCode == Keys.F12)
             {
-                PreviewButtonClick(a, c);
+                PreviewButtonClick(sender, e);
             }
-            else if (c.Control && c.KeyCode == Keys.N)
+            else if (e.Control && e.KeyCode == Keys.N)
             {
-                SaveShortcut(a, c);
+                SaveShortcut(sender, e);
             }
-            else if (c.KeyCode == Keys.Escape)
+            else if (e.KeyCode == Keys.Escape)
             {
-                CancelButtonClick(a, c);
+                CancelButtonClick(sender, e);
             }
 
             // Edit and delete shortcuts need a selected line. They are checked separately from the
             // function keys, so both groups can act on one key event.
             if (ItemListView.SelectedItems.Count > 0)
             {
-                if (c.Control && c.KeyCode == Keys.E)
+                if (e.Control && e.KeyCode == Keys.E)
                 {
-                    EditItemButtonClick(a, c);
+                    EditItemButtonClick(sender, e);
                 }
-                else if (c.Control && c.KeyCode == Keys.D)
+                else if (e.Control && e.KeyCode == Keys.D)
                 {
-                    DeleteItemButtonClick(a, c);
+                    DeleteItemButtonClick(sender, e);
                 }
             }
         }
-        private void EditSelectedProduct(object a, System.EventArgs c)
+        private void EditSelectedProduct(object sender, System.EventArgs e)
         {
             if (ProductComboBox.SelectedIndex < 0)
             {
@@ -285,7 +285,7 @@ namespace TelnoVik.Factor
         }
 
         
-        private void UpdateReferenceFields(object a, System.EventArgs c)
+        private void UpdateReferenceFields(object sender, System.EventArgs e)
         {
             // Everything is disabled first. Then only reference type 1, 2 or 3 enables its own
             // controls, and any other index leaves all of them off.
@@ -306,21 +306,21 @@ namespace TelnoVik.Factor
             }
         }
         #region
-        private void SortItemsByColumn(object a, ColumnClickEventArgs c)
+        private void SortItemsByColumn(object sender, ColumnClickEventArgs e)
         {
             // Column 0 holds the row number, which is rewritten after sorting, so it is not
             // sortable.
-            if (c.Column == 0)
+            if (e.Column == 0)
             {
                 return;
             }
             if (ItemListView.ListViewItemSorter == null)
             {
-                ItemListView.ListViewItemSorter = new ListViewItemComparer(c.Column);
+                ItemListView.ListViewItemSorter = new ListViewItemComparer(e.Column);
             }
             else
             {
-                ((ListViewItemComparer)ItemListView.ListViewItemSorter).UpdateComparer(c.Column);
+                ((ListViewItemComparer)ItemListView.ListViewItemSorter).UpdateComparer(e.Column);
             }
 
             ItemListView.Sort();
@@ -347,7 +347,7 @@ namespace TelnoVik.Factor
             Utils.MoveListViewItems(ItemListView, Utils.MoveDirection.UpEnd);
         }
 
-        private void MoveItemToBottom(object a, System.EventArgs c)
+        private void MoveItemToBottom(object sender, System.EventArgs e)
         {
             Utils.MoveListViewItems(ItemListView, Utils.MoveDirection.DownEnd);
         }
@@ -467,7 +467,7 @@ namespace TelnoVik.Factor
                 }
             }
         }
-        private void SellAddFastForm_FormClosing(object a, FormClosingEventArgs c)
+        private void SellAddFastForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing with unsaved lines asks for confirmation. Answering No cancels the close,
             // and an empty list closes without asking.
@@ -475,7 +475,7 @@ namespace TelnoVik.Factor
             {
                 if (MessageBoxFa.Show("فاکتور درج نشده است، آیا از خروج مطمعن هستید؟", "پیام سامانه", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.No)
                 {
-                    c.Cancel = true;
+                    e.Cancel = true;
                     return;
                 }
             }

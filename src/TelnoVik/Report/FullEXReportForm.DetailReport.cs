@@ -400,7 +400,7 @@ namespace TelnoVik.Report
 			reportBrowser.DocumentText = ReportBuilder4.PrintDocumentBuilder.BuildTableWithFooter(kh, checkedColumnNames, rowData, footer, db, openingRow);
 		}
 
-		private void ExportToExcel(object a, EventArgs c)
+		private void ExportToExcel(object sender, EventArgs e)
 		{
 			// Excel export needs both a built report and a column list, because it writes rowData
 			// with checkedColumnNames as its headers.
@@ -416,7 +416,7 @@ namespace TelnoVik.Report
 			}
 		}
 
-		private void ExportToPdf(object a, EventArgs c)
+		private void ExportToPdf(object sender, EventArgs e)
 		{
 			if (reportBrowser.DocumentText == "")
 			{
@@ -427,7 +427,7 @@ namespace TelnoVik.Report
 			Utils.ExportPdf(reportBrowser);
 		}
 
-		private void ApplyDatePreset(object a, EventArgs c)
+		private void ApplyDatePreset(object sender, EventArgs e)
 		{
 			if (sortOrderBox.SelectedIndex > 0)
 			{
@@ -441,7 +441,7 @@ namespace TelnoVik.Report
 			}
 		}
 
-		private void UpdateGroupFilterVisibility(object a, EventArgs c)
+		private void UpdateGroupFilterVisibility(object sender, EventArgs e)
 		{
 			// Only the control that matches the selected date-type group is visible, which mirrors
 			// the branch chosen in GenerateReport.
@@ -462,7 +462,7 @@ namespace TelnoVik.Report
 			}
 		}
 
-		private void ToggleSidePanel(object a, EventArgs c)
+		private void ToggleSidePanel(object sender, EventArgs e)
 		{
 			if (splitContainer.Panel1Collapsed)
 			{
@@ -478,7 +478,7 @@ namespace TelnoVik.Report
 			}
 		}
 
-		private void ToggleViewMode(object a, EventArgs c)
+		private void ToggleViewMode(object sender, EventArgs e)
 		{
 			if (outputModeBox.SelectedIndex == 0)
 			{

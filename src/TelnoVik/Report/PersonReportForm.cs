@@ -142,7 +142,7 @@ namespace TelnoVik.Report
             sortTableLayoutPanel.Font = Utils.DisplayData.SoftwareFont;
         }
 
-        private void PersonReportForm_Load(object a, EventArgs c)
+        private void PersonReportForm_Load(object sender, EventArgs e)
         {
             if (Utils.DisplayData.PaperSize == 1)
             {
@@ -416,27 +416,27 @@ namespace TelnoVik.Report
             reportBrowser.DocumentText = ReportBuilder4.PrintDocumentBuilder.BuildTableWithFooter("گزارش اطلاعات کارکنان", showColumns, matrixPrint, null, shenasnamehMojrai, null);
         }
 
-        private void printButton_Click(object a, EventArgs c)
+        private void printButton_Click(object sender, EventArgs e)
         {
             reportBrowser.ShowPrintDialog();
         }
 
-        private void printPreviewButton_Click(object a, EventArgs c)
+        private void printPreviewButton_Click(object sender, EventArgs e)
         {
             reportBrowser.ShowPrintPreviewDialog();
         }
 
-        private void pageSetupButton_Click(object a, EventArgs c)
+        private void pageSetupButton_Click(object sender, EventArgs e)
         {
             reportBrowser.ShowPageSetupDialog();
         }
 
-        private void reportButton_Click(object a, EventArgs c)
+        private void reportButton_Click(object sender, EventArgs e)
         {
             GenerateReport();
         }
 
-        private void excelButton_Click(object a, EventArgs c)
+        private void excelButton_Click(object sender, EventArgs e)
         {
             // The Excel export uses showColumns and matrixPrint from the last generated report,
             // not the current checkbox state.
@@ -451,7 +451,7 @@ namespace TelnoVik.Report
             }
         }
 
-        private void pdfButton_Click(object a, EventArgs c)
+        private void pdfButton_Click(object sender, EventArgs e)
         {
             if (reportBrowser.DocumentText == "")
             {
@@ -461,7 +461,7 @@ namespace TelnoVik.Report
             Utils.ExportPdf(reportBrowser);
         }
 
-        private void togglePanelButton_Click(object a, EventArgs c)
+        private void togglePanelButton_Click(object sender, EventArgs e)
         {
             if (splitContainer.Panel1Collapsed)
             {
@@ -481,33 +481,33 @@ namespace TelnoVik.Report
         /// KeyPreview is on, so these shortcuts reach the form even while a child control has
         /// focus.
         /// </summary>
-        private void PersonReportForm_KeyDown(object a, KeyEventArgs c)
+        private void PersonReportForm_KeyDown(object sender, KeyEventArgs e)
         {
-            if (c.Control && c.KeyCode == Keys.R)
+            if (e.Control && e.KeyCode == Keys.R)
             {
                 GenerateReport();
             }
-            else if (c.Control && c.KeyCode == Keys.P)
+            else if (e.Control && e.KeyCode == Keys.P)
             {
                 reportBrowser.ShowPrintDialog();
             }
-            else if (c.Control && c.KeyCode == Keys.Q)
+            else if (e.Control && e.KeyCode == Keys.Q)
             {
                 reportBrowser.ShowPrintPreviewDialog();
             }
-            else if (c.Control && c.KeyCode == Keys.X)
+            else if (e.Control && e.KeyCode == Keys.X)
             {
                 // The key event arguments are passed as the EventArgs, which the export handlers
                 // do not use.
-                excelButton_Click(a, c);
+                excelButton_Click(sender, e);
             }
-            else if (c.Control && c.KeyCode == Keys.T)
+            else if (e.Control && e.KeyCode == Keys.T)
             {
-                pdfButton_Click(a, c);
+                pdfButton_Click(sender, e);
             }
         }
 
-        private void toggleFilterButton_Click(object a, EventArgs c)
+        private void toggleFilterButton_Click(object sender, EventArgs e)
         {
             if (filterToolStrip.Visible)
             {
@@ -521,7 +521,7 @@ namespace TelnoVik.Report
             }
         }
 
-        private void selectAllButton_Click(object a, EventArgs c)
+        private void selectAllButton_Click(object sender, EventArgs e)
         {
             for (int i = 0; i < columnsCheckedListBox.Items.Count; i++)
             {
@@ -529,7 +529,7 @@ namespace TelnoVik.Report
             }
         }
 
-        private void deselectAllButton_Click(object a, EventArgs c)
+        private void deselectAllButton_Click(object sender, EventArgs e)
         {
             for (int i = 0; i < columnsCheckedListBox.Items.Count; i++)
             {
@@ -537,7 +537,7 @@ namespace TelnoVik.Report
             }
         }
 
-        private void selectDefaultButton_Click(object a, EventArgs c)
+        private void selectDefaultButton_Click(object sender, EventArgs e)
         {
             List<CustomShow> list = CustomShow.GetList(this.Text);
             for (int i = 0; i < columnsCheckedListBox.Items.Count; i++)
@@ -554,17 +554,17 @@ namespace TelnoVik.Report
             }
         }
 
-        private void level1OrderButton_Click(object a, EventArgs c)
+        private void level1OrderButton_Click(object sender, EventArgs e)
         {
             Level1Ascending = !Level1Ascending;
         }
 
-        private void level2OrderButton_Click(object a, EventArgs c)
+        private void level2OrderButton_Click(object sender, EventArgs e)
         {
             Level2Ascending = !Level2Ascending;
         }
 
-        private void saveDefaultButton_Click(object a, EventArgs c)
+        private void saveDefaultButton_Click(object sender, EventArgs e)
         {
             CustomSort customSort = CustomSort.Get(this.Text);
             // The ID passed to the constructor is replaced below. It comes from the insert when no

@@ -150,7 +150,7 @@ namespace TelnoVik.Report
                 return Name;
             }
         }
-        private void ProfitFactorReportForm_Load(object a, EventArgs c)
+        private void ProfitFactorReportForm_Load(object sender, EventArgs e)
         {
             // Setting this index fires reportTypeComboBox_SelectedIndexChanged, which enables the
             // second date range and fills the sort lists; the loop below then clears and refills
@@ -299,17 +299,17 @@ namespace TelnoVik.Report
             Level2Ascending = asc2;
         }
 
-        private void printButton_Click(object a, EventArgs c)
+        private void printButton_Click(object sender, EventArgs e)
         {
             reportBrowser.ShowPrintDialog();
         }
 
-        private void printPreviewButton_Click(object a, EventArgs c)
+        private void printPreviewButton_Click(object sender, EventArgs e)
         {
             reportBrowser.ShowPrintPreviewDialog();
         }
 
-        private void pageSetupButton_Click(object a, EventArgs c)
+        private void pageSetupButton_Click(object sender, EventArgs e)
         {
             reportBrowser.ShowPageSetupDialog();
         }
@@ -317,7 +317,7 @@ namespace TelnoVik.Report
         /// <summary>
         /// Index 0 builds the sales report, and any other index builds the returns report.
         /// </summary>
-        private void ShowReport_Click(object a, EventArgs c)
+        private void ShowReport_Click(object sender, EventArgs e)
         {
             if (reportTypeComboBox.SelectedIndex == 0)
             {
@@ -912,7 +912,7 @@ namespace TelnoVik.Report
 
 
 
-        private void periodComboBox_SelectedIndexChanged(object a, EventArgs c)
+        private void periodComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Index 0 leaves the dates as typed. Other indexes let SetDates fill both ends of the
             // range.
@@ -925,7 +925,7 @@ namespace TelnoVik.Report
             }
         }
 
-        private void secondPeriodComboBox_SelectedIndexChanged(object a, EventArgs c)
+        private void secondPeriodComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Same rule for the second range: index 0 keeps the typed dates.
             if (secondPeriodComboBox.SelectedIndex > 0)
@@ -937,7 +937,7 @@ namespace TelnoVik.Report
             }
         }
 
-        private void reportTypeComboBox_SelectedIndexChanged(object a, EventArgs c)
+        private void reportTypeComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The second date range only applies to the returns report, index 1, so it is disabled
             // otherwise.
@@ -982,7 +982,7 @@ namespace TelnoVik.Report
             sortLevel2ComboBox.SelectedIndex = 3;
         }
 
-        private void togglePanelButton_Click(object a, EventArgs c)
+        private void togglePanelButton_Click(object sender, EventArgs e)
         {
             // Collapsing and hiding go together, and the arrow icon is flipped to show which way
             // the next click moves the panel.
@@ -1005,31 +1005,31 @@ namespace TelnoVik.Report
         /// This works from any control because KeyPreview is on: Ctrl+R shows the report, Ctrl+P
         /// prints, Ctrl+Q previews, Ctrl+X exports to Excel and Ctrl+T exports to PDF.
         /// </summary>
-        private void ProfitFactorReportForm_KeyDown(object a, KeyEventArgs c)
+        private void ProfitFactorReportForm_KeyDown(object sender, KeyEventArgs e)
         {
-            if (c.Control && c.KeyCode == Keys.R)
+            if (e.Control && e.KeyCode == Keys.R)
             {
-                ShowReport_Click(a, c);
+                ShowReport_Click(sender, e);
             }
-            else if (c.Control && c.KeyCode == Keys.P)
+            else if (e.Control && e.KeyCode == Keys.P)
             {
                 reportBrowser.ShowPrintDialog();
             }
-            else if (c.Control && c.KeyCode == Keys.Q)
+            else if (e.Control && e.KeyCode == Keys.Q)
             {
                 reportBrowser.ShowPrintPreviewDialog();
             }
-            else if (c.Control && c.KeyCode == Keys.X)
+            else if (e.Control && e.KeyCode == Keys.X)
             {
-                excelButton_Click(a, c);
+                excelButton_Click(sender, e);
             }
-            else if (c.Control && c.KeyCode == Keys.T)
+            else if (e.Control && e.KeyCode == Keys.T)
             {
-                pdfButton_Click(a, c);
+                pdfButton_Click(sender, e);
             }
         }
 
-        private void excelButton_Click(object a, EventArgs c)
+        private void excelButton_Click(object sender, EventArgs e)
         {
             // Export needs a report already shown with at least one header; the message is shown
             // otherwise.
@@ -1046,7 +1046,7 @@ namespace TelnoVik.Report
             }
         }
 
-        private void pdfButton_Click(object a, EventArgs c)
+        private void pdfButton_Click(object sender, EventArgs e)
         {
             if (reportBrowser.DocumentText == "")
             {
@@ -1059,7 +1059,7 @@ namespace TelnoVik.Report
 
         }
 
-        private void toggleFiltersButton_Click(object a, EventArgs c)
+        private void toggleFiltersButton_Click(object sender, EventArgs e)
         {
             if (filterToolStrip.Visible)
             {
@@ -1073,7 +1073,7 @@ namespace TelnoVik.Report
             }
         }
 
-        private void selectAllButton_Click(object a, EventArgs c)
+        private void selectAllButton_Click(object sender, EventArgs e)
         {
             for (int i = 0; i < columnsCheckedListBox.Items.Count; i++)
             {
@@ -1081,7 +1081,7 @@ namespace TelnoVik.Report
             }
         }
 
-        private void deselectAllButton_Click(object a, EventArgs c)
+        private void deselectAllButton_Click(object sender, EventArgs e)
         {
             for (int i = 0; i < columnsCheckedListBox.Items.Count; i++)
             {
@@ -1089,7 +1089,7 @@ namespace TelnoVik.Report
             }
         }
 
-        private void selectDefaultButton_Click(object a, EventArgs c)
+        private void selectDefaultButton_Click(object sender, EventArgs e)
         {
             // Default means every column checked except those stored as hidden for this form's
             // title.
@@ -1110,7 +1110,7 @@ namespace TelnoVik.Report
             }
         }
 
-        private void guideComboBox_SelectedIndexChanged(object a, EventArgs c)
+        private void guideComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The customer list is rebuilt on every guide change. Its placeholder at index 0 means
             // "all customers of the guide".
@@ -1137,7 +1137,7 @@ namespace TelnoVik.Report
             DatabaseHelper.MainConnection.Close();
         }
 
-        private void customerTypeComboBox_SelectedIndexChanged(object a, EventArgs c)
+        private void customerTypeComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             guideLabel.Enabled = guideComboBox.Enabled = customerLabel.Enabled = customerComboBox.Enabled = true;
             userComboBox.Items.Clear();
@@ -1185,21 +1185,21 @@ namespace TelnoVik.Report
                     userLabel.Enabled = customerTypeLabel.Enabled =
                     customerLabel.Enabled = customerComboBox.Enabled =
                     customerTypeComboBox.Enabled = userComboBox.Enabled = false;
-                ShowReport_Click(a, c);
+                ShowReport_Click(sender, e);
             }
         }
 
-        private void sortOrder1Button_Click(object a, EventArgs c)
+        private void sortOrder1Button_Click(object sender, EventArgs e)
         {
             Level1Ascending = !Level1Ascending;
         }
 
-        private void sortOrder2Button_Click(object a, EventArgs c)
+        private void sortOrder2Button_Click(object sender, EventArgs e)
         {
             Level2Ascending = !Level2Ascending;
         }
 
-        private void saveSettingsButton_Click(object a, EventArgs c)
+        private void saveSettingsButton_Click(object sender, EventArgs e)
         {
             // An existing record keeps its ID and is updated; otherwise a new one is inserted and
             // its ID is stored back.

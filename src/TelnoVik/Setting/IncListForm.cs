@@ -49,7 +49,7 @@ namespace TelnoVik.Setting
             }
         }
 
-        private void IncListForm_Load(object a, EventArgs c)
+        private void IncListForm_Load(object sender, EventArgs e)
         {
             this.tradeComboBox.Items.Add("فوق اسب");
             Utils.OpenConnection();
@@ -190,7 +190,7 @@ namespace TelnoVik.Setting
             return text;
         }
 
-        private void incomeListView_SelectedIndexChanged(object a, EventArgs c)
+        private void incomeListView_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (this.incomeListView.SelectedItems.Count > 0)
             {
@@ -200,7 +200,7 @@ namespace TelnoVik.Setting
             this.editButton.Enabled = false;
         }
 
-        private void editButton_Click(object a, EventArgs c)
+        private void editButton_Click(object sender, EventArgs e)
         {
             if (!this.userAccess.HasAccess(AccessRules.Edit, true))
             {
@@ -215,60 +215,60 @@ namespace TelnoVik.Setting
             }
         }
 
-        private void incomeListView_ColumnClick(object a, ColumnClickEventArgs c)
+        private void incomeListView_ColumnClick(object sender, ColumnClickEventArgs e)
         {
             if (this.incomeListView.ListViewItemSorter == null)
             {
-                this.incomeListView.ListViewItemSorter = new ListViewItemComparer(c.Column);
+                this.incomeListView.ListViewItemSorter = new ListViewItemComparer(e.Column);
             }
             else
             {
-                ((ListViewItemComparer)this.incomeListView.ListViewItemSorter).UpdateComparer(c.Column);
+                ((ListViewItemComparer)this.incomeListView.ListViewItemSorter).UpdateComparer(e.Column);
             }
             this.incomeListView.Sort();
         }
 
-        private void searchTextBox_TextChanged(object a, EventArgs c)
+        private void searchTextBox_TextChanged(object sender, EventArgs e)
         {
             this.FilterList();
         }
 
-        private void refreshButton_Click(object a, EventArgs c)
+        private void refreshButton_Click(object sender, EventArgs e)
         {
             // Clearing the text runs FilterList first; LoadIncomes then rebuilds both lists.
             this.searchTextBox.Text = "";
             this.LoadIncomes();
         }
 
-        private void IncListForm_KeyDown(object a, KeyEventArgs c)
+        private void IncListForm_KeyDown(object sender, KeyEventArgs e)
         {
             // KeyPreview is on, so these shortcuts work while the list or search box has focus.
-            if (c.KeyCode == Keys.F5)
+            if (e.KeyCode == Keys.F5)
             {
                 this.searchTextBox.Text = "";
                 this.LoadIncomes();
             }
-            else if (c.Control && c.KeyCode == Keys.G)
+            else if (e.Control && e.KeyCode == Keys.G)
             {
-                this.newButton_Click(a, c);
+                this.newButton_Click(sender, e);
             }
-            else if (c.Control && c.KeyCode == Keys.S)
+            else if (e.Control && e.KeyCode == Keys.S)
             {
-                this.depositedIncomesButton_Click(a, c);
+                this.depositedIncomesButton_Click(sender, e);
             }
-            else if (c.Control && c.KeyCode == Keys.F)
+            else if (e.Control && e.KeyCode == Keys.F)
             {
                 this.searchTextBox.Focus();
             }
             // This is a separate check, so Ctrl+E needs a selected row regardless of the branches
             // above.
-            if (this.incomeListView.SelectedItems.Count > 0 && c.Control && c.KeyCode == Keys.E)
+            if (this.incomeListView.SelectedItems.Count > 0 && e.Control && e.KeyCode == Keys.E)
             {
-                this.editButton_Click(a, c);
+                this.editButton_Click(sender, e);
             }
         }
 
-        private void newButton_Click(object a, EventArgs c)
+        private void newButton_Click(object sender, EventArgs e)
         {
             if (!this.userAccess.HasAccess(AccessRules.Edit, true))
             {
@@ -281,7 +281,7 @@ namespace TelnoVik.Setting
             }
         }
 
-        private void depositedIncomesButton_Click(object a, EventArgs c)
+        private void depositedIncomesButton_Click(object sender, EventArgs e)
         {
             if (!this.userAccess.HasAccess(AccessRules.Edit, true))
             {
@@ -290,7 +290,7 @@ namespace TelnoVik.Setting
             new FeeIncludedForm().ShowDialog();
         }
 
-        private void toggleToolbarButton_Click(object a, EventArgs c)
+        private void toggleToolbarButton_Click(object sender, EventArgs e)
         {
             if (this.mainToolStrip.Visible)
             {
@@ -302,7 +302,7 @@ namespace TelnoVik.Setting
             this.toggleToolbarButton.Image = global::TelnoVik.Properties.Resources.up_1_16;
         }
 
-        private void autoSizeButton_Click(object a, EventArgs c)
+        private void autoSizeButton_Click(object sender, EventArgs e)
         {
             ControlTools.ListAutoSizeColumns(this.incomeListView);
         }
