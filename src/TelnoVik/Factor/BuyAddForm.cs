@@ -124,7 +124,7 @@ namespace TelnoVik.Factor
 						this.secondaryCode = int.Parse(reader[StringTable.StringTable.GetString2(1358075176 ^ 1358105654)].ToString());
 					}
 					reader.Close();
-					this.sBtkFqAqa3p();
+					this.LoadFinances();
 					// With no finance records, the kind comes from the stored payment status: 0 or
 					// 4 gives index 0, 1 or 2 gives the bank kind, and 3 gives index 2. Any other
 					// status leaves index 0.
@@ -170,7 +170,7 @@ namespace TelnoVik.Factor
 								else
 								{
 									this.kindCombo.SelectedIndex = 3;
-									this.aImkFDUG8OT();
+									this.NumberFinances();
 								}
 							}
 							else if (this.existingFinances[0].BankID > -1)
@@ -187,13 +187,13 @@ namespace TelnoVik.Factor
 							// A single record that differs from the invoice in price or date can
 							// only be a partial or separate payment, so it is shown as mixed.
 							this.kindCombo.SelectedIndex = 3;
-							this.aImkFDUG8OT();
+							this.NumberFinances();
 						}
 					}
 					else if (this.existingFinances.Count > 1)
 					{
 						this.kindCombo.SelectedIndex = 3;
-						this.aImkFDUG8OT();
+						this.NumberFinances();
 					}
 				}
 				oleDbCommand = new OleDbCommand(StringTable.StringTable.GetString2(-(101133407) ^ -102578335) + this.FactorId.ToString() + StringTable.StringTable.GetString2(973781915 ^ 974168843), DatabaseHelper.MainConnection);
