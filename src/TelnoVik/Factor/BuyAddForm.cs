@@ -29,14 +29,14 @@ namespace TelnoVik.Factor
 			{
 				// The row is added to both the list and the combo box, so their orders match.
 				LookupRow itemRow = default(LookupRow);
-				itemRow.QBGdk5vESu5 = (int)reader[StringTable.StringTable.GetString2(-1900315197 ^ -1900338933)];
-				itemRow.cwtdksbeqa8 = InvoiceService.AppendFactorCodes(reader[StringTable.StringTable.GetString2(206248768 ^ 206260126)].ToString(), reader[StringTable.StringTable.GetString2(-(1438627681) ^ -1438641049)].ToString(), reader[StringTable.StringTable.GetString2(-157420375 ^ -157439567)].ToString());
+				itemRow.Id = (int)reader[StringTable.StringTable.GetString2(-1900315197 ^ -1900338933)];
+				itemRow.Name = InvoiceService.AppendFactorCodes(reader[StringTable.StringTable.GetString2(206248768 ^ 206260126)].ToString(), reader[StringTable.StringTable.GetString2(-(1438627681) ^ -1438641049)].ToString(), reader[StringTable.StringTable.GetString2(-157420375 ^ -157439567)].ToString());
 				itemRow.OqndkzTyXv8 = reader[StringTable.StringTable.GetString2(1257761383 ^ 1257340191)].ToString();
 				itemRow.E85dkXdkqWN = ValdaLor.Classes.Numeral.ToDouble(reader[StringTable.StringTable.GetString2(-566376396 ^ -567539324)].ToString());
 				itemRow.fm3d6BZeb9q = reader[StringTable.StringTable.GetString2(-1890048978 << 1 ^ 515301322)].ToString();
 				itemRow.Eaxd6G6JsRw = reader[StringTable.StringTable.GetString2(-1617412706 ^ -1616991686)].ToString();
 				itemRow.e7Md6TLSjrL = ValdaLor.Classes.Numeral.ToDouble(reader[StringTable.StringTable.GetString2(-157420375 ^ -158446511)].ToString());
-				itemRow.PJId668qADY = (int)reader[StringTable.StringTable.GetString2(1409158987 ^ 1408801405)];
+				itemRow.Quantity = (int)reader[StringTable.StringTable.GetString2(1409158987 ^ 1408801405)];
 				itemRow.lIFd6duHU2c = reader[StringTable.StringTable.GetString2(unchecked(-1482147772 - 641397732) ^ -2123556712)].ToString();
 				itemRow.ohyd6DvbI6R = reader[StringTable.StringTable.GetString2(1716354657 ^ 1716331385)].ToString();
 				itemRow.UW4d6kKKn0i = ValdaLor.Classes.Numeral.ToDouble(reader[StringTable.StringTable.GetString2(unchecked(-151842137 - 1027628168) ^ -1180488647)].ToString());
@@ -62,15 +62,15 @@ namespace TelnoVik.Factor
 			while (reader.Read())
 			{
 				LookupRow accountRow = default(LookupRow);
-				accountRow.QBGdk5vESu5 = (int)reader[StringTable.StringTable.GetString2(-668339857 ^ 766590919 ^ -174400118)];
-				accountRow.cwtdksbeqa8 = reader[StringTable.StringTable.GetString2(-(101133407) ^ -100944255)].ToString();
+				accountRow.Id = (int)reader[StringTable.StringTable.GetString2(-668339857 ^ 766590919 ^ -174400118)];
+				accountRow.Name = reader[StringTable.StringTable.GetString2(-(101133407) ^ -100944255)].ToString();
 				// The mobile value is appended to the display text only when ShowMobile is 2 and
 				// the value is non-empty.
 				if (ValdaLor.Code.Utils.DisplayData.ShowMobile == 2 && reader[StringTable.StringTable.GetString2(~388814184 ^ -388941009)].ToString() != "")
 				{
-					accountRow.cwtdksbeqa8 += StringTable.StringTable.GetString2(unchecked(-1246454453 - 1363828325) ^ 1684770868) + reader[StringTable.StringTable.GetString2(1716354657 ^ 1716482009)].ToString();
+					accountRow.Name += StringTable.StringTable.GetString2(unchecked(-1246454453 - 1363828325) ^ 1684770868) + reader[StringTable.StringTable.GetString2(1716354657 ^ 1716482009)].ToString();
 				}
-				accountRow.Gw2d6qlaywL = reader[StringTable.StringTable.GetString2(unchecked(-381207570 - -1736924280) ^ 1355581918)].ToString();
+				accountRow.Phone = reader[StringTable.StringTable.GetString2(unchecked(-381207570 - -1736924280) ^ 1355581918)].ToString();
 				this.accounts.Add(accountRow);
 				this.accountComboBox.Items.Add(accountRow);
 			}
@@ -86,8 +86,8 @@ namespace TelnoVik.Factor
 				while (reader.Read())
 				{
 					LookupRow bankRow = default(LookupRow);
-					bankRow.QBGdk5vESu5 = (int)reader[StringTable.StringTable.GetString2(120645507 >> 3 ^ 15173102)];
-					bankRow.cwtdksbeqa8 = reader[StringTable.StringTable.GetString2(~797863334 ^ -797772445)].ToString();
+					bankRow.Id = (int)reader[StringTable.StringTable.GetString2(120645507 >> 3 ^ 15173102)];
+					bankRow.Name = reader[StringTable.StringTable.GetString2(~797863334 ^ -797772445)].ToString();
 					this.bankEntries.Add(bankRow);
 					this.bankCombo.Items.Add(bankRow);
 				}
@@ -108,7 +108,7 @@ namespace TelnoVik.Factor
 					reader = oleDbCommand.ExecuteReader();
 					reader.Read();
 					this.numberBox.Text = reader[StringTable.StringTable.GetString2(-1239388477 ^ -1237681525)].ToString();
-					this.accountComboBox.Text = this.accounts.Find((LookupRow account) => account.QBGdk5vESu5 == (int)reader[StringTable.StringTable.GetString2(-561158376 >> 11 ^ -177008403)]).cwtdksbeqa8;
+					this.accountComboBox.Text = this.accounts.Find((LookupRow account) => account.Id == (int)reader[StringTable.StringTable.GetString2(-561158376 >> 11 ^ -177008403)]).Name;
 					this.dateBox.Value = new DateTime?((DateTime)reader[StringTable.StringTable.GetString2(unchecked(830306330 - -655362845) ^ 1484873735)]);
 					this.amountBox.Text = reader[StringTable.StringTable.GetString2(-1073899485 ^ -1075344259)].ToString();
 					this.quantityBox.Text = reader[StringTable.StringTable.GetString2(1542543350 << 1 ^ -1208435820)].ToString();
@@ -142,7 +142,7 @@ namespace TelnoVik.Factor
 							// left as it is.
 							if (this.secondaryCode > -1)
 							{
-								this.bankCombo.Text = this.bankEntries.Find((LookupRow bank) => bank.QBGdk5vESu5 == this.secondaryCode).cwtdksbeqa8;
+								this.bankCombo.Text = this.bankEntries.Find((LookupRow bank) => bank.Id == this.secondaryCode).Name;
 							}
 						}
 						else if (this.paymentStatus == 3)
@@ -178,7 +178,7 @@ namespace TelnoVik.Factor
 								// A bank payment selects the bank kind and shows the bank by its
 								// id. The record is cleared for the same reason as the cash case.
 								this.kindCombo.SelectedIndex = 1;
-								this.bankCombo.Text = this.bankEntries.Find((LookupRow bank) => bank.QBGdk5vESu5 == this.existingFinances[0].BankID).cwtdksbeqa8;
+								this.bankCombo.Text = this.bankEntries.Find((LookupRow bank) => bank.Id == this.existingFinances[0].BankID).Name;
 								this.existingFinances.Clear();
 							}
 						}
@@ -222,7 +222,7 @@ namespace TelnoVik.Factor
 					listViewItem.Tag = reader[StringTable.StringTable.GetString2(872718484 ^ 872741980)].ToString();
 					this.itemsView.Items.Add(listViewItem);
 					LookupRow paidRow = default(LookupRow);
-					paidRow.QBGdk5vESu5 = (int)reader[StringTable.StringTable.GetString2(960977845 ^ 960956285)];
+					paidRow.Id = (int)reader[StringTable.StringTable.GetString2(960977845 ^ 960956285)];
 					paidRow.E85dkXdkqWN = ValdaLor.Classes.Numeral.ToDouble(reader[StringTable.StringTable.GetString2(-1283141262 ^ -1282576620)].ToString());
 					this.paidEntries.Add(paidRow);
 					this.maxAmount += price * quantity - discount + addition;
@@ -250,9 +250,9 @@ namespace TelnoVik.Factor
 			{
 				// For a new invoice, the first bank is shown by name when its id is nonzero.
 				// Otherwise the first combo item is selected, if there is one.
-				if (this.bankEntries.Count > 0 && this.bankEntries[0].QBGdk5vESu5 != 0)
+				if (this.bankEntries.Count > 0 && this.bankEntries[0].Id != 0)
 				{
-					this.bankCombo.Text = this.bankEntries[0].cwtdksbeqa8;
+					this.bankCombo.Text = this.bankEntries[0].Name;
 				}
 				else if (this.bankCombo.Items.Count > 0)
 				{

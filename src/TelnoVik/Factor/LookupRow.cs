@@ -6,25 +6,22 @@ namespace TelnoVik.Factor
 	/// </summary>
 	internal struct LookupRow
 	{
-		public int QBGdk5vESu5;
-		public string cwtdksbeqa8;
+		// The save code reads the row's Id, Name and Phone; the store check reads Quantity, the
+		// item's stock flag (column 6 of the item row).
+		public int Id;
+		public string Name;
 		public string OqndkzTyXv8;
 		public double E85dkXdkqWN;
 		public string fm3d6BZeb9q;
 		public string Eaxd6G6JsRw;
 		public double e7Md6TLSjrL;
-		public int PJId668qADY;
+		public int Quantity;
 		public string lIFd6duHU2c;
 		public string ohyd6DvbI6R;
 		public double UW4d6kKKn0i;
 		public string XDdd6A65jpV;
-		public string Gw2d6qlaywL;
+		public string Phone;
 
-		// The save code reads the id, name and phone of the row under these names.
-		public int Id => QBGdk5vESu5;
-		public string Name => cwtdksbeqa8;
-		public string Phone => Gw2d6qlaywL;
-
-		public override string ToString() => cwtdksbeqa8;
+		public override string ToString() => Name;
 	}
 }
