@@ -55,13 +55,13 @@ namespace TelnoVik.Factor
         }
 
         // Loads the payments stored for this return ("DocEdit" is the purchase return in Finance).
-        private void g4JkzgSXc04()
+        private void LoadFinances()
         {
             this.financeList = Finance.FinanceFill("DocEdit", this.ReturnNumber);
         }
 
         // Shows the loaded payments: each gets the next FinanceTag, by which RemoveSelectedFinances finds it.
-        private void KAIkzlrNhOC()
+        private void ShowLoadedFinances()
         {
             foreach (Finance finance in this.financeList)
             {
@@ -71,7 +71,7 @@ namespace TelnoVik.Factor
         }
 
         // Replaces the stored payments of the return with financeList, under the chosen account.
-        private void FWykzChRBbT()
+        private void SaveFinances()
         {
             Finance.FinanceDelete("DocEdit", this.ReturnNumber);
             Finance.FinanceAdd("DocEdit", this.ReturnNumber, this.financeList, this.Accounts[this.AccountComboBox.SelectedIndex].IKsddYlpNij, this.Accounts[this.AccountComboBox.SelectedIndex].zoiddScheRi);

@@ -174,7 +174,7 @@ namespace TelnoVik.Factor
 				// pause between rows.
 				System.Threading.Thread.Sleep(10);
 			}
-			this.FWykzChRBbT();
+			this.SaveFinances();
 			// The connection is closed before the numbering update, which therefore does not run
 			// on this connection.
 			DatabaseHelper.MainConnection.Close();

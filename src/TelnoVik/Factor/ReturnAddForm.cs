@@ -118,7 +118,7 @@
  					reader.Close();
  					// This must run after the reader is closed and before financeList is
  					// inspected. The payment pattern below is chosen from what it loads.
- 					g4JkzgSXc04();
+ 					LoadFinances();
  					if (financeList.Count == 0)
  					{
  						patternCombo.SelectedIndex = 0;
@@ -172,7 +172,7 @@
  										patternCombo.SelectedIndex = 3;
  										// Pattern 3 keeps financeList so its rows can be shown.
  										// The remaining amount is computed from it further down.
- 										KAIkzlrNhOC();
+ 										ShowLoadedFinances();
  									}
  								}
  								else
@@ -188,7 +188,7 @@
  							else
  							{
  								patternCombo.SelectedIndex = 3;
- 								KAIkzlrNhOC();
+ 								ShowLoadedFinances();
  							}
  						}
  						else
@@ -196,7 +196,7 @@
  							if (financeList.Count > 1)
  							{
  								patternCombo.SelectedIndex = 3;
- 								KAIkzlrNhOC();
+ 								ShowLoadedFinances();
  							}
  						}
  					}
