@@ -74,7 +74,7 @@ namespace TelnoVik.Factor
         private void SaveFinances()
         {
             Finance.FinanceDelete("DocEdit", this.ReturnNumber);
-            Finance.FinanceAdd("DocEdit", this.ReturnNumber, this.financeList, this.Accounts[this.AccountComboBox.SelectedIndex].IKsddYlpNij, this.Accounts[this.AccountComboBox.SelectedIndex].zoiddScheRi);
+            Finance.FinanceAdd("DocEdit", this.ReturnNumber, this.financeList, this.Accounts[this.AccountComboBox.SelectedIndex].ID, this.Accounts[this.AccountComboBox.SelectedIndex].TurnID);
         }
 
         protected override void Dispose(bool disposing)

@@ -51,10 +51,10 @@ namespace TelnoVik.Factor
 			if (SoftwareSetup.SelectedSoftware != Constants.Softwares.Factor && SoftwareSetup.SelectedSoftware != Constants.Softwares.Taxpayer && this.patternCombo.SelectedIndex == 1)
 			{
 				ReturnEntry entry = (ReturnEntry)this.bankCombo.SelectedItem;
-				bankId = entry.IKsddYlpNij;
+				bankId = entry.ID;
 				// An entry whose id is 0 downgrades the pattern type to 1, while bankId still
 				// carries that 0 into the saved row.
-				if (entry.IKsddYlpNij == 0)
+				if (entry.ID == 0)
 				{
 					patternType = 1;
 				}
@@ -89,7 +89,7 @@ namespace TelnoVik.Factor
 				OleDbCommand oleDbCommand = new OleDbCommand(cmdText, DatabaseHelper.MainConnection);
 				oleDbCommand.Parameters.AddWithValue(StringTable.StringTable.GetString2(650809123 >> 3 ^ 79900460), returnId);
 				oleDbCommand.Parameters.AddWithValue(StringTable.StringTable.GetString2(unchecked(-837138938 - 974358897) ^ -1810054581), this.patternTitleBox.Text);
-				oleDbCommand.Parameters.AddWithValue(StringTable.StringTable.GetString2(~2135269751 ^ -2135404508), this.Accounts[this.AccountComboBox.SelectedIndex].IKsddYlpNij);
+				oleDbCommand.Parameters.AddWithValue(StringTable.StringTable.GetString2(~2135269751 ^ -2135404508), this.Accounts[this.AccountComboBox.SelectedIndex].ID);
 				oleDbCommand.Parameters.AddWithValue(StringTable.StringTable.GetString2(-1900315197 ^ -1902050497), this.ReturnDate.Value);
 				oleDbCommand.Parameters.AddWithValue(StringTable.StringTable.GetString2(-2029386765 ^ -2028962587), double.Parse(this.amountTextBox.Text));
 				oleDbCommand.Parameters.AddWithValue(StringTable.StringTable.GetString2(1483675461 ^ 1484089469), double.Parse(this.additionBox.Text));
@@ -119,7 +119,7 @@ namespace TelnoVik.Factor
 				}
 				OleDbCommand oleDbCommand2 = new OleDbCommand(cmdText2, DatabaseHelper.MainConnection);
 				oleDbCommand2.Parameters.AddWithValue(StringTable.StringTable.GetString2(-1843518062 ^ -1845208244), this.patternTitleBox.Text);
-				oleDbCommand2.Parameters.AddWithValue(StringTable.StringTable.GetString2(unchecked(-1513597700 + 357454206) ^ -1156273962), this.Accounts[this.AccountComboBox.SelectedIndex].IKsddYlpNij);
+				oleDbCommand2.Parameters.AddWithValue(StringTable.StringTable.GetString2(unchecked(-1513597700 + 357454206) ^ -1156273962), this.Accounts[this.AccountComboBox.SelectedIndex].ID);
 				oleDbCommand2.Parameters.AddWithValue(StringTable.StringTable.GetString2(-357058059 ^ -357710071), this.ReturnDate.Value);
 				oleDbCommand2.Parameters.AddWithValue(StringTable.StringTable.GetString2(1474374209 ^ 916382754 ^ 1634054517), double.Parse(this.amountTextBox.Text));
 				oleDbCommand2.Parameters.AddWithValue(StringTable.StringTable.GetString2(-2104748461 ^ -2104071829), double.Parse(this.additionBox.Text));
@@ -196,12 +196,12 @@ namespace TelnoVik.Factor
 
 		/// <summary>
 		/// Sends automatic text messages for the return, then for each linked finance record and
-		/// each of its cheques. Nothing is sent when the chosen account has an empty value in the
-		/// checked field or when messaging is disabled.
+		/// each of its cheques. Nothing is sent when the chosen account has an empty Phone or
+		/// when messaging is disabled.
 		/// </summary>
 		private void SendNotifications(int returnId)
 		{
-			if (this.Accounts[this.AccountComboBox.SelectedIndex].OEUddhHnf30 == "")
+			if (this.Accounts[this.AccountComboBox.SelectedIndex].Phone == "")
 			{
 				return;
 			}

@@ -29,17 +29,17 @@
  			while (reader.Read())
  			{
  				ReturnEntry entry = default(ReturnEntry);
- 				entry.IKsddYlpNij = (int)reader[0];
- 				entry.zoiddScheRi = InvoiceService.AppendFactorCodes(reader[1].ToString(), reader[2].ToString(), reader[3].ToString());
+ 				entry.ID = (int)reader[0];
+ 				entry.TurnID = InvoiceService.AppendFactorCodes(reader[1].ToString(), reader[2].ToString(), reader[3].ToString());
  				entry.w1sddwo3vTx = reader[4].ToString();
  				entry.HjSdd0xfjRR = Numeral.ToDouble(reader[19].ToString());
  				entry.flodd7fobR5 = reader[7].ToString();
  				entry.FXJddlKqCoi = reader[8].ToString();
  				entry.YS0ddCy6HY7 = Numeral.ToDouble(reader[22].ToString());
- 				entry.orOdd98JFAI = (int)reader[6];
+ 				entry.Quantity = (int)reader[6];
  				entry.DXsddcgGQJi = reader[21].ToString();
  				entry.OvLddaH45SQ = reader[20].ToString();
- 				entry.UIlddgcd6KT = Numeral.ToDouble(reader[24].ToString());
+ 				entry.MAmount = Numeral.ToDouble(reader[24].ToString());
  				entry.Io5ddVPcxdt = reader[25].ToString();
  				TaxRates.Add(entry);
  				TaxRateComboBox.Items.Add(entry);
@@ -60,15 +60,15 @@
  			while (reader.Read())
  			{
  				ReturnEntry lastEntry = default(ReturnEntry);
- 				lastEntry.IKsddYlpNij = (int)reader[0];
- 				lastEntry.zoiddScheRi = reader[1].ToString();
+ 				lastEntry.ID = (int)reader[0];
+ 				lastEntry.TurnID = reader[1].ToString();
  				// The mobile number is appended only when ShowMobile is 2 and the field is not
  				// empty.
  				if (Utils.DisplayData.ShowMobile == 2 && reader[4].ToString() != "")
  				{
- 					lastEntry.zoiddScheRi += " - " + reader[4].ToString();
+ 					lastEntry.TurnID += " - " + reader[4].ToString();
  				}
- 				lastEntry.OEUddhHnf30 = reader[5].ToString();
+ 				lastEntry.Phone = reader[5].ToString();
  				Accounts.Add(lastEntry);
  				AccountComboBox.Items.Add(lastEntry);
  			}
@@ -81,8 +81,8 @@
  				while (reader.Read())
  				{
  					ReturnEntry bankEntry = default(ReturnEntry);
- 					bankEntry.IKsddYlpNij = (int)reader[0];
- 					bankEntry.zoiddScheRi = reader[1].ToString();
+ 					bankEntry.ID = (int)reader[0];
+ 					bankEntry.TurnID = reader[1].ToString();
  					bankItems.Add(bankEntry);
  					bankCombo.Items.Add(bankEntry);
  				}
@@ -102,7 +102,7 @@
  					patternTitleBox.Text = reader[1].ToString();
  					// Find returns a default entry when no account matches. The combo text then
  					// becomes null instead of an exception being raised.
- 					AccountComboBox.Text = Accounts.Find((ReturnEntry item) => item.IKsddYlpNij == (int)reader[2]).zoiddScheRi;
+ 					AccountComboBox.Text = Accounts.Find((ReturnEntry item) => item.ID == (int)reader[2]).TurnID;
  					ReturnDate.Value = (DateTime)reader[3];
  					amountTextBox.Text = reader[4].ToString();
  					additionBox.Text = reader[5].ToString();
@@ -139,7 +139,7 @@
  									// This only runs when secondaryBankId is set. It stays unset
  									// when the software is Factor or Taxpayer, because the read
  									// above is skipped.
- 									bankCombo.Text = bankItems.Find((ReturnEntry item) => item.IKsddYlpNij == secondaryBankId).zoiddScheRi;
+ 									bankCombo.Text = bankItems.Find((ReturnEntry item) => item.ID == secondaryBankId).TurnID;
  								}
  							}
  							else
@@ -180,7 +180,7 @@
  									if (financeList[0].BankID > -1)
  									{
  										patternCombo.SelectedIndex = 1;
- 										bankCombo.Text = bankItems.Find((ReturnEntry item) => item.IKsddYlpNij == financeList[0].BankID).zoiddScheRi;
+ 										bankCombo.Text = bankItems.Find((ReturnEntry item) => item.ID == financeList[0].BankID).TurnID;
  										financeList.Clear();
  									}
  								}
@@ -229,7 +229,7 @@
  					listViewItem.Tag = reader[1].ToString();
  					itemsListView.Items.Add(listViewItem);
  					ReturnEntry itemEntry = default(ReturnEntry);
- 					itemEntry.IKsddYlpNij = (int)reader[1];
+ 					itemEntry.ID = (int)reader[1];
  					itemEntry.HjSdd0xfjRR = Numeral.ToDouble(reader[19].ToString());
  					returnItems.Add(itemEntry);
  					maxValue += dbl * dbl2 - dbl3 + dbl4;
@@ -257,9 +257,9 @@
  			{
  				if (SoftwareSetup.SelectedSoftware != Constants.Softwares.Factor && SoftwareSetup.SelectedSoftware != Constants.Softwares.Taxpayer && SoftwareSetup.SelectedSoftware != Constants.Softwares.Asset)
  				{
- 					if (bankItems.Count > 0 && bankItems[0].IKsddYlpNij != 0)
+ 					if (bankItems.Count > 0 && bankItems[0].ID != 0)
  					{
- 						bankCombo.Text = bankItems[0].zoiddScheRi;
+ 						bankCombo.Text = bankItems[0].TurnID;
  					}
  					else
  					{

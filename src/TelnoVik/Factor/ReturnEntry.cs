@@ -6,28 +6,23 @@ namespace TelnoVik.Factor
 	/// </summary>
 	internal struct ReturnEntry
 	{
-		public int IKsddYlpNij;
-		public string zoiddScheRi;
+		// The store code (ReturnAddForm.StoreAndAmounts.cs) reads the row's ID, TurnID (the person name it stores),
+		// Quantity (the item's stock flag: column 6, the IsLimited of SellAddFastForm's products) and MAmount
+		// (the rate column 24 that it multiplies the unit price by). The save code reads Phone before sending texts.
+		public int ID;
+		public string TurnID;
 		public string w1sddwo3vTx;
 		public double HjSdd0xfjRR;
 		public string flodd7fobR5;
 		public string FXJddlKqCoi;
 		public double YS0ddCy6HY7;
-		public int orOdd98JFAI;
+		public int Quantity;
 		public string DXsddcgGQJi;
 		public string OvLddaH45SQ;
-		public double UIlddgcd6KT;
+		public double MAmount;
 		public string Io5ddVPcxdt;
-		public string OEUddhHnf30;
+		public string Phone;
 
-		// The store code (ReturnAddForm.StoreAndAmounts.cs) reads a row under these names: the id, the person name it stores as
-		// TurnID, the item's stock flag (column 6, the IsLimited of SellAddFastForm's products) and
-		// the rate column 24 that it multiplies the unit price by.
-		public int ID => IKsddYlpNij;
-		public string TurnID => zoiddScheRi;
-		public int Quantity => orOdd98JFAI;
-		public double MAmount => UIlddgcd6KT;
-
-		public override string ToString() => zoiddScheRi;
+		public override string ToString() => TurnID;
 	}
 }
