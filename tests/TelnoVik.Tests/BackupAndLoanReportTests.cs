@@ -11,9 +11,9 @@ namespace TelnoVik.Tests
 {
     // The plain reports of the main menu on a database made from schema.sql.
     [Collection("Database")]
-    public class Screens8Tests : DatabaseTest
+    public class BackupAndLoanReportTests : DatabaseTest
     {
-        public Screens8Tests() : base(Display.New)
+        public BackupAndLoanReportTests() : base(Display.New)
         {
         }
 

@@ -10,7 +10,7 @@ using Xunit;
 namespace TelnoVik.Tests
 {
     [Collection("Database")]
-    public class Screens9Tests : DatabaseTest
+    public class PasswordAndSmsTests : DatabaseTest
     {
         // A wrong old password keeps the dialog open; the right one saves the new password and the
         // user keeps his rights (User.Update rewrites them).

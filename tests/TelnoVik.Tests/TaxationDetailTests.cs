@@ -11,7 +11,7 @@ using Xunit;
 namespace TelnoVik.Tests
 {
     [Collection("Database")]
-    public class Screens7Tests
+    public class TaxationDetailTests
     {
         private static ListView Find(Control c)
         {
@@ -23,7 +23,7 @@ namespace TelnoVik.Tests
         [Fact]
         public void TaxationDetailListKeepsToItsRecord()
         {
-            string file = Path.Combine(Path.GetTempPath(), "s7-" + Guid.NewGuid().ToString("N") + ".db");
+            string file = Path.Combine(Path.GetTempPath(), "taxation-" + Guid.NewGuid().ToString("N") + ".db");
             DatabaseHelper.CreateDatabaseIfMissing(file);
             DatabaseHelper.MainConnection.Close();
             DatabaseHelper.MainConnection.ConnectionString = "Data Source=" + file;

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace TelnoVik.Tests
 {
-    public class Screens5Tests
+    public class RestorePassTests
     {
         // A backup's stored code and key must both be typed right; a wrong key keeps the dialog open.
         [Fact]
