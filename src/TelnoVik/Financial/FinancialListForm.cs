@@ -7,7 +7,7 @@ using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
 using Launcher2;
-using nsgajWIfgY3MxxOjDMZ;
+using RecordImport;
 using PersianDateUtils;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-namespace nsgajWIfgY3MxxOjDMZ {
+namespace RecordImport {
     using ValdaLor.Classes;
     using ValdaLor.Code;
     using ValdaLor.Forms;
