@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
 
-namespace hv3kYdWtjvcamTMj4Ob
+namespace DocumentImport
 {
     class ImportFromaoice
     {
