@@ -22,7 +22,7 @@ namespace TelnoVik.Factor
         private double NetTotal;
         // The id of the invoice saved last, and the exit reference its stock document is keyed on.
         private int FactorId;
-        private int BdD6kyitaHv;
+        private int invRefStatus;
 
         // The customers and products, read as AddCustomer and AddProduct read the row just added, then a
         // fresh invoice (ResetForm selects the first customer).

@@ -379,9 +379,9 @@ namespace TelnoVik.Factor
                     {
                         return;
                     }
-                    // This runs a statement keyed on BdD6kyitaHv before the new header is
+                    // This runs a statement keyed on invRefStatus before the new header is
                     // inserted, so a repeated save for the same key goes through it first.
-                    string sql = StringTable.StringTable.GetString2(1724508) + BdD6kyitaHv.ToString();
+                    string sql = StringTable.StringTable.GetString2(1724508) + invRefStatus.ToString();
                     DatabaseHelper.ExecuteMainNonQuery(sql);
 
                     sql = StringTable.StringTable.GetString2(1706366);
@@ -414,7 +414,7 @@ namespace TelnoVik.Factor
                     cmds.Parameters.AddWithValue("@person", CustomerList[CustomerComboBox.SelectedIndex].Id);
                     cmds.Parameters.AddWithValue("@fnperson", CustomerList[CustomerComboBox.SelectedIndex].Name);
                     cmds.Parameters.AddWithValue("@mdate", DateBox.Value);
-                    cmds.Parameters.AddWithValue("@invrefstatus", BdD6kyitaHv);
+                    cmds.Parameters.AddWithValue("@invrefstatus", invRefStatus);
                     cmds.Parameters.AddWithValue("@owner", User.CurrentUser.ID);
 
                     cmds.ExecuteNonQuery();
