@@ -14,7 +14,7 @@ namespace TelnoVik.Products
         }
 
         private int branchId;
-        private string FAYT9Y3vq6k = "";
+        private string makerText = "";
         private string secondaryText = "";
         private string pendingAction;
         private System.Collections.Generic.List<ProductItem> makerList = new System.Collections.Generic.List<ProductItem>();
@@ -29,7 +29,7 @@ namespace TelnoVik.Products
         {
             InitializeComponent();
             branchId = id;
-            FAYT9Y3vq6k = groupName;
+            makerText = groupName;
             secondaryText = subGroupName;
             pendingAction = mode;
         }

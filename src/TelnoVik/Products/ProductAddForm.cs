@@ -110,12 +110,12 @@ namespace TelnoVik.Products
                 if (SoftwareSetup.SelectedSoftware == Constants.Softwares.Order)
                 {
                     costTextBox.Text = dr["GoodASCheckCode"].ToString();
-                    FAYT9Y3vq6k = dr["GoodFCustomerano"].ToString();
+                    makerText = dr["GoodFCustomerano"].ToString();
                     secondaryText = dr["GoodFCustomerCode"].ToString();
                 }
                 else
                 {
-                    FAYT9Y3vq6k = dr["GoodASubID"].ToString();
+                    makerText = dr["GoodASubID"].ToString();
                     secondaryText = dr["GoodASCode"].ToString();
                 }
                 if (SoftwareSetup.SelectedSoftware != Constants.Softwares.Inventory && SoftwareSetup.SelectedSoftware != Constants.Softwares.Order)
@@ -168,7 +168,7 @@ namespace TelnoVik.Products
             DatabaseHelper.MainConnection.Close();
             // An empty group selects the first entries. A group with no secondary text selects the
             // group by name and the first item. Otherwise both are selected by text.
-            if (FAYT9Y3vq6k == "")
+            if (makerText == "")
             {
                 if (makerComboBox.Items.Count > 0)
                     makerComboBox.SelectedIndex = 0;
@@ -178,13 +178,13 @@ namespace TelnoVik.Products
             else
                 if (secondaryText == "")
             {
-                makerComboBox.Text = FAYT9Y3vq6k;
+                makerComboBox.Text = makerText;
                 if (itemComboBox.Items.Count > 0)
                     itemComboBox.SelectedIndex = 0;
             }
             else
             {
-                makerComboBox.Text = FAYT9Y3vq6k;
+                makerComboBox.Text = makerText;
                 itemComboBox.Text = secondaryText;
             }
 
