@@ -153,7 +153,7 @@ namespace TelnoVik.Taxation
             if (NoteBox.Text != "")
                 cvtRevenues += double.Parse(NoteBox.Text);
             // The same sum is written to two boxes through a chained assignment.
-            jOwGDO4JOLM.Text = SecondaryTotalBox.Text = cvtRevenues.ToString();
+            otherTotalBox.Text = SecondaryTotalBox.Text = cvtRevenues.ToString();
         }
         /// <summary>
         /// Adds every amount box except OtherAmountBox, ExtraBox and NoteBox into TotalAmountBox.

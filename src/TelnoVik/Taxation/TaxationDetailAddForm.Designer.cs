@@ -47,7 +47,7 @@ namespace TelnoVik.Taxation
             this.ExtraBox = new ValdaLor.Controls.NumericTextBox();
             this.NoteBox = new ValdaLor.Controls.NumericTextBox();
             this.SecondaryTotalBox = new ValdaLor.Controls.NumericTextBox();
-            this.jOwGDO4JOLM = new ValdaLor.Controls.NumericTextBox();
+            this.otherTotalBox = new ValdaLor.Controls.NumericTextBox();
             this.GrandTotalBox = new ValdaLor.Controls.NumericTextBox();
             this.validator = new ValdaLor.Controls.ValidatorExtender(this.components);
             this.DetailTabControl.SuspendLayout();
@@ -109,7 +109,7 @@ namespace TelnoVik.Taxation
             this.otherPage.Controls.Add(this.ExtraBox);
             this.otherPage.Controls.Add(this.NoteBox);
             this.otherPage.Controls.Add(this.SecondaryTotalBox);
-            this.otherPage.Controls.Add(this.jOwGDO4JOLM);
+            this.otherPage.Controls.Add(this.otherTotalBox);
             this.otherPage.Name = "otherPage";
             this.otherPage.TabIndex = 2;
             // 
@@ -362,13 +362,13 @@ namespace TelnoVik.Taxation
             this.SecondaryTotalBox.TabIndex = 2;
             this.SecondaryTotalBox.ReadOnly = true;
             // 
-            // jOwGDO4JOLM
+            // otherTotalBox
             // 
-            this.jOwGDO4JOLM.Location = new System.Drawing.Point(446, 93);
-            this.jOwGDO4JOLM.Name = "jOwGDO4JOLM";
-            this.jOwGDO4JOLM.Size = new System.Drawing.Size(150, 21);
-            this.jOwGDO4JOLM.TabIndex = 3;
-            this.jOwGDO4JOLM.ReadOnly = true;
+            this.otherTotalBox.Location = new System.Drawing.Point(446, 93);
+            this.otherTotalBox.Name = "jOwGDO4JOLM";
+            this.otherTotalBox.Size = new System.Drawing.Size(150, 21);
+            this.otherTotalBox.TabIndex = 3;
+            this.otherTotalBox.ReadOnly = true;
             // 
             // GrandTotalBox
             // 
@@ -441,7 +441,7 @@ namespace TelnoVik.Taxation
         private ValdaLor.Controls.NumericTextBox ExtraBox;
         private ValdaLor.Controls.NumericTextBox NoteBox;
         private ValdaLor.Controls.NumericTextBox SecondaryTotalBox;
-        private ValdaLor.Controls.NumericTextBox jOwGDO4JOLM;
+        private ValdaLor.Controls.NumericTextBox otherTotalBox;
         private ValdaLor.Controls.NumericTextBox GrandTotalBox;
         private ValdaLor.Controls.ValidatorExtender validator;
     }
