@@ -22,7 +22,7 @@ namespace TelnoVik.Report
     {
         /// <summary>
         /// Builds the report from the checked columns, the filters and the date range, and renders
-        /// it as an HTML table in reportViewer. TextLines and UfrTwRadknA are rebuilt on every run,
+        /// it as an HTML table in reportViewer. TextLines and reportRows are rebuilt on every run,
         /// and the export handlers read them afterwards.
         /// </summary>
         private void BuildReport()
@@ -41,7 +41,7 @@ namespace TelnoVik.Report
             DateTime? db = toDatePicker.Value;
 
             TextLines = new List<string>();
-            UfrTwRadknA = new List<string[]>();
+            reportRows = new List<string[]>();
             bool flag = true;
 
             // Index 1 of this combo turns the flag off, and the flag is passed unchanged to
@@ -255,7 +255,7 @@ namespace TelnoVik.Report
                     }
                 }
 
-                UfrTwRadknA.Add(o);
+                reportRows.Add(o);
 
                 fTur += double.Parse(a["MaliVolume"].ToString());
                 // r keeps the LName of the first row. If any later row has a different LName, f
@@ -299,7 +299,7 @@ namespace TelnoVik.Report
             DatabaseHelper.MainConnection.Close();
 
             reportViewer.Refresh();
-            reportViewer.DocumentText = ReportBuilder4.PrintDocumentBuilder.BuildTableWithFooter(query, TextLines, UfrTwRadknA, dTurn, flag, null);
+            reportViewer.DocumentText = ReportBuilder4.PrintDocumentBuilder.BuildTableWithFooter(query, TextLines, reportRows, dTurn, flag, null);
         }
 
         private string GetDocTypeTitle()
@@ -400,7 +400,7 @@ namespace TelnoVik.Report
 
             if (saveDialog.ShowDialog() == DialogResult.OK)
             {
-                Utils.ExportExcel(saveDialog.FileName, TextLines, UfrTwRadknA);
+                Utils.ExportExcel(saveDialog.FileName, TextLines, reportRows);
             }
         }
 

@@ -29,7 +29,7 @@ namespace TelnoVik.Report
             DateTime? dtpEndDate = toDatePicker.Value;
 
             TextLines = new List<string>();
-            UfrTwRadknA = new List<string[]>();
+            reportRows = new List<string[]>();
 
 		    bool checked_title = true;
 
@@ -245,7 +245,7 @@ namespace TelnoVik.Report
 				        y++;
 			        }
 		        }
-		        UfrTwRadknA.Add(row);
+		        reportRows.Add(row);
                 sum += double.Parse(dr[StringTable.StringTable.GetString2(2044708297 ^ 2043298723)].ToString());
 
                 if (check_row)
@@ -286,7 +286,7 @@ namespace TelnoVik.Report
             DatabaseHelper.MainConnection.Close();
             reportViewer.Refresh();
 
-            reportViewer.DocumentText = ReportBuilder4.PrintDocumentBuilder.BuildTableWithFooter(strSub, TextLines, UfrTwRadknA, footer, checked_title, null);
+            reportViewer.DocumentText = ReportBuilder4.PrintDocumentBuilder.BuildTableWithFooter(strSub, TextLines, reportRows, footer, checked_title, null);
         }
     }
 }

@@ -14,7 +14,7 @@ namespace TelnoVik.Report
     public partial class WarehouseReportForm : LocalForm
     {
         List<string> TextLines;
-        List<string[]> UfrTwRadknA;
+        List<string[]> reportRows;
         #region Furn
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.ToolStripButton exportButton;
