@@ -42,7 +42,7 @@ namespace TelnoVik.Report
             this.thresholdBox = new System.Windows.Forms.ComboBox();
             this.columnList = new System.Windows.Forms.CheckedListBox();
             this.compactColumnList = new System.Windows.Forms.CheckedListBox();
-            this.xXOGvLILS2W = new System.Windows.Forms.WebBrowser();
+            this.reportViewer = new System.Windows.Forms.WebBrowser();
             this.saveDialog = new System.Windows.Forms.SaveFileDialog();
             this.toolStrip.SuspendLayout();
             this.filterPanel.SuspendLayout();
@@ -186,11 +186,11 @@ namespace TelnoVik.Report
             this.compactColumnList.TabIndex = 7;
             this.compactColumnList.CheckOnClick = true;
             // 
-            // xXOGvLILS2W
+            // reportViewer
             // 
-            this.xXOGvLILS2W.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.xXOGvLILS2W.Name = "xXOGvLILS2W";
-            this.xXOGvLILS2W.TabIndex = 2;
+            this.reportViewer.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.reportViewer.Name = "xXOGvLILS2W";
+            this.reportViewer.TabIndex = 2;
             // 
             // saveDialog
             // 
@@ -200,7 +200,7 @@ namespace TelnoVik.Report
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(900, 560);
-            this.Controls.Add(this.xXOGvLILS2W);
+            this.Controls.Add(this.reportViewer);
             this.Controls.Add(this.filterPanel);
             this.Controls.Add(this.toolStrip);
             this.Name = "BimehReportForm";
@@ -233,7 +233,7 @@ namespace TelnoVik.Report
         private System.Windows.Forms.ComboBox thresholdBox;
         private System.Windows.Forms.CheckedListBox columnList;
         private System.Windows.Forms.CheckedListBox compactColumnList;
-        private System.Windows.Forms.WebBrowser xXOGvLILS2W;
+        private System.Windows.Forms.WebBrowser reportViewer;
         private System.Windows.Forms.SaveFileDialog saveDialog;
     }
 }

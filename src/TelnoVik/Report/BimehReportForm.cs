@@ -175,7 +175,7 @@ namespace TelnoVik.Report
             // No totals row is drawn when no totals item is ticked or only one column is selected.
             if (noresult)
                 Footer = null;
-            xXOGvLILS2W.DocumentText = ReportBuilder4.PrintDocumentBuilder.BuildTableWithFooter(ParameterString, selectedColumns, reportRows, Footer, b, null);
+            reportViewer.DocumentText = ReportBuilder4.PrintDocumentBuilder.BuildTableWithFooter(ParameterString, selectedColumns, reportRows, Footer, b, null);
         }
         /// <summary>
         /// This is the compact variant. It uses compactColumnList, adds a second lookup filter, and
@@ -347,22 +347,22 @@ namespace TelnoVik.Report
                 Footer = null;
             // This replaces the shown document. The print, preview and PDF actions all act on this
             // content.
-            xXOGvLILS2W.DocumentText = ReportBuilder4.PrintDocumentBuilder.BuildTableWithFooter(ParameterString, selectedColumns, reportRows, Footer, b, null);
+            reportViewer.DocumentText = ReportBuilder4.PrintDocumentBuilder.BuildTableWithFooter(ParameterString, selectedColumns, reportRows, Footer, b, null);
         }
 
         private void OnPrintClick(object sender, EventArgs e)
         {
-            xXOGvLILS2W.ShowPrintDialog();
+            reportViewer.ShowPrintDialog();
         }
 
         private void OnPrintPreviewClick(object sender, EventArgs e)
         {
-            xXOGvLILS2W.ShowPrintPreviewDialog();
+            reportViewer.ShowPrintPreviewDialog();
         }
 
         private void OnPageSetupClick(object sender, EventArgs e)
         {
-            xXOGvLILS2W.ShowPageSetupDialog();
+            reportViewer.ShowPageSetupDialog();
         }
 
         private void OnGenerateClick(object sender, EventArgs e)
@@ -378,7 +378,7 @@ namespace TelnoVik.Report
             // Export needs both a shown document and at least one column from the last build.
             // Excel export writes the stored rows, not the HTML, so the totals row is not
             // included.
-            if (xXOGvLILS2W.DocumentText == "" || selectedColumns.Count == 0)
+            if (reportViewer.DocumentText == "" || selectedColumns.Count == 0)
             {
                 MessageBoxFa.Show("ابتدا گزارش موردنظر را تشکیل دهید", "خطا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
                 return;
@@ -391,14 +391,14 @@ namespace TelnoVik.Report
 
         private void OnExportPdfClick(object sender, EventArgs e)
         {
-            if (xXOGvLILS2W.DocumentText == "")
+            if (reportViewer.DocumentText == "")
             {
                 MessageBoxFa.Show("ابتدا گزارش موردنظر را تشکیل دهید", "خطا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
                 return;
             }
             // PDF export works from the rendered browser content, so it includes the title and the
             // totals row.
-            ValdaLor.Code.Utils.ExportPdf(xXOGvLILS2W);
+            ValdaLor.Code.Utils.ExportPdf(reportViewer);
         }
     }
 }
