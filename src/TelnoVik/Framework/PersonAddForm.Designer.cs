@@ -136,7 +136,7 @@ namespace TelnoVik.Framework
         /// property is set and resumed at the end, inner ones before the form itself. New controls
         /// must be created, configured and parented inside that window.
         /// </summary>
-        private void InitializeComponent2()
+        private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             // The resource manager is used only to load the form icon by its resource key.

@@ -14,7 +14,7 @@ namespace TelnoVik.Framework
     {
 
         /// <summary>
-        /// Set in the constructor from id. It is still 0 while InitializeComponent2 runs, because
+        /// Set in the constructor from id. It is still 0 while InitializeComponent runs, because
         /// that call comes before the assignment.
         /// </summary>
         private int PersonId;
@@ -34,7 +34,7 @@ namespace TelnoVik.Framework
 
         /// <summary>
         /// Field initializers run before the constructor body. This list therefore already exists,
-        /// empty, when InitializeComponent2 runs.
+        /// empty, when InitializeComponent runs.
         /// </summary>
         private List<PersonRecord> PersonRecords = new List<PersonRecord>();
 
@@ -54,8 +54,8 @@ namespace TelnoVik.Framework
             //
             // Required for Windows Form Designer support
             //
-            InitializeComponent2();
-            // These assignments must stay after InitializeComponent2 only if control setup is
+            InitializeComponent();
+            // These assignments must stay after InitializeComponent only if control setup is
             // meant to see 0. Moving them above the call would let that setup read the real id and
             // gID.
             this.PersonId = id;

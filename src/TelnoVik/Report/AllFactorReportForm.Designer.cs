@@ -2,7 +2,7 @@ namespace TelnoVik.Report
 {
     public partial class AllFactorReportForm : ValdaLor.Forms.LocalForm
     {
-        private void InitializeComponent4()
+        private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AllFactorReportForm));

@@ -94,7 +94,7 @@ namespace TelnoVik.Report
 
         public AllFactorReportForm(DocTypes fm)
         {
-            InitializeComponent4();
+            InitializeComponent();
             ControlTools.SetFormFont(this);
 
             closeButton.Font = ControlTools.GetSoftwareFont();

@@ -14,7 +14,7 @@ namespace TelnoVik.Report
         /// Each field must be created in the block at the top before any later line sets its
         /// properties or attaches a handler.
         /// </summary>
-        private void InitializeComponent6()
+        private void InitializeComponent()
         {
             // The container is created first because the ToolTip below is built with it and is
             // disposed along with it.

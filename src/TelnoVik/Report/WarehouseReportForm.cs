@@ -91,7 +91,7 @@ namespace TelnoVik.Report
         private bool detailLevel2AscendingFlag = true;
         public WarehouseReportForm(ValdaLor.Code.DocTypes fm)
         {
-            InitializeComponent6();
+            InitializeComponent();
             ValdaLor.Classes.ControlTools.SetFormFont(this);
             closeButton.Font = ControlTools.GetSoftwareFont();
             summaryLayout.Font = DisplayData.SoftwareFont;

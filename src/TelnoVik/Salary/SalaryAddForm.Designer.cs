@@ -19,7 +19,7 @@ namespace TelnoVik.Salary
         /// is suspended first and resumed last, so the many Location, Size and Anchor settings in
         /// between do not each trigger a layout pass. It must run once, before the form is shown.
         /// </summary>
-        private void InitializeComponent7() {
+        private void InitializeComponent() {
             // The validator and the tool tip are created against this container rather than added
             // to a Controls collection, because they are extender components and not visible
             // controls.

@@ -113,7 +113,7 @@ namespace TelnoVik.Salary
 		#endregion
 		public SalaryAddForm(int id, string m)
 		{
-			InitializeComponent7();
+			InitializeComponent();
 			Utils.EditListViewCurrency(ref earningsList);
 			Utils.EditListViewCurrency(ref deductionsList);
 
