@@ -15,7 +15,7 @@ namespace TelnoVik.Report
 {
     public partial class WarehouseReportForm : LocalForm
     {
-        private void BuildReport2()
+        private void BuildSummaryReport()
         {
             int j = columnCheckList.CheckedItems.Count;  // ěĺĎÇÏ ęÒáÇ Ýíáĺ ĺÇí ĎÇÑÇí ÔÝÇÝíĘ ĚĺĘ äăÇíÔ
 

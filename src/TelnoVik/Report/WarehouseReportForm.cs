@@ -535,10 +535,10 @@ namespace TelnoVik.Report
 
         private void RunReport(object sender, System.EventArgs e)
         {
-            // Grouping index 0 runs BuildReport2 and every other choice runs BuildReport.
+            // Grouping index 0 runs BuildSummaryReport and every other choice runs BuildReport.
             if( groupingBox.SelectedIndex == 0 )
             {
-                BuildReport2();
+                BuildSummaryReport();
                 return;
             }
             BuildReport();
