@@ -415,7 +415,7 @@ namespace TelnoVik.Report
             this.closeButton.TabIndex = 27;
             this.closeButton.Text = "گزارشگیری :";
             this.closeButton.UseVisualStyleBackColor = true;
-            this.closeButton.Click += new System.EventHandler(this.OnReportTypeChanged2);
+            this.closeButton.Click += new System.EventHandler(this.RunReport);
             // 
             // statusStrip
             // 
@@ -694,7 +694,7 @@ namespace TelnoVik.Report
             this.refreshToolButton.Size = new System.Drawing.Size(60, 22);
             this.refreshToolButton.Text = "گزارش";
             this.refreshToolButton.ToolTipText = "تهیه گزارش";
-            this.refreshToolButton.Click += new System.EventHandler(this.OnReportTypeChanged2);
+            this.refreshToolButton.Click += new System.EventHandler(this.RunReport);
             // 
             // excelToolButton
             // 

@@ -492,7 +492,7 @@ namespace TelnoVik.Report
         {
             if (e.Control && e.KeyCode == Keys.R)
             {
-                OnReportTypeChanged2(sender, e);
+                RunReport(sender, e);
             }
             else if (e.Control && e.KeyCode == Keys.P)
             {

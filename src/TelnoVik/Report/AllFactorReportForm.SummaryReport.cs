@@ -119,7 +119,7 @@ namespace TelnoVik.Report
             this.reportBrowser.ShowPageSetupDialog();
         }
 
-        private void OnReportTypeChanged2(object sender, EventArgs e)
+        private void RunReport(object sender, EventArgs e)
         {
             if (this.reportTypeBox.SelectedIndex == 0)
             {
