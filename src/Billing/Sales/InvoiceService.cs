@@ -521,8 +521,8 @@ namespace Billing.Sales
                 // written.
                 if (SoftwareSetup.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Accounting || SoftwareSetup.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus)
                 {
-                    int personId = int.Parse(((DbDataReader)reader)[StringTable.StringTable.GetString2(844479089 ^ 844605779)].ToString());
-                    ((DbDataReader)reader).Close();
+                    int personId = int.Parse(reader[StringTable.StringTable.GetString2(844479089 ^ 844605779)].ToString());
+                    reader.Close();
                     double debt = GetPendingTax(personId);
                     // A negative tax value is turned into a positive amount owed. Zero or a
                     // positive value is shown as 0. For example, -250 becomes 250, and 120 becomes
