@@ -14,7 +14,7 @@ namespace TelnoVik.Report
     public partial class WarehouseReportForm : LocalForm
     {
         List<string> TextLines;
-        List<string[]> UfrTwRadknA;
+        List<string[]> reportRows;
         #region Furn
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.ToolStripButton exportButton;
@@ -91,7 +91,7 @@ namespace TelnoVik.Report
         private bool detailLevel2AscendingFlag = true;
         public WarehouseReportForm(ValdaLor.Code.DocTypes fm)
         {
-            InitializeComponent6();
+            InitializeComponent();
             ValdaLor.Classes.ControlTools.SetFormFont(this);
             closeButton.Font = ControlTools.GetSoftwareFont();
             summaryLayout.Font = DisplayData.SoftwareFont;
@@ -535,10 +535,10 @@ namespace TelnoVik.Report
 
         private void RunReport(object sender, System.EventArgs e)
         {
-            // Grouping index 0 runs BuildReport2 and every other choice runs BuildReport.
+            // Grouping index 0 runs BuildSummaryReport and every other choice runs BuildReport.
             if( groupingBox.SelectedIndex == 0 )
             {
-                BuildReport2();
+                BuildSummaryReport();
                 return;
             }
             BuildReport();
