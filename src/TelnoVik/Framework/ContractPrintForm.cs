@@ -133,7 +133,7 @@ namespace TelnoVik.Framework
             htmlContents = htmlContents.Replace("{#جمع_کل_فاکتور_قرارداد_انقضاء_ü#}",MyReader["FactorPriceExpiration"].ToString());
             htmlContents = htmlContents.Replace("{#تعداد_اقساط_قرارداد_انقضاء_ü#}",MyReader["PayCountExpiration"].ToString());
             htmlContents = htmlContents.Replace("{#مبلغ_کل_اقساط_قرارداد_انقضاء_ü#}",MyReader["PayMoneyExpiration"].ToString());
-            htmlContents = htmlContents.Replace("{#بازه_زمانی_قسط_قرارداد_انقضاء_ü#}",MyReader["PayMoneyExpiration"].ToString());
+            htmlContents = htmlContents.Replace("{#بازه_زمانی_قسط_قرارداد_انقضاء_ü#}",MyReader["PayTimerExpiration"].ToString());
             htmlContents = htmlContents.Replace("{#تاریخ_پایان_قرارداد_آغازین_ü#}",MyReader["DateTimeExpiration"].ToString());
             htmlContents = htmlContents.Replace("{#تاریخ_پایان_قرارداد_انقضاء_ü#}",MyReader["DateTimeExpirationExpiration"].ToString());
 
