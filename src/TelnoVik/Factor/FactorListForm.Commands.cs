@@ -88,12 +88,12 @@ namespace TelnoVik.Factor
                         break;
                     }
                 }
-                this.closeButton.Enabled = this.addButton.Enabled = this.flagButton.Enabled =
-                    this.addButton2.Enabled = this.refreshButton2.Enabled = true;
-                this.moveDownButton.Enabled = this.excelButton.Enabled = this.addButton3.Enabled =
+                this.deleteFactorButton.Enabled = this.editFactorButton.Enabled = this.flagButton.Enabled =
+                    this.printFactorButton.Enabled = this.rollPrintButton.Enabled = true;
+                this.documentPrintButton.Enabled = this.officialPrintButton.Enabled = this.storeDocumentButton.Enabled =
                     this.copyButton2.Enabled = true;
-                this.deleteButton2.Enabled = this.deleteSelectedButton.Enabled = this.detailsButton.Enabled =
-                    this.editButton.Enabled = this.copyButton.Enabled = true;
+                this.smsButton.Enabled = this.deleteSelectedButton.Enabled = this.postPrintButton.Enabled =
+                    this.financeButton.Enabled = this.profitReportButton.Enabled = true;
                 // These editions and pre-sale invoices keep every other button enabled but never
                 // allow editing.
                 if (SoftwareSetup.SelectedSoftware == Constants.Softwares.Factor ||
@@ -101,7 +101,7 @@ namespace TelnoVik.Factor
                     SoftwareSetup.SelectedSoftware == Constants.Softwares.Taxpayer ||
                     this.docType == DocTypes.PreSellFactor)
                 {
-                    this.editButton.Enabled = false;
+                    this.financeButton.Enabled = false;
                     return;
                 }
                 // The status is read only from the first selected row; when that status matches
@@ -110,18 +110,18 @@ namespace TelnoVik.Factor
                     (this.factorListView.SelectedItems[0].SubItems[statusColumn].Text == StringTable.StringTable.GetString2(2524) ||
                      this.factorListView.SelectedItems[0].SubItems[statusColumn].Text == StringTable.StringTable.GetString2(946632)))
                 {
-                    this.editButton.Enabled = false;
+                    this.financeButton.Enabled = false;
                     return;
                 }
             }
             else
             {
-                this.closeButton.Enabled = this.addButton.Enabled = this.flagButton.Enabled =
-                    this.addButton2.Enabled = this.refreshButton2.Enabled = false;
-                this.moveDownButton.Enabled = this.excelButton.Enabled = this.addButton3.Enabled =
+                this.deleteFactorButton.Enabled = this.editFactorButton.Enabled = this.flagButton.Enabled =
+                    this.printFactorButton.Enabled = this.rollPrintButton.Enabled = false;
+                this.documentPrintButton.Enabled = this.officialPrintButton.Enabled = this.storeDocumentButton.Enabled =
                     this.copyButton2.Enabled = false;
-                this.deleteButton2.Enabled = this.deleteSelectedButton.Enabled = this.detailsButton.Enabled =
-                    this.editButton.Enabled = this.copyButton.Enabled = false;
+                this.smsButton.Enabled = this.deleteSelectedButton.Enabled = this.postPrintButton.Enabled =
+                    this.financeButton.Enabled = this.profitReportButton.Enabled = false;
             }
         }
 
@@ -438,7 +438,7 @@ namespace TelnoVik.Factor
                         this.OnPrintClick(sender, e);
                     }
                 }
-                else if (e.Control && e.KeyCode == Keys.V && this.copyButton.Visible && !this.searchBox.Focused)
+                else if (e.Control && e.KeyCode == Keys.V && this.profitReportButton.Visible && !this.searchBox.Focused)
                 {
                     if (this.docType == DocTypes.SellFactor)
                     {

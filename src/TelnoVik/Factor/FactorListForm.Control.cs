@@ -202,18 +202,18 @@ namespace TelnoVik.Factor
 			this.itemCountLabel.Text = this.factorListView.Items.Count.ToString();
 			// Every action button stays disabled until a row is selected again, because the list
 			// was just rebuilt.
-			this.closeButton.Enabled = this.addButton.Enabled = this.flagButton.Enabled = this.addButton2.Enabled = this.refreshButton2.Enabled = false;
-			this.moveDownButton.Enabled = this.excelButton.Enabled = this.addButton3.Enabled = this.copyButton2.Enabled = false;
-			this.deleteButton2.Enabled = this.deleteButton.Enabled = this.detailsButton.Enabled = this.editButton.Enabled = this.copyButton.Enabled = false;
+			this.deleteFactorButton.Enabled = this.editFactorButton.Enabled = this.flagButton.Enabled = this.printFactorButton.Enabled = this.rollPrintButton.Enabled = false;
+			this.documentPrintButton.Enabled = this.officialPrintButton.Enabled = this.storeDocumentButton.Enabled = this.copyButton2.Enabled = false;
+			this.smsButton.Enabled = this.toolbarToggleButton.Enabled = this.postPrintButton.Enabled = this.financeButton.Enabled = this.profitReportButton.Enabled = false;
 			this.factorListView.Visible = true;
 			// A SearchCount of zero turns the row-limit indicator off.
 			if (Utils.DisplayData.SearchCount > 0 && this.allItems.Count > Utils.DisplayData.SearchCount)
 			{
-				this.typeFilterLabel.Visible = this.attachButton.Visible = true;
+				this.typeFilterLabel.Visible = this.searchButton.Visible = true;
 			}
 			else
 			{
-				this.typeFilterLabel.Visible = this.attachButton.Visible = false;
+				this.typeFilterLabel.Visible = this.searchButton.Visible = false;
 			}
 			// The search is applied again over allItems so a filter that is already typed still
 			// holds after the reload.

@@ -16,8 +16,8 @@ namespace TelnoVik.Factor
         {
             components = new System.ComponentModel.Container();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FactorListForm));
-            this.deleteButton2 = new System.Windows.Forms.ToolStripButton();
-            this.addButton3 = new System.Windows.Forms.ToolStripButton();
+            this.smsButton = new System.Windows.Forms.ToolStripButton();
+            this.storeDocumentButton = new System.Windows.Forms.ToolStripButton();
             this.deleteSelectedButton = new System.Windows.Forms.ToolStripButton();
             this.settingsButton2 = new System.Windows.Forms.ToolStripButton();
             factorListView = new System.Windows.Forms.ListView();
@@ -45,7 +45,7 @@ namespace TelnoVik.Factor
             filterToolStrip = new System.Windows.Forms.ToolStrip();
             searchLabel = new System.Windows.Forms.ToolStripLabel();
             searchBox = new System.Windows.Forms.ToolStripTextBox();
-            attachButton = new System.Windows.Forms.ToolStripButton();
+            searchButton = new System.Windows.Forms.ToolStripButton();
             typeFilterLabel = new System.Windows.Forms.ToolStripLabel();
             typeFilterBox = new System.Windows.Forms.ToolStripComboBox();
             fromLabel = new System.Windows.Forms.ToolStripLabel();
@@ -55,49 +55,49 @@ namespace TelnoVik.Factor
             typeLabel = new System.Windows.Forms.ToolStripLabel();
             datePresetCombo = new System.Windows.Forms.ToolStripComboBox();
             refreshButton = new System.Windows.Forms.ToolStripButton();
-            deleteButton = new System.Windows.Forms.ToolStripButton();
-            sortButton = new System.Windows.Forms.ToolStripButton();
+            toolbarToggleButton = new System.Windows.Forms.ToolStripButton();
+            autoSizeButton = new System.Windows.Forms.ToolStripButton();
             settingsButton = new System.Windows.Forms.ToolStripButton();
             flagButton = new System.Windows.Forms.ToolStripButton();
             filterToolStrip2 = new System.Windows.Forms.ToolStrip();
             newButton = new System.Windows.Forms.ToolStripButton();
-            addButton = new System.Windows.Forms.ToolStripButton();
-            closeButton = new System.Windows.Forms.ToolStripButton();
-            addButton2 = new System.Windows.Forms.ToolStripButton();
-            refreshButton2 = new System.Windows.Forms.ToolStripButton();
-            excelButton = new System.Windows.Forms.ToolStripButton();
-            moveDownButton = new System.Windows.Forms.ToolStripButton();
+            editFactorButton = new System.Windows.Forms.ToolStripButton();
+            deleteFactorButton = new System.Windows.Forms.ToolStripButton();
+            printFactorButton = new System.Windows.Forms.ToolStripButton();
+            rollPrintButton = new System.Windows.Forms.ToolStripButton();
+            officialPrintButton = new System.Windows.Forms.ToolStripButton();
+            documentPrintButton = new System.Windows.Forms.ToolStripButton();
             copyButton2 = new System.Windows.Forms.ToolStripButton();
-            detailsButton = new System.Windows.Forms.ToolStripButton();
-            editButton = new System.Windows.Forms.ToolStripButton();
-            copyButton = new System.Windows.Forms.ToolStripButton();
+            postPrintButton = new System.Windows.Forms.ToolStripButton();
+            financeButton = new System.Windows.Forms.ToolStripButton();
+            profitReportButton = new System.Windows.Forms.ToolStripButton();
             extraButton = new System.Windows.Forms.ToolStripButton();
             ((System.Windows.Forms.Control)statusStrip).SuspendLayout();
             ((System.Windows.Forms.Control)filterToolStrip).SuspendLayout();
             ((System.Windows.Forms.Control)filterToolStrip2).SuspendLayout();
             base.SuspendLayout();
-            // deleteButton2
-            ((System.Windows.Forms.ToolStripItem)deleteButton2).Enabled = false;
-            ((System.Windows.Forms.ToolStripItem)deleteButton2).Image = TelnoVik.Properties.Resources.FolderSMS_48;
-            ((System.Windows.Forms.ToolStripItem)deleteButton2).ImageScaling = ToolStripItemImageScaling.None;
-            ((System.Windows.Forms.ToolStripItem)deleteButton2).ImageTransparentColor = Color.Magenta;
-            ((System.Windows.Forms.ToolStripItem)deleteButton2).Name = StringTable.StringTable.GetString2(unchecked(-1482147772 - 641397732) ^ -2124381742);
-            ((System.Windows.Forms.ToolStripItem)deleteButton2).Size = new Size(75, 66);
-            ((System.Windows.Forms.ToolStripItem)deleteButton2).Text = StringTable.StringTable.GetString2(-1441687334 << 5 ^ 1111160778);
-            ((System.Windows.Forms.ToolStripItem)deleteButton2).TextImageRelation = TextImageRelation.ImageAboveText;
-            ((System.Windows.Forms.ToolStripItem)deleteButton2).ToolTipText = StringTable.StringTable.GetString2(unchecked(1198918779 - 2044381714) ^ -845772877);
-            ((System.Windows.Forms.ToolStripItem)deleteButton2).Click += new EventHandler(SendFactorSms);
-            // addButton3
-            ((System.Windows.Forms.ToolStripItem)addButton3).Enabled = false;
-            ((System.Windows.Forms.ToolStripItem)addButton3).Image = TelnoVik.Properties.Resources.FolderUp_48;
-            ((System.Windows.Forms.ToolStripItem)addButton3).ImageScaling = ToolStripItemImageScaling.None;
-            ((System.Windows.Forms.ToolStripItem)addButton3).ImageTransparentColor = Color.Magenta;
-            ((System.Windows.Forms.ToolStripItem)addButton3).Name = StringTable.StringTable.GetString2(1297863508 ^ 1296138272);
-            ((System.Windows.Forms.ToolStripItem)addButton3).Size = new Size(103, 66);
-            ((System.Windows.Forms.ToolStripItem)addButton3).Text = StringTable.StringTable.GetString2(-699391404 ^ -698527954);
-            ((System.Windows.Forms.ToolStripItem)addButton3).TextImageRelation = TextImageRelation.ImageAboveText;
-            ((System.Windows.Forms.ToolStripItem)addButton3).ToolTipText = StringTable.StringTable.GetString2(-1601749776 ^ -1361259728 ^ 240550502);
-            ((System.Windows.Forms.ToolStripItem)addButton3).Click += new EventHandler(EditSelectedFactor);
+            // smsButton
+            ((System.Windows.Forms.ToolStripItem)smsButton).Enabled = false;
+            ((System.Windows.Forms.ToolStripItem)smsButton).Image = TelnoVik.Properties.Resources.FolderSMS_48;
+            ((System.Windows.Forms.ToolStripItem)smsButton).ImageScaling = ToolStripItemImageScaling.None;
+            ((System.Windows.Forms.ToolStripItem)smsButton).ImageTransparentColor = Color.Magenta;
+            ((System.Windows.Forms.ToolStripItem)smsButton).Name = StringTable.StringTable.GetString2(unchecked(-1482147772 - 641397732) ^ -2124381742);
+            ((System.Windows.Forms.ToolStripItem)smsButton).Size = new Size(75, 66);
+            ((System.Windows.Forms.ToolStripItem)smsButton).Text = StringTable.StringTable.GetString2(-1441687334 << 5 ^ 1111160778);
+            ((System.Windows.Forms.ToolStripItem)smsButton).TextImageRelation = TextImageRelation.ImageAboveText;
+            ((System.Windows.Forms.ToolStripItem)smsButton).ToolTipText = StringTable.StringTable.GetString2(unchecked(1198918779 - 2044381714) ^ -845772877);
+            ((System.Windows.Forms.ToolStripItem)smsButton).Click += new EventHandler(SendFactorSms);
+            // storeDocumentButton
+            ((System.Windows.Forms.ToolStripItem)storeDocumentButton).Enabled = false;
+            ((System.Windows.Forms.ToolStripItem)storeDocumentButton).Image = TelnoVik.Properties.Resources.FolderUp_48;
+            ((System.Windows.Forms.ToolStripItem)storeDocumentButton).ImageScaling = ToolStripItemImageScaling.None;
+            ((System.Windows.Forms.ToolStripItem)storeDocumentButton).ImageTransparentColor = Color.Magenta;
+            ((System.Windows.Forms.ToolStripItem)storeDocumentButton).Name = StringTable.StringTable.GetString2(1297863508 ^ 1296138272);
+            ((System.Windows.Forms.ToolStripItem)storeDocumentButton).Size = new Size(103, 66);
+            ((System.Windows.Forms.ToolStripItem)storeDocumentButton).Text = StringTable.StringTable.GetString2(-699391404 ^ -698527954);
+            ((System.Windows.Forms.ToolStripItem)storeDocumentButton).TextImageRelation = TextImageRelation.ImageAboveText;
+            ((System.Windows.Forms.ToolStripItem)storeDocumentButton).ToolTipText = StringTable.StringTable.GetString2(-1601749776 ^ -1361259728 ^ 240550502);
+            ((System.Windows.Forms.ToolStripItem)storeDocumentButton).Click += new EventHandler(EditSelectedFactor);
             // deleteSelectedButton
             ((System.Windows.Forms.ToolStripItem)deleteSelectedButton).Enabled = false;
             ((System.Windows.Forms.ToolStripItem)deleteSelectedButton).Image = TelnoVik.Properties.Resources.FolderUp_48;
@@ -230,7 +230,7 @@ namespace TelnoVik.Factor
             filterToolStrip.Items.AddRange(new ToolStripItem[] {
             searchLabel,
             searchBox,
-            attachButton,
+            searchButton,
             typeFilterLabel,
             typeFilterBox,
             fromLabel,
@@ -240,8 +240,8 @@ namespace TelnoVik.Factor
             typeLabel,
             datePresetCombo,
             refreshButton,
-            deleteButton,
-            sortButton,
+            toolbarToggleButton,
+            autoSizeButton,
             settingsButton,
             flagButton});
             ((System.Windows.Forms.Control)filterToolStrip).Location = new Point(0, 69);
@@ -260,14 +260,14 @@ namespace TelnoVik.Factor
             ((System.Windows.Forms.ToolStripItem)searchBox).Name = StringTable.StringTable.GetString2(206248768 ^ 205980686);
             ((System.Windows.Forms.ToolStripItem)searchBox).Size = new Size(100, 25);
             ((System.Windows.Forms.ToolStripItem)searchBox).TextChanged += new EventHandler(OnRefreshTick);
-            // attachButton
-            ((System.Windows.Forms.ToolStripItem)attachButton).Image = TelnoVik.Properties.Resources.Search_16;
-            ((System.Windows.Forms.ToolStripItem)attachButton).ImageTransparentColor = Color.Magenta;
-            ((System.Windows.Forms.ToolStripItem)attachButton).Name = StringTable.StringTable.GetString2(-1239388477 ^ -1238601305);
-            ((System.Windows.Forms.ToolStripItem)attachButton).Size = new Size(65, 22);
-            ((System.Windows.Forms.ToolStripItem)attachButton).Text = StringTable.StringTable.GetString2(206248768 ^ 205980730);
-            ((System.Windows.Forms.ToolStripItem)attachButton).Visible = false;
-            ((System.Windows.Forms.ToolStripItem)attachButton).Click += new EventHandler(toolStripTxtSearch_TextChanged);
+            // searchButton
+            ((System.Windows.Forms.ToolStripItem)searchButton).Image = TelnoVik.Properties.Resources.Search_16;
+            ((System.Windows.Forms.ToolStripItem)searchButton).ImageTransparentColor = Color.Magenta;
+            ((System.Windows.Forms.ToolStripItem)searchButton).Name = StringTable.StringTable.GetString2(-1239388477 ^ -1238601305);
+            ((System.Windows.Forms.ToolStripItem)searchButton).Size = new Size(65, 22);
+            ((System.Windows.Forms.ToolStripItem)searchButton).Text = StringTable.StringTable.GetString2(206248768 ^ 205980730);
+            ((System.Windows.Forms.ToolStripItem)searchButton).Visible = false;
+            ((System.Windows.Forms.ToolStripItem)searchButton).Click += new EventHandler(toolStripTxtSearch_TextChanged);
             // typeFilterLabel
             ((System.Windows.Forms.ToolStripItem)typeFilterLabel).Name = StringTable.StringTable.GetString2(872718484 ^ 872988444);
             ((System.Windows.Forms.ToolStripItem)typeFilterLabel).Size = new Size(20, 22);
@@ -341,25 +341,25 @@ namespace TelnoVik.Factor
             ((System.Windows.Forms.ToolStripItem)refreshButton).Text = StringTable.StringTable.GetString2(973781915 ^ 973511581);
             ((System.Windows.Forms.ToolStripItem)refreshButton).ToolTipText = StringTable.StringTable.GetString2(unchecked(1171175830 - -1366863289) ^ -1756674195);
             ((System.Windows.Forms.ToolStripItem)refreshButton).Click += new EventHandler(ClearSearchClick);
-            // deleteButton
-            ((System.Windows.Forms.ToolStripItem)deleteButton).Alignment = ToolStripItemAlignment.Right;
-            ((System.Windows.Forms.ToolStripItem)deleteButton).DisplayStyle = ToolStripItemDisplayStyle.Image;
-            ((System.Windows.Forms.ToolStripItem)deleteButton).Image = TelnoVik.Properties.Resources.up_1_16;
-            ((System.Windows.Forms.ToolStripItem)deleteButton).ImageScaling = ToolStripItemImageScaling.None;
-            ((System.Windows.Forms.ToolStripItem)deleteButton).ImageTransparentColor = Color.Magenta;
-            ((System.Windows.Forms.ToolStripItem)deleteButton).Name = StringTable.StringTable.GetString2(-1161429406 >> 1 ^ -580303523);
-            ((System.Windows.Forms.ToolStripItem)deleteButton).Size = new Size(23, 22);
-            ((System.Windows.Forms.ToolStripItem)deleteButton).Click += new EventHandler(OnToggleFilterClick);
-            // sortButton
-            ((System.Windows.Forms.ToolStripItem)sortButton).Alignment = ToolStripItemAlignment.Right;
-            ((System.Windows.Forms.ToolStripItem)sortButton).DisplayStyle = ToolStripItemDisplayStyle.Image;
-            ((System.Windows.Forms.ToolStripItem)sortButton).Image = TelnoVik.Properties.Resources.Resize_16;
-            ((System.Windows.Forms.ToolStripItem)sortButton).ImageScaling = ToolStripItemImageScaling.None;
-            ((System.Windows.Forms.ToolStripItem)sortButton).ImageTransparentColor = Color.Magenta;
-            ((System.Windows.Forms.ToolStripItem)sortButton).Name = StringTable.StringTable.GetString2(unchecked(-381207570 - -1736924280) ^ 1354938414);
-            ((System.Windows.Forms.ToolStripItem)sortButton).Size = new Size(23, 22);
-            ((System.Windows.Forms.ToolStripItem)sortButton).Text = StringTable.StringTable.GetString2(1320919480 ^ 1320652554);
-            ((System.Windows.Forms.ToolStripItem)sortButton).Click += new EventHandler(OnAutoSizeClick);
+            // toolbarToggleButton
+            ((System.Windows.Forms.ToolStripItem)toolbarToggleButton).Alignment = ToolStripItemAlignment.Right;
+            ((System.Windows.Forms.ToolStripItem)toolbarToggleButton).DisplayStyle = ToolStripItemDisplayStyle.Image;
+            ((System.Windows.Forms.ToolStripItem)toolbarToggleButton).Image = TelnoVik.Properties.Resources.up_1_16;
+            ((System.Windows.Forms.ToolStripItem)toolbarToggleButton).ImageScaling = ToolStripItemImageScaling.None;
+            ((System.Windows.Forms.ToolStripItem)toolbarToggleButton).ImageTransparentColor = Color.Magenta;
+            ((System.Windows.Forms.ToolStripItem)toolbarToggleButton).Name = StringTable.StringTable.GetString2(-1161429406 >> 1 ^ -580303523);
+            ((System.Windows.Forms.ToolStripItem)toolbarToggleButton).Size = new Size(23, 22);
+            ((System.Windows.Forms.ToolStripItem)toolbarToggleButton).Click += new EventHandler(OnToggleFilterClick);
+            // autoSizeButton
+            ((System.Windows.Forms.ToolStripItem)autoSizeButton).Alignment = ToolStripItemAlignment.Right;
+            ((System.Windows.Forms.ToolStripItem)autoSizeButton).DisplayStyle = ToolStripItemDisplayStyle.Image;
+            ((System.Windows.Forms.ToolStripItem)autoSizeButton).Image = TelnoVik.Properties.Resources.Resize_16;
+            ((System.Windows.Forms.ToolStripItem)autoSizeButton).ImageScaling = ToolStripItemImageScaling.None;
+            ((System.Windows.Forms.ToolStripItem)autoSizeButton).ImageTransparentColor = Color.Magenta;
+            ((System.Windows.Forms.ToolStripItem)autoSizeButton).Name = StringTable.StringTable.GetString2(unchecked(-381207570 - -1736924280) ^ 1354938414);
+            ((System.Windows.Forms.ToolStripItem)autoSizeButton).Size = new Size(23, 22);
+            ((System.Windows.Forms.ToolStripItem)autoSizeButton).Text = StringTable.StringTable.GetString2(1320919480 ^ 1320652554);
+            ((System.Windows.Forms.ToolStripItem)autoSizeButton).Click += new EventHandler(OnAutoSizeClick);
             // settingsButton
             ((System.Windows.Forms.ToolStripItem)settingsButton).Alignment = ToolStripItemAlignment.Right;
             ((System.Windows.Forms.ToolStripItem)settingsButton).DisplayStyle = ToolStripItemDisplayStyle.Image;
@@ -386,20 +386,20 @@ namespace TelnoVik.Factor
             filterToolStrip2.ImageScalingSize = new Size(48, 48);
             filterToolStrip2.Items.AddRange(new ToolStripItem[] {
             newButton,
-            addButton,
-            closeButton,
-            addButton2,
-            refreshButton2,
-            excelButton,
-            moveDownButton,
+            editFactorButton,
+            deleteFactorButton,
+            printFactorButton,
+            rollPrintButton,
+            officialPrintButton,
+            documentPrintButton,
             copyButton2,
-            deleteButton2,
-            addButton3,
+            smsButton,
+            storeDocumentButton,
             deleteSelectedButton,
             settingsButton2,
-            detailsButton,
-            editButton,
-            copyButton,
+            postPrintButton,
+            financeButton,
+            profitReportButton,
             extraButton});
             ((System.Windows.Forms.Control)filterToolStrip2).Location = new Point(0, 0);
             ((System.Windows.Forms.Control)filterToolStrip2).Name = StringTable.StringTable.GetString2(-144061167 ^ -144081659);
@@ -416,72 +416,72 @@ namespace TelnoVik.Factor
             ((System.Windows.Forms.ToolStripItem)newButton).TextImageRelation = TextImageRelation.ImageAboveText;
             ((System.Windows.Forms.ToolStripItem)newButton).ToolTipText = StringTable.StringTable.GetString2(1916253098 ^ 1916509596);
             ((System.Windows.Forms.ToolStripItem)newButton).Click += new EventHandler(AddFactorClick);
-            // addButton
-            ((System.Windows.Forms.ToolStripItem)addButton).Enabled = false;
-            ((System.Windows.Forms.ToolStripItem)addButton).Image = TelnoVik.Properties.Resources.FolderEdit_48;
-            ((System.Windows.Forms.ToolStripItem)addButton).ImageScaling = ToolStripItemImageScaling.None;
-            ((System.Windows.Forms.ToolStripItem)addButton).ImageTransparentColor = Color.Magenta;
-            ((System.Windows.Forms.ToolStripItem)addButton).Name = StringTable.StringTable.GetString2(1314539880 ^ 1314285372);
-            ((System.Windows.Forms.ToolStripItem)addButton).Size = new Size(52, 66);
-            ((System.Windows.Forms.ToolStripItem)addButton).Text = StringTable.StringTable.GetString2(-1073899485 ^ -1074333743);
-            ((System.Windows.Forms.ToolStripItem)addButton).TextImageRelation = TextImageRelation.ImageAboveText;
-            ((System.Windows.Forms.ToolStripItem)addButton).ToolTipText = StringTable.StringTable.GetString2(~1745065628 ^ -1745860835);
-            ((System.Windows.Forms.ToolStripItem)addButton).Click += new EventHandler(EditFactorClick);
-            // closeButton
-            ((System.Windows.Forms.ToolStripItem)closeButton).Enabled = false;
-            ((System.Windows.Forms.ToolStripItem)closeButton).Image = TelnoVik.Properties.Resources.FolderDelete_48;
-            ((System.Windows.Forms.ToolStripItem)closeButton).ImageScaling = ToolStripItemImageScaling.None;
-            ((System.Windows.Forms.ToolStripItem)closeButton).ImageTransparentColor = Color.Magenta;
-            ((System.Windows.Forms.ToolStripItem)closeButton).Name = StringTable.StringTable.GetString2(-1006833710 ^ -1007628978);
-            ((System.Windows.Forms.ToolStripItem)closeButton).Size = new Size(52, 66);
-            ((System.Windows.Forms.ToolStripItem)closeButton).Text = StringTable.StringTable.GetString2(1314539880 ^ 1313945962);
-            ((System.Windows.Forms.ToolStripItem)closeButton).TextImageRelation = TextImageRelation.ImageAboveText;
-            ((System.Windows.Forms.ToolStripItem)closeButton).ToolTipText = StringTable.StringTable.GetString2(-566376396 ^ -567153922);
-            ((System.Windows.Forms.ToolStripItem)closeButton).Click += new EventHandler(DeleteFactorClick);
-            // addButton2
-            ((System.Windows.Forms.ToolStripItem)addButton2).Enabled = false;
-            ((System.Windows.Forms.ToolStripItem)addButton2).Image = TelnoVik.Properties.Resources.FolderPrint_48;
-            ((System.Windows.Forms.ToolStripItem)addButton2).ImageScaling = ToolStripItemImageScaling.None;
-            ((System.Windows.Forms.ToolStripItem)addButton2).ImageTransparentColor = Color.Magenta;
-            ((System.Windows.Forms.ToolStripItem)addButton2).Name = StringTable.StringTable.GetString2(718239629 ^ 717472011);
-            ((System.Windows.Forms.ToolStripItem)addButton2).Size = new Size(52, 66);
-            ((System.Windows.Forms.ToolStripItem)addButton2).Text = StringTable.StringTable.GetString2(7287340 ^ 6522014);
-            ((System.Windows.Forms.ToolStripItem)addButton2).TextImageRelation = TextImageRelation.ImageAboveText;
-            ((System.Windows.Forms.ToolStripItem)addButton2).ToolTipText = StringTable.StringTable.GetString2(867080685 ^ 866266961);
-            ((System.Windows.Forms.ToolStripItem)addButton2).Click += new EventHandler(PrintFactorClick);
-            // refreshButton2
-            ((System.Windows.Forms.ToolStripItem)refreshButton2).Enabled = false;
-            ((System.Windows.Forms.ToolStripItem)refreshButton2).Image = TelnoVik.Properties.Resources.FolderFishPrint_48;
-            ((System.Windows.Forms.ToolStripItem)refreshButton2).ImageScaling = ToolStripItemImageScaling.None;
-            ((System.Windows.Forms.ToolStripItem)refreshButton2).ImageTransparentColor = Color.Magenta;
-            ((System.Windows.Forms.ToolStripItem)refreshButton2).Name = StringTable.StringTable.GetString2(872718484 ^ 873057358);
-            ((System.Windows.Forms.ToolStripItem)refreshButton2).Size = new Size(72, 66);
-            ((System.Windows.Forms.ToolStripItem)refreshButton2).Text = StringTable.StringTable.GetString2(341681863 ^ 340839369);
-            ((System.Windows.Forms.ToolStripItem)refreshButton2).TextImageRelation = TextImageRelation.ImageAboveText;
-            ((System.Windows.Forms.ToolStripItem)refreshButton2).ToolTipText = StringTable.StringTable.GetString2(1257761383 ^ 1257932609);
-            ((System.Windows.Forms.ToolStripItem)refreshButton2).Click += new EventHandler(PrintFactorCopyClick);
-            // excelButton
-            ((System.Windows.Forms.ToolStripItem)excelButton).Enabled = false;
-            ((System.Windows.Forms.ToolStripItem)excelButton).Image = TelnoVik.Properties.Resources.FolderPrintOrange_48;
-            ((System.Windows.Forms.ToolStripItem)excelButton).ImageScaling = ToolStripItemImageScaling.None;
-            ((System.Windows.Forms.ToolStripItem)excelButton).ImageTransparentColor = Color.Magenta;
-            ((System.Windows.Forms.ToolStripItem)excelButton).Name = StringTable.StringTable.GetString2(-1006833710 ^ -1007516118);
-            ((System.Windows.Forms.ToolStripItem)excelButton).Size = new Size(78, 66);
-            ((System.Windows.Forms.ToolStripItem)excelButton).Text = StringTable.StringTable.GetString2(-702945589 ^ -702948823);
-            ((System.Windows.Forms.ToolStripItem)excelButton).TextImageRelation = TextImageRelation.ImageAboveText;
-            ((System.Windows.Forms.ToolStripItem)excelButton).ToolTipText = StringTable.StringTable.GetString2(-395201980 << 6 ^ 477544988);
-            ((System.Windows.Forms.ToolStripItem)excelButton).Click += new EventHandler(PrintFactorPreview);
-            // moveDownButton
-            ((System.Windows.Forms.ToolStripItem)moveDownButton).Enabled = false;
-            ((System.Windows.Forms.ToolStripItem)moveDownButton).Image = TelnoVik.Properties.Resources.FolderPrintGreen_48;
-            ((System.Windows.Forms.ToolStripItem)moveDownButton).ImageScaling = ToolStripItemImageScaling.None;
-            ((System.Windows.Forms.ToolStripItem)moveDownButton).ImageTransparentColor = Color.Magenta;
-            ((System.Windows.Forms.ToolStripItem)moveDownButton).Name = StringTable.StringTable.GetString2(1409158987 ^ 1407830045);
-            ((System.Windows.Forms.ToolStripItem)moveDownButton).Size = new Size(60, 66);
-            ((System.Windows.Forms.ToolStripItem)moveDownButton).Text = StringTable.StringTable.GetString2(1051817594 << 4 ^ -352280536);
-            ((System.Windows.Forms.ToolStripItem)moveDownButton).TextImageRelation = TextImageRelation.ImageAboveText;
-            ((System.Windows.Forms.ToolStripItem)moveDownButton).ToolTipText = StringTable.StringTable.GetString2(1474545509 ^ -936097339 ^ -1613898256);
-            ((System.Windows.Forms.ToolStripItem)moveDownButton).Click += new EventHandler(PrintDocument);
+            // editFactorButton
+            ((System.Windows.Forms.ToolStripItem)editFactorButton).Enabled = false;
+            ((System.Windows.Forms.ToolStripItem)editFactorButton).Image = TelnoVik.Properties.Resources.FolderEdit_48;
+            ((System.Windows.Forms.ToolStripItem)editFactorButton).ImageScaling = ToolStripItemImageScaling.None;
+            ((System.Windows.Forms.ToolStripItem)editFactorButton).ImageTransparentColor = Color.Magenta;
+            ((System.Windows.Forms.ToolStripItem)editFactorButton).Name = StringTable.StringTable.GetString2(1314539880 ^ 1314285372);
+            ((System.Windows.Forms.ToolStripItem)editFactorButton).Size = new Size(52, 66);
+            ((System.Windows.Forms.ToolStripItem)editFactorButton).Text = StringTable.StringTable.GetString2(-1073899485 ^ -1074333743);
+            ((System.Windows.Forms.ToolStripItem)editFactorButton).TextImageRelation = TextImageRelation.ImageAboveText;
+            ((System.Windows.Forms.ToolStripItem)editFactorButton).ToolTipText = StringTable.StringTable.GetString2(~1745065628 ^ -1745860835);
+            ((System.Windows.Forms.ToolStripItem)editFactorButton).Click += new EventHandler(EditFactorClick);
+            // deleteFactorButton
+            ((System.Windows.Forms.ToolStripItem)deleteFactorButton).Enabled = false;
+            ((System.Windows.Forms.ToolStripItem)deleteFactorButton).Image = TelnoVik.Properties.Resources.FolderDelete_48;
+            ((System.Windows.Forms.ToolStripItem)deleteFactorButton).ImageScaling = ToolStripItemImageScaling.None;
+            ((System.Windows.Forms.ToolStripItem)deleteFactorButton).ImageTransparentColor = Color.Magenta;
+            ((System.Windows.Forms.ToolStripItem)deleteFactorButton).Name = StringTable.StringTable.GetString2(-1006833710 ^ -1007628978);
+            ((System.Windows.Forms.ToolStripItem)deleteFactorButton).Size = new Size(52, 66);
+            ((System.Windows.Forms.ToolStripItem)deleteFactorButton).Text = StringTable.StringTable.GetString2(1314539880 ^ 1313945962);
+            ((System.Windows.Forms.ToolStripItem)deleteFactorButton).TextImageRelation = TextImageRelation.ImageAboveText;
+            ((System.Windows.Forms.ToolStripItem)deleteFactorButton).ToolTipText = StringTable.StringTable.GetString2(-566376396 ^ -567153922);
+            ((System.Windows.Forms.ToolStripItem)deleteFactorButton).Click += new EventHandler(DeleteFactorClick);
+            // printFactorButton
+            ((System.Windows.Forms.ToolStripItem)printFactorButton).Enabled = false;
+            ((System.Windows.Forms.ToolStripItem)printFactorButton).Image = TelnoVik.Properties.Resources.FolderPrint_48;
+            ((System.Windows.Forms.ToolStripItem)printFactorButton).ImageScaling = ToolStripItemImageScaling.None;
+            ((System.Windows.Forms.ToolStripItem)printFactorButton).ImageTransparentColor = Color.Magenta;
+            ((System.Windows.Forms.ToolStripItem)printFactorButton).Name = StringTable.StringTable.GetString2(718239629 ^ 717472011);
+            ((System.Windows.Forms.ToolStripItem)printFactorButton).Size = new Size(52, 66);
+            ((System.Windows.Forms.ToolStripItem)printFactorButton).Text = StringTable.StringTable.GetString2(7287340 ^ 6522014);
+            ((System.Windows.Forms.ToolStripItem)printFactorButton).TextImageRelation = TextImageRelation.ImageAboveText;
+            ((System.Windows.Forms.ToolStripItem)printFactorButton).ToolTipText = StringTable.StringTable.GetString2(867080685 ^ 866266961);
+            ((System.Windows.Forms.ToolStripItem)printFactorButton).Click += new EventHandler(PrintFactorClick);
+            // rollPrintButton
+            ((System.Windows.Forms.ToolStripItem)rollPrintButton).Enabled = false;
+            ((System.Windows.Forms.ToolStripItem)rollPrintButton).Image = TelnoVik.Properties.Resources.FolderFishPrint_48;
+            ((System.Windows.Forms.ToolStripItem)rollPrintButton).ImageScaling = ToolStripItemImageScaling.None;
+            ((System.Windows.Forms.ToolStripItem)rollPrintButton).ImageTransparentColor = Color.Magenta;
+            ((System.Windows.Forms.ToolStripItem)rollPrintButton).Name = StringTable.StringTable.GetString2(872718484 ^ 873057358);
+            ((System.Windows.Forms.ToolStripItem)rollPrintButton).Size = new Size(72, 66);
+            ((System.Windows.Forms.ToolStripItem)rollPrintButton).Text = StringTable.StringTable.GetString2(341681863 ^ 340839369);
+            ((System.Windows.Forms.ToolStripItem)rollPrintButton).TextImageRelation = TextImageRelation.ImageAboveText;
+            ((System.Windows.Forms.ToolStripItem)rollPrintButton).ToolTipText = StringTable.StringTable.GetString2(1257761383 ^ 1257932609);
+            ((System.Windows.Forms.ToolStripItem)rollPrintButton).Click += new EventHandler(PrintFactorCopyClick);
+            // officialPrintButton
+            ((System.Windows.Forms.ToolStripItem)officialPrintButton).Enabled = false;
+            ((System.Windows.Forms.ToolStripItem)officialPrintButton).Image = TelnoVik.Properties.Resources.FolderPrintOrange_48;
+            ((System.Windows.Forms.ToolStripItem)officialPrintButton).ImageScaling = ToolStripItemImageScaling.None;
+            ((System.Windows.Forms.ToolStripItem)officialPrintButton).ImageTransparentColor = Color.Magenta;
+            ((System.Windows.Forms.ToolStripItem)officialPrintButton).Name = StringTable.StringTable.GetString2(-1006833710 ^ -1007516118);
+            ((System.Windows.Forms.ToolStripItem)officialPrintButton).Size = new Size(78, 66);
+            ((System.Windows.Forms.ToolStripItem)officialPrintButton).Text = StringTable.StringTable.GetString2(-702945589 ^ -702948823);
+            ((System.Windows.Forms.ToolStripItem)officialPrintButton).TextImageRelation = TextImageRelation.ImageAboveText;
+            ((System.Windows.Forms.ToolStripItem)officialPrintButton).ToolTipText = StringTable.StringTable.GetString2(-395201980 << 6 ^ 477544988);
+            ((System.Windows.Forms.ToolStripItem)officialPrintButton).Click += new EventHandler(PrintFactorPreview);
+            // documentPrintButton
+            ((System.Windows.Forms.ToolStripItem)documentPrintButton).Enabled = false;
+            ((System.Windows.Forms.ToolStripItem)documentPrintButton).Image = TelnoVik.Properties.Resources.FolderPrintGreen_48;
+            ((System.Windows.Forms.ToolStripItem)documentPrintButton).ImageScaling = ToolStripItemImageScaling.None;
+            ((System.Windows.Forms.ToolStripItem)documentPrintButton).ImageTransparentColor = Color.Magenta;
+            ((System.Windows.Forms.ToolStripItem)documentPrintButton).Name = StringTable.StringTable.GetString2(1409158987 ^ 1407830045);
+            ((System.Windows.Forms.ToolStripItem)documentPrintButton).Size = new Size(60, 66);
+            ((System.Windows.Forms.ToolStripItem)documentPrintButton).Text = StringTable.StringTable.GetString2(1051817594 << 4 ^ -352280536);
+            ((System.Windows.Forms.ToolStripItem)documentPrintButton).TextImageRelation = TextImageRelation.ImageAboveText;
+            ((System.Windows.Forms.ToolStripItem)documentPrintButton).ToolTipText = StringTable.StringTable.GetString2(1474545509 ^ -936097339 ^ -1613898256);
+            ((System.Windows.Forms.ToolStripItem)documentPrintButton).Click += new EventHandler(PrintDocument);
             // copyButton2
             ((System.Windows.Forms.ToolStripItem)copyButton2).Enabled = false;
             ((System.Windows.Forms.ToolStripItem)copyButton2).Image = TelnoVik.Properties.Resources.FolderCopy_48;
@@ -493,39 +493,39 @@ namespace TelnoVik.Factor
             ((System.Windows.Forms.ToolStripItem)copyButton2).TextImageRelation = TextImageRelation.ImageAboveText;
             ((System.Windows.Forms.ToolStripItem)copyButton2).ToolTipText = StringTable.StringTable.GetString2(~388814184 ^ -387980547);
             ((System.Windows.Forms.ToolStripItem)copyButton2).Click += new EventHandler(EditToolStripMenuItem1_Click);
-            // detailsButton
-            ((System.Windows.Forms.ToolStripItem)detailsButton).Enabled = false;
-            ((System.Windows.Forms.ToolStripItem)detailsButton).Image = TelnoVik.Properties.Resources.FolderPrintGreen_48;
-            ((System.Windows.Forms.ToolStripItem)detailsButton).ImageScaling = ToolStripItemImageScaling.None;
-            ((System.Windows.Forms.ToolStripItem)detailsButton).ImageTransparentColor = Color.Magenta;
-            ((System.Windows.Forms.ToolStripItem)detailsButton).Name = StringTable.StringTable.GetString2(unchecked(2121285757 - -567432351) ^ -1605414118);
-            ((System.Windows.Forms.ToolStripItem)detailsButton).Size = new Size(94, 66);
-            ((System.Windows.Forms.ToolStripItem)detailsButton).Text = StringTable.StringTable.GetString2(unchecked(-1246454453 - 1363828325) ^ 1684535462);
-            ((System.Windows.Forms.ToolStripItem)detailsButton).TextImageRelation = TextImageRelation.ImageAboveText;
-            ((System.Windows.Forms.ToolStripItem)detailsButton).ToolTipText = StringTable.StringTable.GetString2(-2060120776 ^ -2059875494);
-            ((System.Windows.Forms.ToolStripItem)detailsButton).Click += new EventHandler(OnPrintClick);
-            // editButton
-            ((System.Windows.Forms.ToolStripItem)editButton).Enabled = false;
-            ((System.Windows.Forms.ToolStripItem)editButton).Image = TelnoVik.Properties.Resources.FolderUp_48;
-            ((System.Windows.Forms.ToolStripItem)editButton).ImageScaling = ToolStripItemImageScaling.None;
-            ((System.Windows.Forms.ToolStripItem)editButton).ImageTransparentColor = Color.Magenta;
-            ((System.Windows.Forms.ToolStripItem)editButton).Name = StringTable.StringTable.GetString2(unchecked(-533574636 - 1722370307) ^ 2039699239);
-            ((System.Windows.Forms.ToolStripItem)editButton).Size = new Size(58, 66);
-            ((System.Windows.Forms.ToolStripItem)editButton).Text = StringTable.StringTable.GetString2(-484252410 ^ -483878376);
-            ((System.Windows.Forms.ToolStripItem)editButton).TextImageRelation = TextImageRelation.ImageAboveText;
-            ((System.Windows.Forms.ToolStripItem)editButton).ToolTipText = StringTable.StringTable.GetString2(783123034 ^ 783799856);
-            ((System.Windows.Forms.ToolStripItem)editButton).Click += new EventHandler(OnFinancialClick);
-            // copyButton
-            ((System.Windows.Forms.ToolStripItem)copyButton).Enabled = false;
-            ((System.Windows.Forms.ToolStripItem)copyButton).Image = TelnoVik.Properties.Resources.FolderReport_48;
-            ((System.Windows.Forms.ToolStripItem)copyButton).ImageScaling = ToolStripItemImageScaling.None;
-            ((System.Windows.Forms.ToolStripItem)copyButton).ImageTransparentColor = Color.Magenta;
-            ((System.Windows.Forms.ToolStripItem)copyButton).Name = StringTable.StringTable.GetString2(-1500320458 ^ -1501292648);
-            ((System.Windows.Forms.ToolStripItem)copyButton).Size = new Size(66, 66);
-            ((System.Windows.Forms.ToolStripItem)copyButton).Text = StringTable.StringTable.GetString2(unchecked(-533574636 - 1722370307) ^ 2040375653);
-            ((System.Windows.Forms.ToolStripItem)copyButton).TextImageRelation = TextImageRelation.ImageAboveText;
-            ((System.Windows.Forms.ToolStripItem)copyButton).ToolTipText = StringTable.StringTable.GetString2(-2092720775 << 3 ^ 436867360);
-            ((System.Windows.Forms.ToolStripItem)copyButton).Click += new EventHandler(OnProfitReportClick);
+            // postPrintButton
+            ((System.Windows.Forms.ToolStripItem)postPrintButton).Enabled = false;
+            ((System.Windows.Forms.ToolStripItem)postPrintButton).Image = TelnoVik.Properties.Resources.FolderPrintGreen_48;
+            ((System.Windows.Forms.ToolStripItem)postPrintButton).ImageScaling = ToolStripItemImageScaling.None;
+            ((System.Windows.Forms.ToolStripItem)postPrintButton).ImageTransparentColor = Color.Magenta;
+            ((System.Windows.Forms.ToolStripItem)postPrintButton).Name = StringTable.StringTable.GetString2(unchecked(2121285757 - -567432351) ^ -1605414118);
+            ((System.Windows.Forms.ToolStripItem)postPrintButton).Size = new Size(94, 66);
+            ((System.Windows.Forms.ToolStripItem)postPrintButton).Text = StringTable.StringTable.GetString2(unchecked(-1246454453 - 1363828325) ^ 1684535462);
+            ((System.Windows.Forms.ToolStripItem)postPrintButton).TextImageRelation = TextImageRelation.ImageAboveText;
+            ((System.Windows.Forms.ToolStripItem)postPrintButton).ToolTipText = StringTable.StringTable.GetString2(-2060120776 ^ -2059875494);
+            ((System.Windows.Forms.ToolStripItem)postPrintButton).Click += new EventHandler(OnPrintClick);
+            // financeButton
+            ((System.Windows.Forms.ToolStripItem)financeButton).Enabled = false;
+            ((System.Windows.Forms.ToolStripItem)financeButton).Image = TelnoVik.Properties.Resources.FolderUp_48;
+            ((System.Windows.Forms.ToolStripItem)financeButton).ImageScaling = ToolStripItemImageScaling.None;
+            ((System.Windows.Forms.ToolStripItem)financeButton).ImageTransparentColor = Color.Magenta;
+            ((System.Windows.Forms.ToolStripItem)financeButton).Name = StringTable.StringTable.GetString2(unchecked(-533574636 - 1722370307) ^ 2039699239);
+            ((System.Windows.Forms.ToolStripItem)financeButton).Size = new Size(58, 66);
+            ((System.Windows.Forms.ToolStripItem)financeButton).Text = StringTable.StringTable.GetString2(-484252410 ^ -483878376);
+            ((System.Windows.Forms.ToolStripItem)financeButton).TextImageRelation = TextImageRelation.ImageAboveText;
+            ((System.Windows.Forms.ToolStripItem)financeButton).ToolTipText = StringTable.StringTable.GetString2(783123034 ^ 783799856);
+            ((System.Windows.Forms.ToolStripItem)financeButton).Click += new EventHandler(OnFinancialClick);
+            // profitReportButton
+            ((System.Windows.Forms.ToolStripItem)profitReportButton).Enabled = false;
+            ((System.Windows.Forms.ToolStripItem)profitReportButton).Image = TelnoVik.Properties.Resources.FolderReport_48;
+            ((System.Windows.Forms.ToolStripItem)profitReportButton).ImageScaling = ToolStripItemImageScaling.None;
+            ((System.Windows.Forms.ToolStripItem)profitReportButton).ImageTransparentColor = Color.Magenta;
+            ((System.Windows.Forms.ToolStripItem)profitReportButton).Name = StringTable.StringTable.GetString2(-1500320458 ^ -1501292648);
+            ((System.Windows.Forms.ToolStripItem)profitReportButton).Size = new Size(66, 66);
+            ((System.Windows.Forms.ToolStripItem)profitReportButton).Text = StringTable.StringTable.GetString2(unchecked(-533574636 - 1722370307) ^ 2040375653);
+            ((System.Windows.Forms.ToolStripItem)profitReportButton).TextImageRelation = TextImageRelation.ImageAboveText;
+            ((System.Windows.Forms.ToolStripItem)profitReportButton).ToolTipText = StringTable.StringTable.GetString2(-2092720775 << 3 ^ 436867360);
+            ((System.Windows.Forms.ToolStripItem)profitReportButton).Click += new EventHandler(OnProfitReportClick);
             // extraButton
             ((System.Windows.Forms.ToolStripItem)extraButton).Enabled = false;
             ((System.Windows.Forms.ToolStripItem)extraButton).Name = "extraButton";

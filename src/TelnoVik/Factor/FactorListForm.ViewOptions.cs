@@ -128,9 +128,9 @@ namespace TelnoVik.Factor
             itemCountLabel.Text = factorListView.Items.Count.ToString();
             // Refilling the list drops the selection, so every action that needs a selected
             // invoice is disabled until a row is picked again.
-            this.closeButton.Enabled = this.addButton.Enabled = this.flagButton.Enabled = this.addButton2.Enabled = this.refreshButton2.Enabled = false;
-            this.moveDownButton.Enabled = this.excelButton.Enabled = this.addButton3.Enabled = this.copyButton2.Enabled = false;
-            this.deleteButton2.Enabled = this.deleteSelectedButton.Enabled = this.detailsButton.Enabled = this.editButton.Enabled = this.copyButton.Enabled = false;
+            this.deleteFactorButton.Enabled = this.editFactorButton.Enabled = this.flagButton.Enabled = this.printFactorButton.Enabled = this.rollPrintButton.Enabled = false;
+            this.documentPrintButton.Enabled = this.officialPrintButton.Enabled = this.storeDocumentButton.Enabled = this.copyButton2.Enabled = false;
+            this.smsButton.Enabled = this.deleteSelectedButton.Enabled = this.postPrintButton.Enabled = this.financeButton.Enabled = this.profitReportButton.Enabled = false;
         }
 
         private void OnToggleFilterClick(object sender, EventArgs e)
@@ -140,12 +140,12 @@ namespace TelnoVik.Factor
             if (filterToolStrip2.Visible)
             {
                 filterToolStrip2.Visible = false;
-                this.deleteButton.Image = TelnoVik.Properties.Resources.down_1_16;
+                this.toolbarToggleButton.Image = TelnoVik.Properties.Resources.down_1_16;
             }
             else
             {
                 filterToolStrip2.Visible = true;
-                this.deleteButton.Image = TelnoVik.Properties.Resources.up_1_16;
+                this.toolbarToggleButton.Image = TelnoVik.Properties.Resources.up_1_16;
             }
         }
 

@@ -33,10 +33,10 @@ namespace TelnoVik.Factor
         private ColumnHeader amountColumn;
         private ToolStrip filterToolStrip2;
         private ToolStripButton newButton;
-        private ToolStripButton addButton;
-        private ToolStripButton closeButton;
+        private ToolStripButton editFactorButton;
+        private ToolStripButton deleteFactorButton;
         private ListView factorListView;
-        private ToolStripButton addButton2;
+        private ToolStripButton printFactorButton;
         private ColumnHeader descriptionColumn;
         private ColumnHeader statusColumn;
         private ColumnHeader totalColumn;
@@ -46,27 +46,27 @@ namespace TelnoVik.Factor
         private ToolStripComboBox datePresetCombo;
         private ColumnHeader branchColumn;
         private ColumnHeader userColumn;
-        private ToolStripButton refreshButton2;
+        private ToolStripButton rollPrintButton;
         private ToolStripEasyDateTime fromDateBox;
         private ToolStripEasyDateTime toDateBox;
         private ToolStripButton settingsButton2;
         private ColumnHeader warehouseColumn;
-        private ToolStripButton addButton3;
+        private ToolStripButton storeDocumentButton;
         private ToolStripButton deleteSelectedButton;
-        private ToolStripButton excelButton;
+        private ToolStripButton officialPrintButton;
         private ToolStripStatusLabel statusUserLabel;
         private ToolStripStatusLabel statusDateLabel;
         private ToolStripButton copyButton2;
-        private ToolStripButton deleteButton2;
-        private ToolStripButton moveDownButton;
+        private ToolStripButton smsButton;
+        private ToolStripButton documentPrintButton;
         private ToolStripButton extraButton;
-        private ToolStripButton attachButton;
+        private ToolStripButton searchButton;
         private ToolStripLabel typeFilterLabel;
-        private ToolStripButton detailsButton;
-        private ToolStripButton deleteButton;
-        private ToolStripButton sortButton;
-        private ToolStripButton editButton;
-        private ToolStripButton copyButton;
+        private ToolStripButton postPrintButton;
+        private ToolStripButton toolbarToggleButton;
+        private ToolStripButton autoSizeButton;
+        private ToolStripButton financeButton;
+        private ToolStripButton profitReportButton;
         private ColumnHeader remarkColumn;
         private ColumnHeader referenceColumn;
         private ColumnHeader discountColumn;
@@ -99,29 +99,29 @@ namespace TelnoVik.Factor
             {
                 case DocTypes.BuyFactor:
                     Text = "فاکتور خرید";
-                    detailsButton.Enabled = editButton.Enabled = detailsButton.Visible = false;
+                    postPrintButton.Enabled = financeButton.Enabled = postPrintButton.Visible = false;
                     extraButton.Enabled = extraButton.Visible = false;
-                    copyButton.Enabled = copyButton.Visible = false;
+                    profitReportButton.Enabled = profitReportButton.Visible = false;
                     accessTag = ModulesProgramName.BUY_FACTOR;
                     // Captions are set by position before OnFormLoad removes any columns, so
                     // indexes 3 and 13 still refer to the designer's original columns here.
                     factorListView.Columns[3].Text = "مبلغ خرید";
                     factorListView.Columns[13].Text = "مبلغ ناخالص(خرید)";
                     Icon = Properties.Resources.down_48;
-                    addButton3.Image = Properties.Resources.FolderDown_48;
+                    storeDocumentButton.Image = Properties.Resources.FolderDown_48;
                     // A toolbar image size of 1 selects the 16-pixel images in place of the
                     // 48-pixel ones.
                     if (Utils.DisplayData.ToolbarImageSize == 1)
                     {
-                        addButton3.Image = Properties.Resources.Down_16;
+                        storeDocumentButton.Image = Properties.Resources.Down_16;
                     }
                     if (!UserAccess.GetFromTag(ModulesProgramName.BUY_FACTOR).HasAccess(AccessRules.View, false))
                     {
-                        editButton.Visible = editButton.Enabled = false;
+                        financeButton.Visible = financeButton.Enabled = false;
                     }
                     if (!UserAccess.GetFromTag(ModulesProgramName.BUY_FACTOR).HasAccess(AccessRules.Add, false))
                     {
-                        addButton3.Visible = addButton3.Enabled = false;
+                        storeDocumentButton.Visible = storeDocumentButton.Enabled = false;
                     }
                     break;
                 case DocTypes.SellFactor:
@@ -129,71 +129,71 @@ namespace TelnoVik.Factor
                     extraButton.Enabled = extraButton.Visible = false;
                     accessTag = ModulesProgramName.SELL_FACTOR;
                     Icon = Properties.Resources.up_48;
-                    editButton.Image = Properties.Resources.FolderDown_48;
+                    financeButton.Image = Properties.Resources.FolderDown_48;
                     if (Utils.DisplayData.ToolbarImageSize == 1)
                     {
-                        editButton.Image = Properties.Resources.Down_16;
+                        financeButton.Image = Properties.Resources.Down_16;
                     }
                     if (!UserAccess.GetFromTag(ModulesProgramName.SELL_FACTOR).HasAccess(AccessRules.View, false))
                     {
-                        editButton.Visible = editButton.Enabled = false;
+                        financeButton.Visible = financeButton.Enabled = false;
                     }
                     if (!UserAccess.GetFromTag(ModulesProgramName.SELL_FACTOR).HasAccess(AccessRules.Add, false))
                     {
-                        addButton3.Visible = addButton3.Enabled = false;
+                        storeDocumentButton.Visible = storeDocumentButton.Enabled = false;
                     }
                     break;
                 case DocTypes.ReturnFactor:
                     Text = "برگشت از فروش";
-                    detailsButton.Enabled = editButton.Enabled = detailsButton.Visible = false;
+                    postPrintButton.Enabled = financeButton.Enabled = postPrintButton.Visible = false;
                     extraButton.Enabled = extraButton.Visible = false;
-                    copyButton.Enabled = copyButton.Visible = false;
+                    profitReportButton.Enabled = profitReportButton.Visible = false;
                     accessTag = ModulesProgramName.RETBACK_FACTOR;
                     factorListView.Columns[3].Text = "مبلغ برگشت از فروش";
                     Icon = Properties.Resources.up_48;
-                    editButton.Image = Properties.Resources.FolderDown_48;
+                    financeButton.Image = Properties.Resources.FolderDown_48;
                     if (Utils.DisplayData.ToolbarImageSize == 1)
                     {
-                        editButton.Image = Properties.Resources.Down_16;
+                        financeButton.Image = Properties.Resources.Down_16;
                     }
                     if (!UserAccess.GetFromTag(ModulesProgramName.RETBACK_FACTOR).HasAccess(AccessRules.View, false))
                     {
-                        editButton.Visible = editButton.Enabled = false;
+                        financeButton.Visible = financeButton.Enabled = false;
                     }
                     if (!UserAccess.GetFromTag(ModulesProgramName.RETBACK_FACTOR).HasAccess(AccessRules.Add, false))
                     {
-                        addButton3.Visible = addButton3.Enabled = false;
+                        storeDocumentButton.Visible = storeDocumentButton.Enabled = false;
                     }
                     break;
                 case DocTypes.BackFactor:
                     Text = "برگشت از خرید";
-                    detailsButton.Enabled = editButton.Enabled = detailsButton.Visible = false;
+                    postPrintButton.Enabled = financeButton.Enabled = postPrintButton.Visible = false;
                     extraButton.Enabled = extraButton.Visible = false;
                     accessTag = ModulesProgramName.RETBUY_FACTOR;
-                    copyButton.Enabled = copyButton.Visible = false;
+                    profitReportButton.Enabled = profitReportButton.Visible = false;
                     factorListView.Columns[13].Text = "مبلغ ناخالص(برگشت از خرید)";
                     Icon = Properties.Resources.down_48;
-                    addButton3.Image = Properties.Resources.FolderDown_48;
+                    storeDocumentButton.Image = Properties.Resources.FolderDown_48;
                     if (Utils.DisplayData.ToolbarImageSize == 1)
                     {
-                        addButton3.Image = Properties.Resources.Down_16;
+                        storeDocumentButton.Image = Properties.Resources.Down_16;
                     }
                     if (!UserAccess.GetFromTag(ModulesProgramName.RETBUY_FACTOR).HasAccess(AccessRules.View, false))
                     {
-                        editButton.Visible = editButton.Enabled = false;
+                        financeButton.Visible = financeButton.Enabled = false;
                     }
                     if (!UserAccess.GetFromTag(ModulesProgramName.RETBUY_FACTOR).HasAccess(AccessRules.Add, false))
                     {
-                        addButton3.Visible = addButton3.Enabled = false;
+                        storeDocumentButton.Visible = storeDocumentButton.Enabled = false;
                     }
                     break;
                 case DocTypes.PreSellFactor:
                     Text = "پیش فاکتور فروش";
-                    addButton3.Visible = addButton3.Enabled = false;
-                    detailsButton.Enabled = editButton.Enabled = detailsButton.Visible = false;
-                    moveDownButton.Enabled = moveDownButton.Visible = false;
-                    copyButton.Enabled = copyButton.Visible = false;
-                    editButton.Enabled = editButton.Visible = false;
+                    storeDocumentButton.Visible = storeDocumentButton.Enabled = false;
+                    postPrintButton.Enabled = financeButton.Enabled = postPrintButton.Visible = false;
+                    documentPrintButton.Enabled = documentPrintButton.Visible = false;
+                    profitReportButton.Enabled = profitReportButton.Visible = false;
+                    financeButton.Enabled = financeButton.Visible = false;
                     accessTag = ModulesProgramName.PRESELL_FACTOR;
                     Icon = Properties.Resources.Up_Orange_48;
                     break;
@@ -214,7 +214,7 @@ namespace TelnoVik.Factor
             }
             if (!UserAccess.GetFromTag(ModulesProgramName.REQUEST_FOR_AUTOPRODUCE).HasAccess(AccessRules.View, false))
             {
-                copyButton.Visible = copyButton.Enabled = false;
+                profitReportButton.Visible = profitReportButton.Enabled = false;
             }
         }
 
@@ -245,7 +245,7 @@ namespace TelnoVik.Factor
             if (docType == DocTypes.PreSellFactor || (SoftwareSetup.SelectedSoftware != Constants.Softwares.AccountingPlus && SoftwareSetup.SelectedSoftware != Constants.Softwares.AS))
             {
                 factorListView.Columns.RemoveAt(14);
-                addButton3.Visible = addButton3.Enabled = false;
+                storeDocumentButton.Visible = storeDocumentButton.Enabled = false;
             }
 
             // If the column 14 branch already ran, index 13 still names the same column, because
@@ -253,12 +253,12 @@ namespace TelnoVik.Factor
             if (docType == DocTypes.PreSellFactor || SoftwareSetup.SelectedSoftware == Constants.Softwares.Factor || SoftwareSetup.SelectedSoftware == Constants.Softwares.Asset || SoftwareSetup.SelectedSoftware == Constants.Softwares.Taxpayer)
             {
                 factorListView.Columns.RemoveAt(13);
-                moveDownButton.Visible = moveDownButton.Enabled = false;
-                editButton.Visible = editButton.Enabled = false;
+                documentPrintButton.Visible = documentPrintButton.Enabled = false;
+                financeButton.Visible = financeButton.Enabled = false;
             }
             if (SoftwareSetup.SelectedSoftware == Constants.Softwares.Taxpayer)
             {
-                copyButton.Enabled = copyButton.Visible = false;
+                profitReportButton.Enabled = profitReportButton.Visible = false;
             }
             // Column captions are taken after the edition-based removals and after the tax wording
             // is swapped in, so the list holds the captions as the user sees them. Columns with an
