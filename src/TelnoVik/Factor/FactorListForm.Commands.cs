@@ -412,7 +412,7 @@ namespace TelnoVik.Factor
                 }
                 else if (e.Control && e.KeyCode == Keys.C && !this.searchBox.Focused)
                 {
-                    this.EditToolStripMenuItem1_Click(sender,e);
+                    this.CopyFactorClick(sender,e);
                 }
                 else if (e.Control && e.KeyCode == Keys.M)
                 {
@@ -428,7 +428,7 @@ namespace TelnoVik.Factor
                     }
                     else if (SoftwareSetup.SelectedSoftware == Constants.Softwares.AccountingPlus || SoftwareSetup.SelectedSoftware == Constants.Softwares.AS)
                     {
-                        this.EditSelectedFactor(sender,e);
+                        this.CreateStoreDocument(sender,e);
                     }
                 }
                 else if (e.Control && e.KeyCode == Keys.G)

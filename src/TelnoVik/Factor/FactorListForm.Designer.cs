@@ -97,7 +97,7 @@ namespace TelnoVik.Factor
             ((System.Windows.Forms.ToolStripItem)storeDocumentButton).Text = StringTable.StringTable.GetString2(-699391404 ^ -698527954);
             ((System.Windows.Forms.ToolStripItem)storeDocumentButton).TextImageRelation = TextImageRelation.ImageAboveText;
             ((System.Windows.Forms.ToolStripItem)storeDocumentButton).ToolTipText = StringTable.StringTable.GetString2(-1601749776 ^ -1361259728 ^ 240550502);
-            ((System.Windows.Forms.ToolStripItem)storeDocumentButton).Click += new EventHandler(EditSelectedFactor);
+            ((System.Windows.Forms.ToolStripItem)storeDocumentButton).Click += new EventHandler(CreateStoreDocument);
             // deleteSelectedButton
             ((System.Windows.Forms.ToolStripItem)deleteSelectedButton).Enabled = false;
             ((System.Windows.Forms.ToolStripItem)deleteSelectedButton).Image = TelnoVik.Properties.Resources.FolderUp_48;
@@ -492,7 +492,7 @@ namespace TelnoVik.Factor
             ((System.Windows.Forms.ToolStripItem)copyButton2).Text = StringTable.StringTable.GetString2(1084379799 >> 6 ^ 17711388);
             ((System.Windows.Forms.ToolStripItem)copyButton2).TextImageRelation = TextImageRelation.ImageAboveText;
             ((System.Windows.Forms.ToolStripItem)copyButton2).ToolTipText = StringTable.StringTable.GetString2(~388814184 ^ -387980547);
-            ((System.Windows.Forms.ToolStripItem)copyButton2).Click += new EventHandler(EditToolStripMenuItem1_Click);
+            ((System.Windows.Forms.ToolStripItem)copyButton2).Click += new EventHandler(CopyFactorClick);
             // postPrintButton
             ((System.Windows.Forms.ToolStripItem)postPrintButton).Enabled = false;
             ((System.Windows.Forms.ToolStripItem)postPrintButton).Image = TelnoVik.Properties.Resources.FolderPrintGreen_48;

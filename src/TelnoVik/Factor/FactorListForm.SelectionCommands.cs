@@ -152,7 +152,7 @@ namespace TelnoVik.Factor
                 }
         }
 
-        private void EditSelectedFactor(object sender, EventArgs e)
+        private void CreateStoreDocument(object sender, EventArgs e)
         {
             int docID = (int)factorListView.SelectedItems[0].Tag;
             string storeTitle = "";
@@ -231,7 +231,7 @@ namespace TelnoVik.Factor
             frm.ShowDialog();
         }
 
-        private void EditToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void CopyFactorClick(object sender, EventArgs e)
         {
 
             // Creating a return or hand-over document needs Add permission rather than Edit.
