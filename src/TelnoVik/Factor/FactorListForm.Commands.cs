@@ -331,8 +331,8 @@ namespace TelnoVik.Factor
 
         private void PrintFactorClick(object sender, EventArgs e)
         {
-            // The value 1 here and 2 in PrintFactorCopyClick select which print is produced, the
-            // original or the copy.
+            // The value 1 here and 2 in PrintRollClick select which print is produced, the
+            // A4/A5 view or the roll view.
             new FactorPrintForm((int)this.factorListView.SelectedItems[0].Tag, 1, this.docType).ShowDialog();
         }
 
@@ -350,7 +350,7 @@ namespace TelnoVik.Factor
             }
         }
 
-        private void PrintFactorCopyClick(object sender, EventArgs e)
+        private void PrintRollClick(object sender, EventArgs e)
         {
             new FactorPrintForm((int)this.factorListView.SelectedItems[0].Tag, 2, this.docType).ShowDialog();
         }
@@ -397,11 +397,11 @@ namespace TelnoVik.Factor
                 }
                 else if (e.Control && e.KeyCode == Keys.Q)
                 {
-                    this.PrintFactorCopyClick(sender, e);
+                    this.PrintRollClick(sender, e);
                 }
                 else if (e.Control && e.KeyCode == Keys.R)
                 {
-                    this.PrintFactorPreview(sender, e);
+                    this.PrintOfficialClick(sender, e);
                 }
                 else if (e.Control && e.KeyCode == Keys.O)
                 {

@@ -459,7 +459,7 @@ namespace TelnoVik.Factor
             ((System.Windows.Forms.ToolStripItem)rollPrintButton).Text = StringTable.StringTable.GetString2(341681863 ^ 340839369);
             ((System.Windows.Forms.ToolStripItem)rollPrintButton).TextImageRelation = TextImageRelation.ImageAboveText;
             ((System.Windows.Forms.ToolStripItem)rollPrintButton).ToolTipText = StringTable.StringTable.GetString2(1257761383 ^ 1257932609);
-            ((System.Windows.Forms.ToolStripItem)rollPrintButton).Click += new EventHandler(PrintFactorCopyClick);
+            ((System.Windows.Forms.ToolStripItem)rollPrintButton).Click += new EventHandler(PrintRollClick);
             // officialPrintButton
             ((System.Windows.Forms.ToolStripItem)officialPrintButton).Enabled = false;
             ((System.Windows.Forms.ToolStripItem)officialPrintButton).Image = TelnoVik.Properties.Resources.FolderPrintOrange_48;
@@ -470,7 +470,7 @@ namespace TelnoVik.Factor
             ((System.Windows.Forms.ToolStripItem)officialPrintButton).Text = StringTable.StringTable.GetString2(-702945589 ^ -702948823);
             ((System.Windows.Forms.ToolStripItem)officialPrintButton).TextImageRelation = TextImageRelation.ImageAboveText;
             ((System.Windows.Forms.ToolStripItem)officialPrintButton).ToolTipText = StringTable.StringTable.GetString2(-395201980 << 6 ^ 477544988);
-            ((System.Windows.Forms.ToolStripItem)officialPrintButton).Click += new EventHandler(PrintFactorPreview);
+            ((System.Windows.Forms.ToolStripItem)officialPrintButton).Click += new EventHandler(PrintOfficialClick);
             // documentPrintButton
             ((System.Windows.Forms.ToolStripItem)documentPrintButton).Enabled = false;
             ((System.Windows.Forms.ToolStripItem)documentPrintButton).Image = TelnoVik.Properties.Resources.FolderPrintGreen_48;

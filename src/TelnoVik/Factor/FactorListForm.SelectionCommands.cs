@@ -225,7 +225,7 @@ namespace TelnoVik.Factor
             }
         }
 
-        private void PrintFactorPreview(object sender, EventArgs e)
+        private void PrintOfficialClick(object sender, EventArgs e)
         {
             Form frm = new FactorPrintForm((int)factorListView.SelectedItems[0].Tag, 3, docType);
             frm.ShowDialog();
