@@ -118,7 +118,7 @@ namespace TelnoVik.Factor
             ((System.Windows.Forms.ToolStripItem)settingsButton2).Text = StringTable.StringTable.GetString2(unchecked(-381207570 - -1736924280) ^ 1355019650);
             ((System.Windows.Forms.ToolStripItem)settingsButton2).TextImageRelation = TextImageRelation.ImageAboveText;
             ((System.Windows.Forms.ToolStripItem)settingsButton2).ToolTipText = StringTable.StringTable.GetString2(-1500320458 ^ -1499496248);
-            ((System.Windows.Forms.ToolStripItem)settingsButton2).Click += new EventHandler(ezbViewSetting_Click);
+            settingsButton2.Click += new EventHandler(ezbViewSetting_Click);
             // factorListView
             factorListView.Columns.AddRange(new ColumnHeader[] {
             taxColumn,
@@ -267,7 +267,7 @@ namespace TelnoVik.Factor
             ((System.Windows.Forms.ToolStripItem)searchButton).Size = new Size(65, 22);
             ((System.Windows.Forms.ToolStripItem)searchButton).Text = StringTable.StringTable.GetString2(206248768 ^ 205980730);
             ((System.Windows.Forms.ToolStripItem)searchButton).Visible = false;
-            ((System.Windows.Forms.ToolStripItem)searchButton).Click += new EventHandler(toolStripTxtSearch_TextChanged);
+            searchButton.Click += new EventHandler(toolStripTxtSearch_TextChanged);
             // typeFilterLabel
             ((System.Windows.Forms.ToolStripItem)typeFilterLabel).Name = StringTable.StringTable.GetString2(872718484 ^ 872988444);
             ((System.Windows.Forms.ToolStripItem)typeFilterLabel).Size = new Size(20, 22);
@@ -492,7 +492,7 @@ namespace TelnoVik.Factor
             ((System.Windows.Forms.ToolStripItem)copyButton2).Text = StringTable.StringTable.GetString2(1084379799 >> 6 ^ 17711388);
             ((System.Windows.Forms.ToolStripItem)copyButton2).TextImageRelation = TextImageRelation.ImageAboveText;
             ((System.Windows.Forms.ToolStripItem)copyButton2).ToolTipText = StringTable.StringTable.GetString2(~388814184 ^ -387980547);
-            ((System.Windows.Forms.ToolStripItem)copyButton2).Click += new EventHandler(CopyFactorClick);
+            copyButton2.Click += new EventHandler(CopyFactorClick);
             // postPrintButton
             ((System.Windows.Forms.ToolStripItem)postPrintButton).Enabled = false;
             ((System.Windows.Forms.ToolStripItem)postPrintButton).Image = TelnoVik.Properties.Resources.FolderPrintGreen_48;
@@ -527,8 +527,8 @@ namespace TelnoVik.Factor
             ((System.Windows.Forms.ToolStripItem)profitReportButton).ToolTipText = StringTable.StringTable.GetString2(-2092720775 << 3 ^ 436867360);
             ((System.Windows.Forms.ToolStripItem)profitReportButton).Click += new EventHandler(OnProfitReportClick);
             // extraButton
-            ((System.Windows.Forms.ToolStripItem)extraButton).Enabled = false;
-            ((System.Windows.Forms.ToolStripItem)extraButton).Name = "extraButton";
+            extraButton.Enabled = false;
+            extraButton.Name = "extraButton";
             // FactorListForm
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
