@@ -266,7 +266,7 @@ namespace App.Printing
 				// it unconditionally.
 				if (displayData.SignDescList[2].DescEnable && displayData.SignDescList[2].Desc != "")
 				{
-					stringBuilder.Append(StringLookup.vFFg9nOlbaS(589250138 >> 5 ^ 17919860) + Escaping.B4N3NrJWEf(displayData.SignDescList[2].Desc.Replace(StringLookup.vFFg9nOlbaS(-1141733659 ^ -1141712365), StringLookup.vFFg9nOlbaS(947461343 << 4 ^ -2020516562))) + StringLookup.vFFg9nOlbaS(2026627885 ^ 2026599041));
+					stringBuilder.Append(StringLookup.vFFg9nOlbaS(589250138 >> 5 ^ 17919860) + Escaping.B4N3NrJWEf(displayData.SignDescList[2].Desc).Replace(StringLookup.vFFg9nOlbaS(-1141733659 ^ -1141712365), StringLookup.vFFg9nOlbaS(947461343 << 4 ^ -2020516562)) + StringLookup.vFFg9nOlbaS(2026627885 ^ 2026599041));
 				}
 				if (displayData.SignDescList[2].SignEnable)
 				{
@@ -538,7 +538,7 @@ namespace App.Printing
 				}
 				if (displayData.SignDescList[2].DescEnable && displayData.SignDescList[2].Desc != "")
 				{
-					stringBuilder.Append(StringLookup.vFFg9nOlbaS(-2009671120 ^ -2009119628) + Escaping.B4N3NrJWEf(displayData.SignDescList[2].Desc.Replace(StringLookup.vFFg9nOlbaS(-609832799 ^ -609817513), StringLookup.vFFg9nOlbaS(unchecked(-(674020073)) ^ -673983031))) + StringLookup.vFFg9nOlbaS(-1912752530 ^ -1912789054));
+					stringBuilder.Append(StringLookup.vFFg9nOlbaS(-2009671120 ^ -2009119628) + Escaping.B4N3NrJWEf(displayData.SignDescList[2].Desc).Replace(StringLookup.vFFg9nOlbaS(-609832799 ^ -609817513), StringLookup.vFFg9nOlbaS(unchecked(-(674020073)) ^ -673983031)) + StringLookup.vFFg9nOlbaS(-1912752530 ^ -1912789054));
 				}
 				if (displayData.SignDescList[2].SignEnable)
 				{
@@ -548,7 +548,7 @@ namespace App.Printing
 						// The signature image is scaled to 40% of the usable width. For example,
 						// 74 gives 29.6, and that number is written as text in the current
 						// culture's format.
-						text4 = StringLookup.vFFg9nOlbaS(-1141733659 ^ -1141126281) + (num * 0.4).ToString() + StringLookup.vFFg9nOlbaS(unchecked(-(-132872005)) ^ 132266633) + AppContext.AppInfo.uEZwSFpt1t + StringLookup.vFFg9nOlbaS(810514220 << 6 ^ 332684792);
+						text4 = StringLookup.vFFg9nOlbaS(-1141733659 ^ -1141126281) + (num * 0.4).ToString(System.Globalization.CultureInfo.InvariantCulture) + StringLookup.vFFg9nOlbaS(unchecked(-(-132872005)) ^ 132266633) + AppContext.AppInfo.uEZwSFpt1t + StringLookup.vFFg9nOlbaS(810514220 << 6 ^ 332684792);
 					}
 					if (title.Contains(StringLookup.vFFg9nOlbaS(-609832799 ^ -610259335)))
 					{
@@ -829,7 +829,7 @@ namespace App.Printing
 				}
 				if (displayData.SignDescList[2].DescEnable && displayData.SignDescList[2].Desc != "")
 				{
-					stringBuilder.Append(StringLookup.vFFg9nOlbaS(-564115846 ^ -563488476) + Escaping.B4N3NrJWEf(displayData.SignDescList[2].Desc.Replace(StringLookup.vFFg9nOlbaS(-531914157 ^ -531890523), StringLookup.vFFg9nOlbaS(-531301003 ^ 86088984 ^ -445255501))) + StringLookup.vFFg9nOlbaS(~1597980372 ^ -1598009209));
+					stringBuilder.Append(StringLookup.vFFg9nOlbaS(-564115846 ^ -563488476) + Escaping.B4N3NrJWEf(displayData.SignDescList[2].Desc).Replace(StringLookup.vFFg9nOlbaS(-531914157 ^ -531890523), StringLookup.vFFg9nOlbaS(-531301003 ^ 86088984 ^ -445255501)) + StringLookup.vFFg9nOlbaS(~1597980372 ^ -1598009209));
 				}
 				// Two title tests choose between two box arrangements. Unlike the sales layouts,
 				// no digital-signature content is inserted here.
@@ -1072,7 +1072,7 @@ namespace App.Printing
 				}
 				if (displayData.SignDescList[2].DescEnable && displayData.SignDescList[2].Desc != "")
 				{
-					stringBuilder.Append(StringLookup.vFFg9nOlbaS(417578044 ^ 417995794) + Escaping.B4N3NrJWEf(displayData.SignDescList[2].Desc.Replace(StringLookup.vFFg9nOlbaS(-781189772 ^ -781213310), StringLookup.vFFg9nOlbaS(unchecked(-1015189596 + 1494935644) ^ 479774942))) + StringLookup.vFFg9nOlbaS(~-1397128674 ^ 1397156941));
+					stringBuilder.Append(StringLookup.vFFg9nOlbaS(417578044 ^ 417995794) + Escaping.B4N3NrJWEf(displayData.SignDescList[2].Desc).Replace(StringLookup.vFFg9nOlbaS(-781189772 ^ -781213310), StringLookup.vFFg9nOlbaS(unchecked(-1015189596 + 1494935644) ^ 479774942)) + StringLookup.vFFg9nOlbaS(~-1397128674 ^ 1397156941));
 				}
 				if (displayData.SignDescList[2].SignEnable)
 				{

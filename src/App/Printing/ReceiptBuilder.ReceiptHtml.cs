@@ -208,7 +208,7 @@ namespace App.Printing
                 // the picture option is on.
                 if (displayData.FactorSignPic == 2 && !header.Contains(Strings.Get(181320)))
                 {
-                    text = Strings.Get(185590) + (num * 0.4).ToString() + Strings.Get(185648) + PrintConfig.SignatureAssets.SignImageSuffix + Strings.Get(75550);
+                    text = Strings.Get(185590) + (num * 0.4).ToString(System.Globalization.CultureInfo.InvariantCulture) + Strings.Get(185648) + PrintConfig.SignatureAssets.SignImageSuffix + Strings.Get(75550);
                 }
                 // When the header contains either marker, the image or placeholder follows the
                 // first signer's box. Otherwise it follows the second box in the first row.
