@@ -370,11 +370,9 @@ namespace ExcelImport
                         MyRecord.Close();
 
                         Rows[i].Values[2] = ((string)Rows[i].Values[2]).Replace(StringTools.AddHiddenChar(), "");
-                        // Unlike the general import, the hidden string is stripped from column 3
-                        // here, and this happens after column 3 has already been used for the
-                        // customer lookup and insert above, so the customer text is stored
-                        // unstripped.
-                        Rows[i].Values[3] = ((string)Rows[i].Values[3]).Replace(StringTools.AddHiddenChar(), "");
+                        // As in the general import, the hidden string is stripped from column 6,
+                        // the second code column that the duplicate check below reads.
+                        Rows[i].Values[6] = ((string)Rows[i].Values[6]).Replace(StringTools.AddHiddenChar(), "");
                         if ((string)Rows[i].Values[1] != "" && DatabaseHelper.KLIlQeQkBH(StringLookup.C0UM007GvWi(1297333865 ^ 1297427617), StringLookup.C0UM007GvWi(818512912 + 1230169543 ^ 2048588597), (string)Rows[i].Values[1], StringLookup.C0UM007GvWi(818512912 + 1230169543 ^ 2048668959), CurrencyID, true))
                             Rows[i].AddResult = AddDBResult.Ignored;
                         else if ((string)Rows[i].Values[2] != "" && DatabaseHelper.CjglG843Lb(StringLookup.C0UM007GvWi(-1309273952 ^ -1309638040), StringLookup.C0UM007GvWi(310755914 ^ 310595914), (string)Rows[i].Values[2], StringLookup.C0UM007GvWi(unchecked(645226299 - -1850928211) ^ -1798383488), (string)Rows[i].Values[2], StringLookup.C0UM007GvWi(~-719036363 ^ 719045378), CurrencyID, true))
