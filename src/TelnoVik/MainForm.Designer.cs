@@ -8,7 +8,7 @@ partial class MainForm
 	{
 		this.components = new System.ComponentModel.Container();
 		this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-		this.MenuItem001 = new System.Windows.Forms.ToolStripMenuItem();
+		this.frameworkMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem002 = new System.Windows.Forms.ToolStripMenuItem();
 		this.RestrictedMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem003 = new System.Windows.Forms.ToolStripMenuItem();
@@ -19,22 +19,22 @@ partial class MainForm
 		this.MenuItem008 = new System.Windows.Forms.ToolStripMenuItem();
 		this.RestrictedMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem009 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem010 = new System.Windows.Forms.ToolStripMenuItem();
+		this.productsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem011 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem012 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem013 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem014 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem015 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem016 = new System.Windows.Forms.ToolStripMenuItem();
+		this.factorMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem017 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem018 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem019 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem020 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem021 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem022 = new System.Windows.Forms.ToolStripMenuItem();
+		this.factorSeparatorMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem023 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem024 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem025 = new System.Windows.Forms.ToolStripMenuItem();
+		this.storehouseMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem026 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem027 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem028 = new System.Windows.Forms.ToolStripMenuItem();
@@ -47,7 +47,7 @@ partial class MainForm
 		this.MenuItem035 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem036 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem037 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem038 = new System.Windows.Forms.ToolStripMenuItem();
+		this.financialMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem039 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem040 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem041 = new System.Windows.Forms.ToolStripMenuItem();
@@ -59,19 +59,19 @@ partial class MainForm
 		this.MenuItem047 = new System.Windows.Forms.ToolStripMenuItem();
 		this.licenseMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.updateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem048 = new System.Windows.Forms.ToolStripMenuItem();
+		this.evidenceMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem049 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem050 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem051 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem052 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem053 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem054 = new System.Windows.Forms.ToolStripMenuItem();
+		this.reportsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem055 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem056 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem057 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem058 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem059 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem060 = new System.Windows.Forms.ToolStripMenuItem();
+		this.reportSeparatorMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem061 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem062 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem063 = new System.Windows.Forms.ToolStripMenuItem();
@@ -111,7 +111,7 @@ partial class MainForm
 		this.MenuItem093 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem094 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem095 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem096 = new System.Windows.Forms.ToolStripMenuItem();
+		this.registersMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem097 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem098 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem099 = new System.Windows.Forms.ToolStripMenuItem();
@@ -119,7 +119,7 @@ partial class MainForm
 		this.MenuItem101 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem102 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem103 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem104 = new System.Windows.Forms.ToolStripMenuItem();
+		this.assetsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem105 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem106 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem107 = new System.Windows.Forms.ToolStripMenuItem();
@@ -143,13 +143,13 @@ partial class MainForm
 		this.MenuItem124 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem125 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem126 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem127 = new System.Windows.Forms.ToolStripMenuItem();
+		this.toggleToolbarMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.HelpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem129 = new System.Windows.Forms.ToolStripMenuItem();
+		this.adminMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.FileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem131 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem132 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem133 = new System.Windows.Forms.ToolStripMenuItem();
+		this.salaryMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem134 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem135 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem136 = new System.Windows.Forms.ToolStripMenuItem();
@@ -161,7 +161,7 @@ partial class MainForm
 		this.MenuItem142 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem143 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem144 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem145 = new System.Windows.Forms.ToolStripMenuItem();
+		this.salarySeparatorMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem146 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem147 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem148 = new System.Windows.Forms.ToolStripMenuItem();
@@ -174,7 +174,7 @@ partial class MainForm
 		this.MenuItem155 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem156 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem157 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem158 = new System.Windows.Forms.ToolStripMenuItem();
+		this.insuranceMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem159 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem160 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem161 = new System.Windows.Forms.ToolStripMenuItem();
@@ -186,32 +186,32 @@ partial class MainForm
 		this.MenuItem167 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem168 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem169 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem170 = new System.Windows.Forms.ToolStripMenuItem();
+		this.settingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem171 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem172 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem173 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem174 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem175 = new System.Windows.Forms.ToolStripMenuItem();
+		this.toolsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem176 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem177 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem178 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem179 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem180 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem181 = new System.Windows.Forms.ToolStripMenuItem();
+		this.backupMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem182 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem183 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem184 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem185 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem186 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem187 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem188 = new System.Windows.Forms.ToolStripMenuItem();
+		this.helpSeparatorMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem189 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem190 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem191 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem192 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem193 = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem194 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem195 = new System.Windows.Forms.ToolStripMenuItem();
+		this.fileSeparatorMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.MenuItem196 = new System.Windows.Forms.ToolStripMenuItem();
 		this.ToolbarStrip = new System.Windows.Forms.ToolStrip();
 		this.ToolButton001 = new System.Windows.Forms.ToolStripButton();
@@ -249,9 +249,9 @@ partial class MainForm
 		this.ClientContextMenu.SuspendLayout();
 		this.tabContextMenu.SuspendLayout();
 		this.SuspendLayout();
-		// MenuItem001: Framework
-		this.MenuItem001.Name = "MenuItem001";
-		this.MenuItem001.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+		// frameworkMenuItem
+		this.frameworkMenuItem.Name = "MenuItem001";
+		this.frameworkMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.MenuItem002, this.MenuItem003, this.MenuItem004, this.MenuItem005, this.MenuItem006, this.MenuItem007,
 			this.MenuItem008, this.MenuItem009,
 		});
@@ -275,9 +275,9 @@ partial class MainForm
 		this.MenuItem008.Text = StringTable.StringTable.GetString2(121189729 ^ 121327131);
 		this.MenuItem008.Click += new System.EventHandler(this.OpenStoreList);
 		this.MenuItem009.Name = "MenuItem009";
-		// MenuItem010: Products
-		this.MenuItem010.Name = "MenuItem010";
-		this.MenuItem010.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+		// productsMenuItem
+		this.productsMenuItem.Name = "MenuItem010";
+		this.productsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.MenuItem011, this.MenuItem012, this.MenuItem013, this.MenuItem014, this.MenuItem015, this.emptyDataMenuItem,
 		});
 		this.MenuItem011.Name = "MenuItem011";
@@ -294,10 +294,10 @@ partial class MainForm
 		this.MenuItem015.Name = "MenuItem015";
 		this.MenuItem015.Text = StringTable.StringTable.GetString2(-492266871 >> 3 ^ -61380427);
 		this.emptyDataMenuItem.Name = "emptyDataMenuItem";
-		// MenuItem016: Factor
-		this.MenuItem016.Name = "MenuItem016";
-		this.MenuItem016.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.MenuItem017, this.MenuItem018, this.MenuItem019, this.MenuItem020, this.MenuItem021, this.MenuItem022,
+		// factorMenuItem
+		this.factorMenuItem.Name = "MenuItem016";
+		this.factorMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.MenuItem017, this.MenuItem018, this.MenuItem019, this.MenuItem020, this.MenuItem021, this.factorSeparatorMenuItem,
 			this.MenuItem023, this.MenuItem024,
 		});
 		this.MenuItem017.Name = "MenuItem017";
@@ -314,13 +314,13 @@ partial class MainForm
 		this.MenuItem020.Click += new System.EventHandler(this.OpenBackFactorList);
 		this.MenuItem021.Name = "MenuItem021";
 		this.MenuItem021.Text = StringTable.StringTable.GetString2(341681863 ^ 341763459);
-		this.MenuItem022.Name = "MenuItem022";
-		this.MenuItem022.Text = "-"; // a separator, as ApplyUserAccessRules counts it
+		this.factorSeparatorMenuItem.Name = "MenuItem022";
+		this.factorSeparatorMenuItem.Text = "-"; // a separator, as ApplyUserAccessRules counts it
 		this.MenuItem023.Name = "MenuItem023";
 		this.MenuItem024.Name = "MenuItem024";
-		// MenuItem025: Storehouse and Manufacturing
-		this.MenuItem025.Name = "MenuItem025";
-		this.MenuItem025.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+		// storehouseMenuItem: Storehouse and Manufacturing
+		this.storehouseMenuItem.Name = "MenuItem025";
+		this.storehouseMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.MenuItem026, this.MenuItem027, this.MenuItem028, this.MenuItem029, this.MenuItem030, this.MenuItem031,
 			this.MenuItem032, this.MenuItem033, this.MenuItem034, this.MenuItem035, this.MenuItem036, this.MenuItem037,
 		});
@@ -348,9 +348,9 @@ partial class MainForm
 		this.MenuItem035.Text = StringTable.StringTable.GetString2(1084379799 >> 6 ^ 16840536);
 		this.MenuItem036.Name = "MenuItem036";
 		this.MenuItem037.Name = "MenuItem037";
-		// MenuItem038: Financial
-		this.MenuItem038.Name = "MenuItem038";
-		this.MenuItem038.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+		// financialMenuItem
+		this.financialMenuItem.Name = "MenuItem038";
+		this.financialMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.MenuItem039, this.MenuItem040, this.MenuItem041, this.MenuItem042, this.MenuItem043, this.MenuItem044,
 			this.MenuItem045, this.MenuItem046, this.MenuItem047,
 		});
@@ -368,9 +368,9 @@ partial class MainForm
 		this.MenuItem045.Name = "MenuItem045";
 		this.MenuItem046.Name = "MenuItem046";
 		this.MenuItem047.Name = "MenuItem047";
-		// MenuItem048: Evidence
-		this.MenuItem048.Name = "MenuItem048";
-		this.MenuItem048.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+		// evidenceMenuItem
+		this.evidenceMenuItem.Name = "MenuItem048";
+		this.evidenceMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.MenuItem049, this.MenuItem050, this.MenuItem051, this.MenuItem052, this.MenuItem053,
 		});
 		this.MenuItem049.Name = "MenuItem049";
@@ -383,10 +383,10 @@ partial class MainForm
 		this.MenuItem052.Name = "MenuItem052";
 		this.MenuItem053.Name = "MenuItem053";
 		this.MenuItem053.Text = StringTable.StringTable.GetString2(1080837847 ^ 1081001523);
-		// MenuItem054: Report
-		this.MenuItem054.Name = "MenuItem054";
-		this.MenuItem054.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.MenuItem055, this.MenuItem056, this.MenuItem057, this.MenuItem058, this.MenuItem059, this.MenuItem060,
+		// reportsMenuItem
+		this.reportsMenuItem.Name = "MenuItem054";
+		this.reportsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.MenuItem055, this.MenuItem056, this.MenuItem057, this.MenuItem058, this.MenuItem059, this.reportSeparatorMenuItem,
 			this.MenuItem061, this.MenuItem062, this.MenuItem063, this.MenuItem064, this.MenuItem065, this.MenuItem066,
 			this.MenuItem067, this.MenuItem068, this.MenuItem069, this.MenuItem070, this.MenuItem072, this.MenuItem073,
 			this.MenuItem074, this.MenuItem075, this.MenuItem076, this.MenuItem077, this.MenuItem078, this.MenuItem080,
@@ -402,8 +402,8 @@ partial class MainForm
 		this.MenuItem057.Click += new System.EventHandler(this.OpenKardexReport);
 		this.MenuItem058.Name = "MenuItem058";
 		this.MenuItem059.Name = "MenuItem059";
-		this.MenuItem060.Name = "MenuItem060";
-		this.MenuItem060.Text = "-"; // a separator, as ApplyUserAccessRules counts it
+		this.reportSeparatorMenuItem.Name = "MenuItem060";
+		this.reportSeparatorMenuItem.Text = "-"; // a separator, as ApplyUserAccessRules counts it
 		this.MenuItem061.Name = "MenuItem061";
 		this.MenuItem061.Click += new System.EventHandler(this.OpenBuyFactorReport);
 		this.MenuItem062.Name = "MenuItem062";
@@ -453,9 +453,9 @@ partial class MainForm
 		this.MenuItem093.Click += new System.EventHandler(this.OpenFullExReport);
 		this.MenuItem094.Name = "MenuItem094";
 		this.MenuItem095.Name = "MenuItem095";
-		// MenuItem096: Dafater
-		this.MenuItem096.Name = "MenuItem096";
-		this.MenuItem096.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+		// registersMenuItem: Dafater
+		this.registersMenuItem.Name = "MenuItem096";
+		this.registersMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.MenuItem097, this.MenuItem098, this.MenuItem099, this.MenuItem100, this.MenuItem101, this.MenuItem102,
 			this.MenuItem103,
 		});
@@ -469,9 +469,9 @@ partial class MainForm
 		this.MenuItem101.Name = "MenuItem101";
 		this.MenuItem102.Name = "MenuItem102";
 		this.MenuItem103.Name = "MenuItem103";
-		// MenuItem104: Assets
-		this.MenuItem104.Name = "MenuItem104";
-		this.MenuItem104.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+		// assetsMenuItem
+		this.assetsMenuItem.Name = "MenuItem104";
+		this.assetsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.MenuItem114, this.MenuItem119, this.MenuItem120, this.MenuItem121, this.MenuItem122, this.MenuItem123,
 			this.MenuItem124, this.MenuItem125, this.MenuItem126, this.MenuItem132,
 		});
@@ -486,11 +486,11 @@ partial class MainForm
 		this.MenuItem125.Name = "MenuItem125";
 		this.MenuItem126.Name = "MenuItem126";
 		this.MenuItem132.Name = "MenuItem132";
-		// MenuItem133: Salary, Work and Loan
-		this.MenuItem133.Name = "MenuItem133";
-		this.MenuItem133.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+		// salaryMenuItem: Salary, Work and Loan
+		this.salaryMenuItem.Name = "MenuItem133";
+		this.salaryMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.MenuItem135, this.MenuItem136, this.MenuItem137, this.MenuItem138, this.MenuItem139, this.MenuItem140,
-			this.MenuItem141, this.MenuItem142, this.MenuItem143, this.MenuItem144, this.MenuItem145, this.MenuItem146,
+			this.MenuItem141, this.MenuItem142, this.MenuItem143, this.MenuItem144, this.salarySeparatorMenuItem, this.MenuItem146,
 			this.MenuItem147, this.MenuItem148, this.MenuItem149, this.MenuItem150, this.MenuItem151, this.MenuItem152,
 			this.MenuItem153, this.MenuItem154, this.MenuItem155, this.MenuItem156, this.MenuItem157,
 		});
@@ -510,8 +510,8 @@ partial class MainForm
 		this.MenuItem142.Name = "MenuItem142";
 		this.MenuItem143.Name = "MenuItem143";
 		this.MenuItem144.Name = "MenuItem144";
-		this.MenuItem145.Name = "MenuItem145";
-		this.MenuItem145.Text = "-"; // a separator, as ApplyUserAccessRules counts it
+		this.salarySeparatorMenuItem.Name = "MenuItem145";
+		this.salarySeparatorMenuItem.Text = "-"; // a separator, as ApplyUserAccessRules counts it
 		this.MenuItem146.Name = "MenuItem146";
 		this.MenuItem146.Text = StringTable.StringTable.GetString2(1573173967 ^ 1573898125);
 		this.MenuItem147.Name = "MenuItem147";
@@ -532,9 +532,9 @@ partial class MainForm
 		this.MenuItem155.Name = "MenuItem155";
 		this.MenuItem156.Name = "MenuItem156";
 		this.MenuItem157.Name = "MenuItem157";
-		// MenuItem158: Insurance, Taxation and Payment
-		this.MenuItem158.Name = "MenuItem158";
-		this.MenuItem158.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+		// insuranceMenuItem: Insurance, Taxation and Payment
+		this.insuranceMenuItem.Name = "MenuItem158";
+		this.insuranceMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.MenuItem159, this.MenuItem160, this.MenuItem161, this.MenuItem162, this.MenuItem163, this.MenuItem164,
 			this.MenuItem165, this.MenuItem166, this.MenuItem167, this.MenuItem168, this.MenuItem169,
 		});
@@ -549,9 +549,9 @@ partial class MainForm
 		this.MenuItem167.Name = "MenuItem167";
 		this.MenuItem168.Name = "MenuItem168";
 		this.MenuItem169.Name = "MenuItem169";
-		// MenuItem170: Setting
-		this.MenuItem170.Name = "MenuItem170";
-		this.MenuItem170.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+		// settingsMenuItem
+		this.settingsMenuItem.Name = "MenuItem170";
+		this.settingsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.MenuItem079, this.MenuItem171, this.MenuItem172, this.MenuItem173, this.MenuItem174,
 		});
 		this.MenuItem079.Name = "MenuItem079";
@@ -564,9 +564,9 @@ partial class MainForm
 		this.MenuItem173.Name = "MenuItem173";
 		this.MenuItem174.Name = "MenuItem174";
 		this.MenuItem174.Text = StringTable.StringTable.GetString2(1473887095 ^ 1473431297);
-		// MenuItem175: Tools
-		this.MenuItem175.Name = "MenuItem175";
-		this.MenuItem175.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+		// toolsMenuItem
+		this.toolsMenuItem.Name = "MenuItem175";
+		this.toolsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.MenuItem176, this.MenuItem177, this.MenuItem178, this.MenuItem179, this.MenuItem180,
 		});
 		this.MenuItem176.Name = "MenuItem176";
@@ -580,9 +580,9 @@ partial class MainForm
 		this.MenuItem178.Click += new System.EventHandler(this.OpenReminderList);
 		this.MenuItem179.Name = "MenuItem179";
 		this.MenuItem180.Name = "MenuItem180";
-		// MenuItem181: Backup
-		this.MenuItem181.Name = "MenuItem181";
-		this.MenuItem181.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+		// backupMenuItem
+		this.backupMenuItem.Name = "MenuItem181";
+		this.backupMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.RestrictedMenuItem6, this.RestrictedMenuItem2, this.RestrictedMenuItem3, this.RestrictedMenuItem4, this.RestrictedMenuItem5,
 		});
 		this.RestrictedMenuItem6.Name = "RestrictedMenuItem6";
@@ -595,13 +595,13 @@ partial class MainForm
 		this.RestrictedMenuItem3.Click += new System.EventHandler(this.ShowAutoBackupDialog);
 		this.RestrictedMenuItem4.Name = "RestrictedMenuItem4";
 		this.RestrictedMenuItem5.Name = "RestrictedMenuItem5";
-		// MenuItem127: toolbar on/off
-		this.MenuItem127.Name = "MenuItem127";
+		// toggleToolbarMenuItem
+		this.toggleToolbarMenuItem.Name = "MenuItem127";
 		// HelpMenuItem: About
 		this.HelpMenuItem.Name = "HelpMenuItem";
 		this.HelpMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.MenuItem182, this.MenuItem183, this.MenuItem184, this.MenuItem185, this.MenuItem186, this.MenuItem187,
-			this.MenuItem188, this.updateMenuItem, this.licenseMenuItem, this.MenuItem189, this.MenuItem190, this.MenuItem191,
+			this.helpSeparatorMenuItem, this.updateMenuItem, this.licenseMenuItem, this.MenuItem189, this.MenuItem190, this.MenuItem191,
 		});
 		this.MenuItem182.Name = "MenuItem182";
 		this.MenuItem182.Text = StringTable.StringTable.GetString2(1485183426 ^ 1485660806);
@@ -621,8 +621,8 @@ partial class MainForm
 		this.MenuItem187.Name = "MenuItem187";
 		this.MenuItem187.Text = StringTable.StringTable.GetString2(783123034 ^ 782694890);
 		this.MenuItem187.Click += new System.EventHandler(this.OpenPdfManual);
-		this.MenuItem188.Name = "MenuItem188";
-		this.MenuItem188.Text = "-"; // a separator, as ApplyUserAccessRules counts it
+		this.helpSeparatorMenuItem.Name = "MenuItem188";
+		this.helpSeparatorMenuItem.Text = "-"; // a separator, as ApplyUserAccessRules counts it
 		this.updateMenuItem.Name = "updateMenuItem";
 		this.updateMenuItem.Click += new System.EventHandler(this.ShowUpdateDialog);
 		this.licenseMenuItem.Name = "licenseMenuItem";
@@ -630,9 +630,9 @@ partial class MainForm
 		this.MenuItem189.Name = "MenuItem189";
 		this.MenuItem190.Name = "MenuItem190";
 		this.MenuItem191.Name = "MenuItem191";
-		// MenuItem129: administrator only
-		this.MenuItem129.Name = "MenuItem129";
-		this.MenuItem129.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+		// adminMenuItem: administrator only
+		this.adminMenuItem.Name = "MenuItem129";
+		this.adminMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.MenuItem071, this.RestrictedMenuItem1, this.MenuItem115, this.MenuItem116, this.MenuItem117, this.MenuItem118,
 			this.MenuItem134,
 		});
@@ -652,20 +652,20 @@ partial class MainForm
 		// FileMenuItem: File
 		this.FileMenuItem.Name = "FileMenuItem";
 		this.FileMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.MenuItem192, this.MenuItem193, this.MenuItem194, this.MenuItem195, this.MenuItem196,
+			this.MenuItem192, this.MenuItem193, this.MenuItem194, this.fileSeparatorMenuItem, this.MenuItem196,
 		});
 		this.MenuItem192.Name = "MenuItem192";
 		this.MenuItem193.Name = "MenuItem193";
 		this.MenuItem194.Name = "MenuItem194";
-		this.MenuItem195.Name = "MenuItem195";
-		this.MenuItem195.Text = "-"; // a separator, as ApplyUserAccessRules counts it
+		this.fileSeparatorMenuItem.Name = "MenuItem195";
+		this.fileSeparatorMenuItem.Text = "-"; // a separator, as ApplyUserAccessRules counts it
 		this.MenuItem196.Name = "MenuItem196";
 		this.MenuItem196.Click += new System.EventHandler(this.CloseWindow);
 		// menuStrip1
 		this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.MenuItem001, this.MenuItem010, this.MenuItem016, this.MenuItem025, this.MenuItem038, this.MenuItem048,
-			this.MenuItem054, this.MenuItem096, this.MenuItem104, this.MenuItem133, this.MenuItem158, this.MenuItem170,
-			this.MenuItem175, this.MenuItem181, this.MenuItem127, this.HelpMenuItem, this.MenuItem129, this.FileMenuItem,
+			this.frameworkMenuItem, this.productsMenuItem, this.factorMenuItem, this.storehouseMenuItem, this.financialMenuItem, this.evidenceMenuItem,
+			this.reportsMenuItem, this.registersMenuItem, this.assetsMenuItem, this.salaryMenuItem, this.insuranceMenuItem, this.settingsMenuItem,
+			this.toolsMenuItem, this.backupMenuItem, this.toggleToolbarMenuItem, this.HelpMenuItem, this.adminMenuItem, this.FileMenuItem,
 		});
 		// ClientContextMenu: the empty MDI area's menu (MainFormLoad attaches it). ApplyUserAccessRules reads
 		// the Tag of each of its items and of each toolbar button; the access tags are hidden, so these are empty.
@@ -711,8 +711,8 @@ partial class MainForm
 			this.MenuItem131,
 		});
 		this.MenuItem131.Name = "MenuItem131";
-		// MenuItem127 shows or hides the toolbar; its arrow points up while the toolbar is shown
-		this.MenuItem127.Image = TelnoVik.Properties.Resources.up_1_16;
+		// toggleToolbarMenuItem shows or hides the toolbar; its arrow points up while the toolbar is shown
+		this.toggleToolbarMenuItem.Image = TelnoVik.Properties.Resources.up_1_16;
 		this.menuStrip1.Name = "menuStrip1";
 		// ToolbarStrip: SetToolbarImageSize gives each button the image at its position.
 		// ToolButton008, hidden with the restricted items in local-copy mode, is the backup button.
@@ -926,7 +926,7 @@ partial class MainForm
 		this.MenuItem180.Click += new System.EventHandler(this.ShowSmsGroupSend);
 		this.RestrictedMenuItem4.Click += new System.EventHandler(this.OpenWebBackup);
 		this.RestrictedMenuItem5.Click += new System.EventHandler(this.OpenNewYear);
-		this.MenuItem127.Click += new System.EventHandler(this.ToggleToolbar);
+		this.toggleToolbarMenuItem.Click += new System.EventHandler(this.ToggleToolbar);
 		this.MenuItem189.Click += new System.EventHandler(this.OpenHelpLink);
 		this.MenuItem190.Click += new System.EventHandler(this.OpenSupportLink);
 		this.MenuItem191.Click += new System.EventHandler(this.OpenExternalTarget);

@@ -365,7 +365,7 @@ namespace TelnoVik
         }
 
         /// <summary>
-        /// Shows or hides the toolbar and swaps the MenuItem127 icon to match the new state: down
+        /// Shows or hides the toolbar and swaps the toggleToolbarMenuItem icon to match the new state: down
         /// while hidden, up while shown.
         /// </summary>
         private void ToggleToolbar(object sender, EventArgs e)
@@ -373,12 +373,12 @@ namespace TelnoVik
             if (ToolbarStrip.Visible)
             {
                 ToolbarStrip.Visible = false;
-                MenuItem127.Image = Properties.Resources.down_1_16;
+                toggleToolbarMenuItem.Image = Properties.Resources.down_1_16;
             }
             else
             {
                 ToolbarStrip.Visible = true;
-                MenuItem127.Image = Properties.Resources.up_1_16;
+                toggleToolbarMenuItem.Image = Properties.Resources.up_1_16;
             }
         }
 
@@ -621,24 +621,24 @@ namespace TelnoVik
 
             // These four items are removed and added again in reverse order depending on the
             // style, which keeps them together at the end of the collection. Flow adds them as
-            // File, MenuItem129, Help, MenuItem127, and StackWithOverflow adds the mirror order.
+            // File, adminMenuItem, Help, toggleToolbarMenuItem, and StackWithOverflow adds the mirror order.
             // Any new item that must stay beside them has to be added in both branches.
-            menuStrip1.Items.Remove(MenuItem127);
+            menuStrip1.Items.Remove(toggleToolbarMenuItem);
             menuStrip1.Items.Remove(HelpMenuItem);
-            menuStrip1.Items.Remove(MenuItem129);
+            menuStrip1.Items.Remove(adminMenuItem);
             menuStrip1.Items.Remove(FileMenuItem);
             if (menuStrip1.LayoutStyle == ToolStripLayoutStyle.Flow)
             {   
                 menuStrip1.Items.Add(FileMenuItem);               
-                menuStrip1.Items.Add(MenuItem129);             
+                menuStrip1.Items.Add(adminMenuItem);             
                 menuStrip1.Items.Add(HelpMenuItem);               
-                menuStrip1.Items.Add(MenuItem127);
+                menuStrip1.Items.Add(toggleToolbarMenuItem);
             }
             else
             {
-                menuStrip1.Items.Add(MenuItem127);
+                menuStrip1.Items.Add(toggleToolbarMenuItem);
                 menuStrip1.Items.Add(HelpMenuItem);
-                menuStrip1.Items.Add(MenuItem129);
+                menuStrip1.Items.Add(adminMenuItem);
                 menuStrip1.Items.Add(FileMenuItem);
             }
         }

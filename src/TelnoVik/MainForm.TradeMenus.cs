@@ -112,7 +112,7 @@ namespace TelnoVik
             {
                 // These items are hidden and disabled for every user except ID 1, whatever that
                 // user's access list contains.
-                MenuItem129.Visible = MenuItem129.Enabled =
+                adminMenuItem.Visible = adminMenuItem.Enabled =
                 MenuItem071.Visible = MenuItem071.Enabled =
                 RestrictedMenuItem1.Visible = RestrictedMenuItem1.Enabled =
                 MenuItem116.Visible = MenuItem116.Enabled =
