@@ -113,13 +113,13 @@ namespace TelnoVik
                 // These items are hidden and disabled for every user except ID 1, whatever that
                 // user's access list contains.
                 adminMenuItem.Visible = adminMenuItem.Enabled =
-                MenuItem071.Visible = MenuItem071.Enabled =
+                userListMenuItem.Visible = userListMenuItem.Enabled =
                 RestrictedMenuItem1.Visible = RestrictedMenuItem1.Enabled =
-                MenuItem116.Visible = MenuItem116.Enabled =
-                MenuItem117.Visible = MenuItem117.Enabled =
-                MenuItem118.Visible = MenuItem118.Enabled =
-                MenuItem134.Visible = MenuItem134.Enabled =
-                MenuItem115.Visible = MenuItem115.Enabled = false;
+                backupReportMenuItem.Visible = backupReportMenuItem.Enabled =
+                userLogReportMenuItem.Visible = userLogReportMenuItem.Enabled =
+                checkingMenuItem.Visible = checkingMenuItem.Enabled =
+                gameToolsMenuItem.Visible = gameToolsMenuItem.Enabled =
+                databaseOptimiseMenuItem.Visible = databaseOptimiseMenuItem.Enabled = false;
 
                 // A set TypesEnable[0] flag on an entry is what hides the matching items. Entries
                 // with the flag cleared change nothing here.
@@ -189,9 +189,9 @@ namespace TelnoVik
                         menuItem.Visible = false;
                 }
 
-                // The File menu mirrors MenuItem079's Enabled state, as set by the rules above,
+                // The File menu mirrors mainSettingsMenuItem's Enabled state, as set by the rules above,
                 // for both visibility and enablement.
-                FileMenuItem.Visible = FileMenuItem.Enabled = MenuItem079.Enabled;
+                FileMenuItem.Visible = FileMenuItem.Enabled = mainSettingsMenuItem.Enabled;
             }
         }
 
