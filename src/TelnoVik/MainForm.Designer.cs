@@ -120,15 +120,15 @@ partial class MainForm
 		this.taraznamehReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.tarazTrialReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.assetsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem105 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem106 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem107 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem108 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem109 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem110 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem111 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem112 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem113 = new System.Windows.Forms.ToolStripMenuItem();
+		this.contextPersonListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.contextProductListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.contextBuyFactorListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.contextSellFactorListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.contextStoreProductListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.contextReceivedListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.contextPayListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.contextReminderListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.contextFullReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.RestrictedMenuItem6 = new System.Windows.Forms.ToolStripMenuItem();
 		this.assetListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.databaseOptimiseMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -147,7 +147,7 @@ partial class MainForm
 		this.HelpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.adminMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.FileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem131 = new System.Windows.Forms.ToolStripMenuItem();
+		this.closeAllTabsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.assetUnallocReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.salaryMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.gameToolsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -670,47 +670,47 @@ partial class MainForm
 		// ClientContextMenu: the empty MDI area's menu (MainFormLoad attaches it). ApplyUserAccessRules reads
 		// the Tag of each of its items and of each toolbar button; the access tags are hidden, so these are empty.
 		this.ClientContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.MenuItem105, this.MenuItem106, this.MenuItem107, this.MenuItem108, this.MenuItem109, this.MenuItem110,
-			this.MenuItem111, this.MenuItem112, this.MenuItem113,
+			this.contextPersonListMenuItem, this.contextProductListMenuItem, this.contextBuyFactorListMenuItem, this.contextSellFactorListMenuItem, this.contextStoreProductListMenuItem, this.contextReceivedListMenuItem,
+			this.contextPayListMenuItem, this.contextReminderListMenuItem, this.contextFullReportMenuItem,
 		});
-		this.MenuItem105.Name = "MenuItem105";
-		this.MenuItem105.Text = StringTable.StringTable.GetString2(1916253098 ^ 1916127570);
-		this.MenuItem105.Tag = "";
-		this.MenuItem105.Click += new System.EventHandler(this.OpenPersonList);
-		this.MenuItem106.Name = "MenuItem106";
-		this.MenuItem106.Text = StringTable.StringTable.GetString2(unchecked(-1246454453 - 1363828325) ^ 1684554244);
-		this.MenuItem106.Tag = "";
-		this.MenuItem106.Click += new System.EventHandler(this.OpenProductList);
-		this.MenuItem107.Name = "MenuItem107";
-		this.MenuItem107.Text = StringTable.StringTable.GetString2(~1478348767 ^ -1478397228);
-		this.MenuItem107.Tag = "";
-		this.MenuItem107.Click += new System.EventHandler(this.OpenBuyFactorList);
-		this.MenuItem108.Name = "MenuItem108";
-		this.MenuItem108.Text = StringTable.StringTable.GetString2(960977845 ^ 960764065);
-		this.MenuItem108.Tag = "";
-		this.MenuItem108.Click += new System.EventHandler(this.OpenSellFactorList);
-		this.MenuItem109.Name = "MenuItem109";
-		this.MenuItem109.Text = StringTable.StringTable.GetString2(~1362406075 ^ -1362548724);
-		this.MenuItem109.Tag = "";
-		this.MenuItem109.Click += new System.EventHandler(this.OpenStoreProductList);
-		this.MenuItem110.Name = "MenuItem110";
-		this.MenuItem110.Tag = "";
-		this.MenuItem110.Click += new System.EventHandler(this.OpenReceivedList);
-		this.MenuItem111.Name = "MenuItem111";
-		this.MenuItem111.Tag = "";
-		this.MenuItem111.Click += new System.EventHandler(this.OpenPayList);
-		this.MenuItem112.Name = "MenuItem112";
-		this.MenuItem112.Text = StringTable.StringTable.GetString2(7287340 ^ 7192342);
-		this.MenuItem112.Tag = "";
-		this.MenuItem112.Click += new System.EventHandler(this.OpenReminderList);
-		this.MenuItem113.Name = "MenuItem113";
-		this.MenuItem113.Tag = "";
-		this.MenuItem113.Click += new System.EventHandler(this.OpenFullReport);
+		this.contextPersonListMenuItem.Name = "MenuItem105";
+		this.contextPersonListMenuItem.Text = StringTable.StringTable.GetString2(1916253098 ^ 1916127570);
+		this.contextPersonListMenuItem.Tag = "";
+		this.contextPersonListMenuItem.Click += new System.EventHandler(this.OpenPersonList);
+		this.contextProductListMenuItem.Name = "MenuItem106";
+		this.contextProductListMenuItem.Text = StringTable.StringTable.GetString2(unchecked(-1246454453 - 1363828325) ^ 1684554244);
+		this.contextProductListMenuItem.Tag = "";
+		this.contextProductListMenuItem.Click += new System.EventHandler(this.OpenProductList);
+		this.contextBuyFactorListMenuItem.Name = "MenuItem107";
+		this.contextBuyFactorListMenuItem.Text = StringTable.StringTable.GetString2(~1478348767 ^ -1478397228);
+		this.contextBuyFactorListMenuItem.Tag = "";
+		this.contextBuyFactorListMenuItem.Click += new System.EventHandler(this.OpenBuyFactorList);
+		this.contextSellFactorListMenuItem.Name = "MenuItem108";
+		this.contextSellFactorListMenuItem.Text = StringTable.StringTable.GetString2(960977845 ^ 960764065);
+		this.contextSellFactorListMenuItem.Tag = "";
+		this.contextSellFactorListMenuItem.Click += new System.EventHandler(this.OpenSellFactorList);
+		this.contextStoreProductListMenuItem.Name = "MenuItem109";
+		this.contextStoreProductListMenuItem.Text = StringTable.StringTable.GetString2(~1362406075 ^ -1362548724);
+		this.contextStoreProductListMenuItem.Tag = "";
+		this.contextStoreProductListMenuItem.Click += new System.EventHandler(this.OpenStoreProductList);
+		this.contextReceivedListMenuItem.Name = "MenuItem110";
+		this.contextReceivedListMenuItem.Tag = "";
+		this.contextReceivedListMenuItem.Click += new System.EventHandler(this.OpenReceivedList);
+		this.contextPayListMenuItem.Name = "MenuItem111";
+		this.contextPayListMenuItem.Tag = "";
+		this.contextPayListMenuItem.Click += new System.EventHandler(this.OpenPayList);
+		this.contextReminderListMenuItem.Name = "MenuItem112";
+		this.contextReminderListMenuItem.Text = StringTable.StringTable.GetString2(7287340 ^ 7192342);
+		this.contextReminderListMenuItem.Tag = "";
+		this.contextReminderListMenuItem.Click += new System.EventHandler(this.OpenReminderList);
+		this.contextFullReportMenuItem.Name = "MenuItem113";
+		this.contextFullReportMenuItem.Tag = "";
+		this.contextFullReportMenuItem.Click += new System.EventHandler(this.OpenFullReport);
 		// tabContextMenu
 		this.tabContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.MenuItem131,
+			this.closeAllTabsMenuItem,
 		});
-		this.MenuItem131.Name = "MenuItem131";
+		this.closeAllTabsMenuItem.Name = "MenuItem131";
 		// toggleToolbarMenuItem shows or hides the toolbar; its arrow points up while the toolbar is shown
 		this.toggleToolbarMenuItem.Image = TelnoVik.Properties.Resources.up_1_16;
 		this.menuStrip1.Name = "menuStrip1";
@@ -937,7 +937,7 @@ partial class MainForm
 		this.changePasswordMenuItem.Click += new System.EventHandler(this.ShowChangePassword);
 		this.closeAllWindowsMenuItem.Click += new System.EventHandler(this.CloseAllChildren);
 		this.restartMenuItem.Click += new System.EventHandler(this.RestartApplication);
-		this.MenuItem131.Click += new System.EventHandler(this.CloseAllChildren);
+		this.closeAllTabsMenuItem.Click += new System.EventHandler(this.CloseAllChildren);
 		this.ToolButton007.Click += new System.EventHandler(this.OpenSellAddFast);
 		this.ToolButton010.Click += new System.EventHandler(this.OpenSalaryList);
 		this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ConfirmExitOnClose);
