@@ -214,19 +214,19 @@ partial class MainForm
 		this.fileSeparatorMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.closeWindowMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.ToolbarStrip = new System.Windows.Forms.ToolStrip();
-		this.ToolButton001 = new System.Windows.Forms.ToolStripButton();
-		this.ToolButton002 = new System.Windows.Forms.ToolStripButton();
-		this.ToolButton003 = new System.Windows.Forms.ToolStripButton();
-		this.ToolButton004 = new System.Windows.Forms.ToolStripButton();
-		this.ToolButton005 = new System.Windows.Forms.ToolStripButton();
-		this.ToolButton006 = new System.Windows.Forms.ToolStripButton();
-		this.ToolButton007 = new System.Windows.Forms.ToolStripButton();
-		this.ToolButton008 = new System.Windows.Forms.ToolStripButton();
-		this.ToolButton009 = new System.Windows.Forms.ToolStripButton();
-		this.ToolButton010 = new System.Windows.Forms.ToolStripButton();
-		this.ToolButton011 = new System.Windows.Forms.ToolStripButton();
-		this.ToolButton012 = new System.Windows.Forms.ToolStripButton();
-		this.ToolButton013 = new System.Windows.Forms.ToolStripButton();
+		this.personListToolButton = new System.Windows.Forms.ToolStripButton();
+		this.productListToolButton = new System.Windows.Forms.ToolStripButton();
+		this.storeProductListToolButton = new System.Windows.Forms.ToolStripButton();
+		this.buyFactorListToolButton = new System.Windows.Forms.ToolStripButton();
+		this.preSellFactorListToolButton = new System.Windows.Forms.ToolStripButton();
+		this.sellFactorListToolButton = new System.Windows.Forms.ToolStripButton();
+		this.sellAddFastToolButton = new System.Windows.Forms.ToolStripButton();
+		this.backupToolButton = new System.Windows.Forms.ToolStripButton();
+		this.reminderListToolButton = new System.Windows.Forms.ToolStripButton();
+		this.salaryListToolButton = new System.Windows.Forms.ToolStripButton();
+		this.buyFactorReportToolButton = new System.Windows.Forms.ToolStripButton();
+		this.sellFactorReportToolButton = new System.Windows.Forms.ToolStripButton();
+		this.fullReportToolButton = new System.Windows.Forms.ToolStripButton();
 		this.upgradeToolButton = new System.Windows.Forms.ToolStripButton();
 		this.statusStrip = new System.Windows.Forms.StatusStrip();
 		this.dateStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
@@ -237,7 +237,7 @@ partial class MainForm
 		this.restrictedStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
 		this.nameStatusLabelHolder = new System.Windows.Forms.ToolStripStatusLabel();
 		this.nameStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
-		this.StatusLabel002 = new System.Windows.Forms.ToolStripStatusLabel();
+		this.clockStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
 		this.TabStrip = new ValdaLor.MdiTabStrip.MdiTabStrip();
 		this.analogClock = new ValdaLor.AnalogClock.Clock();
 		this.ClientContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -715,71 +715,71 @@ partial class MainForm
 		this.toggleToolbarMenuItem.Image = TelnoVik.Properties.Resources.up_1_16;
 		this.menuStrip1.Name = "menuStrip1";
 		// ToolbarStrip: SetToolbarImageSize gives each button the image at its position.
-		// ToolButton008, hidden with the restricted items in local-copy mode, is the backup button.
+		// backupToolButton is hidden with the restricted items in local-copy mode.
 		this.ToolbarStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.ToolButton001, this.ToolButton002, this.ToolButton003, this.ToolButton004, this.ToolButton005,
-			this.ToolButton006, this.ToolButton007, this.ToolButton009, this.ToolButton010, this.ToolButton011,
-			this.ToolButton012, this.ToolButton013, this.ToolButton008, this.upgradeToolButton,
+			this.personListToolButton, this.productListToolButton, this.storeProductListToolButton, this.buyFactorListToolButton, this.preSellFactorListToolButton,
+			this.sellFactorListToolButton, this.sellAddFastToolButton, this.reminderListToolButton, this.salaryListToolButton, this.buyFactorReportToolButton,
+			this.sellFactorReportToolButton, this.fullReportToolButton, this.backupToolButton, this.upgradeToolButton,
 		});
-		this.ToolButton001.Name = "ToolButton001";
-		this.ToolButton001.Text = StringTable.StringTable.GetString2(1916253098 ^ 1916127570);
-		this.ToolButton001.Tag = "";
-		this.ToolButton001.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-		this.ToolButton001.Click += new System.EventHandler(this.OpenPersonList);
-		this.ToolButton002.Name = "ToolButton002";
-		this.ToolButton002.Text = StringTable.StringTable.GetString2(unchecked(-1246454453 - 1363828325) ^ 1684554244);
-		this.ToolButton002.Tag = "";
-		this.ToolButton002.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-		this.ToolButton002.Click += new System.EventHandler(this.OpenProductList);
-		this.ToolButton003.Name = "ToolButton003";
-		this.ToolButton003.Text = StringTable.StringTable.GetString2(~1362406075 ^ -1362548724);
-		this.ToolButton003.Tag = "";
-		this.ToolButton003.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-		this.ToolButton003.Click += new System.EventHandler(this.OpenStoreProductList);
-		this.ToolButton004.Name = "ToolButton004";
-		this.ToolButton004.Text = StringTable.StringTable.GetString2(~1478348767 ^ -1478397228);
-		this.ToolButton004.Tag = "";
-		this.ToolButton004.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-		this.ToolButton004.Click += new System.EventHandler(this.OpenBuyFactorList);
-		this.ToolButton005.Name = "ToolButton005";
-		this.ToolButton005.Text = StringTable.StringTable.GetString2(unchecked(-533574636 - 1722370307) ^ 2039103673);
-		this.ToolButton005.Tag = "";
-		this.ToolButton005.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-		this.ToolButton005.Click += new System.EventHandler(this.OpenPreSellFactorList);
-		this.ToolButton006.Name = "ToolButton006";
-		this.ToolButton006.Text = StringTable.StringTable.GetString2(960977845 ^ 960764065);
-		this.ToolButton006.Tag = "";
-		this.ToolButton006.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-		this.ToolButton006.Click += new System.EventHandler(this.OpenSellFactorList);
-		this.ToolButton007.Name = "ToolButton007";
-		this.ToolButton007.Tag = "";
-		this.ToolButton007.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-		this.ToolButton009.Name = "ToolButton009";
-		this.ToolButton009.Text = StringTable.StringTable.GetString2(7287340 ^ 7192342);
-		this.ToolButton009.Tag = "";
-		this.ToolButton009.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-		this.ToolButton009.Click += new System.EventHandler(this.OpenReminderList);
-		this.ToolButton010.Name = "ToolButton010";
-		this.ToolButton010.Text = StringTable.StringTable.GetString2(206248768 ^ 206149948);
-		this.ToolButton010.Tag = "";
-		this.ToolButton010.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-		this.ToolButton011.Name = "ToolButton011";
-		this.ToolButton011.Tag = "";
-		this.ToolButton011.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-		this.ToolButton011.Click += new System.EventHandler(this.OpenBuyFactorReport);
-		this.ToolButton012.Name = "ToolButton012";
-		this.ToolButton012.Tag = "";
-		this.ToolButton012.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-		this.ToolButton012.Click += new System.EventHandler(this.OpenSellFactorReport);
-		this.ToolButton013.Name = "ToolButton013";
-		this.ToolButton013.Tag = "";
-		this.ToolButton013.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-		this.ToolButton013.Click += new System.EventHandler(this.OpenFullReport);
-		this.ToolButton008.Name = "ToolButton008";
-		this.ToolButton008.Text = StringTable.StringTable.GetString2(1542543350 << 1 ^ -1210048056);
-		this.ToolButton008.Tag = "";
-		this.ToolButton008.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-		this.ToolButton008.Click += new System.EventHandler(this.ShowBackupDialog);
+		this.personListToolButton.Name = "ToolButton001";
+		this.personListToolButton.Text = StringTable.StringTable.GetString2(1916253098 ^ 1916127570);
+		this.personListToolButton.Tag = "";
+		this.personListToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+		this.personListToolButton.Click += new System.EventHandler(this.OpenPersonList);
+		this.productListToolButton.Name = "ToolButton002";
+		this.productListToolButton.Text = StringTable.StringTable.GetString2(unchecked(-1246454453 - 1363828325) ^ 1684554244);
+		this.productListToolButton.Tag = "";
+		this.productListToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+		this.productListToolButton.Click += new System.EventHandler(this.OpenProductList);
+		this.storeProductListToolButton.Name = "ToolButton003";
+		this.storeProductListToolButton.Text = StringTable.StringTable.GetString2(~1362406075 ^ -1362548724);
+		this.storeProductListToolButton.Tag = "";
+		this.storeProductListToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+		this.storeProductListToolButton.Click += new System.EventHandler(this.OpenStoreProductList);
+		this.buyFactorListToolButton.Name = "ToolButton004";
+		this.buyFactorListToolButton.Text = StringTable.StringTable.GetString2(~1478348767 ^ -1478397228);
+		this.buyFactorListToolButton.Tag = "";
+		this.buyFactorListToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+		this.buyFactorListToolButton.Click += new System.EventHandler(this.OpenBuyFactorList);
+		this.preSellFactorListToolButton.Name = "ToolButton005";
+		this.preSellFactorListToolButton.Text = StringTable.StringTable.GetString2(unchecked(-533574636 - 1722370307) ^ 2039103673);
+		this.preSellFactorListToolButton.Tag = "";
+		this.preSellFactorListToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+		this.preSellFactorListToolButton.Click += new System.EventHandler(this.OpenPreSellFactorList);
+		this.sellFactorListToolButton.Name = "ToolButton006";
+		this.sellFactorListToolButton.Text = StringTable.StringTable.GetString2(960977845 ^ 960764065);
+		this.sellFactorListToolButton.Tag = "";
+		this.sellFactorListToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+		this.sellFactorListToolButton.Click += new System.EventHandler(this.OpenSellFactorList);
+		this.sellAddFastToolButton.Name = "ToolButton007";
+		this.sellAddFastToolButton.Tag = "";
+		this.sellAddFastToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+		this.reminderListToolButton.Name = "ToolButton009";
+		this.reminderListToolButton.Text = StringTable.StringTable.GetString2(7287340 ^ 7192342);
+		this.reminderListToolButton.Tag = "";
+		this.reminderListToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+		this.reminderListToolButton.Click += new System.EventHandler(this.OpenReminderList);
+		this.salaryListToolButton.Name = "ToolButton010";
+		this.salaryListToolButton.Text = StringTable.StringTable.GetString2(206248768 ^ 206149948);
+		this.salaryListToolButton.Tag = "";
+		this.salaryListToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+		this.buyFactorReportToolButton.Name = "ToolButton011";
+		this.buyFactorReportToolButton.Tag = "";
+		this.buyFactorReportToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+		this.buyFactorReportToolButton.Click += new System.EventHandler(this.OpenBuyFactorReport);
+		this.sellFactorReportToolButton.Name = "ToolButton012";
+		this.sellFactorReportToolButton.Tag = "";
+		this.sellFactorReportToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+		this.sellFactorReportToolButton.Click += new System.EventHandler(this.OpenSellFactorReport);
+		this.fullReportToolButton.Name = "ToolButton013";
+		this.fullReportToolButton.Tag = "";
+		this.fullReportToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+		this.fullReportToolButton.Click += new System.EventHandler(this.OpenFullReport);
+		this.backupToolButton.Name = "ToolButton008";
+		this.backupToolButton.Text = StringTable.StringTable.GetString2(1542543350 << 1 ^ -1210048056);
+		this.backupToolButton.Tag = "";
+		this.backupToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+		this.backupToolButton.Click += new System.EventHandler(this.ShowBackupDialog);
 		this.upgradeToolButton.Name = "upgradeToolButton";
 		this.upgradeToolButton.Tag = "";
 		this.upgradeToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
@@ -788,7 +788,7 @@ partial class MainForm
 		// statusStrip
 		this.statusStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 		this.dateStatusLabel, this.StatusLabel001, this.userStatusLabel, this.recordStatusLabel, this.expiryStatusLabel,
-		this.restrictedStatusLabel, this.nameStatusLabelHolder, this.nameStatusLabel, this.StatusLabel002,
+		this.restrictedStatusLabel, this.nameStatusLabelHolder, this.nameStatusLabel, this.clockStatusLabel,
 		});
 		this.statusStrip.Name = "statusStrip";
 		this.dateStatusLabel.Name = "dateStatusLabel";
@@ -801,9 +801,9 @@ partial class MainForm
 		this.restrictedStatusLabel.Visible = false;
 		this.nameStatusLabelHolder.Name = "nameStatusLabelHolder";
 		this.nameStatusLabel.Name = "nameStatusLabel";
-		// StatusLabel002 shows or hides the clock; its arrow points down while the clock is shown
-		this.StatusLabel002.Name = "StatusLabel002";
-		this.StatusLabel002.Image = TelnoVik.Properties.Resources.down_1_16;
+		// clockStatusLabel shows or hides the clock; its arrow points down while the clock is shown
+		this.clockStatusLabel.Name = "StatusLabel002";
+		this.clockStatusLabel.Image = TelnoVik.Properties.Resources.down_1_16;
 		// TabStrip: one tab per open window, shown while there is one (OnTabAdded, OnTabRemoved)
 		this.TabStrip.Name = "TabStrip";
 		this.TabStrip.ContextMenuStrip = this.tabContextMenu;
@@ -938,12 +938,12 @@ partial class MainForm
 		this.closeAllWindowsMenuItem.Click += new System.EventHandler(this.CloseAllChildren);
 		this.restartMenuItem.Click += new System.EventHandler(this.RestartApplication);
 		this.closeAllTabsMenuItem.Click += new System.EventHandler(this.CloseAllChildren);
-		this.ToolButton007.Click += new System.EventHandler(this.OpenSellAddFast);
-		this.ToolButton010.Click += new System.EventHandler(this.OpenSalaryList);
+		this.sellAddFastToolButton.Click += new System.EventHandler(this.OpenSellAddFast);
+		this.salaryListToolButton.Click += new System.EventHandler(this.OpenSalaryList);
 		this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ConfirmExitOnClose);
 		this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleCloseChildShortcut);
 		this.Resize += new System.EventHandler(this.ArrangeMenuItems);
-		this.StatusLabel002.Click += new System.EventHandler(this.ToggleClockVisibility);
+		this.clockStatusLabel.Click += new System.EventHandler(this.ToggleClockVisibility);
 		this.TabStrip.TabAdded += this.OnTabAdded;
 		this.TabStrip.TabRemoved += this.OnTabRemoved;
 		this.menuStrip1.ResumeLayout(false);

@@ -199,7 +199,7 @@ namespace TelnoVik
         }
 
         /// <summary>
-        /// The arrow icon on StatusLabel002 shows the clock's state: up while the clock is hidden,
+        /// The arrow icon on clockStatusLabel shows the clock's state: up while the clock is hidden,
         /// down while it is visible. Both branches must keep the icon and visibility in step.
         /// </summary>
         void ToggleClockVisibility(object sender, EventArgs e)
@@ -207,12 +207,12 @@ namespace TelnoVik
             if (analogClock.Visible)
             {
                 analogClock.Visible = false;
-                StatusLabel002.Image = TelnoVik.Properties.Resources.up_1_16;
+                clockStatusLabel.Image = TelnoVik.Properties.Resources.up_1_16;
             }
             else
             {
                 analogClock.Visible = true;
-                StatusLabel002.Image = TelnoVik.Properties.Resources.down_1_16;
+                clockStatusLabel.Image = TelnoVik.Properties.Resources.down_1_16;
             }
         }
 
