@@ -8,225 +8,225 @@ partial class MainForm
 	{
 		this.components = new System.ComponentModel.Container();
 		this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-		this.MenuItem001 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem002 = new System.Windows.Forms.ToolStripMenuItem();
+		this.frameworkMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.personListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.RestrictedMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem003 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem004 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem005 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem006 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem007 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem008 = new System.Windows.Forms.ToolStripMenuItem();
+		this.personGroupListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.bankListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.costTypeListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.incomeTypeListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.unitListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.storeListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.RestrictedMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem009 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem010 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem011 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem012 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem013 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem014 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem015 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem016 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem017 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem018 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem019 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem020 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem021 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem022 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem023 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem024 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem025 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem026 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem027 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem028 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem029 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem030 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem031 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem032 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem033 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem034 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem035 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem036 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem037 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem038 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem039 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem040 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem041 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem042 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem043 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem044 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem045 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem046 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem047 = new System.Windows.Forms.ToolStripMenuItem();
+		this.checkbookListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.productsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.productListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.groupListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.subListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.serviceListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.posListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.factorMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.buyFactorListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.sellFactorListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.preSellFactorListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.backFactorListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.returnFactorListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.factorSeparatorMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.sellAddFastMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.sellAddQuickMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.storehouseMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.storeProductListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.enterWarehouseListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.exitWarehouseListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.inBackWarehouseListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.outBackWarehouseListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.exitAddFastMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.transitListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.requestListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.formulaListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.manufactureListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.manufactureReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.profitManuProductReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.financialMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.debtorListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.creditorListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.receivedListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.payListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.costListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.incomeFinancialListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.harvestFinancialListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.fundFinancialListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.financialListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.licenseMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.updateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem048 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem049 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem050 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem051 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem052 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem053 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem054 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem055 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem056 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem057 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem058 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem059 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem060 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem061 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem062 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem063 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem064 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem065 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem066 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem067 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem068 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem069 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem070 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem071 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem072 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem073 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem074 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem075 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem076 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem077 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem078 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem079 = new System.Windows.Forms.ToolStripMenuItem();
+		this.evidenceMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.buyCheckListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.sellCheckListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.transferListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.dealingListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.checkPrintMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.reportsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.personReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.productInventoryReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.kardexReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.productStoreReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.productPriceInvReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.reportSeparatorMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.buyFactorReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.sellFactorReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.backFactorReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.allFactorReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.preSellFactorReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.allReturnFactorReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.enterWarehouseReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.exitWarehouseReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.inBackWarehouseReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.outBackWarehouseReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.userListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.transitReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.requestReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.serviceReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.receivedFinanceReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.payFinanceReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.costReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.incomeReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.mainSettingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.RestrictedMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
 		this.RestrictedMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem080 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem081 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem082 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem083 = new System.Windows.Forms.ToolStripMenuItem();
+		this.harvestFinanceReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.fundFinanceReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.wageFinanceReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.financialReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.emptyDataMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem084 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem085 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem086 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem087 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem088 = new System.Windows.Forms.ToolStripMenuItem();
+		this.bankReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.transferReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.buyCheckReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.sellCheckReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.dealingReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.RestrictedMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem089 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem090 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem091 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem092 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem093 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem094 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem095 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem096 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem097 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem098 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem099 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem100 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem101 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem102 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem103 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem104 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem105 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem106 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem107 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem108 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem109 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem110 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem111 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem112 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem113 = new System.Windows.Forms.ToolStripMenuItem();
+		this.creditorDebtorReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.profitReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.profitFactorReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.fullReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.fullExReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.factorChartMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.financeChartMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.registersMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.moeenRegisterReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.diaryRegisterReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.generalRegisterReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.daftarMhReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.daftarTejariReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.taraznamehReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.tarazTrialReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.assetsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.contextPersonListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.contextProductListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.contextBuyFactorListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.contextSellFactorListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.contextStoreProductListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.contextReceivedListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.contextPayListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.contextReminderListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.contextFullReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.RestrictedMenuItem6 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem114 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem115 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem116 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem117 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem118 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem119 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem120 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem121 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem122 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem123 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem124 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem125 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem126 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem127 = new System.Windows.Forms.ToolStripMenuItem();
+		this.assetListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.databaseOptimiseMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.backupReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.userLogReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.checkingMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.assetEntryListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.assetExitListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.assetAllocListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.assetUnallocListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.assetReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.assetEntryReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.assetExitReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.assetAllocReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.toggleToolbarMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.HelpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem129 = new System.Windows.Forms.ToolStripMenuItem();
+		this.adminMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.FileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem131 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem132 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem133 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem134 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem135 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem136 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem137 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem138 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem139 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem140 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem141 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem142 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem143 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem144 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem145 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem146 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem147 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem148 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem149 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem150 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem151 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem152 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem153 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem154 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem155 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem156 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem157 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem158 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem159 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem160 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem161 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem162 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem163 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem164 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem165 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem166 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem167 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem168 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem169 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem170 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem171 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem172 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem173 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem174 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem175 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem176 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem177 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem178 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem179 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem180 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem181 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem182 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem183 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem184 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem185 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem186 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem187 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem188 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem189 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem190 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem191 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem192 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem193 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem194 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem195 = new System.Windows.Forms.ToolStripMenuItem();
-		this.MenuItem196 = new System.Windows.Forms.ToolStripMenuItem();
+		this.closeAllTabsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.assetUnallocReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.salaryMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.gameToolsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.salaryListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.salaryDetailListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.workListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.workDailyListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.shiftListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.loanListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.loanPersonListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.loanDetailListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.loanPersonReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.loanDetailReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.salarySeparatorMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.feeListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.feeListAltMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.itemListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.itemListAltMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.incListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.taxListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.insuranceListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.holidayListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.sanavatListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.salaryReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.salaryTableReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.workReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.insuranceMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.workshopListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.bimehListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.bimehDetailListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.bimehReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.masterListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.taxationListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.taxationDetailListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.taxationReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.payerListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.paymentListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.paymentReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.settingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.mainSettings2MenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.secondarySettingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.printSettingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.profileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.toolsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.tellListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.allBankListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.reminderListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.mainToolsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.smsGroupSendMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.backupMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.aboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.valdaLorMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.historyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.commentListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.pdfAboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.pdfManualMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.helpSeparatorMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.helpLinkMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.supportLinkMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.websiteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.changePasswordMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.closeAllWindowsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.restartMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.fileSeparatorMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.closeWindowMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.ToolbarStrip = new System.Windows.Forms.ToolStrip();
-		this.ToolButton001 = new System.Windows.Forms.ToolStripButton();
-		this.ToolButton002 = new System.Windows.Forms.ToolStripButton();
-		this.ToolButton003 = new System.Windows.Forms.ToolStripButton();
-		this.ToolButton004 = new System.Windows.Forms.ToolStripButton();
-		this.ToolButton005 = new System.Windows.Forms.ToolStripButton();
-		this.ToolButton006 = new System.Windows.Forms.ToolStripButton();
-		this.ToolButton007 = new System.Windows.Forms.ToolStripButton();
-		this.ToolButton008 = new System.Windows.Forms.ToolStripButton();
-		this.ToolButton009 = new System.Windows.Forms.ToolStripButton();
-		this.ToolButton010 = new System.Windows.Forms.ToolStripButton();
-		this.ToolButton011 = new System.Windows.Forms.ToolStripButton();
-		this.ToolButton012 = new System.Windows.Forms.ToolStripButton();
-		this.ToolButton013 = new System.Windows.Forms.ToolStripButton();
+		this.personListToolButton = new System.Windows.Forms.ToolStripButton();
+		this.productListToolButton = new System.Windows.Forms.ToolStripButton();
+		this.storeProductListToolButton = new System.Windows.Forms.ToolStripButton();
+		this.buyFactorListToolButton = new System.Windows.Forms.ToolStripButton();
+		this.preSellFactorListToolButton = new System.Windows.Forms.ToolStripButton();
+		this.sellFactorListToolButton = new System.Windows.Forms.ToolStripButton();
+		this.sellAddFastToolButton = new System.Windows.Forms.ToolStripButton();
+		this.backupToolButton = new System.Windows.Forms.ToolStripButton();
+		this.reminderListToolButton = new System.Windows.Forms.ToolStripButton();
+		this.salaryListToolButton = new System.Windows.Forms.ToolStripButton();
+		this.buyFactorReportToolButton = new System.Windows.Forms.ToolStripButton();
+		this.sellFactorReportToolButton = new System.Windows.Forms.ToolStripButton();
+		this.fullReportToolButton = new System.Windows.Forms.ToolStripButton();
 		this.upgradeToolButton = new System.Windows.Forms.ToolStripButton();
 		this.statusStrip = new System.Windows.Forms.StatusStrip();
 		this.dateStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
@@ -237,7 +237,7 @@ partial class MainForm
 		this.restrictedStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
 		this.nameStatusLabelHolder = new System.Windows.Forms.ToolStripStatusLabel();
 		this.nameStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
-		this.StatusLabel002 = new System.Windows.Forms.ToolStripStatusLabel();
+		this.clockStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
 		this.TabStrip = new ValdaLor.MdiTabStrip.MdiTabStrip();
 		this.analogClock = new ValdaLor.AnalogClock.Clock();
 		this.ClientContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -249,340 +249,340 @@ partial class MainForm
 		this.ClientContextMenu.SuspendLayout();
 		this.tabContextMenu.SuspendLayout();
 		this.SuspendLayout();
-		// MenuItem001: Framework
-		this.MenuItem001.Name = "MenuItem001";
-		this.MenuItem001.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.MenuItem002, this.MenuItem003, this.MenuItem004, this.MenuItem005, this.MenuItem006, this.MenuItem007,
-			this.MenuItem008, this.MenuItem009,
+		// frameworkMenuItem
+		this.frameworkMenuItem.Name = "MenuItem001";
+		this.frameworkMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.personListMenuItem, this.personGroupListMenuItem, this.bankListMenuItem, this.costTypeListMenuItem, this.incomeTypeListMenuItem, this.unitListMenuItem,
+			this.storeListMenuItem, this.checkbookListMenuItem,
 		});
-		this.MenuItem002.Name = "MenuItem002";
-		this.MenuItem002.Text = StringTable.StringTable.GetString2(1916253098 ^ 1916127570);
-		this.MenuItem002.Click += new System.EventHandler(this.OpenPersonList);
-		this.MenuItem003.Name = "MenuItem003";
-		this.MenuItem003.Text = StringTable.StringTable.GetString2(-1749757769 ^ -1749636177);
-		this.MenuItem004.Name = "MenuItem004";
-		this.MenuItem004.Text = StringTable.StringTable.GetString2(1844724841 ^ 1844854571);
-		this.MenuItem004.Click += new System.EventHandler(this.OpenBankList);
-		this.MenuItem005.Name = "MenuItem005";
-		this.MenuItem005.Text = StringTable.StringTable.GetString2(unchecked(-(1601474887)) ^ -1601628895);
-		this.MenuItem005.Click += new System.EventHandler(this.OpenCostTypeList);
-		this.MenuItem006.Name = "MenuItem006";
-		this.MenuItem006.Text = StringTable.StringTable.GetString2(783123034 ^ 783284710);
-		this.MenuItem007.Name = "MenuItem007";
-		this.MenuItem007.Text = StringTable.StringTable.GetString2(2104703635 ^ 2104574413);
-		this.MenuItem007.Click += new System.EventHandler(this.OpenUnitList);
-		this.MenuItem008.Name = "MenuItem008";
-		this.MenuItem008.Text = StringTable.StringTable.GetString2(121189729 ^ 121327131);
-		this.MenuItem008.Click += new System.EventHandler(this.OpenStoreList);
-		this.MenuItem009.Name = "MenuItem009";
-		// MenuItem010: Products
-		this.MenuItem010.Name = "MenuItem010";
-		this.MenuItem010.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.MenuItem011, this.MenuItem012, this.MenuItem013, this.MenuItem014, this.MenuItem015, this.emptyDataMenuItem,
+		this.personListMenuItem.Name = "MenuItem002";
+		this.personListMenuItem.Text = StringTable.StringTable.GetString2(1916253098 ^ 1916127570);
+		this.personListMenuItem.Click += new System.EventHandler(this.OpenPersonList);
+		this.personGroupListMenuItem.Name = "MenuItem003";
+		this.personGroupListMenuItem.Text = StringTable.StringTable.GetString2(-1749757769 ^ -1749636177);
+		this.bankListMenuItem.Name = "MenuItem004";
+		this.bankListMenuItem.Text = StringTable.StringTable.GetString2(1844724841 ^ 1844854571);
+		this.bankListMenuItem.Click += new System.EventHandler(this.OpenBankList);
+		this.costTypeListMenuItem.Name = "MenuItem005";
+		this.costTypeListMenuItem.Text = StringTable.StringTable.GetString2(unchecked(-(1601474887)) ^ -1601628895);
+		this.costTypeListMenuItem.Click += new System.EventHandler(this.OpenCostTypeList);
+		this.incomeTypeListMenuItem.Name = "MenuItem006";
+		this.incomeTypeListMenuItem.Text = StringTable.StringTable.GetString2(783123034 ^ 783284710);
+		this.unitListMenuItem.Name = "MenuItem007";
+		this.unitListMenuItem.Text = StringTable.StringTable.GetString2(2104703635 ^ 2104574413);
+		this.unitListMenuItem.Click += new System.EventHandler(this.OpenUnitList);
+		this.storeListMenuItem.Name = "MenuItem008";
+		this.storeListMenuItem.Text = StringTable.StringTable.GetString2(121189729 ^ 121327131);
+		this.storeListMenuItem.Click += new System.EventHandler(this.OpenStoreList);
+		this.checkbookListMenuItem.Name = "MenuItem009";
+		// productsMenuItem
+		this.productsMenuItem.Name = "MenuItem010";
+		this.productsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.productListMenuItem, this.groupListMenuItem, this.subListMenuItem, this.serviceListMenuItem, this.posListMenuItem, this.emptyDataMenuItem,
 		});
-		this.MenuItem011.Name = "MenuItem011";
-		this.MenuItem011.Text = StringTable.StringTable.GetString2(unchecked(-1246454453 - 1363828325) ^ 1684554244);
-		this.MenuItem011.Click += new System.EventHandler(this.OpenProductList);
-		this.MenuItem012.Name = "MenuItem012";
-		this.MenuItem012.Text = StringTable.StringTable.GetString2(unchecked(1245393705 + 358627757) ^ 1603866748);
-		this.MenuItem012.Click += new System.EventHandler(this.OpenGroupList);
-		this.MenuItem013.Name = "MenuItem013";
-		this.MenuItem013.Text = StringTable.StringTable.GetString2(443561907 ^ 443698043);
-		this.MenuItem013.Click += new System.EventHandler(this.OpenSubList);
-		this.MenuItem014.Name = "MenuItem014";
-		this.MenuItem014.Text = StringTable.StringTable.GetString2(-1749757769 ^ -1749635661);
-		this.MenuItem015.Name = "MenuItem015";
-		this.MenuItem015.Text = StringTable.StringTable.GetString2(-492266871 >> 3 ^ -61380427);
+		this.productListMenuItem.Name = "MenuItem011";
+		this.productListMenuItem.Text = StringTable.StringTable.GetString2(unchecked(-1246454453 - 1363828325) ^ 1684554244);
+		this.productListMenuItem.Click += new System.EventHandler(this.OpenProductList);
+		this.groupListMenuItem.Name = "MenuItem012";
+		this.groupListMenuItem.Text = StringTable.StringTable.GetString2(unchecked(1245393705 + 358627757) ^ 1603866748);
+		this.groupListMenuItem.Click += new System.EventHandler(this.OpenGroupList);
+		this.subListMenuItem.Name = "MenuItem013";
+		this.subListMenuItem.Text = StringTable.StringTable.GetString2(443561907 ^ 443698043);
+		this.subListMenuItem.Click += new System.EventHandler(this.OpenSubList);
+		this.serviceListMenuItem.Name = "MenuItem014";
+		this.serviceListMenuItem.Text = StringTable.StringTable.GetString2(-1749757769 ^ -1749635661);
+		this.posListMenuItem.Name = "MenuItem015";
+		this.posListMenuItem.Text = StringTable.StringTable.GetString2(-492266871 >> 3 ^ -61380427);
 		this.emptyDataMenuItem.Name = "emptyDataMenuItem";
-		// MenuItem016: Factor
-		this.MenuItem016.Name = "MenuItem016";
-		this.MenuItem016.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.MenuItem017, this.MenuItem018, this.MenuItem019, this.MenuItem020, this.MenuItem021, this.MenuItem022,
-			this.MenuItem023, this.MenuItem024,
+		// factorMenuItem
+		this.factorMenuItem.Name = "MenuItem016";
+		this.factorMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.buyFactorListMenuItem, this.sellFactorListMenuItem, this.preSellFactorListMenuItem, this.backFactorListMenuItem, this.returnFactorListMenuItem, this.factorSeparatorMenuItem,
+			this.sellAddFastMenuItem, this.sellAddQuickMenuItem,
 		});
-		this.MenuItem017.Name = "MenuItem017";
-		this.MenuItem017.Text = StringTable.StringTable.GetString2(~1478348767 ^ -1478397228);
-		this.MenuItem017.Click += new System.EventHandler(this.OpenBuyFactorList);
-		this.MenuItem018.Name = "MenuItem018";
-		this.MenuItem018.Text = StringTable.StringTable.GetString2(960977845 ^ 960764065);
-		this.MenuItem018.Click += new System.EventHandler(this.OpenSellFactorList);
-		this.MenuItem019.Name = "MenuItem019";
-		this.MenuItem019.Text = StringTable.StringTable.GetString2(unchecked(-533574636 - 1722370307) ^ 2039103673);
-		this.MenuItem019.Click += new System.EventHandler(this.OpenPreSellFactorList);
-		this.MenuItem020.Name = "MenuItem020";
-		this.MenuItem020.Text = StringTable.StringTable.GetString2(unchecked(-533574636 - 1722370307) ^ 2039103591);
-		this.MenuItem020.Click += new System.EventHandler(this.OpenBackFactorList);
-		this.MenuItem021.Name = "MenuItem021";
-		this.MenuItem021.Text = StringTable.StringTable.GetString2(341681863 ^ 341763459);
-		this.MenuItem022.Name = "MenuItem022";
-		this.MenuItem022.Text = "-"; // a separator, as ApplyUserAccessRules counts it
-		this.MenuItem023.Name = "MenuItem023";
-		this.MenuItem024.Name = "MenuItem024";
-		// MenuItem025: Storehouse and Manufacturing
-		this.MenuItem025.Name = "MenuItem025";
-		this.MenuItem025.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.MenuItem026, this.MenuItem027, this.MenuItem028, this.MenuItem029, this.MenuItem030, this.MenuItem031,
-			this.MenuItem032, this.MenuItem033, this.MenuItem034, this.MenuItem035, this.MenuItem036, this.MenuItem037,
+		this.buyFactorListMenuItem.Name = "MenuItem017";
+		this.buyFactorListMenuItem.Text = StringTable.StringTable.GetString2(~1478348767 ^ -1478397228);
+		this.buyFactorListMenuItem.Click += new System.EventHandler(this.OpenBuyFactorList);
+		this.sellFactorListMenuItem.Name = "MenuItem018";
+		this.sellFactorListMenuItem.Text = StringTable.StringTable.GetString2(960977845 ^ 960764065);
+		this.sellFactorListMenuItem.Click += new System.EventHandler(this.OpenSellFactorList);
+		this.preSellFactorListMenuItem.Name = "MenuItem019";
+		this.preSellFactorListMenuItem.Text = StringTable.StringTable.GetString2(unchecked(-533574636 - 1722370307) ^ 2039103673);
+		this.preSellFactorListMenuItem.Click += new System.EventHandler(this.OpenPreSellFactorList);
+		this.backFactorListMenuItem.Name = "MenuItem020";
+		this.backFactorListMenuItem.Text = StringTable.StringTable.GetString2(unchecked(-533574636 - 1722370307) ^ 2039103591);
+		this.backFactorListMenuItem.Click += new System.EventHandler(this.OpenBackFactorList);
+		this.returnFactorListMenuItem.Name = "MenuItem021";
+		this.returnFactorListMenuItem.Text = StringTable.StringTable.GetString2(341681863 ^ 341763459);
+		this.factorSeparatorMenuItem.Name = "MenuItem022";
+		this.factorSeparatorMenuItem.Text = "-"; // a separator, as ApplyUserAccessRules counts it
+		this.sellAddFastMenuItem.Name = "MenuItem023";
+		this.sellAddQuickMenuItem.Name = "MenuItem024";
+		// storehouseMenuItem: Storehouse and Manufacturing
+		this.storehouseMenuItem.Name = "MenuItem025";
+		this.storehouseMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.storeProductListMenuItem, this.enterWarehouseListMenuItem, this.exitWarehouseListMenuItem, this.inBackWarehouseListMenuItem, this.outBackWarehouseListMenuItem, this.exitAddFastMenuItem,
+			this.transitListMenuItem, this.requestListMenuItem, this.formulaListMenuItem, this.manufactureListMenuItem, this.manufactureReportMenuItem, this.profitManuProductReportMenuItem,
 		});
-		this.MenuItem026.Name = "MenuItem026";
-		this.MenuItem026.Text = StringTable.StringTable.GetString2(~1362406075 ^ -1362548724);
-		this.MenuItem026.Click += new System.EventHandler(this.OpenStoreProductList);
-		this.MenuItem027.Name = "MenuItem027";
-		this.MenuItem027.Text = StringTable.StringTable.GetString2(-2092720775 << 3 ^ 437586256);
-		this.MenuItem027.Click += new System.EventHandler(this.OpenEnterWarehouseList);
-		this.MenuItem028.Name = "MenuItem028";
-		this.MenuItem028.Text = StringTable.StringTable.GetString2(-1843518062 ^ -1843935428);
-		this.MenuItem028.Click += new System.EventHandler(this.OpenExitWarehouseList);
-		this.MenuItem029.Name = "MenuItem029";
-		this.MenuItem029.Text = StringTable.StringTable.GetString2(~1478348767 ^ -1477882738);
-		this.MenuItem030.Name = "MenuItem030";
-		this.MenuItem030.Text = StringTable.StringTable.GetString2(-1843518062 ^ -1844094654);
-		this.MenuItem031.Name = "MenuItem031";
-		this.MenuItem032.Name = "MenuItem032";
-		this.MenuItem032.Text = StringTable.StringTable.GetString2(-566376396 ^ -566250044);
-		this.MenuItem033.Name = "MenuItem033";
-		this.MenuItem033.Text = StringTable.StringTable.GetString2(~1449846254 ^ -1449696211);
-		this.MenuItem034.Name = "MenuItem034";
-		this.MenuItem034.Text = StringTable.StringTable.GetString2(unchecked(-381207570 - -1736924280) ^ 1355605312);
-		this.MenuItem035.Name = "MenuItem035";
-		this.MenuItem035.Text = StringTable.StringTable.GetString2(1084379799 >> 6 ^ 16840536);
-		this.MenuItem036.Name = "MenuItem036";
-		this.MenuItem037.Name = "MenuItem037";
-		// MenuItem038: Financial
-		this.MenuItem038.Name = "MenuItem038";
-		this.MenuItem038.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.MenuItem039, this.MenuItem040, this.MenuItem041, this.MenuItem042, this.MenuItem043, this.MenuItem044,
-			this.MenuItem045, this.MenuItem046, this.MenuItem047,
+		this.storeProductListMenuItem.Name = "MenuItem026";
+		this.storeProductListMenuItem.Text = StringTable.StringTable.GetString2(~1362406075 ^ -1362548724);
+		this.storeProductListMenuItem.Click += new System.EventHandler(this.OpenStoreProductList);
+		this.enterWarehouseListMenuItem.Name = "MenuItem027";
+		this.enterWarehouseListMenuItem.Text = StringTable.StringTable.GetString2(-2092720775 << 3 ^ 437586256);
+		this.enterWarehouseListMenuItem.Click += new System.EventHandler(this.OpenEnterWarehouseList);
+		this.exitWarehouseListMenuItem.Name = "MenuItem028";
+		this.exitWarehouseListMenuItem.Text = StringTable.StringTable.GetString2(-1843518062 ^ -1843935428);
+		this.exitWarehouseListMenuItem.Click += new System.EventHandler(this.OpenExitWarehouseList);
+		this.inBackWarehouseListMenuItem.Name = "MenuItem029";
+		this.inBackWarehouseListMenuItem.Text = StringTable.StringTable.GetString2(~1478348767 ^ -1477882738);
+		this.outBackWarehouseListMenuItem.Name = "MenuItem030";
+		this.outBackWarehouseListMenuItem.Text = StringTable.StringTable.GetString2(-1843518062 ^ -1844094654);
+		this.exitAddFastMenuItem.Name = "MenuItem031";
+		this.transitListMenuItem.Name = "MenuItem032";
+		this.transitListMenuItem.Text = StringTable.StringTable.GetString2(-566376396 ^ -566250044);
+		this.requestListMenuItem.Name = "MenuItem033";
+		this.requestListMenuItem.Text = StringTable.StringTable.GetString2(~1449846254 ^ -1449696211);
+		this.formulaListMenuItem.Name = "MenuItem034";
+		this.formulaListMenuItem.Text = StringTable.StringTable.GetString2(unchecked(-381207570 - -1736924280) ^ 1355605312);
+		this.manufactureListMenuItem.Name = "MenuItem035";
+		this.manufactureListMenuItem.Text = StringTable.StringTable.GetString2(1084379799 >> 6 ^ 16840536);
+		this.manufactureReportMenuItem.Name = "MenuItem036";
+		this.profitManuProductReportMenuItem.Name = "MenuItem037";
+		// financialMenuItem
+		this.financialMenuItem.Name = "MenuItem038";
+		this.financialMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.debtorListMenuItem, this.creditorListMenuItem, this.receivedListMenuItem, this.payListMenuItem, this.costListMenuItem, this.incomeFinancialListMenuItem,
+			this.harvestFinancialListMenuItem, this.fundFinancialListMenuItem, this.financialListMenuItem,
 		});
-		this.MenuItem039.Name = "MenuItem039";
-		this.MenuItem039.Click += new System.EventHandler(this.OpenDebtorList);
-		this.MenuItem040.Name = "MenuItem040";
-		this.MenuItem040.Click += new System.EventHandler(this.OpenCreditorList);
-		this.MenuItem041.Name = "MenuItem041";
-		this.MenuItem041.Click += new System.EventHandler(this.OpenReceivedList);
-		this.MenuItem042.Name = "MenuItem042";
-		this.MenuItem042.Click += new System.EventHandler(this.OpenPayList);
-		this.MenuItem043.Name = "MenuItem043";
-		this.MenuItem043.Click += new System.EventHandler(this.OpenCostList);
-		this.MenuItem044.Name = "MenuItem044";
-		this.MenuItem045.Name = "MenuItem045";
-		this.MenuItem046.Name = "MenuItem046";
-		this.MenuItem047.Name = "MenuItem047";
-		// MenuItem048: Evidence
-		this.MenuItem048.Name = "MenuItem048";
-		this.MenuItem048.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.MenuItem049, this.MenuItem050, this.MenuItem051, this.MenuItem052, this.MenuItem053,
+		this.debtorListMenuItem.Name = "MenuItem039";
+		this.debtorListMenuItem.Click += new System.EventHandler(this.OpenDebtorList);
+		this.creditorListMenuItem.Name = "MenuItem040";
+		this.creditorListMenuItem.Click += new System.EventHandler(this.OpenCreditorList);
+		this.receivedListMenuItem.Name = "MenuItem041";
+		this.receivedListMenuItem.Click += new System.EventHandler(this.OpenReceivedList);
+		this.payListMenuItem.Name = "MenuItem042";
+		this.payListMenuItem.Click += new System.EventHandler(this.OpenPayList);
+		this.costListMenuItem.Name = "MenuItem043";
+		this.costListMenuItem.Click += new System.EventHandler(this.OpenCostList);
+		this.incomeFinancialListMenuItem.Name = "MenuItem044";
+		this.harvestFinancialListMenuItem.Name = "MenuItem045";
+		this.fundFinancialListMenuItem.Name = "MenuItem046";
+		this.financialListMenuItem.Name = "MenuItem047";
+		// evidenceMenuItem
+		this.evidenceMenuItem.Name = "MenuItem048";
+		this.evidenceMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.buyCheckListMenuItem, this.sellCheckListMenuItem, this.transferListMenuItem, this.dealingListMenuItem, this.checkPrintMenuItem,
 		});
-		this.MenuItem049.Name = "MenuItem049";
-		this.MenuItem049.Click += new System.EventHandler(this.OpenBuyCheckList);
-		this.MenuItem050.Name = "MenuItem050";
-		this.MenuItem050.Click += new System.EventHandler(this.OpenSellCheckList);
-		this.MenuItem051.Name = "MenuItem051";
-		this.MenuItem051.Text = StringTable.StringTable.GetString2(unchecked(-381207570 - -1736924280) ^ 1355553016);
-		this.MenuItem051.Click += new System.EventHandler(this.OpenTransferList);
-		this.MenuItem052.Name = "MenuItem052";
-		this.MenuItem053.Name = "MenuItem053";
-		this.MenuItem053.Text = StringTable.StringTable.GetString2(1080837847 ^ 1081001523);
-		// MenuItem054: Report
-		this.MenuItem054.Name = "MenuItem054";
-		this.MenuItem054.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.MenuItem055, this.MenuItem056, this.MenuItem057, this.MenuItem058, this.MenuItem059, this.MenuItem060,
-			this.MenuItem061, this.MenuItem062, this.MenuItem063, this.MenuItem064, this.MenuItem065, this.MenuItem066,
-			this.MenuItem067, this.MenuItem068, this.MenuItem069, this.MenuItem070, this.MenuItem072, this.MenuItem073,
-			this.MenuItem074, this.MenuItem075, this.MenuItem076, this.MenuItem077, this.MenuItem078, this.MenuItem080,
-			this.MenuItem081, this.MenuItem082, this.MenuItem083, this.MenuItem084, this.MenuItem085, this.MenuItem086,
-			this.MenuItem087, this.MenuItem088, this.MenuItem089, this.MenuItem090, this.MenuItem091, this.MenuItem092,
-			this.MenuItem093, this.MenuItem094, this.MenuItem095,
+		this.buyCheckListMenuItem.Name = "MenuItem049";
+		this.buyCheckListMenuItem.Click += new System.EventHandler(this.OpenBuyCheckList);
+		this.sellCheckListMenuItem.Name = "MenuItem050";
+		this.sellCheckListMenuItem.Click += new System.EventHandler(this.OpenSellCheckList);
+		this.transferListMenuItem.Name = "MenuItem051";
+		this.transferListMenuItem.Text = StringTable.StringTable.GetString2(unchecked(-381207570 - -1736924280) ^ 1355553016);
+		this.transferListMenuItem.Click += new System.EventHandler(this.OpenTransferList);
+		this.dealingListMenuItem.Name = "MenuItem052";
+		this.checkPrintMenuItem.Name = "MenuItem053";
+		this.checkPrintMenuItem.Text = StringTable.StringTable.GetString2(1080837847 ^ 1081001523);
+		// reportsMenuItem
+		this.reportsMenuItem.Name = "MenuItem054";
+		this.reportsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.personReportMenuItem, this.productInventoryReportMenuItem, this.kardexReportMenuItem, this.productStoreReportMenuItem, this.productPriceInvReportMenuItem, this.reportSeparatorMenuItem,
+			this.buyFactorReportMenuItem, this.sellFactorReportMenuItem, this.backFactorReportMenuItem, this.allFactorReportMenuItem, this.preSellFactorReportMenuItem, this.allReturnFactorReportMenuItem,
+			this.enterWarehouseReportMenuItem, this.exitWarehouseReportMenuItem, this.inBackWarehouseReportMenuItem, this.outBackWarehouseReportMenuItem, this.transitReportMenuItem, this.requestReportMenuItem,
+			this.serviceReportMenuItem, this.receivedFinanceReportMenuItem, this.payFinanceReportMenuItem, this.costReportMenuItem, this.incomeReportMenuItem, this.harvestFinanceReportMenuItem,
+			this.fundFinanceReportMenuItem, this.wageFinanceReportMenuItem, this.financialReportMenuItem, this.bankReportMenuItem, this.transferReportMenuItem, this.buyCheckReportMenuItem,
+			this.sellCheckReportMenuItem, this.dealingReportMenuItem, this.creditorDebtorReportMenuItem, this.profitReportMenuItem, this.profitFactorReportMenuItem, this.fullReportMenuItem,
+			this.fullExReportMenuItem, this.factorChartMenuItem, this.financeChartMenuItem,
 		});
-		this.MenuItem055.Name = "MenuItem055";
-		this.MenuItem055.Click += new System.EventHandler(this.OpenPersonReport);
-		this.MenuItem056.Name = "MenuItem056";
-		this.MenuItem056.Click += new System.EventHandler(this.OpenProductInventoryReport);
-		this.MenuItem057.Name = "MenuItem057";
-		this.MenuItem057.Click += new System.EventHandler(this.OpenKardexReport);
-		this.MenuItem058.Name = "MenuItem058";
-		this.MenuItem059.Name = "MenuItem059";
-		this.MenuItem060.Name = "MenuItem060";
-		this.MenuItem060.Text = "-"; // a separator, as ApplyUserAccessRules counts it
-		this.MenuItem061.Name = "MenuItem061";
-		this.MenuItem061.Click += new System.EventHandler(this.OpenBuyFactorReport);
-		this.MenuItem062.Name = "MenuItem062";
-		this.MenuItem062.Click += new System.EventHandler(this.OpenSellFactorReport);
-		this.MenuItem063.Name = "MenuItem063";
-		this.MenuItem063.Click += new System.EventHandler(this.OpenBackFactorReport);
-		this.MenuItem064.Name = "MenuItem064";
-		this.MenuItem065.Name = "MenuItem065";
-		this.MenuItem066.Name = "MenuItem066";
-		this.MenuItem067.Name = "MenuItem067";
-		this.MenuItem067.Click += new System.EventHandler(this.OpenEnterWarehouseReport);
-		this.MenuItem068.Name = "MenuItem068";
-		this.MenuItem068.Click += new System.EventHandler(this.OpenExitWarehouseReport);
-		this.MenuItem069.Name = "MenuItem069";
-		this.MenuItem070.Name = "MenuItem070";
-		this.MenuItem072.Name = "MenuItem072";
-		this.MenuItem073.Name = "MenuItem073";
-		this.MenuItem074.Name = "MenuItem074";
-		this.MenuItem075.Name = "MenuItem075";
-		this.MenuItem075.Click += new System.EventHandler(this.OpenReceivedFinanceReport);
-		this.MenuItem076.Name = "MenuItem076";
-		this.MenuItem076.Click += new System.EventHandler(this.OpenPayFinanceReport);
-		this.MenuItem077.Name = "MenuItem077";
-		this.MenuItem077.Click += new System.EventHandler(this.OpenCostReport);
-		this.MenuItem078.Name = "MenuItem078";
-		this.MenuItem080.Name = "MenuItem080";
-		this.MenuItem081.Name = "MenuItem081";
-		this.MenuItem082.Name = "MenuItem082";
-		this.MenuItem083.Name = "MenuItem083";
-		this.MenuItem084.Name = "MenuItem084";
-		this.MenuItem084.Click += new System.EventHandler(this.OpenBankReport);
-		this.MenuItem085.Name = "MenuItem085";
-		this.MenuItem085.Click += new System.EventHandler(this.OpenTransferReport);
-		this.MenuItem086.Name = "MenuItem086";
-		this.MenuItem086.Click += new System.EventHandler(this.OpenBuyCheckReport);
-		this.MenuItem087.Name = "MenuItem087";
-		this.MenuItem087.Click += new System.EventHandler(this.OpenSellCheckReport);
-		this.MenuItem088.Name = "MenuItem088";
-		this.MenuItem089.Name = "MenuItem089";
-		this.MenuItem089.Click += new System.EventHandler(this.OpenCreditorDebtorReport);
-		this.MenuItem090.Name = "MenuItem090";
-		this.MenuItem090.Click += new System.EventHandler(this.OpenProfitReport);
-		this.MenuItem091.Name = "MenuItem091";
-		this.MenuItem092.Name = "MenuItem092";
-		this.MenuItem092.Click += new System.EventHandler(this.OpenFullReport);
-		this.MenuItem093.Name = "MenuItem093";
-		this.MenuItem093.Click += new System.EventHandler(this.OpenFullExReport);
-		this.MenuItem094.Name = "MenuItem094";
-		this.MenuItem095.Name = "MenuItem095";
-		// MenuItem096: Dafater
-		this.MenuItem096.Name = "MenuItem096";
-		this.MenuItem096.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.MenuItem097, this.MenuItem098, this.MenuItem099, this.MenuItem100, this.MenuItem101, this.MenuItem102,
-			this.MenuItem103,
+		this.personReportMenuItem.Name = "MenuItem055";
+		this.personReportMenuItem.Click += new System.EventHandler(this.OpenPersonReport);
+		this.productInventoryReportMenuItem.Name = "MenuItem056";
+		this.productInventoryReportMenuItem.Click += new System.EventHandler(this.OpenProductInventoryReport);
+		this.kardexReportMenuItem.Name = "MenuItem057";
+		this.kardexReportMenuItem.Click += new System.EventHandler(this.OpenKardexReport);
+		this.productStoreReportMenuItem.Name = "MenuItem058";
+		this.productPriceInvReportMenuItem.Name = "MenuItem059";
+		this.reportSeparatorMenuItem.Name = "MenuItem060";
+		this.reportSeparatorMenuItem.Text = "-"; // a separator, as ApplyUserAccessRules counts it
+		this.buyFactorReportMenuItem.Name = "MenuItem061";
+		this.buyFactorReportMenuItem.Click += new System.EventHandler(this.OpenBuyFactorReport);
+		this.sellFactorReportMenuItem.Name = "MenuItem062";
+		this.sellFactorReportMenuItem.Click += new System.EventHandler(this.OpenSellFactorReport);
+		this.backFactorReportMenuItem.Name = "MenuItem063";
+		this.backFactorReportMenuItem.Click += new System.EventHandler(this.OpenBackFactorReport);
+		this.allFactorReportMenuItem.Name = "MenuItem064";
+		this.preSellFactorReportMenuItem.Name = "MenuItem065";
+		this.allReturnFactorReportMenuItem.Name = "MenuItem066";
+		this.enterWarehouseReportMenuItem.Name = "MenuItem067";
+		this.enterWarehouseReportMenuItem.Click += new System.EventHandler(this.OpenEnterWarehouseReport);
+		this.exitWarehouseReportMenuItem.Name = "MenuItem068";
+		this.exitWarehouseReportMenuItem.Click += new System.EventHandler(this.OpenExitWarehouseReport);
+		this.inBackWarehouseReportMenuItem.Name = "MenuItem069";
+		this.outBackWarehouseReportMenuItem.Name = "MenuItem070";
+		this.transitReportMenuItem.Name = "MenuItem072";
+		this.requestReportMenuItem.Name = "MenuItem073";
+		this.serviceReportMenuItem.Name = "MenuItem074";
+		this.receivedFinanceReportMenuItem.Name = "MenuItem075";
+		this.receivedFinanceReportMenuItem.Click += new System.EventHandler(this.OpenReceivedFinanceReport);
+		this.payFinanceReportMenuItem.Name = "MenuItem076";
+		this.payFinanceReportMenuItem.Click += new System.EventHandler(this.OpenPayFinanceReport);
+		this.costReportMenuItem.Name = "MenuItem077";
+		this.costReportMenuItem.Click += new System.EventHandler(this.OpenCostReport);
+		this.incomeReportMenuItem.Name = "MenuItem078";
+		this.harvestFinanceReportMenuItem.Name = "MenuItem080";
+		this.fundFinanceReportMenuItem.Name = "MenuItem081";
+		this.wageFinanceReportMenuItem.Name = "MenuItem082";
+		this.financialReportMenuItem.Name = "MenuItem083";
+		this.bankReportMenuItem.Name = "MenuItem084";
+		this.bankReportMenuItem.Click += new System.EventHandler(this.OpenBankReport);
+		this.transferReportMenuItem.Name = "MenuItem085";
+		this.transferReportMenuItem.Click += new System.EventHandler(this.OpenTransferReport);
+		this.buyCheckReportMenuItem.Name = "MenuItem086";
+		this.buyCheckReportMenuItem.Click += new System.EventHandler(this.OpenBuyCheckReport);
+		this.sellCheckReportMenuItem.Name = "MenuItem087";
+		this.sellCheckReportMenuItem.Click += new System.EventHandler(this.OpenSellCheckReport);
+		this.dealingReportMenuItem.Name = "MenuItem088";
+		this.creditorDebtorReportMenuItem.Name = "MenuItem089";
+		this.creditorDebtorReportMenuItem.Click += new System.EventHandler(this.OpenCreditorDebtorReport);
+		this.profitReportMenuItem.Name = "MenuItem090";
+		this.profitReportMenuItem.Click += new System.EventHandler(this.OpenProfitReport);
+		this.profitFactorReportMenuItem.Name = "MenuItem091";
+		this.fullReportMenuItem.Name = "MenuItem092";
+		this.fullReportMenuItem.Click += new System.EventHandler(this.OpenFullReport);
+		this.fullExReportMenuItem.Name = "MenuItem093";
+		this.fullExReportMenuItem.Click += new System.EventHandler(this.OpenFullExReport);
+		this.factorChartMenuItem.Name = "MenuItem094";
+		this.financeChartMenuItem.Name = "MenuItem095";
+		// registersMenuItem: Dafater
+		this.registersMenuItem.Name = "MenuItem096";
+		this.registersMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.moeenRegisterReportMenuItem, this.diaryRegisterReportMenuItem, this.generalRegisterReportMenuItem, this.daftarMhReportMenuItem, this.daftarTejariReportMenuItem, this.taraznamehReportMenuItem,
+			this.tarazTrialReportMenuItem,
 		});
-		this.MenuItem097.Name = "MenuItem097";
-		this.MenuItem097.Click += new System.EventHandler(this.OpenMoeenRegisterReport);
-		this.MenuItem098.Name = "MenuItem098";
-		this.MenuItem098.Click += new System.EventHandler(this.OpenDiaryRegisterReport);
-		this.MenuItem099.Name = "MenuItem099";
-		this.MenuItem099.Click += new System.EventHandler(this.OpenGeneralRegisterReport);
-		this.MenuItem100.Name = "MenuItem100";
-		this.MenuItem101.Name = "MenuItem101";
-		this.MenuItem102.Name = "MenuItem102";
-		this.MenuItem103.Name = "MenuItem103";
-		// MenuItem104: Assets
-		this.MenuItem104.Name = "MenuItem104";
-		this.MenuItem104.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.MenuItem114, this.MenuItem119, this.MenuItem120, this.MenuItem121, this.MenuItem122, this.MenuItem123,
-			this.MenuItem124, this.MenuItem125, this.MenuItem126, this.MenuItem132,
+		this.moeenRegisterReportMenuItem.Name = "MenuItem097";
+		this.moeenRegisterReportMenuItem.Click += new System.EventHandler(this.OpenMoeenRegisterReport);
+		this.diaryRegisterReportMenuItem.Name = "MenuItem098";
+		this.diaryRegisterReportMenuItem.Click += new System.EventHandler(this.OpenDiaryRegisterReport);
+		this.generalRegisterReportMenuItem.Name = "MenuItem099";
+		this.generalRegisterReportMenuItem.Click += new System.EventHandler(this.OpenGeneralRegisterReport);
+		this.daftarMhReportMenuItem.Name = "MenuItem100";
+		this.daftarTejariReportMenuItem.Name = "MenuItem101";
+		this.taraznamehReportMenuItem.Name = "MenuItem102";
+		this.tarazTrialReportMenuItem.Name = "MenuItem103";
+		// assetsMenuItem
+		this.assetsMenuItem.Name = "MenuItem104";
+		this.assetsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.assetListMenuItem, this.assetEntryListMenuItem, this.assetExitListMenuItem, this.assetAllocListMenuItem, this.assetUnallocListMenuItem, this.assetReportMenuItem,
+			this.assetEntryReportMenuItem, this.assetExitReportMenuItem, this.assetAllocReportMenuItem, this.assetUnallocReportMenuItem,
 		});
-		this.MenuItem114.Name = "MenuItem114";
-		this.MenuItem114.Text = StringTable.StringTable.GetString2(-668339857 ^ 766590919 ^ -174869960);
-		this.MenuItem119.Name = "MenuItem119";
-		this.MenuItem120.Name = "MenuItem120";
-		this.MenuItem121.Name = "MenuItem121";
-		this.MenuItem122.Name = "MenuItem122";
-		this.MenuItem123.Name = "MenuItem123";
-		this.MenuItem124.Name = "MenuItem124";
-		this.MenuItem125.Name = "MenuItem125";
-		this.MenuItem126.Name = "MenuItem126";
-		this.MenuItem132.Name = "MenuItem132";
-		// MenuItem133: Salary, Work and Loan
-		this.MenuItem133.Name = "MenuItem133";
-		this.MenuItem133.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.MenuItem135, this.MenuItem136, this.MenuItem137, this.MenuItem138, this.MenuItem139, this.MenuItem140,
-			this.MenuItem141, this.MenuItem142, this.MenuItem143, this.MenuItem144, this.MenuItem145, this.MenuItem146,
-			this.MenuItem147, this.MenuItem148, this.MenuItem149, this.MenuItem150, this.MenuItem151, this.MenuItem152,
-			this.MenuItem153, this.MenuItem154, this.MenuItem155, this.MenuItem156, this.MenuItem157,
+		this.assetListMenuItem.Name = "MenuItem114";
+		this.assetListMenuItem.Text = StringTable.StringTable.GetString2(-668339857 ^ 766590919 ^ -174869960);
+		this.assetEntryListMenuItem.Name = "MenuItem119";
+		this.assetExitListMenuItem.Name = "MenuItem120";
+		this.assetAllocListMenuItem.Name = "MenuItem121";
+		this.assetUnallocListMenuItem.Name = "MenuItem122";
+		this.assetReportMenuItem.Name = "MenuItem123";
+		this.assetEntryReportMenuItem.Name = "MenuItem124";
+		this.assetExitReportMenuItem.Name = "MenuItem125";
+		this.assetAllocReportMenuItem.Name = "MenuItem126";
+		this.assetUnallocReportMenuItem.Name = "MenuItem132";
+		// salaryMenuItem: Salary, Work and Loan
+		this.salaryMenuItem.Name = "MenuItem133";
+		this.salaryMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.salaryListMenuItem, this.salaryDetailListMenuItem, this.workListMenuItem, this.workDailyListMenuItem, this.shiftListMenuItem, this.loanListMenuItem,
+			this.loanPersonListMenuItem, this.loanDetailListMenuItem, this.loanPersonReportMenuItem, this.loanDetailReportMenuItem, this.salarySeparatorMenuItem, this.feeListMenuItem,
+			this.feeListAltMenuItem, this.itemListMenuItem, this.itemListAltMenuItem, this.incListMenuItem, this.taxListMenuItem, this.insuranceListMenuItem,
+			this.holidayListMenuItem, this.sanavatListMenuItem, this.salaryReportMenuItem, this.salaryTableReportMenuItem, this.workReportMenuItem,
 		});
-		this.MenuItem135.Name = "MenuItem135";
-		this.MenuItem135.Text = StringTable.StringTable.GetString2(206248768 ^ 206149948);
-		this.MenuItem136.Name = "MenuItem136";
-		this.MenuItem137.Name = "MenuItem137";
-		this.MenuItem137.Text = StringTable.StringTable.GetString2(-702945589 ^ -702847759);
-		this.MenuItem138.Name = "MenuItem138";
-		this.MenuItem138.Text = StringTable.StringTable.GetString2(-395201980 << 6 ^ 476975958);
-		this.MenuItem139.Name = "MenuItem139";
-		this.MenuItem139.Text = StringTable.StringTable.GetString2(1145022130 ^ 1144904404);
-		this.MenuItem140.Name = "MenuItem140";
-		this.MenuItem140.Text = StringTable.StringTable.GetString2(-58935414 ^ -59419128);
-		this.MenuItem141.Name = "MenuItem141";
-		this.MenuItem141.Text = StringTable.StringTable.GetString2(-566376396 ^ -566277666);
-		this.MenuItem142.Name = "MenuItem142";
-		this.MenuItem143.Name = "MenuItem143";
-		this.MenuItem144.Name = "MenuItem144";
-		this.MenuItem145.Name = "MenuItem145";
-		this.MenuItem145.Text = "-"; // a separator, as ApplyUserAccessRules counts it
-		this.MenuItem146.Name = "MenuItem146";
-		this.MenuItem146.Text = StringTable.StringTable.GetString2(1573173967 ^ 1573898125);
-		this.MenuItem147.Name = "MenuItem147";
-		this.MenuItem147.Text = StringTable.StringTable.GetString2(-1500320458 ^ -1499885482);
-		this.MenuItem148.Name = "MenuItem148";
-		this.MenuItem148.Text = StringTable.StringTable.GetString2(unchecked(-1577891880 - -1941986335) ^ 364437173);
-		this.MenuItem149.Name = "MenuItem149";
-		this.MenuItem149.Text = StringTable.StringTable.GetString2(1984767224 ^ 1984321944);
-		this.MenuItem150.Name = "MenuItem150";
-		this.MenuItem150.Text = StringTable.StringTable.GetString2(unchecked(-(-469257057)) ^ 469421925);
-		this.MenuItem151.Name = "MenuItem151";
-		this.MenuItem151.Text = StringTable.StringTable.GetString2(1451830473 << 6 ^ -1572227490);
-		this.MenuItem152.Name = "MenuItem152";
-		this.MenuItem152.Text = StringTable.StringTable.GetString2(-295551850 ^ -295651154);
-		this.MenuItem153.Name = "MenuItem153";
-		this.MenuItem153.Text = StringTable.StringTable.GetString2(unchecked(571327481 + -1657432764) ^ -1085620733);
-		this.MenuItem154.Name = "MenuItem154";
-		this.MenuItem155.Name = "MenuItem155";
-		this.MenuItem156.Name = "MenuItem156";
-		this.MenuItem157.Name = "MenuItem157";
-		// MenuItem158: Insurance, Taxation and Payment
-		this.MenuItem158.Name = "MenuItem158";
-		this.MenuItem158.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.MenuItem159, this.MenuItem160, this.MenuItem161, this.MenuItem162, this.MenuItem163, this.MenuItem164,
-			this.MenuItem165, this.MenuItem166, this.MenuItem167, this.MenuItem168, this.MenuItem169,
+		this.salaryListMenuItem.Name = "MenuItem135";
+		this.salaryListMenuItem.Text = StringTable.StringTable.GetString2(206248768 ^ 206149948);
+		this.salaryDetailListMenuItem.Name = "MenuItem136";
+		this.workListMenuItem.Name = "MenuItem137";
+		this.workListMenuItem.Text = StringTable.StringTable.GetString2(-702945589 ^ -702847759);
+		this.workDailyListMenuItem.Name = "MenuItem138";
+		this.workDailyListMenuItem.Text = StringTable.StringTable.GetString2(-395201980 << 6 ^ 476975958);
+		this.shiftListMenuItem.Name = "MenuItem139";
+		this.shiftListMenuItem.Text = StringTable.StringTable.GetString2(1145022130 ^ 1144904404);
+		this.loanListMenuItem.Name = "MenuItem140";
+		this.loanListMenuItem.Text = StringTable.StringTable.GetString2(-58935414 ^ -59419128);
+		this.loanPersonListMenuItem.Name = "MenuItem141";
+		this.loanPersonListMenuItem.Text = StringTable.StringTable.GetString2(-566376396 ^ -566277666);
+		this.loanDetailListMenuItem.Name = "MenuItem142";
+		this.loanPersonReportMenuItem.Name = "MenuItem143";
+		this.loanDetailReportMenuItem.Name = "MenuItem144";
+		this.salarySeparatorMenuItem.Name = "MenuItem145";
+		this.salarySeparatorMenuItem.Text = "-"; // a separator, as ApplyUserAccessRules counts it
+		this.feeListMenuItem.Name = "MenuItem146";
+		this.feeListMenuItem.Text = StringTable.StringTable.GetString2(1573173967 ^ 1573898125);
+		this.feeListAltMenuItem.Name = "MenuItem147";
+		this.feeListAltMenuItem.Text = StringTable.StringTable.GetString2(-1500320458 ^ -1499885482);
+		this.itemListMenuItem.Name = "MenuItem148";
+		this.itemListMenuItem.Text = StringTable.StringTable.GetString2(unchecked(-1577891880 - -1941986335) ^ 364437173);
+		this.itemListAltMenuItem.Name = "MenuItem149";
+		this.itemListAltMenuItem.Text = StringTable.StringTable.GetString2(1984767224 ^ 1984321944);
+		this.incListMenuItem.Name = "MenuItem150";
+		this.incListMenuItem.Text = StringTable.StringTable.GetString2(unchecked(-(-469257057)) ^ 469421925);
+		this.taxListMenuItem.Name = "MenuItem151";
+		this.taxListMenuItem.Text = StringTable.StringTable.GetString2(1451830473 << 6 ^ -1572227490);
+		this.insuranceListMenuItem.Name = "MenuItem152";
+		this.insuranceListMenuItem.Text = StringTable.StringTable.GetString2(-295551850 ^ -295651154);
+		this.holidayListMenuItem.Name = "MenuItem153";
+		this.holidayListMenuItem.Text = StringTable.StringTable.GetString2(unchecked(571327481 + -1657432764) ^ -1085620733);
+		this.sanavatListMenuItem.Name = "MenuItem154";
+		this.salaryReportMenuItem.Name = "MenuItem155";
+		this.salaryTableReportMenuItem.Name = "MenuItem156";
+		this.workReportMenuItem.Name = "MenuItem157";
+		// insuranceMenuItem: Insurance, Taxation and Payment
+		this.insuranceMenuItem.Name = "MenuItem158";
+		this.insuranceMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.workshopListMenuItem, this.bimehListMenuItem, this.bimehDetailListMenuItem, this.bimehReportMenuItem, this.masterListMenuItem, this.taxationListMenuItem,
+			this.taxationDetailListMenuItem, this.taxationReportMenuItem, this.payerListMenuItem, this.paymentListMenuItem, this.paymentReportMenuItem,
 		});
-		this.MenuItem159.Name = "MenuItem159";
-		this.MenuItem160.Name = "MenuItem160";
-		this.MenuItem161.Name = "MenuItem161";
-		this.MenuItem162.Name = "MenuItem162";
-		this.MenuItem163.Name = "MenuItem163";
-		this.MenuItem164.Name = "MenuItem164";
-		this.MenuItem165.Name = "MenuItem165";
-		this.MenuItem166.Name = "MenuItem166";
-		this.MenuItem167.Name = "MenuItem167";
-		this.MenuItem168.Name = "MenuItem168";
-		this.MenuItem169.Name = "MenuItem169";
-		// MenuItem170: Setting
-		this.MenuItem170.Name = "MenuItem170";
-		this.MenuItem170.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.MenuItem079, this.MenuItem171, this.MenuItem172, this.MenuItem173, this.MenuItem174,
+		this.workshopListMenuItem.Name = "MenuItem159";
+		this.bimehListMenuItem.Name = "MenuItem160";
+		this.bimehDetailListMenuItem.Name = "MenuItem161";
+		this.bimehReportMenuItem.Name = "MenuItem162";
+		this.masterListMenuItem.Name = "MenuItem163";
+		this.taxationListMenuItem.Name = "MenuItem164";
+		this.taxationDetailListMenuItem.Name = "MenuItem165";
+		this.taxationReportMenuItem.Name = "MenuItem166";
+		this.payerListMenuItem.Name = "MenuItem167";
+		this.paymentListMenuItem.Name = "MenuItem168";
+		this.paymentReportMenuItem.Name = "MenuItem169";
+		// settingsMenuItem
+		this.settingsMenuItem.Name = "MenuItem170";
+		this.settingsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.mainSettingsMenuItem, this.mainSettings2MenuItem, this.secondarySettingsMenuItem, this.printSettingsMenuItem, this.profileMenuItem,
 		});
-		this.MenuItem079.Name = "MenuItem079";
-		this.MenuItem079.Text = StringTable.StringTable.GetString2(1084379799 >> 6 ^ 16925442);
-		this.MenuItem079.Click += new System.EventHandler(this.OpenMainSettings);
-		this.MenuItem171.Name = "MenuItem171";
-		this.MenuItem171.Text = StringTable.StringTable.GetString2(783123034 ^ 783108114);
-		this.MenuItem172.Name = "MenuItem172";
-		this.MenuItem172.Text = StringTable.StringTable.GetString2(unchecked(-1246454453 - 1363828325) ^ 1684731054);
-		this.MenuItem173.Name = "MenuItem173";
-		this.MenuItem174.Name = "MenuItem174";
-		this.MenuItem174.Text = StringTable.StringTable.GetString2(1473887095 ^ 1473431297);
-		// MenuItem175: Tools
-		this.MenuItem175.Name = "MenuItem175";
-		this.MenuItem175.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.MenuItem176, this.MenuItem177, this.MenuItem178, this.MenuItem179, this.MenuItem180,
+		this.mainSettingsMenuItem.Name = "MenuItem079";
+		this.mainSettingsMenuItem.Text = StringTable.StringTable.GetString2(1084379799 >> 6 ^ 16925442);
+		this.mainSettingsMenuItem.Click += new System.EventHandler(this.OpenMainSettings);
+		this.mainSettings2MenuItem.Name = "MenuItem171";
+		this.mainSettings2MenuItem.Text = StringTable.StringTable.GetString2(783123034 ^ 783108114);
+		this.secondarySettingsMenuItem.Name = "MenuItem172";
+		this.secondarySettingsMenuItem.Text = StringTable.StringTable.GetString2(unchecked(-1246454453 - 1363828325) ^ 1684731054);
+		this.printSettingsMenuItem.Name = "MenuItem173";
+		this.profileMenuItem.Name = "MenuItem174";
+		this.profileMenuItem.Text = StringTable.StringTable.GetString2(1473887095 ^ 1473431297);
+		// toolsMenuItem
+		this.toolsMenuItem.Name = "MenuItem175";
+		this.toolsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.tellListMenuItem, this.allBankListMenuItem, this.reminderListMenuItem, this.mainToolsMenuItem, this.smsGroupSendMenuItem,
 		});
-		this.MenuItem176.Name = "MenuItem176";
-		this.MenuItem176.Text = StringTable.StringTable.GetString2(~388814184 ^ -388913271);
-		this.MenuItem176.Click += new System.EventHandler(this.OpenTellList);
-		this.MenuItem177.Name = "MenuItem177";
-		this.MenuItem177.Text = StringTable.StringTable.GetString2(unchecked(-1577891880 - -1941986335) ^ 363933325);
-		this.MenuItem177.Click += new System.EventHandler(this.OpenAllBankList);
-		this.MenuItem178.Name = "MenuItem178";
-		this.MenuItem178.Text = StringTable.StringTable.GetString2(7287340 ^ 7192342);
-		this.MenuItem178.Click += new System.EventHandler(this.OpenReminderList);
-		this.MenuItem179.Name = "MenuItem179";
-		this.MenuItem180.Name = "MenuItem180";
-		// MenuItem181: Backup
-		this.MenuItem181.Name = "MenuItem181";
-		this.MenuItem181.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+		this.tellListMenuItem.Name = "MenuItem176";
+		this.tellListMenuItem.Text = StringTable.StringTable.GetString2(~388814184 ^ -388913271);
+		this.tellListMenuItem.Click += new System.EventHandler(this.OpenTellList);
+		this.allBankListMenuItem.Name = "MenuItem177";
+		this.allBankListMenuItem.Text = StringTable.StringTable.GetString2(unchecked(-1577891880 - -1941986335) ^ 363933325);
+		this.allBankListMenuItem.Click += new System.EventHandler(this.OpenAllBankList);
+		this.reminderListMenuItem.Name = "MenuItem178";
+		this.reminderListMenuItem.Text = StringTable.StringTable.GetString2(7287340 ^ 7192342);
+		this.reminderListMenuItem.Click += new System.EventHandler(this.OpenReminderList);
+		this.mainToolsMenuItem.Name = "MenuItem179";
+		this.smsGroupSendMenuItem.Name = "MenuItem180";
+		// backupMenuItem
+		this.backupMenuItem.Name = "MenuItem181";
+		this.backupMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.RestrictedMenuItem6, this.RestrictedMenuItem2, this.RestrictedMenuItem3, this.RestrictedMenuItem4, this.RestrictedMenuItem5,
 		});
 		this.RestrictedMenuItem6.Name = "RestrictedMenuItem6";
@@ -595,191 +595,191 @@ partial class MainForm
 		this.RestrictedMenuItem3.Click += new System.EventHandler(this.ShowAutoBackupDialog);
 		this.RestrictedMenuItem4.Name = "RestrictedMenuItem4";
 		this.RestrictedMenuItem5.Name = "RestrictedMenuItem5";
-		// MenuItem127: toolbar on/off
-		this.MenuItem127.Name = "MenuItem127";
+		// toggleToolbarMenuItem
+		this.toggleToolbarMenuItem.Name = "MenuItem127";
 		// HelpMenuItem: About
 		this.HelpMenuItem.Name = "HelpMenuItem";
 		this.HelpMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.MenuItem182, this.MenuItem183, this.MenuItem184, this.MenuItem185, this.MenuItem186, this.MenuItem187,
-			this.MenuItem188, this.updateMenuItem, this.licenseMenuItem, this.MenuItem189, this.MenuItem190, this.MenuItem191,
+			this.aboutMenuItem, this.valdaLorMenuItem, this.historyMenuItem, this.commentListMenuItem, this.pdfAboutMenuItem, this.pdfManualMenuItem,
+			this.helpSeparatorMenuItem, this.updateMenuItem, this.licenseMenuItem, this.helpLinkMenuItem, this.supportLinkMenuItem, this.websiteMenuItem,
 		});
-		this.MenuItem182.Name = "MenuItem182";
-		this.MenuItem182.Text = StringTable.StringTable.GetString2(1485183426 ^ 1485660806);
-		this.MenuItem182.Click += new System.EventHandler(this.ShowAboutDialog);
-		this.MenuItem183.Name = "MenuItem183";
-		this.MenuItem183.Text = StringTable.StringTable.GetString2(443561907 ^ 444288233);
-		this.MenuItem183.Click += new System.EventHandler(this.ShowValdaLorDialog);
-		this.MenuItem184.Name = "MenuItem184";
-		this.MenuItem184.Text = StringTable.StringTable.GetString2(-1283141262 ^ -1282430314);
-		this.MenuItem184.Click += new System.EventHandler(this.OpenHistory);
-		this.MenuItem185.Name = "MenuItem185";
-		this.MenuItem185.Text = StringTable.StringTable.GetString2(~388814184 ^ -388476567);
-		this.MenuItem185.Click += new System.EventHandler(this.OpenCommentList);
-		this.MenuItem186.Name = "MenuItem186";
-		this.MenuItem186.Text = StringTable.StringTable.GetString2(~1362406075 ^ -1363136974);
-		this.MenuItem186.Click += new System.EventHandler(this.OpenPdfAbout);
-		this.MenuItem187.Name = "MenuItem187";
-		this.MenuItem187.Text = StringTable.StringTable.GetString2(783123034 ^ 782694890);
-		this.MenuItem187.Click += new System.EventHandler(this.OpenPdfManual);
-		this.MenuItem188.Name = "MenuItem188";
-		this.MenuItem188.Text = "-"; // a separator, as ApplyUserAccessRules counts it
+		this.aboutMenuItem.Name = "MenuItem182";
+		this.aboutMenuItem.Text = StringTable.StringTable.GetString2(1485183426 ^ 1485660806);
+		this.aboutMenuItem.Click += new System.EventHandler(this.ShowAboutDialog);
+		this.valdaLorMenuItem.Name = "MenuItem183";
+		this.valdaLorMenuItem.Text = StringTable.StringTable.GetString2(443561907 ^ 444288233);
+		this.valdaLorMenuItem.Click += new System.EventHandler(this.ShowValdaLorDialog);
+		this.historyMenuItem.Name = "MenuItem184";
+		this.historyMenuItem.Text = StringTable.StringTable.GetString2(-1283141262 ^ -1282430314);
+		this.historyMenuItem.Click += new System.EventHandler(this.OpenHistory);
+		this.commentListMenuItem.Name = "MenuItem185";
+		this.commentListMenuItem.Text = StringTable.StringTable.GetString2(~388814184 ^ -388476567);
+		this.commentListMenuItem.Click += new System.EventHandler(this.OpenCommentList);
+		this.pdfAboutMenuItem.Name = "MenuItem186";
+		this.pdfAboutMenuItem.Text = StringTable.StringTable.GetString2(~1362406075 ^ -1363136974);
+		this.pdfAboutMenuItem.Click += new System.EventHandler(this.OpenPdfAbout);
+		this.pdfManualMenuItem.Name = "MenuItem187";
+		this.pdfManualMenuItem.Text = StringTable.StringTable.GetString2(783123034 ^ 782694890);
+		this.pdfManualMenuItem.Click += new System.EventHandler(this.OpenPdfManual);
+		this.helpSeparatorMenuItem.Name = "MenuItem188";
+		this.helpSeparatorMenuItem.Text = "-"; // a separator, as ApplyUserAccessRules counts it
 		this.updateMenuItem.Name = "updateMenuItem";
 		this.updateMenuItem.Click += new System.EventHandler(this.ShowUpdateDialog);
 		this.licenseMenuItem.Name = "licenseMenuItem";
 		this.licenseMenuItem.Click += new System.EventHandler(this.ShowActivationDialog);
-		this.MenuItem189.Name = "MenuItem189";
-		this.MenuItem190.Name = "MenuItem190";
-		this.MenuItem191.Name = "MenuItem191";
-		// MenuItem129: administrator only
-		this.MenuItem129.Name = "MenuItem129";
-		this.MenuItem129.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.MenuItem071, this.RestrictedMenuItem1, this.MenuItem115, this.MenuItem116, this.MenuItem117, this.MenuItem118,
-			this.MenuItem134,
+		this.helpLinkMenuItem.Name = "MenuItem189";
+		this.supportLinkMenuItem.Name = "MenuItem190";
+		this.websiteMenuItem.Name = "MenuItem191";
+		// adminMenuItem: administrator only
+		this.adminMenuItem.Name = "MenuItem129";
+		this.adminMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.userListMenuItem, this.RestrictedMenuItem1, this.databaseOptimiseMenuItem, this.backupReportMenuItem, this.userLogReportMenuItem, this.checkingMenuItem,
+			this.gameToolsMenuItem,
 		});
-		this.MenuItem071.Name = "MenuItem071";
-		this.MenuItem071.Text = StringTable.StringTable.GetString2(unchecked(-1246454453 - 1363828325) ^ 1684096462);
-		this.MenuItem071.Click += new System.EventHandler(this.OpenUserList);
+		this.userListMenuItem.Name = "MenuItem071";
+		this.userListMenuItem.Text = StringTable.StringTable.GetString2(unchecked(-1246454453 - 1363828325) ^ 1684096462);
+		this.userListMenuItem.Click += new System.EventHandler(this.OpenUserList);
 		this.RestrictedMenuItem1.Name = "RestrictedMenuItem1";
 		this.RestrictedMenuItem1.Click += new System.EventHandler(this.ResetDatabase);
-		this.MenuItem115.Name = "MenuItem115";
-		this.MenuItem116.Name = "MenuItem116";
-		this.MenuItem117.Name = "MenuItem117";
-		this.MenuItem118.Name = "MenuItem118";
-		this.MenuItem118.Text = StringTable.StringTable.GetString2(unchecked(2121285757 - -567432351) ^ -1606412222);
-		this.MenuItem118.Click += new System.EventHandler(this.ShowCheckingDialog);
-		this.MenuItem134.Name = "MenuItem134";
-		this.MenuItem134.Text = StringTable.StringTable.GetString2(1473887095 ^ 1473843137);
+		this.databaseOptimiseMenuItem.Name = "MenuItem115";
+		this.backupReportMenuItem.Name = "MenuItem116";
+		this.userLogReportMenuItem.Name = "MenuItem117";
+		this.checkingMenuItem.Name = "MenuItem118";
+		this.checkingMenuItem.Text = StringTable.StringTable.GetString2(unchecked(2121285757 - -567432351) ^ -1606412222);
+		this.checkingMenuItem.Click += new System.EventHandler(this.ShowCheckingDialog);
+		this.gameToolsMenuItem.Name = "MenuItem134";
+		this.gameToolsMenuItem.Text = StringTable.StringTable.GetString2(1473887095 ^ 1473843137);
 		// FileMenuItem: File
 		this.FileMenuItem.Name = "FileMenuItem";
 		this.FileMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.MenuItem192, this.MenuItem193, this.MenuItem194, this.MenuItem195, this.MenuItem196,
+			this.changePasswordMenuItem, this.closeAllWindowsMenuItem, this.restartMenuItem, this.fileSeparatorMenuItem, this.closeWindowMenuItem,
 		});
-		this.MenuItem192.Name = "MenuItem192";
-		this.MenuItem193.Name = "MenuItem193";
-		this.MenuItem194.Name = "MenuItem194";
-		this.MenuItem195.Name = "MenuItem195";
-		this.MenuItem195.Text = "-"; // a separator, as ApplyUserAccessRules counts it
-		this.MenuItem196.Name = "MenuItem196";
-		this.MenuItem196.Click += new System.EventHandler(this.CloseWindow);
+		this.changePasswordMenuItem.Name = "MenuItem192";
+		this.closeAllWindowsMenuItem.Name = "MenuItem193";
+		this.restartMenuItem.Name = "MenuItem194";
+		this.fileSeparatorMenuItem.Name = "MenuItem195";
+		this.fileSeparatorMenuItem.Text = "-"; // a separator, as ApplyUserAccessRules counts it
+		this.closeWindowMenuItem.Name = "MenuItem196";
+		this.closeWindowMenuItem.Click += new System.EventHandler(this.CloseWindow);
 		// menuStrip1
 		this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.MenuItem001, this.MenuItem010, this.MenuItem016, this.MenuItem025, this.MenuItem038, this.MenuItem048,
-			this.MenuItem054, this.MenuItem096, this.MenuItem104, this.MenuItem133, this.MenuItem158, this.MenuItem170,
-			this.MenuItem175, this.MenuItem181, this.MenuItem127, this.HelpMenuItem, this.MenuItem129, this.FileMenuItem,
+			this.frameworkMenuItem, this.productsMenuItem, this.factorMenuItem, this.storehouseMenuItem, this.financialMenuItem, this.evidenceMenuItem,
+			this.reportsMenuItem, this.registersMenuItem, this.assetsMenuItem, this.salaryMenuItem, this.insuranceMenuItem, this.settingsMenuItem,
+			this.toolsMenuItem, this.backupMenuItem, this.toggleToolbarMenuItem, this.HelpMenuItem, this.adminMenuItem, this.FileMenuItem,
 		});
 		// ClientContextMenu: the empty MDI area's menu (MainFormLoad attaches it). ApplyUserAccessRules reads
 		// the Tag of each of its items and of each toolbar button; the access tags are hidden, so these are empty.
 		this.ClientContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.MenuItem105, this.MenuItem106, this.MenuItem107, this.MenuItem108, this.MenuItem109, this.MenuItem110,
-			this.MenuItem111, this.MenuItem112, this.MenuItem113,
+			this.contextPersonListMenuItem, this.contextProductListMenuItem, this.contextBuyFactorListMenuItem, this.contextSellFactorListMenuItem, this.contextStoreProductListMenuItem, this.contextReceivedListMenuItem,
+			this.contextPayListMenuItem, this.contextReminderListMenuItem, this.contextFullReportMenuItem,
 		});
-		this.MenuItem105.Name = "MenuItem105";
-		this.MenuItem105.Text = StringTable.StringTable.GetString2(1916253098 ^ 1916127570);
-		this.MenuItem105.Tag = "";
-		this.MenuItem105.Click += new System.EventHandler(this.OpenPersonList);
-		this.MenuItem106.Name = "MenuItem106";
-		this.MenuItem106.Text = StringTable.StringTable.GetString2(unchecked(-1246454453 - 1363828325) ^ 1684554244);
-		this.MenuItem106.Tag = "";
-		this.MenuItem106.Click += new System.EventHandler(this.OpenProductList);
-		this.MenuItem107.Name = "MenuItem107";
-		this.MenuItem107.Text = StringTable.StringTable.GetString2(~1478348767 ^ -1478397228);
-		this.MenuItem107.Tag = "";
-		this.MenuItem107.Click += new System.EventHandler(this.OpenBuyFactorList);
-		this.MenuItem108.Name = "MenuItem108";
-		this.MenuItem108.Text = StringTable.StringTable.GetString2(960977845 ^ 960764065);
-		this.MenuItem108.Tag = "";
-		this.MenuItem108.Click += new System.EventHandler(this.OpenSellFactorList);
-		this.MenuItem109.Name = "MenuItem109";
-		this.MenuItem109.Text = StringTable.StringTable.GetString2(~1362406075 ^ -1362548724);
-		this.MenuItem109.Tag = "";
-		this.MenuItem109.Click += new System.EventHandler(this.OpenStoreProductList);
-		this.MenuItem110.Name = "MenuItem110";
-		this.MenuItem110.Tag = "";
-		this.MenuItem110.Click += new System.EventHandler(this.OpenReceivedList);
-		this.MenuItem111.Name = "MenuItem111";
-		this.MenuItem111.Tag = "";
-		this.MenuItem111.Click += new System.EventHandler(this.OpenPayList);
-		this.MenuItem112.Name = "MenuItem112";
-		this.MenuItem112.Text = StringTable.StringTable.GetString2(7287340 ^ 7192342);
-		this.MenuItem112.Tag = "";
-		this.MenuItem112.Click += new System.EventHandler(this.OpenReminderList);
-		this.MenuItem113.Name = "MenuItem113";
-		this.MenuItem113.Tag = "";
-		this.MenuItem113.Click += new System.EventHandler(this.OpenFullReport);
+		this.contextPersonListMenuItem.Name = "MenuItem105";
+		this.contextPersonListMenuItem.Text = StringTable.StringTable.GetString2(1916253098 ^ 1916127570);
+		this.contextPersonListMenuItem.Tag = "";
+		this.contextPersonListMenuItem.Click += new System.EventHandler(this.OpenPersonList);
+		this.contextProductListMenuItem.Name = "MenuItem106";
+		this.contextProductListMenuItem.Text = StringTable.StringTable.GetString2(unchecked(-1246454453 - 1363828325) ^ 1684554244);
+		this.contextProductListMenuItem.Tag = "";
+		this.contextProductListMenuItem.Click += new System.EventHandler(this.OpenProductList);
+		this.contextBuyFactorListMenuItem.Name = "MenuItem107";
+		this.contextBuyFactorListMenuItem.Text = StringTable.StringTable.GetString2(~1478348767 ^ -1478397228);
+		this.contextBuyFactorListMenuItem.Tag = "";
+		this.contextBuyFactorListMenuItem.Click += new System.EventHandler(this.OpenBuyFactorList);
+		this.contextSellFactorListMenuItem.Name = "MenuItem108";
+		this.contextSellFactorListMenuItem.Text = StringTable.StringTable.GetString2(960977845 ^ 960764065);
+		this.contextSellFactorListMenuItem.Tag = "";
+		this.contextSellFactorListMenuItem.Click += new System.EventHandler(this.OpenSellFactorList);
+		this.contextStoreProductListMenuItem.Name = "MenuItem109";
+		this.contextStoreProductListMenuItem.Text = StringTable.StringTable.GetString2(~1362406075 ^ -1362548724);
+		this.contextStoreProductListMenuItem.Tag = "";
+		this.contextStoreProductListMenuItem.Click += new System.EventHandler(this.OpenStoreProductList);
+		this.contextReceivedListMenuItem.Name = "MenuItem110";
+		this.contextReceivedListMenuItem.Tag = "";
+		this.contextReceivedListMenuItem.Click += new System.EventHandler(this.OpenReceivedList);
+		this.contextPayListMenuItem.Name = "MenuItem111";
+		this.contextPayListMenuItem.Tag = "";
+		this.contextPayListMenuItem.Click += new System.EventHandler(this.OpenPayList);
+		this.contextReminderListMenuItem.Name = "MenuItem112";
+		this.contextReminderListMenuItem.Text = StringTable.StringTable.GetString2(7287340 ^ 7192342);
+		this.contextReminderListMenuItem.Tag = "";
+		this.contextReminderListMenuItem.Click += new System.EventHandler(this.OpenReminderList);
+		this.contextFullReportMenuItem.Name = "MenuItem113";
+		this.contextFullReportMenuItem.Tag = "";
+		this.contextFullReportMenuItem.Click += new System.EventHandler(this.OpenFullReport);
 		// tabContextMenu
 		this.tabContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.MenuItem131,
+			this.closeAllTabsMenuItem,
 		});
-		this.MenuItem131.Name = "MenuItem131";
-		// MenuItem127 shows or hides the toolbar; its arrow points up while the toolbar is shown
-		this.MenuItem127.Image = TelnoVik.Properties.Resources.up_1_16;
+		this.closeAllTabsMenuItem.Name = "MenuItem131";
+		// toggleToolbarMenuItem shows or hides the toolbar; its arrow points up while the toolbar is shown
+		this.toggleToolbarMenuItem.Image = TelnoVik.Properties.Resources.up_1_16;
 		this.menuStrip1.Name = "menuStrip1";
 		// ToolbarStrip: SetToolbarImageSize gives each button the image at its position.
-		// ToolButton008, hidden with the restricted items in local-copy mode, is the backup button.
+		// backupToolButton is hidden with the restricted items in local-copy mode.
 		this.ToolbarStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.ToolButton001, this.ToolButton002, this.ToolButton003, this.ToolButton004, this.ToolButton005,
-			this.ToolButton006, this.ToolButton007, this.ToolButton009, this.ToolButton010, this.ToolButton011,
-			this.ToolButton012, this.ToolButton013, this.ToolButton008, this.upgradeToolButton,
+			this.personListToolButton, this.productListToolButton, this.storeProductListToolButton, this.buyFactorListToolButton, this.preSellFactorListToolButton,
+			this.sellFactorListToolButton, this.sellAddFastToolButton, this.reminderListToolButton, this.salaryListToolButton, this.buyFactorReportToolButton,
+			this.sellFactorReportToolButton, this.fullReportToolButton, this.backupToolButton, this.upgradeToolButton,
 		});
-		this.ToolButton001.Name = "ToolButton001";
-		this.ToolButton001.Text = StringTable.StringTable.GetString2(1916253098 ^ 1916127570);
-		this.ToolButton001.Tag = "";
-		this.ToolButton001.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-		this.ToolButton001.Click += new System.EventHandler(this.OpenPersonList);
-		this.ToolButton002.Name = "ToolButton002";
-		this.ToolButton002.Text = StringTable.StringTable.GetString2(unchecked(-1246454453 - 1363828325) ^ 1684554244);
-		this.ToolButton002.Tag = "";
-		this.ToolButton002.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-		this.ToolButton002.Click += new System.EventHandler(this.OpenProductList);
-		this.ToolButton003.Name = "ToolButton003";
-		this.ToolButton003.Text = StringTable.StringTable.GetString2(~1362406075 ^ -1362548724);
-		this.ToolButton003.Tag = "";
-		this.ToolButton003.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-		this.ToolButton003.Click += new System.EventHandler(this.OpenStoreProductList);
-		this.ToolButton004.Name = "ToolButton004";
-		this.ToolButton004.Text = StringTable.StringTable.GetString2(~1478348767 ^ -1478397228);
-		this.ToolButton004.Tag = "";
-		this.ToolButton004.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-		this.ToolButton004.Click += new System.EventHandler(this.OpenBuyFactorList);
-		this.ToolButton005.Name = "ToolButton005";
-		this.ToolButton005.Text = StringTable.StringTable.GetString2(unchecked(-533574636 - 1722370307) ^ 2039103673);
-		this.ToolButton005.Tag = "";
-		this.ToolButton005.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-		this.ToolButton005.Click += new System.EventHandler(this.OpenPreSellFactorList);
-		this.ToolButton006.Name = "ToolButton006";
-		this.ToolButton006.Text = StringTable.StringTable.GetString2(960977845 ^ 960764065);
-		this.ToolButton006.Tag = "";
-		this.ToolButton006.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-		this.ToolButton006.Click += new System.EventHandler(this.OpenSellFactorList);
-		this.ToolButton007.Name = "ToolButton007";
-		this.ToolButton007.Tag = "";
-		this.ToolButton007.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-		this.ToolButton009.Name = "ToolButton009";
-		this.ToolButton009.Text = StringTable.StringTable.GetString2(7287340 ^ 7192342);
-		this.ToolButton009.Tag = "";
-		this.ToolButton009.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-		this.ToolButton009.Click += new System.EventHandler(this.OpenReminderList);
-		this.ToolButton010.Name = "ToolButton010";
-		this.ToolButton010.Text = StringTable.StringTable.GetString2(206248768 ^ 206149948);
-		this.ToolButton010.Tag = "";
-		this.ToolButton010.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-		this.ToolButton011.Name = "ToolButton011";
-		this.ToolButton011.Tag = "";
-		this.ToolButton011.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-		this.ToolButton011.Click += new System.EventHandler(this.OpenBuyFactorReport);
-		this.ToolButton012.Name = "ToolButton012";
-		this.ToolButton012.Tag = "";
-		this.ToolButton012.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-		this.ToolButton012.Click += new System.EventHandler(this.OpenSellFactorReport);
-		this.ToolButton013.Name = "ToolButton013";
-		this.ToolButton013.Tag = "";
-		this.ToolButton013.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-		this.ToolButton013.Click += new System.EventHandler(this.OpenFullReport);
-		this.ToolButton008.Name = "ToolButton008";
-		this.ToolButton008.Text = StringTable.StringTable.GetString2(1542543350 << 1 ^ -1210048056);
-		this.ToolButton008.Tag = "";
-		this.ToolButton008.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-		this.ToolButton008.Click += new System.EventHandler(this.ShowBackupDialog);
+		this.personListToolButton.Name = "ToolButton001";
+		this.personListToolButton.Text = StringTable.StringTable.GetString2(1916253098 ^ 1916127570);
+		this.personListToolButton.Tag = "";
+		this.personListToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+		this.personListToolButton.Click += new System.EventHandler(this.OpenPersonList);
+		this.productListToolButton.Name = "ToolButton002";
+		this.productListToolButton.Text = StringTable.StringTable.GetString2(unchecked(-1246454453 - 1363828325) ^ 1684554244);
+		this.productListToolButton.Tag = "";
+		this.productListToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+		this.productListToolButton.Click += new System.EventHandler(this.OpenProductList);
+		this.storeProductListToolButton.Name = "ToolButton003";
+		this.storeProductListToolButton.Text = StringTable.StringTable.GetString2(~1362406075 ^ -1362548724);
+		this.storeProductListToolButton.Tag = "";
+		this.storeProductListToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+		this.storeProductListToolButton.Click += new System.EventHandler(this.OpenStoreProductList);
+		this.buyFactorListToolButton.Name = "ToolButton004";
+		this.buyFactorListToolButton.Text = StringTable.StringTable.GetString2(~1478348767 ^ -1478397228);
+		this.buyFactorListToolButton.Tag = "";
+		this.buyFactorListToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+		this.buyFactorListToolButton.Click += new System.EventHandler(this.OpenBuyFactorList);
+		this.preSellFactorListToolButton.Name = "ToolButton005";
+		this.preSellFactorListToolButton.Text = StringTable.StringTable.GetString2(unchecked(-533574636 - 1722370307) ^ 2039103673);
+		this.preSellFactorListToolButton.Tag = "";
+		this.preSellFactorListToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+		this.preSellFactorListToolButton.Click += new System.EventHandler(this.OpenPreSellFactorList);
+		this.sellFactorListToolButton.Name = "ToolButton006";
+		this.sellFactorListToolButton.Text = StringTable.StringTable.GetString2(960977845 ^ 960764065);
+		this.sellFactorListToolButton.Tag = "";
+		this.sellFactorListToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+		this.sellFactorListToolButton.Click += new System.EventHandler(this.OpenSellFactorList);
+		this.sellAddFastToolButton.Name = "ToolButton007";
+		this.sellAddFastToolButton.Tag = "";
+		this.sellAddFastToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+		this.reminderListToolButton.Name = "ToolButton009";
+		this.reminderListToolButton.Text = StringTable.StringTable.GetString2(7287340 ^ 7192342);
+		this.reminderListToolButton.Tag = "";
+		this.reminderListToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+		this.reminderListToolButton.Click += new System.EventHandler(this.OpenReminderList);
+		this.salaryListToolButton.Name = "ToolButton010";
+		this.salaryListToolButton.Text = StringTable.StringTable.GetString2(206248768 ^ 206149948);
+		this.salaryListToolButton.Tag = "";
+		this.salaryListToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+		this.buyFactorReportToolButton.Name = "ToolButton011";
+		this.buyFactorReportToolButton.Tag = "";
+		this.buyFactorReportToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+		this.buyFactorReportToolButton.Click += new System.EventHandler(this.OpenBuyFactorReport);
+		this.sellFactorReportToolButton.Name = "ToolButton012";
+		this.sellFactorReportToolButton.Tag = "";
+		this.sellFactorReportToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+		this.sellFactorReportToolButton.Click += new System.EventHandler(this.OpenSellFactorReport);
+		this.fullReportToolButton.Name = "ToolButton013";
+		this.fullReportToolButton.Tag = "";
+		this.fullReportToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+		this.fullReportToolButton.Click += new System.EventHandler(this.OpenFullReport);
+		this.backupToolButton.Name = "ToolButton008";
+		this.backupToolButton.Text = StringTable.StringTable.GetString2(1542543350 << 1 ^ -1210048056);
+		this.backupToolButton.Tag = "";
+		this.backupToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+		this.backupToolButton.Click += new System.EventHandler(this.ShowBackupDialog);
 		this.upgradeToolButton.Name = "upgradeToolButton";
 		this.upgradeToolButton.Tag = "";
 		this.upgradeToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
@@ -788,7 +788,7 @@ partial class MainForm
 		// statusStrip
 		this.statusStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 		this.dateStatusLabel, this.StatusLabel001, this.userStatusLabel, this.recordStatusLabel, this.expiryStatusLabel,
-		this.restrictedStatusLabel, this.nameStatusLabelHolder, this.nameStatusLabel, this.StatusLabel002,
+		this.restrictedStatusLabel, this.nameStatusLabelHolder, this.nameStatusLabel, this.clockStatusLabel,
 		});
 		this.statusStrip.Name = "statusStrip";
 		this.dateStatusLabel.Name = "dateStatusLabel";
@@ -801,9 +801,9 @@ partial class MainForm
 		this.restrictedStatusLabel.Visible = false;
 		this.nameStatusLabelHolder.Name = "nameStatusLabelHolder";
 		this.nameStatusLabel.Name = "nameStatusLabel";
-		// StatusLabel002 shows or hides the clock; its arrow points down while the clock is shown
-		this.StatusLabel002.Name = "StatusLabel002";
-		this.StatusLabel002.Image = TelnoVik.Properties.Resources.down_1_16;
+		// clockStatusLabel shows or hides the clock; its arrow points down while the clock is shown
+		this.clockStatusLabel.Name = "StatusLabel002";
+		this.clockStatusLabel.Image = TelnoVik.Properties.Resources.down_1_16;
 		// TabStrip: one tab per open window, shown while there is one (OnTabAdded, OnTabRemoved)
 		this.TabStrip.Name = "TabStrip";
 		this.TabStrip.ContextMenuStrip = this.tabContextMenu;
@@ -828,122 +828,122 @@ partial class MainForm
 		this.Name = "MainForm";
 		this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
 		this.Load += new System.EventHandler(this.MainFormLoad);
-		this.MenuItem003.Click += new System.EventHandler(this.OpenPersonGroupList);
-		this.MenuItem006.Click += new System.EventHandler(this.OpenIncomeTypeList);
-		this.MenuItem009.Click += new System.EventHandler(this.OpenCheckbookList);
-		this.MenuItem014.Click += new System.EventHandler(this.OpenServiceList);
-		this.MenuItem015.Click += new System.EventHandler(this.OpenPosList);
+		this.personGroupListMenuItem.Click += new System.EventHandler(this.OpenPersonGroupList);
+		this.incomeTypeListMenuItem.Click += new System.EventHandler(this.OpenIncomeTypeList);
+		this.checkbookListMenuItem.Click += new System.EventHandler(this.OpenCheckbookList);
+		this.serviceListMenuItem.Click += new System.EventHandler(this.OpenServiceList);
+		this.posListMenuItem.Click += new System.EventHandler(this.OpenPosList);
 		this.emptyDataMenuItem.Click += new System.EventHandler(this.OpenPosPriceDialog);
-		this.MenuItem021.Click += new System.EventHandler(this.OpenReturnFactorList);
-		this.MenuItem023.Click += new System.EventHandler(this.OpenSellAddFast);
-		this.MenuItem024.Click += new System.EventHandler(this.OpenSellAddQuick);
-		this.MenuItem029.Click += new System.EventHandler(this.OpenInBackWarehouseList);
-		this.MenuItem030.Click += new System.EventHandler(this.OpenOutBackWarehouseList);
-		this.MenuItem031.Click += new System.EventHandler(this.OpenExitAddFast);
-		this.MenuItem032.Click += new System.EventHandler(this.OpenTransitList);
-		this.MenuItem033.Click += new System.EventHandler(this.OpenRequestList);
-		this.MenuItem034.Click += new System.EventHandler(this.OpenFormulaList);
-		this.MenuItem035.Click += new System.EventHandler(this.OpenManufactureList);
-		this.MenuItem036.Click += new System.EventHandler(this.OpenManufactureReport);
-		this.MenuItem037.Click += new System.EventHandler(this.OpenProfitManuProductReport);
-		this.MenuItem044.Click += new System.EventHandler(this.OpenIncomeFinancialList);
-		this.MenuItem045.Click += new System.EventHandler(this.OpenHarvestFinancialList);
-		this.MenuItem046.Click += new System.EventHandler(this.OpenFundFinancialList);
-		this.MenuItem047.Click += new System.EventHandler(this.OpenFinancialList);
-		this.MenuItem052.Click += new System.EventHandler(this.OpenDealingList);
-		this.MenuItem053.Click += new System.EventHandler(this.ShowCheckPrint);
-		this.MenuItem058.Click += new System.EventHandler(this.OpenProductStoreReport);
-		this.MenuItem059.Click += new System.EventHandler(this.OpenProductPriceInvReport);
-		this.MenuItem064.Click += new System.EventHandler(this.OpenAllFactorReport);
-		this.MenuItem065.Click += new System.EventHandler(this.OpenPreSellFactorReport);
-		this.MenuItem066.Click += new System.EventHandler(this.OpenAllReturnFactorReport);
-		this.MenuItem069.Click += new System.EventHandler(this.OpenInBackWarehouseReport);
-		this.MenuItem070.Click += new System.EventHandler(this.OpenOutBackWarehouseReport);
-		this.MenuItem072.Click += new System.EventHandler(this.OpenTransitReport);
-		this.MenuItem073.Click += new System.EventHandler(this.OpenRequestReport);
-		this.MenuItem074.Click += new System.EventHandler(this.OpenServiceReport);
-		this.MenuItem078.Click += new System.EventHandler(this.OpenIncomeReport);
-		this.MenuItem080.Click += new System.EventHandler(this.OpenHarvestFinanceReport);
-		this.MenuItem081.Click += new System.EventHandler(this.OpenFundFinanceReport);
-		this.MenuItem082.Click += new System.EventHandler(this.reportFinancial_Click);
-		this.MenuItem083.Click += new System.EventHandler(this.OpenFinancialReport);
-		this.MenuItem088.Click += new System.EventHandler(this.OpenDealingReport);
-		this.MenuItem091.Click += new System.EventHandler(this.OpenProfitFactorReport);
-		this.MenuItem094.Click += new System.EventHandler(this.OpenFactorChart);
-		this.MenuItem095.Click += new System.EventHandler(this.OpenFinanceChart);
-		this.MenuItem100.Click += new System.EventHandler(this.OpenDaftarMhReport);
-		this.MenuItem101.Click += new System.EventHandler(this.OpenDaftarTejariReport);
-		this.MenuItem102.Click += new System.EventHandler(this.OpenTaraznamehReport);
-		this.MenuItem103.Click += new System.EventHandler(this.OpenTarazTrialReport);
-		this.MenuItem114.Click += new System.EventHandler(this.OpenAssetList);
-		this.MenuItem119.Click += new System.EventHandler(this.OpenAssetEntryList);
-		this.MenuItem120.Click += new System.EventHandler(this.OpenAssetExitList);
-		this.MenuItem121.Click += new System.EventHandler(this.OpenAssetAllocList);
-		this.MenuItem122.Click += new System.EventHandler(this.OpenAssetUnallocList);
-		this.MenuItem123.Click += new System.EventHandler(this.OpenAssetReport);
-		this.MenuItem124.Click += new System.EventHandler(this.OpenAssetEntryReport);
-		this.MenuItem125.Click += new System.EventHandler(this.OpenAssetExitReport);
-		this.MenuItem126.Click += new System.EventHandler(this.OpenAssetAllocReport);
-		this.MenuItem132.Click += new System.EventHandler(this.OpenAssetUnallocReport);
-		this.MenuItem135.Click += new System.EventHandler(this.OpenSalaryList);
-		this.MenuItem136.Click += new System.EventHandler(this.OpenSalaryDetailList);
-		this.MenuItem137.Click += new System.EventHandler(this.OpenWorkList);
-		this.MenuItem138.Click += new System.EventHandler(this.OpenWorkDailyList);
-		this.MenuItem139.Click += new System.EventHandler(this.OpenShiftList);
-		this.MenuItem140.Click += new System.EventHandler(this.OpenLoanList);
-		this.MenuItem141.Click += new System.EventHandler(this.OpenLoanPersonList);
-		this.MenuItem142.Click += new System.EventHandler(this.OpenLoanDetailList);
-		this.MenuItem143.Click += new System.EventHandler(this.OpenLoanPersonReport);
-		this.MenuItem144.Click += new System.EventHandler(this.OpenLoanDetailReport);
-		this.MenuItem146.Click += new System.EventHandler(this.OpenFeeList);
-		this.MenuItem147.Click += new System.EventHandler(this.OpenFeeListAlt);
-		this.MenuItem148.Click += new System.EventHandler(this.OpenItemList);
-		this.MenuItem149.Click += new System.EventHandler(this.OpenItemListAlt);
-		this.MenuItem150.Click += new System.EventHandler(this.OpenIncList);
-		this.MenuItem151.Click += new System.EventHandler(this.OpenTaxList);
-		this.MenuItem152.Click += new System.EventHandler(this.OpenInsuranceList);
-		this.MenuItem153.Click += new System.EventHandler(this.OpenHolidayList);
-		this.MenuItem154.Click += new System.EventHandler(this.OpenSanavatList);
-		this.MenuItem155.Click += new System.EventHandler(this.OpenSalaryReport);
-		this.MenuItem156.Click += new System.EventHandler(this.OpenSalaryTableReport);
-		this.MenuItem157.Click += new System.EventHandler(this.OpenWorkReport);
-		this.MenuItem159.Click += new System.EventHandler(this.OpenWorkshopList);
-		this.MenuItem160.Click += new System.EventHandler(this.bimehToolStripMenuItem_Click);
-		this.MenuItem161.Click += new System.EventHandler(this.OpenBimehDetailList);
-		this.MenuItem162.Click += new System.EventHandler(this.OpenBimehReport);
-		this.MenuItem163.Click += new System.EventHandler(this.masterToolStripMenuItem_Click);
-		this.MenuItem164.Click += new System.EventHandler(this.OpenTaxationList);
-		this.MenuItem165.Click += new System.EventHandler(this.OpenTaxationDetailList);
-		this.MenuItem166.Click += new System.EventHandler(this.reportTaxation_Click);
-		this.MenuItem167.Click += new System.EventHandler(this.OpenPayerList);
-		this.MenuItem168.Click += new System.EventHandler(this.OpenPaymentList);
-		this.MenuItem169.Click += new System.EventHandler(this.OpenPaymentReport);
-		this.MenuItem171.Click += new System.EventHandler(this.OpenMainSettings2);
-		this.MenuItem172.Click += new System.EventHandler(this.OpenSecondarySettings);
-		this.MenuItem173.Click += new System.EventHandler(this.ShowPrintSettings);
-		this.MenuItem174.Click += new System.EventHandler(this.ShowProfile);
-		this.MenuItem179.Click += new System.EventHandler(this.mainToolsToolStripMenuItem_Click);
-		this.MenuItem180.Click += new System.EventHandler(this.ShowSmsGroupSend);
+		this.returnFactorListMenuItem.Click += new System.EventHandler(this.OpenReturnFactorList);
+		this.sellAddFastMenuItem.Click += new System.EventHandler(this.OpenSellAddFast);
+		this.sellAddQuickMenuItem.Click += new System.EventHandler(this.OpenSellAddQuick);
+		this.inBackWarehouseListMenuItem.Click += new System.EventHandler(this.OpenInBackWarehouseList);
+		this.outBackWarehouseListMenuItem.Click += new System.EventHandler(this.OpenOutBackWarehouseList);
+		this.exitAddFastMenuItem.Click += new System.EventHandler(this.OpenExitAddFast);
+		this.transitListMenuItem.Click += new System.EventHandler(this.OpenTransitList);
+		this.requestListMenuItem.Click += new System.EventHandler(this.OpenRequestList);
+		this.formulaListMenuItem.Click += new System.EventHandler(this.OpenFormulaList);
+		this.manufactureListMenuItem.Click += new System.EventHandler(this.OpenManufactureList);
+		this.manufactureReportMenuItem.Click += new System.EventHandler(this.OpenManufactureReport);
+		this.profitManuProductReportMenuItem.Click += new System.EventHandler(this.OpenProfitManuProductReport);
+		this.incomeFinancialListMenuItem.Click += new System.EventHandler(this.OpenIncomeFinancialList);
+		this.harvestFinancialListMenuItem.Click += new System.EventHandler(this.OpenHarvestFinancialList);
+		this.fundFinancialListMenuItem.Click += new System.EventHandler(this.OpenFundFinancialList);
+		this.financialListMenuItem.Click += new System.EventHandler(this.OpenFinancialList);
+		this.dealingListMenuItem.Click += new System.EventHandler(this.OpenDealingList);
+		this.checkPrintMenuItem.Click += new System.EventHandler(this.ShowCheckPrint);
+		this.productStoreReportMenuItem.Click += new System.EventHandler(this.OpenProductStoreReport);
+		this.productPriceInvReportMenuItem.Click += new System.EventHandler(this.OpenProductPriceInvReport);
+		this.allFactorReportMenuItem.Click += new System.EventHandler(this.OpenAllFactorReport);
+		this.preSellFactorReportMenuItem.Click += new System.EventHandler(this.OpenPreSellFactorReport);
+		this.allReturnFactorReportMenuItem.Click += new System.EventHandler(this.OpenAllReturnFactorReport);
+		this.inBackWarehouseReportMenuItem.Click += new System.EventHandler(this.OpenInBackWarehouseReport);
+		this.outBackWarehouseReportMenuItem.Click += new System.EventHandler(this.OpenOutBackWarehouseReport);
+		this.transitReportMenuItem.Click += new System.EventHandler(this.OpenTransitReport);
+		this.requestReportMenuItem.Click += new System.EventHandler(this.OpenRequestReport);
+		this.serviceReportMenuItem.Click += new System.EventHandler(this.OpenServiceReport);
+		this.incomeReportMenuItem.Click += new System.EventHandler(this.OpenIncomeReport);
+		this.harvestFinanceReportMenuItem.Click += new System.EventHandler(this.OpenHarvestFinanceReport);
+		this.fundFinanceReportMenuItem.Click += new System.EventHandler(this.OpenFundFinanceReport);
+		this.wageFinanceReportMenuItem.Click += new System.EventHandler(this.reportFinancial_Click);
+		this.financialReportMenuItem.Click += new System.EventHandler(this.OpenFinancialReport);
+		this.dealingReportMenuItem.Click += new System.EventHandler(this.OpenDealingReport);
+		this.profitFactorReportMenuItem.Click += new System.EventHandler(this.OpenProfitFactorReport);
+		this.factorChartMenuItem.Click += new System.EventHandler(this.OpenFactorChart);
+		this.financeChartMenuItem.Click += new System.EventHandler(this.OpenFinanceChart);
+		this.daftarMhReportMenuItem.Click += new System.EventHandler(this.OpenDaftarMhReport);
+		this.daftarTejariReportMenuItem.Click += new System.EventHandler(this.OpenDaftarTejariReport);
+		this.taraznamehReportMenuItem.Click += new System.EventHandler(this.OpenTaraznamehReport);
+		this.tarazTrialReportMenuItem.Click += new System.EventHandler(this.OpenTarazTrialReport);
+		this.assetListMenuItem.Click += new System.EventHandler(this.OpenAssetList);
+		this.assetEntryListMenuItem.Click += new System.EventHandler(this.OpenAssetEntryList);
+		this.assetExitListMenuItem.Click += new System.EventHandler(this.OpenAssetExitList);
+		this.assetAllocListMenuItem.Click += new System.EventHandler(this.OpenAssetAllocList);
+		this.assetUnallocListMenuItem.Click += new System.EventHandler(this.OpenAssetUnallocList);
+		this.assetReportMenuItem.Click += new System.EventHandler(this.OpenAssetReport);
+		this.assetEntryReportMenuItem.Click += new System.EventHandler(this.OpenAssetEntryReport);
+		this.assetExitReportMenuItem.Click += new System.EventHandler(this.OpenAssetExitReport);
+		this.assetAllocReportMenuItem.Click += new System.EventHandler(this.OpenAssetAllocReport);
+		this.assetUnallocReportMenuItem.Click += new System.EventHandler(this.OpenAssetUnallocReport);
+		this.salaryListMenuItem.Click += new System.EventHandler(this.OpenSalaryList);
+		this.salaryDetailListMenuItem.Click += new System.EventHandler(this.OpenSalaryDetailList);
+		this.workListMenuItem.Click += new System.EventHandler(this.OpenWorkList);
+		this.workDailyListMenuItem.Click += new System.EventHandler(this.OpenWorkDailyList);
+		this.shiftListMenuItem.Click += new System.EventHandler(this.OpenShiftList);
+		this.loanListMenuItem.Click += new System.EventHandler(this.OpenLoanList);
+		this.loanPersonListMenuItem.Click += new System.EventHandler(this.OpenLoanPersonList);
+		this.loanDetailListMenuItem.Click += new System.EventHandler(this.OpenLoanDetailList);
+		this.loanPersonReportMenuItem.Click += new System.EventHandler(this.OpenLoanPersonReport);
+		this.loanDetailReportMenuItem.Click += new System.EventHandler(this.OpenLoanDetailReport);
+		this.feeListMenuItem.Click += new System.EventHandler(this.OpenFeeList);
+		this.feeListAltMenuItem.Click += new System.EventHandler(this.OpenFeeListAlt);
+		this.itemListMenuItem.Click += new System.EventHandler(this.OpenItemList);
+		this.itemListAltMenuItem.Click += new System.EventHandler(this.OpenItemListAlt);
+		this.incListMenuItem.Click += new System.EventHandler(this.OpenIncList);
+		this.taxListMenuItem.Click += new System.EventHandler(this.OpenTaxList);
+		this.insuranceListMenuItem.Click += new System.EventHandler(this.OpenInsuranceList);
+		this.holidayListMenuItem.Click += new System.EventHandler(this.OpenHolidayList);
+		this.sanavatListMenuItem.Click += new System.EventHandler(this.OpenSanavatList);
+		this.salaryReportMenuItem.Click += new System.EventHandler(this.OpenSalaryReport);
+		this.salaryTableReportMenuItem.Click += new System.EventHandler(this.OpenSalaryTableReport);
+		this.workReportMenuItem.Click += new System.EventHandler(this.OpenWorkReport);
+		this.workshopListMenuItem.Click += new System.EventHandler(this.OpenWorkshopList);
+		this.bimehListMenuItem.Click += new System.EventHandler(this.bimehToolStripMenuItem_Click);
+		this.bimehDetailListMenuItem.Click += new System.EventHandler(this.OpenBimehDetailList);
+		this.bimehReportMenuItem.Click += new System.EventHandler(this.OpenBimehReport);
+		this.masterListMenuItem.Click += new System.EventHandler(this.masterToolStripMenuItem_Click);
+		this.taxationListMenuItem.Click += new System.EventHandler(this.OpenTaxationList);
+		this.taxationDetailListMenuItem.Click += new System.EventHandler(this.OpenTaxationDetailList);
+		this.taxationReportMenuItem.Click += new System.EventHandler(this.reportTaxation_Click);
+		this.payerListMenuItem.Click += new System.EventHandler(this.OpenPayerList);
+		this.paymentListMenuItem.Click += new System.EventHandler(this.OpenPaymentList);
+		this.paymentReportMenuItem.Click += new System.EventHandler(this.OpenPaymentReport);
+		this.mainSettings2MenuItem.Click += new System.EventHandler(this.OpenMainSettings2);
+		this.secondarySettingsMenuItem.Click += new System.EventHandler(this.OpenSecondarySettings);
+		this.printSettingsMenuItem.Click += new System.EventHandler(this.ShowPrintSettings);
+		this.profileMenuItem.Click += new System.EventHandler(this.ShowProfile);
+		this.mainToolsMenuItem.Click += new System.EventHandler(this.mainToolsToolStripMenuItem_Click);
+		this.smsGroupSendMenuItem.Click += new System.EventHandler(this.ShowSmsGroupSend);
 		this.RestrictedMenuItem4.Click += new System.EventHandler(this.OpenWebBackup);
 		this.RestrictedMenuItem5.Click += new System.EventHandler(this.OpenNewYear);
-		this.MenuItem127.Click += new System.EventHandler(this.ToggleToolbar);
-		this.MenuItem189.Click += new System.EventHandler(this.OpenHelpLink);
-		this.MenuItem190.Click += new System.EventHandler(this.OpenSupportLink);
-		this.MenuItem191.Click += new System.EventHandler(this.OpenExternalTarget);
-		this.MenuItem115.Click += new System.EventHandler(this.RunDatabaseOptimise);
-		this.MenuItem116.Click += new System.EventHandler(this.OpenBackupReport);
-		this.MenuItem117.Click += new System.EventHandler(this.OpenUserLogReport);
-		this.MenuItem134.Click += new System.EventHandler(this.OpenGameTools);
-		this.MenuItem192.Click += new System.EventHandler(this.ShowChangePassword);
-		this.MenuItem193.Click += new System.EventHandler(this.CloseAllChildren);
-		this.MenuItem194.Click += new System.EventHandler(this.RestartApplication);
-		this.MenuItem131.Click += new System.EventHandler(this.CloseAllChildren);
-		this.ToolButton007.Click += new System.EventHandler(this.OpenSellAddFast);
-		this.ToolButton010.Click += new System.EventHandler(this.OpenSalaryList);
+		this.toggleToolbarMenuItem.Click += new System.EventHandler(this.ToggleToolbar);
+		this.helpLinkMenuItem.Click += new System.EventHandler(this.OpenHelpLink);
+		this.supportLinkMenuItem.Click += new System.EventHandler(this.OpenSupportLink);
+		this.websiteMenuItem.Click += new System.EventHandler(this.OpenExternalTarget);
+		this.databaseOptimiseMenuItem.Click += new System.EventHandler(this.RunDatabaseOptimise);
+		this.backupReportMenuItem.Click += new System.EventHandler(this.OpenBackupReport);
+		this.userLogReportMenuItem.Click += new System.EventHandler(this.OpenUserLogReport);
+		this.gameToolsMenuItem.Click += new System.EventHandler(this.OpenGameTools);
+		this.changePasswordMenuItem.Click += new System.EventHandler(this.ShowChangePassword);
+		this.closeAllWindowsMenuItem.Click += new System.EventHandler(this.CloseAllChildren);
+		this.restartMenuItem.Click += new System.EventHandler(this.RestartApplication);
+		this.closeAllTabsMenuItem.Click += new System.EventHandler(this.CloseAllChildren);
+		this.sellAddFastToolButton.Click += new System.EventHandler(this.OpenSellAddFast);
+		this.salaryListToolButton.Click += new System.EventHandler(this.OpenSalaryList);
 		this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ConfirmExitOnClose);
 		this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleCloseChildShortcut);
 		this.Resize += new System.EventHandler(this.ArrangeMenuItems);
-		this.StatusLabel002.Click += new System.EventHandler(this.ToggleClockVisibility);
+		this.clockStatusLabel.Click += new System.EventHandler(this.ToggleClockVisibility);
 		this.TabStrip.TabAdded += this.OnTabAdded;
 		this.TabStrip.TabRemoved += this.OnTabRemoved;
 		this.menuStrip1.ResumeLayout(false);
