@@ -148,7 +148,7 @@ namespace TelnoVik.Factor
                     postPrintButton.Enabled = financeButton.Enabled = postPrintButton.Visible = false;
                     extraButton.Enabled = extraButton.Visible = false;
                     profitReportButton.Enabled = profitReportButton.Visible = false;
-                    accessTag = ModulesProgramName.RETBACK_FACTOR;
+                    accessTag = ModulesProgramName.BACK_FACTOR;
                     factorListView.Columns[3].Text = "مبلغ برگشت از فروش";
                     Icon = Properties.Resources.up_48;
                     financeButton.Image = Properties.Resources.FolderDown_48;
@@ -206,6 +206,12 @@ namespace TelnoVik.Factor
                 // The pre-sale case repeats the lookup with its own tag, so its rights never
                 // depend on the accessTag value set in the switch.
                 userAccess = UserAccess.GetFromTag(ModulesProgramName.PRESELL_FACTOR + ModulesProgramName.VIEW_RECEIPT);
+            }
+            else if (fm == DocTypes.ReturnFactor)
+            {
+                // The sales-return case reads its rights under the tag its own checks use;
+                // accessTag stays the prefix of its tables.
+                userAccess = UserAccess.GetFromTag(ModulesProgramName.RETBACK_FACTOR + ModulesProgramName.VIEW_RECEIPT);
             }
             // This button follows the purchase view right whatever document type the form shows.
             if (!UserAccess.GetFromTag(ModulesProgramName.BUY_FACTOR).HasAccess(AccessRules.View, false))
