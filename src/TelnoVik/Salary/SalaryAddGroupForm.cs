@@ -84,7 +84,7 @@ namespace TelnoVik.Salary
                 empList.Add(cempobj);
             }
             reader.Close();
-            reader = new OleDbCommand("SELECT strRule FROM tblOption WHERE intAutoNumber = 1", DatabaseHelper.MainConnection).ExecuteReader();
+            reader = new OleDbCommand("SELECT strRule FROM tblOption WHERE intAutoNumber >= 1 ORDER BY intAutoNumber", DatabaseHelper.MainConnection).ExecuteReader();
             reader.Read();
             rule21 = reader["strRule"].ToString();
             if (reader.Read())
