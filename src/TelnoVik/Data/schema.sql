@@ -299,7 +299,7 @@ CREATE VIEW IF NOT EXISTS [Q_Fund] AS SELECT '' AS [Code], 0 AS [Day], '' AS [De
 CREATE VIEW IF NOT EXISTS [Q_Harvest] AS SELECT '' AS [Code], 0 AS [Day], '' AS [Description], '' AS [Description_Row], 0 AS [FactorID], 0 AS [Month], 0.0 AS [Value], '' AS [VDate] WHERE 0;
 CREATE VIEW IF NOT EXISTS [Q_Income] AS SELECT '' AS [Code], 0 AS [Day], '' AS [Description], '' AS [Description_Row], 0 AS [FactorID], 0 AS [Month], 0.0 AS [Value], '' AS [VDate] WHERE 0;
 CREATE VIEW IF NOT EXISTS [Q_Loan] AS SELECT '' AS [Code], 0 AS [Day], '' AS [Description], '' AS [Description_Row], 0 AS [FactorID], 0 AS [Month], 0.0 AS [Value], '' AS [VDate] WHERE 0;
-CREATE VIEW IF NOT EXISTS [Q_LoanDetail] AS SELECT '' AS [Code], 0 AS [Day], '' AS [Description], '' AS [Description_Row], 0 AS [FactorID], 0 AS [Month], 0.0 AS [Value], '' AS [VDate] WHERE 0;
+CREATE VIEW IF NOT EXISTS [Q_LoanDetail] AS SELECT '' AS [Code], 0 AS [Day], '' AS [Description], '' AS [Description_Row], 0 AS [FactorID], 0 AS [Month], '' AS [Type], 0.0 AS [Value], '' AS [VDate] WHERE 0;
 CREATE VIEW IF NOT EXISTS [Q_Pay] AS SELECT '' AS [Code], 0 AS [Day], '' AS [Description], '' AS [Description_Row], 0 AS [FactorID], 0 AS [Month], 0.0 AS [Value], '' AS [VDate] WHERE 0;
 CREATE VIEW IF NOT EXISTS [Q_ReturnFactor] AS SELECT '' AS [Code], 0 AS [Day], '' AS [Description], '' AS [Description_Row], 0 AS [FactorID], 0 AS [Month], 0.0 AS [Value], '' AS [VDate] WHERE 0;
 CREATE VIEW IF NOT EXISTS [Q_Salary] AS SELECT '' AS [Code], 0 AS [Day], '' AS [Description], '' AS [Description_Row], 0 AS [FactorID], 0 AS [Month], '' AS [Type], 0.0 AS [Value], '' AS [VDate] WHERE 0;
