@@ -218,10 +218,12 @@ namespace Terminal.Messaging
             catch (Exception ex)
             {
                 Console.WriteLine(Strings.GetString2(732382) + ex.Message);
+                // The failure is passed to the caller once the port is closed.
                 SerialPort port = this._port;
                 if (port == null)
-                    return;
+                    throw;
                 port.Close();
+                throw;
             }
         }
 

@@ -1028,7 +1028,14 @@ namespace ValdaLor.Classes
                     Owner.run(Strings.GetString2(1320919480 ^ 1319464962));
                     return;
                 }
-                Owner.MellatPcPosService.Send();
+                try
+                {
+                    Owner.MellatPcPosService.Send();
+                }
+                catch (Exception ex)
+                {
+                    Owner.run(ex.Message);
+                }
             }
         }
         private sealed class SadadSaleContext
