@@ -59,7 +59,7 @@ namespace ValdaLor.Classes
             {
                 // Millisecond timestamps keep file names apart; if two share a name, append mode
                 // adds to the same file.
-                var fileName = DateTime.Now.ToString("yyMMddHHmmssfff") + ".txt";
+                var fileName = DateTime.Now.ToString("yyMMddHHmmssfff", CultureInfo.InvariantCulture) + ".txt";
                 using (StreamWriter sr = new StreamWriter(Path.Combine(ErrorLogsPath, fileName), true))
                 {
                     sr.WriteLine(msg);
@@ -100,7 +100,7 @@ namespace ValdaLor.Classes
         {
             try
             {
-                var calendar = CultureInfo.CurrentCulture.Calendar;
+                var calendar = CultureInfo.InvariantCulture.Calendar;
                 var year = calendar.ToFourDigitYear(int.Parse(fileName.Substring(0, 2)));
                 var month = int.Parse(fileName.Substring(2, 2));
                 var day = int.Parse(fileName.Substring(4, 2));
