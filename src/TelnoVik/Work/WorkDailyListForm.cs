@@ -707,7 +707,7 @@ namespace TelnoVik.Work
             {
                 this.MissionButton_Click(sender, e);
             }
-            else if (e.Control && e.KeyCode == Keys.V && !this.searchTextBox.Focused)
+            else if (e.Control && e.KeyCode == Keys.V && !this.searchTextBox.Focused && !this.cardTextBox.Focused)
             {
                 this.VacationButton_Click(sender, e);
             }
@@ -715,7 +715,7 @@ namespace TelnoVik.Work
             {
                 this.AbsenceButton_Click(sender, e);
             }
-            else if (e.Control && e.KeyCode == Keys.X && !this.searchTextBox.Focused)
+            else if (e.Control && e.KeyCode == Keys.X && !this.searchTextBox.Focused && !this.cardTextBox.Focused)
             {
                 this.ImportButton_Click(sender, e);
             }

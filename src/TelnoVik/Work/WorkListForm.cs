@@ -561,7 +561,7 @@ namespace TelnoVik.Work
             {
                 tsSh_Click(sender, e);
             }
-            else if (e.Control && e.KeyCode == Keys.V && !tsbTextSearch.Focused)
+            else if (e.Control && e.KeyCode == Keys.V && !tsbTextSearch.Focused && !txtCardNo.Focused)
             {
                 tsbCancel_Click(sender, e);
             }
@@ -569,7 +569,7 @@ namespace TelnoVik.Work
             {
                 tsbEdit_Click(sender, e);
             }
-            else if (e.Control && e.KeyCode == Keys.X && !tsbTextSearch.Focused)
+            else if (e.Control && e.KeyCode == Keys.X && !tsbTextSearch.Focused && !txtCardNo.Focused)
             {
                 ts1_ButtonClick(sender, e);
             }
