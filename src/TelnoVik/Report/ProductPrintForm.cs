@@ -809,7 +809,7 @@ namespace TelnoVik.Report
                 webBrowser.ShowPrintDialog();
             else if (e.Control && e.KeyCode == Keys.Q)
                 webBrowser.ShowPrintPreviewDialog();
-            else if (e.Control && e.KeyCode == Keys.X)
+            else if (e.Control && e.KeyCode == Keys.X && !txtFreestyle.Focused)
                 BtnExcel_Click(sender, e);
             else if (e.Control && e.KeyCode == Keys.T)
                 BtnPdf_Click(sender, e);
