@@ -307,30 +307,28 @@ namespace ValdaLor.Classes
             tmr.Start();
         }
         /// <summary>
-        /// Changed can fire more than once for one write. A firing that finds the file still in use
-        /// or already gone is ignored, and the first complete read disables the watcher, reports
-        /// the result and deletes the file.
+        /// Changed can fire more than once for one write. Each firing reads the reply file once: a
+        /// firing that finds the file still in use or already gone gets null and is ignored, and
+        /// the first complete read disables the watcher. Any other failure gives its message as
+        /// the text.
         /// </summary>
-        private void watcher_Changed(object sender, FileSystemEventArgs e)
+        private string ReadReplyOnce(object sender, string path)
         {
-            string str = "";
             FileSystemWatcher source = sender as FileSystemWatcher;
-
             lock (this)
             {
                 if (source != null && !source.EnableRaisingEvents)
-                    return;
+                    return null;
+                string str;
                 try
                 {
-                    StreamReader stream1 = new StreamReader(new FileStream(OutputFile, FileMode.Open, FileAccess.Read, FileShare.None));
-                    // The reply file can carry NUL characters, which are removed before parsing.
-                    str = stream1.ReadToEnd().Replace("\0", "");
+                    StreamReader stream1 = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.None));
+                    str = stream1.ReadToEnd();
                     stream1.Close();
-
                 }
                 catch (IOException)
                 {
-                    return;
+                    return null;
                 }
                 catch (Exception ex)
                 {
@@ -338,9 +336,21 @@ namespace ValdaLor.Classes
                 }
                 if (source != null)
                     source.EnableRaisingEvents = false;
+                return str;
             }
+        }
+        /// <summary>
+        /// The first complete read of the reply (ReadReplyOnce) reports the result and deletes the
+        /// file.
+        /// </summary>
+        private void watcher_Changed(object sender, FileSystemEventArgs e)
+        {
+            string str = ReadReplyOnce(sender, OutputFile);
+            if (str == null)
+                return;
             tmr.Stop();
-            run(str);
+            // The reply file can carry NUL characters, which are removed before parsing.
+            run(str.Replace("\0", ""));
             try
             {
                 File.Delete(OutputFile);
@@ -478,34 +488,14 @@ namespace ValdaLor.Classes
         /// <summary>
         /// Runs when the reply file changes. It reports either a fixed message when a marker is
         /// present, or the text up to a second marker, or the whole text when that marker is
-        /// absent. The reply file is deleted afterward. A firing that finds the file still in use
-        /// or already gone is ignored, and the first complete read disables the watcher.
+        /// absent. The reply file is deleted afterward. Only the first complete read of a write is
+        /// reported (ReadReplyOnce).
         /// </summary>
         private void watcher2_Changed(object sender, FileSystemEventArgs e)
         {
-            FileSystemWatcher source = sender as FileSystemWatcher;
-            string str;
-            lock (this)
-            {
-                if (source != null && !source.EnableRaisingEvents)
-                    return;
-                try
-                {
-                    StreamReader stream1 = new StreamReader(new FileStream(e.FullPath, FileMode.Open, FileAccess.Read, FileShare.None));
-                    str = stream1.ReadToEnd();
-                    stream1.Close();
-                }
-                catch (IOException)
-                {
-                    return;
-                }
-                catch (Exception ex)
-                {
-                    str = ex.Message;
-                }
-                if (source != null)
-                    source.EnableRaisingEvents = false;
-            }
+            string str = ReadReplyOnce(sender, e.FullPath);
+            if (str == null)
+                return;
             tmr.Stop();
             try
             {
