@@ -50,6 +50,20 @@ namespace TelnoVik.Tests
             Assert.Equal(2525, info.BackupWebPort);
         }
 
+        // The A4 invoice (as the settings preview builds it) prints a footer's prior debt when it
+        // holds the amount alone, its in-words entry missing, though both are switched on.
+        [Fact]
+        public void InvoiceTextPrintsADebtWithoutItsWordsEntry()
+        {
+            Utils.ReadDisplayInfo();
+            Utils.DisplayData.FactorDebtor = 2;
+            Utils.DisplayData.FactorDebtorLetter = 2;
+            var columns = Enumerable.Repeat("c", 13).ToList();
+            var footer = Enumerable.Repeat("x", 16).Concat(new[] { "DEBT" }).ToList();
+            string text = App.Receipts.ReceiptBuilder.BuildInvoiceText("t", columns, new System.Collections.Generic.List<string[]> { columns.ToArray() }, true, footer, footer, "");
+            Assert.Contains("DEBT", text);
+        }
+
         // The machine code is built from the disk's serial; a made-up activation code is refused.
         [Fact]
         public void MachineCodeIsBuiltAndAMadeUpCodeRefused()

@@ -14,7 +14,8 @@ namespace App.Receipts {
         /// <summary>
         /// Builds the whole invoice print markup in one pass and returns it as a string. The caller
         /// must supply labels and values with at least 16 entries (indexes 0 to 15 are read
-        /// unconditionally); indexes 16 and 17 are read only when labels has more than 16 entries.
+        /// unconditionally); index 16 is read only when labels has more than 16 entries, index 17
+        /// only when it has more than 17.
         /// Every row must be at least as long as rows[0], and columnTitles must have at least
         /// rows[0].Length entries.
         /// </summary>
@@ -445,7 +446,7 @@ namespace App.Receipts {
             // extraRows is inserted as it is, between the amount rows and the debtor rows. The
             // caller is responsible for its markup.
             builder.Append(extraRows);
-            // Debtor entries 16 and 17 exist only in longer label lists; this check avoids reading
+            // Debtor entries 16 and 17 exist only in longer label lists; these checks avoid reading
             // past the end.
             if(labels.Count > 16) {
                 if(display.FactorDebtor == 2) {
@@ -453,9 +454,9 @@ namespace App.Receipts {
                 }
                 // When the debtor amount is hidden but its in-words form is enabled, index 16 is
                 // printed in the in-words layout instead of index 17.
-                if(display.FactorDebtor == 2 && display.FactorDebtorLetter == 2) {
+                if(display.FactorDebtor == 2 && display.FactorDebtorLetter == 2 && labels.Count > 17) {
                     builder.Append(StringTable.StringTable.GetString2(1051817594 << 4 ^ -350294974) + ReportBuilder4.PrintDocumentBuilder.FormatFontLabel(fonts[3], PersianDateUtils.PersianDateHelper.LocalizeNumber(labels[17])) + StringTable.StringTable.GetString2(unchecked(1171175830 - -1366863289) ^ -1756934355) + PersianDateUtils.PersianDateHelper.LocalizeNumber(values[17]) + StringTable.StringTable.GetString2(1751747483 ^ 1751725315));
-                } else if(display.FactorDebtorLetter == 2) {
+                } else if(display.FactorDebtorLetter == 2 && display.FactorDebtor != 2) {
                     builder.Append(StringTable.StringTable.GetString2(-2092720775 << 3 ^ 437608490) + ReportBuilder4.PrintDocumentBuilder.FormatFontLabel(fonts[3], PersianDateUtils.PersianDateHelper.LocalizeNumber(labels[16])) + StringTable.StringTable.GetString2(1496851848 ^ 1496845802) + PersianDateUtils.PersianDateHelper.LocalizeNumber(values[16]) + StringTable.StringTable.GetString2(-295551850 ^ -295534066));
                 }
             }
