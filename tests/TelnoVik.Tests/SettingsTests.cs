@@ -64,6 +64,23 @@ namespace TelnoVik.Tests
             Assert.Contains("DEBT", text);
         }
 
+        // Accepting a downloaded update backs the database up before the installer is started
+        // (here an empty path, which can't be started, so the program stays).
+        [Fact]
+        public void AcceptingAnUpdateBacksUpBeforeTheInstaller()
+        {
+            var answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.OfType<MessageBoxFa>().ToList()) ((Button)f.AcceptButton).PerformClick(); };
+            answer.Start();
+            using (var form = new TelnoVik.About.UpdateForm(false))
+            {
+                form.Show();
+                form.OnDownloadInstallerFinished(new Updates.DownloadInstallerInfo());
+            }
+            answer.Stop();
+            Assert.Single(System.IO.Directory.GetDirectories(System.IO.Path.Combine(folder, "Backup"), "BeforeUpdate_*"));
+        }
+
         // The machine code is built from the disk's serial; a made-up activation code is refused.
         [Fact]
         public void MachineCodeIsBuiltAndAMadeUpCodeRefused()

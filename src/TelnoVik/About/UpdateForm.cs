@@ -115,6 +115,7 @@ namespace TelnoVik.About
 				Core.Shared.DatabaseHelper.CreateBackup(Core.Shared.DatabaseHelper.BackupKind.BeforeUpdate, true);
 				return;
 			}
+			Core.Shared.DatabaseHelper.CreateBackup(Core.Shared.DatabaseHelper.BackupKind.BeforeUpdate, true);
 			try
 			{
 				System.Diagnostics.Process.Start(info.Path);
