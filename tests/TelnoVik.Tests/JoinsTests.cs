@@ -1,11 +1,15 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using TelnoVik.Backup;
 using TelnoVik.Factor;
+using Terminal.Messaging;
 using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
@@ -14,7 +18,7 @@ using Xunit;
 
 namespace TelnoVik.Tests
 {
-    // Backup and restore, the invoice lists, the card payment of a sales return.
+    // Backup and restore, the invoice lists, the card payment of a sales return and a terminal's reply.
     [Collection("Database")]
     public class JoinsTests : DatabaseTest
     {
@@ -84,6 +88,32 @@ namespace TelnoVik.Tests
                 }
                 Assert.True(button.Enabled);
             }
+        }
+
+        // A LAN terminal's reply framed as the request is (its 4-digit prefix gives the body's
+        // length) and sent in two pieces is read whole, prefix and body.
+        [Fact]
+        public void TerminalReplyIsReadToTheEndOfItsBody()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var client = new TerminalClient { Amount = "1000" };
+            client.SetConnectionMode(TerminalClient.ConnectionType.Tcp);
+            client.SetHost("127.0.0.1");
+            client.SetPort(((IPEndPoint)listener.LocalEndpoint).Port);
+            string reply = null;
+            var got = new ManualResetEvent(false);
+            client.AddResponseReceived(r => { reply = r; got.Set(); });
+            client.Send();
+            using (Socket terminal = listener.AcceptSocket())
+            {
+                terminal.Send(Encoding.ASCII.GetBytes("0006AB"));
+                if (!got.WaitOne(500))
+                    terminal.Send(Encoding.ASCII.GetBytes("CDEF"));
+                Assert.True(got.WaitOne(5000));
+            }
+            listener.Stop();
+            Assert.Equal("0006ABCDEF", reply);
         }
     }
 }

@@ -248,7 +248,8 @@ namespace Terminal.Messaging
                 return;
             }
 
-            while (_sResponse.Length < _iPos)
+            // The length counts the body after the 4-digit prefix, as the request frame's does.
+            while (_sResponse.Length < _iPos + 4)
             {
                 _sResponse = _sResponse + _port.ReadExisting();
             }
@@ -300,13 +301,13 @@ namespace Terminal.Messaging
         private void ReadResponse(NetworkStream stream)
         {
 
-            // Reads continue until the length given by the 4-digit prefix has arrived or the
-            // connection ends. Only the bytes actually received are decoded.
+            // Reads continue until the prefix and the body length that it gives have arrived or
+            // the connection ends. Only the bytes actually received are decoded.
             byte[] ansibuf = new byte[500];
             List<byte> received = new List<byte>();
             int _iLen = 0;
             bool _bHaveLen = false;
-            while (!_bHaveLen || received.Count < _iLen)
+            while (!_bHaveLen || received.Count < _iLen + 4)
             {
                 int n = stream.Read(ansibuf, 0, ansibuf.Length);
                 if (n <= 0)
