@@ -568,7 +568,7 @@ namespace PosTerminal
                 this.pollTimer.Stop();
                 return;
             }
-            string s = this.BuildMessage(this.GetMessageType());
+            string s = this.BuildMessage(1);
             byte[] bytes = Encoding.ASCII.GetBytes(s);
             this.serialPort.Write(bytes, 0, bytes.Length);
         }
