@@ -568,6 +568,9 @@ namespace PosTerminal
                 this.pollTimer.Stop();
                 return;
             }
+            // OnSerialDataReceived closed the port after reading the reply, so it is opened again
+            // for the follow-up message and its reply.
+            this.serialPort.Open();
             string s = this.BuildMessage(1);
             byte[] bytes = Encoding.ASCII.GetBytes(s);
             this.serialPort.Write(bytes, 0, bytes.Length);
