@@ -114,7 +114,7 @@ namespace PosTerminal
             this.messageType = messageType_;
         }
 
-        private string terminalId;
+        private string terminalId = "";
 
         public string GetTerminalId()
         {
@@ -126,7 +126,7 @@ namespace PosTerminal
             this.terminalId = terminalId_;
         }
 
-        private string stan;
+        private string stan = "";
 
         public string GetStan()
         {
@@ -138,7 +138,7 @@ namespace PosTerminal
             this.stan = stan_;
         }
 
-        private string referenceNumber;
+        private string referenceNumber = "";
 
         public string GetReferenceNumber()
         {
@@ -162,7 +162,7 @@ namespace PosTerminal
             this.batchNumber = batchNumber_;
         }
 
-        private string pan;
+        private string pan = "";
 
         public string GetPan()
         {
@@ -174,7 +174,7 @@ namespace PosTerminal
             this.pan = pan_;
         }
 
-        private string time;
+        private string time = "";
 
         public string GetTime()
         {
@@ -186,7 +186,7 @@ namespace PosTerminal
             this.time = time_;
         }
 
-        private string payload;
+        private string payload = "";
 
         public string GetPayload()
         {
@@ -459,8 +459,8 @@ namespace PosTerminal
             }
             else
             {
-                // GetTerminalId, Amount, GetStan, GetReferenceNumber, GetPan, GetTime and
-                // GetPayload must all be non-null, because each one's Length is read.
+                // Amount must be set, because its Length is read; the other fields left unset go
+                // out empty.
                 string str = StringTable.StringTable.GetString2(unchecked(-(-469257057)) ^ 468934667) + this.GetMessageType().ToString(StringTable.StringTable.GetString2(-1500320458 ^ -1500321076)) + this.GetTerminalId().Length.ToString(StringTable.StringTable.GetString2(783123034 ^ 783125002)) + this.GetTerminalId() + this.Amount.Length.ToString(StringTable.StringTable.GetString2(~1449846254 ^ -1449848255)) + this.Amount + this.GetStan().Length.ToString(StringTable.StringTable.GetString2(unchecked(-1513597700 + 357454206) ^ -1155691014)) + this.GetStan() + this.GetReferenceNumber().Length.ToString(StringTable.StringTable.GetString2(-357058059 ^ -357060187)) + this.GetReferenceNumber() + StringTable.StringTable.GetString2(7287340 ^ 7236972) + this.GetBatchNumber().ToString(StringTable.StringTable.GetString2(~797863334 ^ -797861367)) + this.GetPan().Length.ToString(StringTable.StringTable.GetString2(-1843518062 ^ -1843515966)) + this.GetPan() + this.GetTime().Length.ToString(StringTable.StringTable.GetString2(-395201980 << 6 ^ 476879184)) + this.GetTime() + this.GetPayload().Length.ToString(StringTable.StringTable.GetString2(-1441687334 << 5 ^ 1110643472)) + this.GetPayload();
                 return str + StringTable.StringTable.GetString2(844478017 << 6 ^ -1788031192) + this.GetSequenceNumber().ToString(StringTable.StringTable.GetString2(unchecked(-837138938 - 974358897) ^ -1811498129));
             }

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using PosTerminal;
 using TelnoVik.Backup;
 using TelnoVik.Factor;
 using Terminal.Messaging;
@@ -114,6 +115,36 @@ namespace TelnoVik.Tests
             }
             listener.Stop();
             Assert.Equal("0006ABCDEF", reply);
+        }
+
+        // A LAN sale on a device 7 terminal, which the POS list gives only its address and the
+        // amount, goes out to the terminal and its answer comes back.
+        [Fact]
+        public void LanSaleWithOnlyTheAmountReachesTheTerminal()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var client = new PosClient { Amount = "1000" };
+            client.SetTransport(PosClient.TransportKind.Tcp);
+            client.SetHost("127.0.0.1");
+            client.SetPortNumber(((IPEndPoint)listener.LocalEndpoint).Port);
+            string answer = null, request = null;
+            client.AddResponseListener(r => answer = r);
+            var terminal = new Thread(() =>
+            {
+                using (Socket socket = listener.AcceptSocket())
+                {
+                    var buffer = new byte[1024];
+                    request = Encoding.ASCII.GetString(buffer, 0, socket.Receive(buffer));
+                    socket.Send(Encoding.ASCII.GetBytes("0"));
+                }
+            }) { IsBackground = true };
+            terminal.Start();
+            client.SendRequest();
+            terminal.Join(5000);
+            listener.Stop();
+            Assert.Contains("1000", request);
+            Assert.NotNull(answer);
         }
     }
 }
