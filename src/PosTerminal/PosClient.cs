@@ -425,8 +425,8 @@ namespace PosTerminal
                 }
                 this.socket.Send(bytes);
                 bytes3 = this.socket.Receive(array);
-                // chars2 keeps the length of the first reply, so the second reply is decoded into
-                // a buffer of that size.
+                // The second reply is decoded into a buffer of its own length.
+                chars2 = new char[bytes3];
                 decoder.GetChars(array, 0, bytes3, chars2, 0);
                 this.responseBuffer = new string(chars2);
                 novinPosResponse2 = this.ParseResponse(this.responseBuffer);
