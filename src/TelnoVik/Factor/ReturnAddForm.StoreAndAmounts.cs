@@ -90,9 +90,9 @@ namespace TelnoVik.Factor
                         if (this.TaxRates.Find(h => h.ID == int.Parse(this.itemsListView.Items[j].Tag.ToString())).Quantity != 0)
                         {
                             num6++;
-                            string str4 = "Insert Into [Returndetails] VALUES(?,?,?,?,?,?,?,?,?)";
+                            string str4 = "Insert Into [Returndetails] VALUES(?,?,?,?,?,?,?,?)";
                             OleDbCommand command3 = new OleDbCommand(str4, DatabaseHelper.MainConnection);
-                            // These parameters are positional. The nine "?" values are filled in
+                            // These parameters are positional. The eight "?" values are filled in
                             // the order added here.
                             command3.Parameters.AddWithValue(null, num6);
                             command3.Parameters.AddWithValue(null, num3);
@@ -211,7 +211,7 @@ namespace TelnoVik.Factor
                     if (this.TaxRates.Find(h => h.ID == int.Parse(this.itemsListView.Items[j].Tag.ToString())).Quantity != 0)
                     {
                         num6++;
-                        string str4 = "Insert Into [Returndetails] VALUES(?,?,?,?,?,?,?,?,?)";
+                        string str4 = "Insert Into [Returndetails] VALUES(?,?,?,?,?,?,?,?)";
                         OleDbCommand command3 = new OleDbCommand(str4, DatabaseHelper.MainConnection);
                         command3.Parameters.AddWithValue(null, num6);
                         command3.Parameters.AddWithValue(null, num2);
