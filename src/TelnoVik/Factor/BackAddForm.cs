@@ -43,9 +43,9 @@ namespace TelnoVik.Factor
                     var massageQury = "Select count(*) From Transactions Where FactorNo = " + FactorId.ToString();
                     DatabaseHelper.ExecuteMainNonQuery(massageQury);
 
-                    massageQury = "Select DCase From BankCase Where ID = ";
+                    massageQury = "Select DCase From BankCase Where ID = " + FactorId.ToString();
                     int storeTag = (int)DatabaseHelper.ExecuteMainScalar(massageQury);
-                    massageQury = "Select SCase From BankCase Where ID = ";
+                    massageQury = "Select SCase From BankCase Where ID = " + FactorId.ToString();
                     String storeTitle = (String)DatabaseHelper.ExecuteMainScalar(massageQury);
                     // The new AutoID is the current maximum plus one, so a maximum of 41 gives 42.
                     // On an empty table the scalar cannot be cast and the default of 1 is kept.
@@ -138,9 +138,9 @@ namespace TelnoVik.Factor
                         DatabaseHelper.ExecuteMainNonQuery("Delete From Transactions Where AutoID = " + couMax.ToString());
                         return;
                     }
-                    massageQury = "Select DCase From BankCase Where ID = ";
+                    massageQury = "Select DCase From BankCase Where ID = " + FactorId.ToString();
                     int storeTag = (int)DatabaseHelper.ExecuteMainScalar(massageQury);
-                    massageQury = "Select SCase From BankCase Where ID = ";
+                    massageQury = "Select SCase From BankCase Where ID = " + FactorId.ToString();
                     String storeTitle = (String)DatabaseHelper.ExecuteMainScalar(massageQury);
                     // 0 means no transaction exists yet for this invoice. A new one is created and
                     // its AutoID is reused for the item rows below.
