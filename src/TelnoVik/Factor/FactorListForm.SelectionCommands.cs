@@ -24,30 +24,34 @@ namespace TelnoVik.Factor
                 return;
             if (MessageBoxFa.Show("آیا چند رسید انتخاب شده حذف شوند؟", "توجه", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.No)
                 return;
-            // Only the first selected invoice is marked, even though the prompt speaks of several;
-            // the stock reversal that follows works on that same invoice.
-            int docID = (int)factorListView.SelectedItems[0].Tag;
+            // Each selected invoice is marked in turn, and the stock reversal that follows works on
+            // that same invoice.
             Utils.OpenConnection();
-            DatabaseHelper.ExecuteMainNonQuery(GetString2(-1073899485 ^ -1075326075) + ValdaLor.Classes.User.CurrentUser.ID.ToString() + " WHERE DocID=" + docID.ToString());
-            // The connection opened above is left open for the stock reversal, which issues its
-            // own commands on it, and is closed only after it returns.
-            UpdateAutoStock();
+            for (int i = 0; i < factorListView.SelectedItems.Count; i++)
+            {
+                int docID = (int)factorListView.SelectedItems[i].Tag;
+                DatabaseHelper.ExecuteMainNonQuery(GetString2(-1073899485 ^ -1075326075) + ValdaLor.Classes.User.CurrentUser.ID.ToString() + " WHERE DocID=" + docID.ToString());
+                // The connection opened above is left open for the stock reversal, which issues its
+                // own commands on it, and is closed only after the last one returns.
+                UpdateAutoStock(i);
+            }
             DatabaseHelper.MainConnection.Close();
             RefreshFactorList();
         }
 
         /// <summary>
         /// Runs only for the two listed software editions and only when AutoStore equals 2; it
-        /// expects the main connection to be open already and works on the first selected invoice.
+        /// expects the main connection to be open already and works on the selected invoice at
+        /// the given index.
         /// </summary>
-        private void UpdateAutoStock()
+        private void UpdateAutoStock(int index)
         {
             if (SoftwareSetup.SelectedSoftware == Constants.Softwares.AccountingPlus || SoftwareSetup.SelectedSoftware == Constants.Softwares.AS)
                 if (Utils.DisplayData.AutoStore == 2)
                 {
-                    // This reads the first selected invoice, the same one the delete handler
-                    // marked, so both must be called while the selection is unchanged.
-                    int docID = (int)factorListView.SelectedItems[0].Tag;
+                    // This reads the selected invoice at that index, the same one the delete
+                    // handler marked, so both must be called while the selection is unchanged.
+                    int docID = (int)factorListView.SelectedItems[index].Tag;
                     List<int> itemIDs = new List<int>();
                     List<string> itemCodes = new List<string>();
                     List<double> itemQuantities = new List<double>();
