@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Core.Shared;
 using TelnoVik.Backup;
 using TelnoVik.Factor;
 using ValdaLor.Classes;
@@ -14,7 +15,8 @@ using Xunit;
 
 namespace TelnoVik.Tests
 {
-    // Backup and restore, the invoice lists, the card payment of a sales return.
+    // Backup and restore, the invoice lists, the card payment of a sales return, the quick sale's
+    // barcode box.
     [Collection("Database")]
     public class JoinsTests : DatabaseTest
     {
@@ -83,6 +85,38 @@ namespace TelnoVik.Tests
                     Thread.Sleep(50);
                 }
                 Assert.True(button.Enabled);
+            }
+        }
+
+        // The quick sale window's barcode box, checked as its line validator checks it: a
+        // product's barcode picks that product, as its name does, and other text is refused. The
+        // window's load stops on its hidden quick-button query, so its products are read here as
+        // the load reads them.
+        [Fact]
+        public void QuickSaleFindsAProductByItsBarcode()
+        {
+            const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+            Execute("INSERT INTO products (ID, name, code, barcode, price, priceend, qty, islimit) VALUES (1, 'Tea', 'P1', '6260000000017', 120, 150, 10, 0)");
+            using (var form = new SellAddFastForm())
+            {
+                DatabaseHelper.MainConnection.Open();
+                var read = DatabaseHelper.MainConnection.CreateCommand();
+                read.CommandText = "SELECT * FROM products WHERE code <> '' ORDER BY ID";
+                using (var reader = read.ExecuteReader())
+                    while (reader.Read())
+                        typeof(SellAddFastForm).GetMethod("AddProductRow", Private).Invoke(form, new object[] { reader });
+                DatabaseHelper.MainConnection.Close();
+                var box = Member<TextBox>(form, "BarcodeTextBox");
+                var products = Member<ComboBox>(form, "ProductComboBox");
+                foreach (string text in new[] { "6260000000017", "Tea", "6260000000024" })
+                {
+                    products.SelectedIndex = -1;
+                    box.Text = text;
+                    var e = new ValidateProEventArgs(box);
+                    typeof(SellAddFastForm).GetMethod("ValidateBarcodeControls", Private).Invoke(form, new object[] { form, e });
+                    Assert.Equal(text != "6260000000024", e.ValidateOK);
+                    Assert.Equal(e.ValidateOK ? 0 : -1, products.SelectedIndex);
+                }
             }
         }
     }

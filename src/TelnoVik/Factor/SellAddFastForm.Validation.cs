@@ -273,9 +273,9 @@ namespace TelnoVik.Factor
                                 LineTotalBox.Text = (double.Parse(QuantityBox.Text) * AvailableItems[ProductComboBox.SelectedIndex].SalePrice).ToString();
                             }
                         }
-                        else if (AvailableItems.Exists(tmp => tmp.Name == BarcodeTextBox.Text))
+                        else if (AvailableItems.Exists(tmp => tmp.Barcode == BarcodeTextBox.Text))
                         {
-                            ProductComboBox.SelectedItem = AvailableItems.Find(tmp => tmp.Name == BarcodeTextBox.Text);
+                            ProductComboBox.SelectedItem = AvailableItems.Find(tmp => tmp.Barcode == BarcodeTextBox.Text);
                             StockBox.Text = AvailableItems[ProductComboBox.SelectedIndex].Price.ToString();
                             if (double.TryParse(QuantityBox.Text, out money))
                             {
