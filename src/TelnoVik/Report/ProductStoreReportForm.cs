@@ -379,22 +379,22 @@ namespace TelnoVik.Report
 			{
 				if (filter == "")
 				{
-					stockFilter = " WHERE  qs>0";
+					stockFilter = " WHERE  qs<=0";
 				}
 				else
 				{
-					stockFilter = " AND  qs>0";
+					stockFilter = " AND  qs<=0";
 				}
 			}
 			else if (this.stockFilterComboBox.SelectedIndex == 2)
 			{
 				if (filter == "")
 				{
-					stockFilter = " WHERE  qs<=0";
+					stockFilter = " WHERE  qs>0";
 				}
 				else
 				{
-					stockFilter = " AND  qs<=0";
+					stockFilter = " AND  qs>0";
 				}
 			}
 			string title = "گزارش خروج" + mainGroupTitle + subGroupTitle;
