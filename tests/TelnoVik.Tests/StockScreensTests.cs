@@ -35,7 +35,8 @@ namespace TelnoVik.Tests
             }
         }
 
-        // The stock report lists a product with its barcode, company and stand-by money.
+        // The stock report lists a product with its barcode, company and stand-by money; the
+        // 'equal to zero' filter drops its amount of 5 (its order point, 0, read as zero).
         [Fact]
         public void ProductInvReportListsTheProduct()
         {
@@ -45,7 +46,7 @@ namespace TelnoVik.Tests
                 "INSERT INTO Mojody (autonumber, codekala) VALUES (1, 'K1')",
                 "INSERT INTO mojody_tab (mojody_id, tab_id) VALUES (1, 1)",
                 "INSERT INTO tbltab (tab_id) VALUES (1)",
-                "INSERT INTO tblPrices (p14, p15, p16, referenceIdProduct, active) VALUES (100, '0', '0', 'K1', 1)",
+                "INSERT INTO tblPrices (p14, p15, p16, referenceIdProduct, active, frontmoney) VALUES (100, '0', '0', 'K1', 1, 5)",
                 "INSERT INTO KALA (codekala, namekala, code_sub1, code_sub2, Vahed, MainVahedForosh, standbymoney, [date], barcode, Company) VALUES ('K1', 'Pen', 1, 1, 1, 1, 50, '2025-01-05 00:00:00', 'B-1', 'Acme')");
             using (var form = new ProductInvReportForm())
             {
@@ -53,6 +54,9 @@ namespace TelnoVik.Tests
                 Member<ToolStripButton>(form, "toolStripButton4").PerformClick();
                 string[] row = Member<List<string[]>>(form, "reportRows").ToArray()[0];
                 Assert.Equal(new[] { "B-1", "Pen", "Acme", Utils.ToNumberString(50, true) }, new[] { row[3], row[4], row[10], row[row.Length - 1] });
+                Member<ToolStripComboBox>(form, "cmb_filter").SelectedIndex = 3;
+                Member<ToolStripButton>(form, "toolStripButton4").PerformClick();
+                Assert.Empty(Member<List<string[]>>(form, "reportRows"));
             }
         }
 

@@ -728,7 +728,7 @@ namespace TelnoVik.Report
             string s1 =
                 ValdaLor.Code.Utils.ToNumberStringList(amount, false).Replace(
                     ",", "");
-            double result1 = double.Parse(s1);
+            double result1 = s1 == "" ? 0 : double.Parse(s1);
             if (amount < 0)
             {
                 result1 *= -1;
@@ -736,7 +736,7 @@ namespace TelnoVik.Report
 
             string s2 = ValdaLor.Code.Utils.ToNumberStringList(orderPoint, false).Replace(","
                 , "");
-            double result2 = double.Parse(s2);
+            double result2 = s2 == "" ? 0 : double.Parse(s2);
             if (orderPoint < 0)
             {
                 result2 *= -1;
