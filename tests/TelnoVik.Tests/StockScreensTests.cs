@@ -36,7 +36,8 @@ namespace TelnoVik.Tests
         }
 
         // The stock report lists a product with its barcode, company and stand-by money; the
-        // 'equal to zero' filter drops its amount of 5 (its order point, 0, read as zero).
+        // 'equal to zero' filter drops its amount of 5 (its order point, 0, read as zero) and the
+        // 'positive' filter keeps it.
         [Fact]
         public void ProductInvReportListsTheProduct()
         {
@@ -57,6 +58,9 @@ namespace TelnoVik.Tests
                 Member<ToolStripComboBox>(form, "cmb_filter").SelectedIndex = 3;
                 Member<ToolStripButton>(form, "toolStripButton4").PerformClick();
                 Assert.Empty(Member<List<string[]>>(form, "reportRows"));
+                Member<ToolStripComboBox>(form, "cmb_filter").SelectedIndex = 1;
+                Member<ToolStripButton>(form, "toolStripButton4").PerformClick();
+                Assert.Single(Member<List<string[]>>(form, "reportRows"));
             }
         }
 

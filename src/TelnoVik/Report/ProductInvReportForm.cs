@@ -745,14 +745,14 @@ namespace TelnoVik.Report
             switch (cmb_filter.SelectedIndex)
             {
                 case 1:
-                    if (!(result1 < 0))
+                    if (!(result1 > 0))
                     {
                         return true;
                     }
 
                     break;
                 case 2:
-                    if (!(result1 <= 0))
+                    if (!(result1 >= 0))
                     {
                         return true;
                     }
@@ -766,14 +766,14 @@ namespace TelnoVik.Report
 
                     break;
                 case 4:
-                    if (!(result1 >= 0))
+                    if (!(result1 <= 0))
                     {
                         return true;
                     }
 
                     break;
                 case 5:
-                    if (!(result1 > 0))
+                    if (!(result1 < 0))
                     {
                         return true;
                     }
