@@ -728,7 +728,7 @@ namespace TelnoVik.Report
             string s1 =
                 ValdaLor.Code.Utils.ToNumberStringList(amount, false).Replace(
                     ",", "");
-            double result1 = double.Parse(s1);
+            double result1 = s1 == "" ? 0 : double.Parse(s1);
             if (amount < 0)
             {
                 result1 *= -1;
@@ -736,7 +736,7 @@ namespace TelnoVik.Report
 
             string s2 = ValdaLor.Code.Utils.ToNumberStringList(orderPoint, false).Replace(","
                 , "");
-            double result2 = double.Parse(s2);
+            double result2 = s2 == "" ? 0 : double.Parse(s2);
             if (orderPoint < 0)
             {
                 result2 *= -1;
@@ -745,14 +745,14 @@ namespace TelnoVik.Report
             switch (cmb_filter.SelectedIndex)
             {
                 case 1:
-                    if (!(result1 < 0))
+                    if (!(result1 > 0))
                     {
                         return true;
                     }
 
                     break;
                 case 2:
-                    if (!(result1 <= 0))
+                    if (!(result1 >= 0))
                     {
                         return true;
                     }
@@ -766,14 +766,14 @@ namespace TelnoVik.Report
 
                     break;
                 case 4:
-                    if (!(result1 >= 0))
+                    if (!(result1 <= 0))
                     {
                         return true;
                     }
 
                     break;
                 case 5:
-                    if (!(result1 > 0))
+                    if (!(result1 < 0))
                     {
                         return true;
                     }
