@@ -35,6 +35,24 @@ namespace TelnoVik.Tests
             }
         }
 
+        // Picking a guide in the sales profit report lists the customers the guide brings.
+        [Fact]
+        public void ProfitFactorReportListsTheGuidesCustomers()
+        {
+            Execute("INSERT INTO cu5h3sYexGRB4Hbh7crW8xtZwCwUYJgNEZd (No_Customer, Id_Customer) VALUES ('Hasan', 3)",
+                "INSERT INTO cu5h3sYexGRB4Hbh7crW8xtZwCwUYJgNEZd (No_Customer, Id_Customer) VALUES ('Ali', 7)",
+                "INSERT INTO cu5h3sYexGRB4Hbh7crW8xtZwCwUYJgNEZd (No_Customer, Id_Customer) VALUES ('Sara', 8)",
+                "INSERT INTO t08rhMsahjBTXphrpHsGYhzVMrtSDAN436m (Id_Guide, Id_User) VALUES ('3', '7')");
+            using (var form = new ProfitFactorReportForm(0))
+            {
+                form.Show();
+                Member<ValdaLor.Controls.EasyCompletionToolStripComboBox>(form, "guideComboBox").SelectedIndex = 1;
+                var customers = Member<ValdaLor.Controls.EasyCompletionToolStripComboBox>(form, "customerComboBox").Items;
+                Assert.Equal(2, customers.Count);
+                Assert.Equal("Ali", customers[1].ToString());
+            }
+        }
+
         // The stock report lists a product with its barcode, company and stand-by money.
         [Fact]
         public void ProductInvReportListsTheProduct()

@@ -1125,7 +1125,7 @@ namespace TelnoVik.Report
 
             LookupItem item = (LookupItem)guideComboBox.SelectedItem;
             ValdaLor.Code.Utils.OpenConnection();
-            OleDbDataReader reader = new OleDbCommand("SELECT No_Customer, Id_Customer FROM cu5h3sYexGRB4Hbh7crW8xtZwCwUYJgNEZd WHERE Id_Customer IN (SELECT t.Id_User FROM t08rhMsahjBTXphrpHsGYhzVMrtSDAN436m t WHERE t.Id_Guide=" + item.Id.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
+            OleDbDataReader reader = new OleDbCommand("SELECT No_Customer, Id_Customer FROM cu5h3sYexGRB4Hbh7crW8xtZwCwUYJgNEZd WHERE Id_Customer IN (SELECT t.Id_User FROM t08rhMsahjBTXphrpHsGYhzVMrtSDAN436m t WHERE t.Id_Guide=" + item.Id.ToString() + ")", DatabaseHelper.MainConnection).ExecuteReader();
             while (reader.Read())
             {
                 LookupItem item2 = new LookupItem();
