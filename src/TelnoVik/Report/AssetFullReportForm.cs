@@ -192,9 +192,10 @@ namespace TelnoVik.Report
                 }
                 i++;
                 // The row must hold exactly 11 cells in the same order as the Columns list built
-                // above. Date cells call DateTime.Parse on FRDate, so a row with an unparsable
-                // date throws and stops the whole report.
-                string[] Row = new string[11] { i.ToString(), Reader["BMNumber"].ToString(), Reader["FRDate"].ToString(), PersianDateHelper.LocalizeDate(DateTime.Parse(Reader["FRDate"].ToString())), VD + VDA, Utils.ToNumberString(double.Parse(Reader["Total"].ToString()), false), Utils.ToNumberString(double.Parse(Reader["TotalKDV"].ToString()), false), Utils.ToNumberString(TotalStock_, false), Utils.ToNumberString(double.Parse(Reader["Stock"].ToString()), false), Utils.ToNumberString(double.Parse(Reader["Sale"].ToString()), false), Utils.ToNumberString(TotalRemainder_, false) };
+                // above; no field read here is a barcode, so the Barkodu cell stays empty. The date cell
+                // calls DateTime.Parse on FRDate, so a row with an unparsable date throws and stops
+                // the whole report.
+                string[] Row = new string[11] { i.ToString(), Reader["BMNumber"].ToString(), PersianDateHelper.LocalizeDate(DateTime.Parse(Reader["FRDate"].ToString())), VD + VDA, "", Utils.ToNumberString(double.Parse(Reader["Total"].ToString()), false), Utils.ToNumberString(double.Parse(Reader["TotalKDV"].ToString()), false), Utils.ToNumberString(TotalStock_, false), Utils.ToNumberString(double.Parse(Reader["Stock"].ToString()), false), Utils.ToNumberString(double.Parse(Reader["Sale"].ToString()), false), Utils.ToNumberString(TotalRemainder_, false) };
                 int k = 0; string[] Row_ = new string[11];
                 for (int j = 0; j < 11; j++) { Row_[k] = Row[j]; k++; }
                 ReportData.Add(Row_);
