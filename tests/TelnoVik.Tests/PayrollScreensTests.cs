@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using Core.Shared;
+using TelnoVik.Insurance;
 using TelnoVik.Report;
 using TelnoVik.Taxation;
 using Xunit;
@@ -50,6 +53,37 @@ namespace TelnoVik.Tests
                 object record = Assert.Single(Member<System.Collections.IList>(form, "salaryRecords").Cast<object>());
                 Assert.Equal(5, record.GetType().GetField("PersonCode").GetValue(record));
                 Core.Shared.DatabaseHelper.MainConnection.Close();
+            }
+        }
+
+        // A new insurance detail line of a person under a list's master row is saved, each
+        // value in its column. (The window's own lists come from hidden SQL, so its combo boxes
+        // are given their entries here.)
+        [Fact]
+        public void InsuranceDetailIsSavedValueByColumn()
+        {
+            int year = new System.Globalization.PersianCalendar().GetYear(DateTime.Today);
+            Execute("INSERT INTO COMPONENT (ID, FirstName, LestName, FileNo, NationalCode, FatherName, SocialNo, IDNo, BirthTDate, IDPlace) VALUES ('4', 'Ali', 'Karimi', 'F1', '0012345678', 'Reza', '1234567890', '12345678', '1990-01-01', 'Tehran')",
+                "INSERT INTO Con_InsuranceMaster (ID, EYID, EYear, EMonth, Belozi, ActiveYN, Selected, Haghash) VALUES (8, 3, " + year + ", 2, 1, 1, 1, 23)");
+            using (var form = new BimehDetailAddForm(0, 8))
+            {
+                Type itemType = typeof(BimehDetailAddForm).GetNestedType("ComboItem", BindingFlags.NonPublic);
+                Func<int, object> item = id => { object o = Activator.CreateInstance(itemType); itemType.GetField("Id").SetValue(o, id); itemType.GetField("Code").SetValue(o, "S" + id); return o; };
+                foreach (var pick in new[] { Tuple.Create("cmb_E_Year", (object)year.ToString()), Tuple.Create("cmb_Staff", item(3)), Tuple.Create("cmb_Bimegar", item(4)) })
+                {
+                    Member<ComboBox>(form, pick.Item1).Items.Add(pick.Item2);
+                    Member<ComboBox>(form, pick.Item1).SelectedIndex = 0;
+                }
+                Member<ComboBox>(form, "cmb_E_Month").SelectedIndex = 1;
+                Member<TextBox>(form, "txt_Haghash").Text = "23";
+                Member<TextBox>(form, "txt_VDay").Text = "30";
+                Member<TextBox>(form, "txt_BPrice").Text = "1000";
+                Member<TextBox>(form, "txt_Description").Text = "note";
+                typeof(BimehDetailAddForm).GetMethod("btn_Sabt_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                DatabaseHelper.MainConnection.Open();
+                Assert.Equal(new object[] { "8", "4", "30", Member<TextBox>(form, "txt_BPrice").Text, "note", Member<TextBox>(form, "txt_BimeSen").Text },
+                    new[] { "BimehMasterID", "PicloorkhPercentID", "Osws", "PicmftkXQ", "Haghash", "BimeSen" }.Select(c => DatabaseHelper.ExecuteMainScalar("SELECT " + c + " FROM Con_Insurance")));
+                DatabaseHelper.MainConnection.Close();
             }
         }
 

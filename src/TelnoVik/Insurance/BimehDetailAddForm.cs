@@ -273,16 +273,18 @@ namespace TelnoVik.Insurance
                 VCmd = new OleDbCommand(" Insert Into Con_Insurance(ID,BimehMasterID,LastUpdate,FromDay,PicloorkhPercentID,DyhbothCllmnkmVqsskt,DyhbothCZsnskt,Osws,LimitedPrice,ExclePrice,LimitedOwnerPrice,LimitedContractorPrice,ExcleOwnerPrice,ExcleContractorPrice,ExpirDate,MznZKmtqwm,PicloorkhPercent,PicloorkhPercentCarmand,PicmftkXQ,Haghash,BimeSen) VALUES (@ID,@BimehMasterID,@LastUpdate,@FromDay,@PicloorkhPercentID,@PicloorkhPercentCarmand,@PicloorkhPercent,@Osws,@LimitedPrice,@ExclePrice,@LimitedOwnerPrice,@LimitedContractorPrice,@ExcleOwnerPrice,@ExcleContractorPrice,@ExpirDate,@DayRe,@Percent,@PercentC,@Exptn,@Haghash,@BimeSen)", DatabaseHelper.MainConnection);
                 VCmd.Parameters.AddWithValue("@ID", VID);
                 VCmd.Parameters.AddWithValue("@BimehMasterID", BimPD);
+                VCmd.Parameters.AddWithValue("@LastUpdate", DateTime.Today);
+                VCmd.Parameters.AddWithValue("@FromDay", txt_Haghash.Text.Trim());
                 VCmd.Parameters.AddWithValue("@PicloorkhPercentID", PrsID);
+                VCmd.Parameters.AddWithValue("@PicloorkhPercentCarmand", txt_Person_Percent.Text);
+                VCmd.Parameters.AddWithValue("@PicloorkhPercent", txt_Contractor_Percent.Text);
                 VCmd.Parameters.AddWithValue("@Osws", txt_VDay.Text);
-                VCmd.Parameters.AddWithValue("@PicmftkXQ", txt_BPrice.Text);
                 VCmd.Parameters.AddWithValue("@LimitedPrice", txt_EPrice.Text);
                 VCmd.Parameters.AddWithValue("@ExclePrice", txt_LOwnersPrice.Text);
                 VCmd.Parameters.AddWithValue("@LimitedOwnerPrice", txt_EOwnersPrice.Text);
                 VCmd.Parameters.AddWithValue("@LimitedContractorPrice", txt_WorkerShare.Text);
                 VCmd.Parameters.AddWithValue("@ExcleOwnerPrice", txt_EmployerShare.Text);
                 VCmd.Parameters.AddWithValue("@ExcleContractorPrice", txt_UnemploymentShare.Text);
-                VCmd.Parameters.AddWithValue("@Fee", txt_EContractorPrice.Text);
                 if (!dt_ExpiredDate.Value.HasValue)
                 {
                     // 1900-01-01 stands for "no date" in this table. Load treats any stored date
@@ -304,27 +306,32 @@ namespace TelnoVik.Insurance
                 {
                     VCmd.Parameters.AddWithValue("@DayRe", dt_DayReDate.Value.Value);
                 }
-                VCmd.Parameters.AddWithValue("@Haghash", txt_Description.Text.Trim());
                 VCmd.Parameters.AddWithValue("@Percent", txt_Fee.Text);
                 VCmd.Parameters.AddWithValue("@PercentC", txt_LContractorPrice.Text);
+                VCmd.Parameters.AddWithValue("@Exptn", txt_BPrice.Text);
+                VCmd.Parameters.AddWithValue("@Haghash", txt_Description.Text.Trim());
+                VCmd.Parameters.AddWithValue("@BimeSen", txt_BimeSen.Text);
+                // No placeholder takes @Fee: added after the last one, it binds to nothing.
+                VCmd.Parameters.AddWithValue("@Fee", txt_EContractorPrice.Text);
                 VCmd.ExecuteNonQuery();
             }
             else
             {
                 // As with the insert, OleDb fills these placeholders in the order the parameters
-                // are added. @ID is added last to match the WHERE clause at the end.
-                var VCmd = new OleDbCommand(" Update Con_Insurance SET LastUpdate=@LastUpdate,FromDay=@FromDay,PicloorkhPercentID=@PicloorkhPercentID,DyhbothCllmnkmVqsskt=@DyhbothCllmnkmVqsskt,DyhbothCZsnskt=@DyhbothCZsnskt,Osws=@Osws,LimitedPrice=@LimitedPrice,ExclePrice=@ExclePrice,LimitedOwnerPrice=@LimitedOwnerPrice,LimitedContractorPrice=@LimitedContractorPrice,ExcleOwnerPrice=@ExcleOwnerPrice,ExcleContractorPrice=@ExcleContractorPrice,ExpirDate=@ExpirDate,MznZKmtqwm=@DayRe,PicloorkhPercent=@PicloorkhPercentCarmand,PicloorkhPercentCarmand=@PicloorkhPercent,PicmftkXQ=@Exptn,Haghash=@Haghash,BimeSen=@BimeSen WHERE ID=@ID", DatabaseHelper.MainConnection);
-                VCmd.Parameters.AddWithValue("@BimehMasterID", BimPD);
+                // are added. @ID follows the SET values to match the WHERE clause at the end.
+                var VCmd = new OleDbCommand(" Update Con_Insurance SET LastUpdate=@LastUpdate,FromDay=@FromDay,PicloorkhPercentID=@PicloorkhPercentID,DyhbothCllmnkmVqsskt=@DyhbothCllmnkmVqsskt,DyhbothCZsnskt=@DyhbothCZsnskt,Osws=@Osws,LimitedPrice=@LimitedPrice,ExclePrice=@ExclePrice,LimitedOwnerPrice=@LimitedOwnerPrice,LimitedContractorPrice=@LimitedContractorPrice,ExcleOwnerPrice=@ExcleOwnerPrice,ExcleContractorPrice=@ExcleContractorPrice,ExpirDate=@ExpirDate,MznZKmtqwm=@DayRe,PicloorkhPercent=@Percent,PicloorkhPercentCarmand=@PercentC,PicmftkXQ=@Exptn,Haghash=@Haghash,BimeSen=@BimeSen WHERE ID=@ID", DatabaseHelper.MainConnection);
+                VCmd.Parameters.AddWithValue("@LastUpdate", DateTime.Today);
+                VCmd.Parameters.AddWithValue("@FromDay", txt_Haghash.Text.Trim());
                 VCmd.Parameters.AddWithValue("@PicloorkhPercentID", PrsID);
+                VCmd.Parameters.AddWithValue("@DyhbothCllmnkmVqsskt", txt_Person_Percent.Text);
+                VCmd.Parameters.AddWithValue("@DyhbothCZsnskt", txt_Contractor_Percent.Text);
                 VCmd.Parameters.AddWithValue("@Osws", txt_VDay.Text);
-                VCmd.Parameters.AddWithValue("@Exptn", txt_BPrice.Text);
                 VCmd.Parameters.AddWithValue("@LimitedPrice", txt_EPrice.Text);
                 VCmd.Parameters.AddWithValue("@ExclePrice", txt_LOwnersPrice.Text);
                 VCmd.Parameters.AddWithValue("@LimitedOwnerPrice", txt_EOwnersPrice.Text);
                 VCmd.Parameters.AddWithValue("@LimitedContractorPrice", txt_WorkerShare.Text);
                 VCmd.Parameters.AddWithValue("@ExcleOwnerPrice", txt_EmployerShare.Text);
                 VCmd.Parameters.AddWithValue("@ExcleContractorPrice", txt_UnemploymentShare.Text);
-                VCmd.Parameters.AddWithValue("@Fee", txt_EContractorPrice.Text);
                 if (!dt_ExpiredDate.Value.HasValue)
                 {
                     var NullDt = new DateTime(1900, 1, 1);
@@ -344,10 +351,16 @@ namespace TelnoVik.Insurance
                 {
                     VCmd.Parameters.AddWithValue("@DayRe", dt_DayReDate.Value.Value);
                 }
-                VCmd.Parameters.AddWithValue("@Haghash", txt_Description.Text.Trim());
                 VCmd.Parameters.AddWithValue("@Percent", txt_Fee.Text);
                 VCmd.Parameters.AddWithValue("@PercentC", txt_LContractorPrice.Text);
+                VCmd.Parameters.AddWithValue("@Exptn", txt_BPrice.Text);
+                VCmd.Parameters.AddWithValue("@Haghash", txt_Description.Text.Trim());
+                VCmd.Parameters.AddWithValue("@BimeSen", txt_BimeSen.Text);
                 VCmd.Parameters.AddWithValue("@ID", _bimehDetailID);
+                // The master row is not changed by an edit and no placeholder takes @Fee: added
+                // after the last one, they bind to nothing.
+                VCmd.Parameters.AddWithValue("@BimehMasterID", BimPD);
+                VCmd.Parameters.AddWithValue("@Fee", txt_EContractorPrice.Text);
                 VCmd.ExecuteNonQuery();
             }
 
