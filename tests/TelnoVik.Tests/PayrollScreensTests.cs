@@ -32,14 +32,16 @@ namespace TelnoVik.Tests
         }
 
         // The salary table offers the sub codes of the chosen main code, and its first pass reads
-        // the salary rows of the chosen year and codes; the next query is hidden.
+        // the salary rows of the chosen year and codes, the amounts of one column summed; the next
+        // query is hidden.
         [Fact]
         public void SalaryTableOffersTheSubCodesOfItsMainCodeAndReadsItsRows()
         {
             Execute("INSERT INTO F4460 (code, name) VALUES (1, 'P1')",
                 "INSERT INTO F4463 (code, name, mobile, code_b) VALUES (5, 'Ali', '', 1)",
                 "INSERT INTO F4463 (code, name, mobile, code_b) VALUES (6, 'Sara', '', 2)",
-                "INSERT INTO F4462 (code, code_g_m, MONTHH, YEARR, code_b, code_f) VALUES (5, 'Base', 3, " + new System.Globalization.PersianCalendar().GetYear(DateTime.Today) + ", 1, 5)");
+                "INSERT INTO F4462 (code, code_g_m, code_gm, MONTHH, YEARR, code_b, code_f) VALUES (5, 'Base - a', '2500000', 3, " + new System.Globalization.PersianCalendar().GetYear(DateTime.Today) + ", 1, 5)",
+                "INSERT INTO F4462 (code, code_g_m, code_gm, MONTHH, YEARR, code_b, code_f) VALUES (5, 'Base - b', '400000', 4, " + new System.Globalization.PersianCalendar().GetYear(DateTime.Today) + ", 1, 5)");
             using (var form = new SalaryTableReportForm())
             {
                 form.Show();
@@ -52,6 +54,7 @@ namespace TelnoVik.Tests
                 Assert.DoesNotContain("A.", e.Message);
                 object record = Assert.Single(Member<System.Collections.IList>(form, "salaryRecords").Cast<object>());
                 Assert.Equal(5, record.GetType().GetField("PersonCode").GetValue(record));
+                Assert.Equal(2900000.0, record.GetType().GetField("Amount").GetValue(record));
                 Core.Shared.DatabaseHelper.MainConnection.Close();
             }
         }

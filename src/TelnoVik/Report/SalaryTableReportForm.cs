@@ -989,7 +989,7 @@ namespace TelnoVik.Report
                                     {
                                         PersonCode = int.Parse(reader["code"].ToString()),
                                         Amount = salaryRecords[i].Amount +
-                                                      double.Parse(reader["YEARR"].ToString()),
+                                                      double.Parse(reader["code_gm"].ToString()),
                                         IsFixed = bool.Parse(reader["fixed"].ToString()),
                                         ColumnName = qj_hesab
                                     };
@@ -1004,7 +1004,7 @@ namespace TelnoVik.Report
                     salaryRecords.Add(new SalaryRecord
                                     {
                                         PersonCode = int.Parse(reader["code"].ToString()),
-                                        Amount = double.Parse(reader["MONTHH"].ToString()),
+                                        Amount = double.Parse(reader["code_gm"].ToString()),
                                         IsFixed = bool.Parse(reader["fixed"].ToString()),
                                         ColumnName = qj_hesab
                                     });
