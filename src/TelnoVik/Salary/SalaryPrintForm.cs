@@ -123,7 +123,7 @@ namespace TelnoVik.Salary
 			int month = int.Parse(reader["BuildMonth"].ToString());
 			int year = int.Parse(reader["BuildYear"].ToString());
 			int day = int.Parse(reader["BuildDay"].ToString());
-			int yearMonth = 12 * year + day;
+			int yearMonth = 12 * year + month;
 			string loanNote = "";
 			// An empty LoanPrice leaves loanNote as "", so no loan sentence is appended to the
 			// description.
@@ -147,7 +147,7 @@ namespace TelnoVik.Salary
 			}
 			else
 			{
-				DateTime date = PersianDateHelper.GetLastDayOfPersianMonth(year, day);
+				DateTime date = PersianDateHelper.GetLastDayOfPersianMonth(year, month);
 				command = new OleDbCommand("SELECT Title, Value FROM AS_SalaryItemEmployee WHERE EmployeeID = @1 AND BuildYearMonth = @2 ORDER BY Ordering", DatabaseHelper.MainConnection);
 				command.Parameters.AddWithValue("@1", month);
 				command.Parameters.AddWithValue("@2", date);
