@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using Core.Shared;
+using TelnoVik.Insurance;
 using TelnoVik.Report;
 using TelnoVik.Taxation;
 using Xunit;
@@ -29,14 +32,16 @@ namespace TelnoVik.Tests
         }
 
         // The salary table offers the sub codes of the chosen main code, and its first pass reads
-        // the salary rows of the chosen year and codes; the next query is hidden.
+        // the salary rows of the chosen year and codes, the amounts of one column summed; the next
+        // query is hidden.
         [Fact]
         public void SalaryTableOffersTheSubCodesOfItsMainCodeAndReadsItsRows()
         {
             Execute("INSERT INTO F4460 (code, name) VALUES (1, 'P1')",
                 "INSERT INTO F4463 (code, name, mobile, code_b) VALUES (5, 'Ali', '', 1)",
                 "INSERT INTO F4463 (code, name, mobile, code_b) VALUES (6, 'Sara', '', 2)",
-                "INSERT INTO F4462 (code, code_g_m, MONTHH, YEARR, code_b, code_f) VALUES (5, 'Base', 3, " + new System.Globalization.PersianCalendar().GetYear(DateTime.Today) + ", 1, 5)");
+                "INSERT INTO F4462 (code, code_g_m, code_gm, MONTHH, YEARR, code_b, code_f) VALUES (5, 'Base - a', '2500000', 3, " + new System.Globalization.PersianCalendar().GetYear(DateTime.Today) + ", 1, 5)",
+                "INSERT INTO F4462 (code, code_g_m, code_gm, MONTHH, YEARR, code_b, code_f) VALUES (5, 'Base - b', '400000', 4, " + new System.Globalization.PersianCalendar().GetYear(DateTime.Today) + ", 1, 5)");
             using (var form = new SalaryTableReportForm())
             {
                 form.Show();
@@ -49,7 +54,39 @@ namespace TelnoVik.Tests
                 Assert.DoesNotContain("A.", e.Message);
                 object record = Assert.Single(Member<System.Collections.IList>(form, "salaryRecords").Cast<object>());
                 Assert.Equal(5, record.GetType().GetField("PersonCode").GetValue(record));
+                Assert.Equal(2900000.0, record.GetType().GetField("Amount").GetValue(record));
                 Core.Shared.DatabaseHelper.MainConnection.Close();
+            }
+        }
+
+        // A new insurance detail line of a person under a list's master row is saved, each
+        // value in its column. (The window's own lists come from hidden SQL, so its combo boxes
+        // are given their entries here.)
+        [Fact]
+        public void InsuranceDetailIsSavedValueByColumn()
+        {
+            int year = new System.Globalization.PersianCalendar().GetYear(DateTime.Today);
+            Execute("INSERT INTO COMPONENT (ID, FirstName, LestName, FileNo, NationalCode, FatherName, SocialNo, IDNo, BirthTDate, IDPlace) VALUES ('4', 'Ali', 'Karimi', 'F1', '0012345678', 'Reza', '1234567890', '12345678', '1990-01-01', 'Tehran')",
+                "INSERT INTO Con_InsuranceMaster (ID, EYID, EYear, EMonth, Belozi, ActiveYN, Selected, Haghash) VALUES (8, 3, " + year + ", 2, 1, 1, 1, 23)");
+            using (var form = new BimehDetailAddForm(0, 8))
+            {
+                Type itemType = typeof(BimehDetailAddForm).GetNestedType("ComboItem", BindingFlags.NonPublic);
+                Func<int, object> item = id => { object o = Activator.CreateInstance(itemType); itemType.GetField("Id").SetValue(o, id); itemType.GetField("Code").SetValue(o, "S" + id); return o; };
+                foreach (var pick in new[] { Tuple.Create("cmb_E_Year", (object)year.ToString()), Tuple.Create("cmb_Staff", item(3)), Tuple.Create("cmb_Bimegar", item(4)) })
+                {
+                    Member<ComboBox>(form, pick.Item1).Items.Add(pick.Item2);
+                    Member<ComboBox>(form, pick.Item1).SelectedIndex = 0;
+                }
+                Member<ComboBox>(form, "cmb_E_Month").SelectedIndex = 1;
+                Member<TextBox>(form, "txt_Haghash").Text = "23";
+                Member<TextBox>(form, "txt_VDay").Text = "30";
+                Member<TextBox>(form, "txt_BPrice").Text = "1000";
+                Member<TextBox>(form, "txt_Description").Text = "note";
+                typeof(BimehDetailAddForm).GetMethod("btn_Sabt_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                DatabaseHelper.MainConnection.Open();
+                Assert.Equal(new object[] { "8", "4", "30", Member<TextBox>(form, "txt_BPrice").Text, "note", Member<TextBox>(form, "txt_BimeSen").Text },
+                    new[] { "BimehMasterID", "PicloorkhPercentID", "Osws", "PicmftkXQ", "Haghash", "BimeSen" }.Select(c => DatabaseHelper.ExecuteMainScalar("SELECT " + c + " FROM Con_Insurance")));
+                DatabaseHelper.MainConnection.Close();
             }
         }
 
