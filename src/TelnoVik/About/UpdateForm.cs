@@ -101,6 +101,8 @@ namespace TelnoVik.About
 			message += Launcher2.SoftwareSetup.ExecutableDirectory;
 			message += StringTable.StringTable.GetString2(1483675461 ^ 1483697753);
 			message += StringTable.StringTable.GetString2(1573173967 ^ 1574597009);
+			// The database is backed up whichever the answer, so it is there before the installer starts.
+			Core.Shared.DatabaseHelper.CreateBackup(Core.Shared.DatabaseHelper.BackupKind.BeforeUpdate, true);
 			if (MBFDialogResult.Yes != MessageBoxFa.Show(message, StringTable.StringTable.GetString2(1751747483 ^ 1752646573), MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question))
 			{
 				lblInfo.Text = StringTable.StringTable.GetString2(unchecked(1171175830 - -1366863289) ^ -1755730707);
@@ -112,10 +114,8 @@ namespace TelnoVik.About
 				catch
 				{
 				}
-				Core.Shared.DatabaseHelper.CreateBackup(Core.Shared.DatabaseHelper.BackupKind.BeforeUpdate, true);
 				return;
 			}
-			Core.Shared.DatabaseHelper.CreateBackup(Core.Shared.DatabaseHelper.BackupKind.BeforeUpdate, true);
 			try
 			{
 				System.Diagnostics.Process.Start(info.Path);
