@@ -64,6 +64,19 @@ namespace TelnoVik.Tests
             Assert.Contains("DEBT", text);
         }
 
+        // The A4 receipt (layouts 5 to 7) prints the identifier held in item 15, with TpUID 2, as
+        // the other receipt builders do.
+        [Fact]
+        public void ReceiptTextPrintsTheItemIdentifier()
+        {
+            Utils.ReadDisplayInfo();
+            Utils.DisplayData.TpUID = 2;
+            var columns = Enumerable.Repeat("c", 13).ToList();
+            var items = Enumerable.Repeat("x", 15).Concat(new[] { "IDENT", "x" }).ToList();
+            string text = App.Receipts.ReceiptBuilder.BuildReceiptText("t", columns, new System.Collections.Generic.List<string[]> { columns.ToArray() }, true, columns.Concat(columns).ToList(), items, "");
+            Assert.Contains("IDENT", text);
+        }
+
         // Accepting a downloaded update backs the database up before the installer is started
         // (here an empty path, which can't be started, so the program stays).
         [Fact]

@@ -719,11 +719,11 @@ namespace App.Receipts
                     PersianDateHelper.LocalizeNumber(displayData.SignDescList[1].Desc.Replace(StringTable.StringTable.GetString2(unchecked(1028852686 + 809886998) ^ 1838713328), StringTable.StringTable.GetString2(1496851848 ^ 1496881218))) +
                     StringTable.StringTable.GetString2(1145022130 ^ 1144985642));
             }
-            // ItemsList[15] only gates this line. The printed value comes from CompanyDataList[15]
-            // and a fixed string.
+            // ItemsList[15] is printed beside its caption, CompanyDataList[15], when it is not
+            // empty.
             if (displayData.TpUID == 2 && ItemsList[15] != @"")
             {
-                stringBuilder.Append(StringTable.StringTable.GetString2(1984767224 ^ 1984216084) + PrintDocumentBuilder.FormatFontLabel(font[3], PersianDateHelper.LocalizeNumber(CompanyDataList[15])) + StringTable.StringTable.GetString2(1474374209 ^ 916382754 ^ 1635771905) + PersianDateHelper.LocalizeNumber(StringTable.StringTable.GetString2(1051817594 << 4 ^ -350290430)) + StringTable.StringTable.GetString2(-566376396 ^ -566397268));
+                stringBuilder.Append(StringTable.StringTable.GetString2(1984767224 ^ 1984216084) + PrintDocumentBuilder.FormatFontLabel(font[3], PersianDateHelper.LocalizeNumber(CompanyDataList[15])) + StringTable.StringTable.GetString2(1474374209 ^ 916382754 ^ 1635771905) + PersianDateHelper.LocalizeNumber(ItemsList[15]) + StringTable.StringTable.GetString2(-566376396 ^ -566397268));
             }
             if (displayData.SignDescList[1].SignEnable)
             {
