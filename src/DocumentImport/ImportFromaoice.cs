@@ -39,9 +39,8 @@ namespace DocumentImport
             Data.Fields.Add(new ExcelField("شماره پرونده", false, "", null, ExcelDataType.String, ""));
             Data.Fields.Add(new ExcelField("تاریخ", false, "", null, ExcelDataType.Date, ""));
             Data.Fields.Add(new ExcelField("مبلغ", false, "", null, ExcelDataType.Double, ""));
-            // The normalizer turns any unrecognised discount label into the no-discount label. It
-            // also does this for the percentage label in Finance, Loan and Bourse, so rows reach
-            // the callback with one of the three known labels.
+            // The normalizer passes every label on as typed, so the callback refuses an
+            // unrecognised one, and the percentage label in Finance, Loan and Bourse.
             Data.Fields.Add(new ExcelField("نوع تخفیف", false, "", NormalizeDiscountType, ExcelDataType.String, ""));
             Data.Fields.Add(new ExcelField("شماره اقلام", true, "", null, ExcelDataType.String, ""));
             Data.Fields.Add(new ExcelField("شماره ردیف", true, "", null, ExcelDataType.String, ""));
@@ -136,8 +135,7 @@ namespace DocumentImport
                         continue;
                     }
                     // In Bourse, no-discount rows are rejected. Together with the percentage rule
-                    // below, only amount-type rows can be imported there. The normalizer maps
-                    // unknown labels to no-discount, so those fail here too.
+                    // below, only amount-type rows can be imported there.
                     if (TYPE_DISCOUNT == 1 && AppState.SoftwareType == Constants.Softwares.Bourse)
                     {
                         Rows[i].AddResult = AddDBResult.Fail;
@@ -168,9 +166,8 @@ namespace DocumentImport
                             continue;
                         }
                     }
-                    // The percentage type is refused in Finance, Loan and Bourse. This repeats the
-                    // rule in NormalizeDiscountType so the row check holds however the value
-                    // arrived.
+                    // The percentage type is refused in Finance, Loan and Bourse, where
+                    // NormalizeDiscountType passes its label on as typed.
                     if (TYPE_DISCOUNT == 3)
                     {
                         if (AppState.SoftwareType == Constants.Softwares.Finance || AppState.SoftwareType == Constants.Softwares.Loan || AppState.SoftwareType == Constants.Softwares.Bourse)
@@ -471,9 +468,9 @@ namespace DocumentImport
         }
 
         /// <summary>
-        /// Maps a cell to one of the three discount labels. Unknown input becomes the no-discount
-        /// label instead of failing, and the percentage label is allowed only outside Finance, Loan
-        /// and Bourse.
+        /// Maps a cell to one of the three discount labels. Any other input, and the percentage
+        /// label in Finance, Loan and Bourse, is returned as typed, so the row callbacks refuse the
+        /// row.
         /// </summary>
         private static object NormalizeDiscountType(string value)
         {
@@ -491,7 +488,7 @@ namespace DocumentImport
             }
             else
             {
-                return "بدون تخفیف";
+                return value;
             }
         }
     }

@@ -28,8 +28,8 @@ namespace RecordImport {
             data.Fields.Add(new ExcelField(StringTable.StringTable.GetString2(1984767224 ^ 1984838392), false, StringTable.StringTable.GetString2(-1601749776 ^ -1361259728 ^ 241026626), null, ExcelDataType.String, ""));
             data.Fields.Add(new ExcelField(StringTable.StringTable.GetString2(1145022130 ^ 1145021052), false, StringTable.StringTable.GetString2(unchecked(830306330 - -655362845) ^ 1485548261), null, ExcelDataType.Date, ""));
             data.Fields.Add(new ExcelField(StringTable.StringTable.GetString2(unchecked(-(2029386765)) ^ -2029341091), false, StringTable.StringTable.GetString2(1087003882 ^ -259550990 ^ -1337203112), null, ExcelDataType.Double, ""));
-            // ConvertPartyType rewrites the cell text before it reaches SaveDocumentRows. The
-            // comparisons on Values[3] there therefore see the converted text, not what was typed.
+            // ConvertPartyType hands the cell text on to SaveDocumentRows, where a text that
+            // matches none of the kinds on Values[3] is refused.
             data.Fields.Add(new ExcelField(StringTable.StringTable.GetString2(-1500320458 ^ -1500199886), false, StringTable.StringTable.GetString2(-1617412706 ^ -1617029146), new Func<string, object>(ConvertPartyType), ExcelDataType.String, ""));
             data.Fields.Add(new ExcelField(StringTable.StringTable.GetString2(~2135269751 ^ -2135328068), true, StringTable.StringTable.GetString2(1483675461 ^ 1483291735), null, ExcelDataType.String, ""));
             data.Fields.Add(new ExcelField(StringTable.StringTable.GetString2(-1890048978 << 1 ^ 515073528), true, "", null, ExcelDataType.String, ""));
@@ -146,9 +146,9 @@ namespace RecordImport {
                                 continue;
                             }
                         }
-                        // This is the same edition test that ConvertPartyType applies. A row
-                        // converted in another session or edition is still refused here before
-                        // anything is written.
+                        // This is the same edition test that ConvertPartyType applies, which
+                        // passes the kind 3 text on as typed in these editions; the row is refused
+                        // here before anything is written.
                         if ((partyKind == 3) && ((Launcher2.SoftwareSetup.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Finance) || ((Launcher2.SoftwareSetup.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Loan) || (Launcher2.SoftwareSetup.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Bourse)))) {
                             rows[j].AddResult = AddDBResult.Fail;
                             rows[j].Desc = StringTable.StringTable.GetString2(120645507 >> 3 ^ 14692612);
@@ -416,8 +416,7 @@ namespace RecordImport {
         /// <summary>
         /// Maps cell text to the text the save methods compare against Values[3]. The third input
         /// is mapped only when the edition is not Finance, Loan or Bourse. In those editions, and
-        /// for any other text, the final fallback value is returned. Null input matches none of the
-        /// tests and also gets the fallback.
+        /// for any other text, the text is returned as typed, so the save methods refuse the row.
         /// </summary>
         private static object ConvertPartyType(string s) {
             if (s == StringTable.StringTable.GetString2(-144061167 ^ -143662007)) {
@@ -431,7 +430,7 @@ namespace RecordImport {
             if ((s == StringTable.StringTable.GetString2(-1601749776 ^ -1361259728 ^ 241025580)) && ((Launcher2.SoftwareSetup.SelectedSoftware != ValdaLor.Classes.Constants.Softwares.Finance) && ((Launcher2.SoftwareSetup.SelectedSoftware != ValdaLor.Classes.Constants.Softwares.Loan) && (Launcher2.SoftwareSetup.SelectedSoftware != ValdaLor.Classes.Constants.Softwares.Bourse)))) {
                 return StringTable.StringTable.GetString2(unchecked(-1843518062) ^ -1843918722);
             }
-            return StringTable.StringTable.GetString2(unchecked(-1482147772 - 641397732) ^ -2123666120);
+            return s;
         }
     }
 }

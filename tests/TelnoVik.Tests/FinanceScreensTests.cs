@@ -61,5 +61,14 @@ namespace TelnoVik.Tests
             Assert.Empty(Finance.FinanceFill("Doc", 5));
             Assert.Equal(new[] { 70.0 }, Finance.FinanceFill("Doc", 6).Select(f => f.FinancePrice));
         }
+
+        // The document import's discount-type cell, as its wizard converts it: a mistyped label
+        // reaches the row check as typed, which refuses it, instead of turning into no-discount.
+        [Fact]
+        public void DocumentImportKeepsAMistypedDiscountLabel()
+        {
+            var convert = typeof(RecordImport.RecordImporter).GetMethod("ConvertPartyType", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            Assert.Equal("mablaghi", convert.Invoke(null, new object[] { "mablaghi" }));
+        }
     }
 }
