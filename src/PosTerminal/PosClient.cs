@@ -312,8 +312,8 @@ namespace PosTerminal
 
         /// <summary>
         /// Runs on the serial port's event thread, not the UI thread, so listeners are called from
-        /// that thread. The port is closed after each read, so a reply that arrives in more than
-        /// one chunk is only read up to the first chunk.
+        /// that thread. A reply that arrives in more than one chunk is collected until it parses,
+        /// and only then passed to the listeners and the port closed.
         /// </summary>
         private void OnSerialDataReceived(object sender, SerialDataReceivedEventArgs e)
         {
@@ -321,9 +321,13 @@ namespace PosTerminal
             if (text != string.Empty)
             {
                 this.responseBuffer = this.responseBuffer + text;
-                // Only the newly read chunk is parsed here; the whole accumulated buffer is parsed
-                // later by the poll timer.
-                NovinPosResponse novinPosResponse = this.ParseResponse(text);
+                // The whole accumulated buffer is parsed; while it is incomplete the port stays
+                // open for the rest of the reply.
+                NovinPosResponse novinPosResponse = this.ParseResponse(this.responseBuffer);
+                if (!novinPosResponse.Valid)
+                {
+                    return;
+                }
                 this.RaiseResponse(novinPosResponse.ResponseText);
             }
             this.serialPort.Close();
