@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Core.Shared;
 using TelnoVik.Report;
 using TelnoVik.Taxation;
 using TelnoVik.Work;
@@ -38,6 +39,35 @@ namespace TelnoVik.Tests
                 var list = (ListView)form.Controls.Find("lv", true).Single();
                 Assert.Equal(new[] { "7 - Ali", "8 - Reza" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
                 Assert.Equal("*", list.Items[1].SubItems[11].Text);
+            }
+        }
+
+        // A card's first swipe of the day lists the person's row under the swipe's group and stores its entry time.
+        [Fact]
+        public void FirstCardSwipeOfTheDayListsTheEntry()
+        {
+            Execute("INSERT INTO Device (No, DevNo, Name, IP, Port, GrpNo) VALUES (7, 'D1', 'Ali', '55', '', '1')");
+            using (var form = new WorkListForm())
+            {
+                form.Show();
+                // The load reads WorkGroup through a hidden column name, so its group is put where the load puts it.
+                Type recordType = typeof(WorkListForm).GetNestedType("ScheduleRecord", BindingFlags.NonPublic);
+                object group = Activator.CreateInstance(recordType);
+                recordType.GetField("Id").SetValue(group, 2);
+                recordType.GetField("FullName").SetValue(group, "Gate");
+                recordType.GetField("EndMinutes").SetValue(group, 1440);
+                Member<System.Collections.IList>(form, "DevDataSet").Add(group);
+                Member<ToolStripComboBox>(form, "tsDevice").Items.Add(group);
+                Member<ToolStripComboBox>(form, "tsDevice").SelectedIndex = 0;
+                Member<ToolStripTextBox>(form, "txtCardNo").Text = "55";
+                int before = ValdaLor.Classes.Zaman.SetTime(DateTime.Now.ToString("HH:mm"));
+                typeof(WorkListForm).GetMethod("txtCardNo_KeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, new KeyEventArgs(Keys.Enter) });
+                int after = ValdaLor.Classes.Zaman.SetTime(DateTime.Now.ToString("HH:mm"));
+                Assert.Equal("Gate", ((ListView)form.Controls.Find("lv", true).Single()).Items.Cast<ListViewItem>().Single().SubItems[3].Text);
+                // The entry column shows the time through a hidden format, so the stored minutes are read.
+                DatabaseHelper.MainConnection.Open();
+                Assert.Contains(Convert.ToInt32(DatabaseHelper.ExecuteMainScalar("SELECT EntryTime FROM Work")), new[] { before, after });
+                DatabaseHelper.MainConnection.Close();
             }
         }
 

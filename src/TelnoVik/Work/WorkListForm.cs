@@ -800,9 +800,10 @@ namespace TelnoVik.Work
                     Cmd.Parameters.AddWithValue("@No", P.Id);
                     Cmd.Parameters.AddWithValue("@Date", DateTime.Today);
                     Cmd.Parameters.AddWithValue("@BJ9", TimeInt);
+                    Cmd.Parameters.AddWithValue("@By", DevNo);
+                    Cmd.Parameters.AddWithValue("@TimeInt", TimeInt);
                     Cmd.Parameters.AddWithValue("@I1", I1);
                     Cmd.Parameters.AddWithValue("@I2", I2);
-                    Cmd.Parameters.AddWithValue("@By", DevNo);
                     Cmd.Parameters.AddWithValue("@misc", chkLog.Checked);
                     Cmd.Parameters.AddWithValue("@UID", User.CurrentUser.ID);
 
