@@ -102,6 +102,27 @@ namespace TelnoVik.Tests
             }
         }
 
+        // With the stored totals chosen, the group window sums an employee's month from his
+        // surplus rows: a border it doesn't name counts the row's txti amount among the others,
+        // and the row amount is the row's wife amount. (The save goes on to hidden number text.)
+        [Fact]
+        public void TaxationGroupReadsTheStoredTotals()
+        {
+            int year = new System.Globalization.PersianCalendar().GetYear(DateTime.Today);
+            Execute("INSERT INTO Employee (ID, firstname, lastname) VALUES (9, 'Reza', 'Ahmadi')",
+                "INSERT INTO Taxation (ID, SectionID, themonth, thyear) VALUES (1, 9, 2, '" + year + "')",
+                "INSERT INTO NanhGovBorders (ID, Description, isInLarge) VALUES ('1', 'other', 1)",
+                "INSERT INTO NanhGovSurplus (ID, BorderID, EmpID, year, month, txti, wife) VALUES (1, '1', '9', " + year + ", 2, 5000, 3)");
+            using (var form = new TaxationDetailGroupForm(1))
+            {
+                form.Show();
+                DatabaseHelper.MainConnection.Open();
+                object totals = typeof(TaxationDetailGroupForm).GetMethod("NanhGov", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { 9 });
+                DatabaseHelper.MainConnection.Close();
+                Assert.Equal(new object[] { 3.0, 5000.0 }, new[] { "RowAmount", "OtherTotal" }.Select(f => totals.GetType().GetField(f).GetValue(totals)));
+            }
+        }
+
         // The selling bill prints each of its 18 fields once, the buyer number (entry 8) too.
         [Fact]
         public void SellingBillPrintsEveryFieldOnce()

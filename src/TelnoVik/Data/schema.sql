@@ -144,7 +144,7 @@ CREATE TABLE IF NOT EXISTS [MoueinBuyPriceRowsByFinanceId] ([buy_price_for_user]
 CREATE TABLE IF NOT EXISTS [MoueinImportDetails] ([buy_price_for_user] DOUBLE DEFAULT 0, [finance_id] TEXT, [sell_price_for_user] DOUBLE DEFAULT 0);
 CREATE TABLE IF NOT EXISTS [moueinSellByFinanceId] ([BuyPriceForUser] DOUBLE DEFAULT 0, [finance_id] TEXT, [SellPriceForUser] DOUBLE DEFAULT 0);
 CREATE TABLE IF NOT EXISTS [NanhGovBorders] ([ID] TEXT, [Description] TEXT, [isInLarge] BOOLEAN DEFAULT 0);
-CREATE TABLE IF NOT EXISTS [NanhGovSurplus] ([BorderID] TEXT, [EmpID] TEXT, [ID] INTEGER PRIMARY KEY, [year] INT DEFAULT 0, [month] INT DEFAULT 0);
+CREATE TABLE IF NOT EXISTS [NanhGovSurplus] ([BorderID] TEXT, [EmpID] TEXT, [ID] INTEGER PRIMARY KEY, [year] INT DEFAULT 0, [month] INT DEFAULT 0, [txti] DOUBLE DEFAULT 0, [wife] DOUBLE DEFAULT 0);
 CREATE TABLE IF NOT EXISTS [NbspInf] ([devcde] TEXT, [id] TEXT, [IHRCde] TEXT);
 CREATE TABLE IF NOT EXISTS [ObjectCenter] ([ObjectCenter_ID] INT DEFAULT 0, [ObjectCenter_Name] TEXT, [serial_1349] TEXT);
 CREATE TABLE IF NOT EXISTS [Operators] ([ID] INTEGER PRIMARY KEY, [FormType] INT DEFAULT 0, [OpName] TEXT);

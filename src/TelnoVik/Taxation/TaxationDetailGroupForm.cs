@@ -681,7 +681,7 @@ namespace TelnoVik.Taxation
         TaxTotals NanhGov(int empid)
         {
             TaxTotals retData = new TaxTotals();
-            OleDbCommand cmd = new OleDbCommand(@"SELECT isInLarge,Description,(Employee.lastname +' '+Employee.firstname) AS txti,Employee.BirthDate 
+            OleDbCommand cmd = new OleDbCommand(@"SELECT isInLarge,Description,txti,wife,Employee.BirthDate 
 FROM Employee 
 INNER JOIN NanhGovSurplus ON Employee.ID = NanhGovSurplus.EmpID
 INNER JOIN NanhGovBorders ON NanhGovSurplus.BorderID = NanhGovBorders.ID
