@@ -46,8 +46,8 @@ namespace TelnoVik.Tests
             }
         }
 
-        // A loan file lists its person and the balance of its later payments; the person filter
-        // shows the person's mobile.
+        // A loan file lists its person, its debit and the balance of its later payments; the
+        // person filter shows the person's mobile.
         [Fact]
         public void LoanPersonsListShowsFilesWithTheirBalance()
         {
@@ -55,12 +55,14 @@ namespace TelnoVik.Tests
                 "INSERT INTO Person (ID, FirstName, LastName) VALUES (7, 'Ali', 'Karimi')",
                 "INSERT INTO Loan (ID, Person_fk, ContractNumber, LoanDate, Sum, PeriodSum, Seller_fk, LastPayDate, prin, interest, deferLoan, TemporaryFund) VALUES (11, 7, 'C-9', '" + today + "', 5000, 500, 0, '" + today + "', 4000, 1000, 0, 0)",
                 "INSERT INTO AccFlow (Loan_fk, Type, Sum, IsOld, Date2, EffectType) VALUES (11, 1, 100, 0, '2020-01-01', 0)",
-                "INSERT INTO AccFlow (Loan_fk, Type, Sum, IsOld, Date2, EffectType) VALUES (11, 1, 700, 0, '" + today + "', 0)");
+                "INSERT INTO AccFlow (Loan_fk, Type, Sum, IsOld, Date2, EffectType) VALUES (11, 1, 700, 0, '" + today + "', 0)",
+                "INSERT INTO AccFlow (Loan_fk, Type, Sum, IsOld, Date2, EffectType) VALUES (11, 0, 300, 0, '" + today + "', 0)");
             using (var form = new LoanPersonListForm())
             {
                 form.Show();
                 ListViewItem file = Member<ListView>(form, "mainlist").Items.Cast<ListViewItem>().Single();
                 Assert.Equal(new[] { "Ali", "Karimi", "C-9" }, file.SubItems.Cast<ListViewItem.ListViewSubItem>().Take(3).Select(s => s.Text));
+                Assert.Equal(Utils.ToNumberString(300, true), file.SubItems[14].Text);
                 Assert.Equal(Utils.ToNumberString(700, true), file.SubItems[16].Text);
                 Assert.Equal(11, file.Tag);
                 Assert.Contains(Member<ValdaLor.Controls.EasyCompletionToolStripComboBox>(form, "NamefltTstCmb").Items.Cast<object>(), i => i.ToString().EndsWith("-0912"));

@@ -159,11 +159,11 @@ namespace TelnoVik.Loan
 
             Utils.OpenConnection();
 
-            // Per-file balance rows keyed by Loan_fk. Only Type=1, non-old, EffectType 0 rows are
-            // summed, and rows dated on the earliest Date2 among all non-old Type=1 rows are left
-            // out. Credit feeds both Interest and Remaining below.
+            // Per-file balance rows keyed by Loan_fk. Non-old, EffectType 0 rows are summed, Type=0
+            // into Debit and Type=1 into Credit, and rows dated on the earliest Date2 among all
+            // non-old Type=1 rows are left out. Credit feeds both Interest and Remaining below.
             rcon =
-                "SELECT Loan_fk, SUM(IIF(Type = 0, Sum, 0)) AS Debit, SUM(IIF(Type = 1, Sum, 0)) AS Credit FROM AccFlow WHERE Loan_fk > 0 AND IsOld = False AND Type=1 AND Date2 not in (select min(Date2) from Accflow where isold=False and Type=1) AND EffectType = 0 GROUP BY Loan_fk ORDER BY Loan_fk";
+                "SELECT Loan_fk, SUM(IIF(Type = 0, Sum, 0)) AS Debit, SUM(IIF(Type = 1, Sum, 0)) AS Credit FROM AccFlow WHERE Loan_fk > 0 AND IsOld = False AND Date2 not in (select min(Date2) from Accflow where isold=False and Type=1) AND EffectType = 0 GROUP BY Loan_fk ORDER BY Loan_fk";
             var dr = new OleDbCommand(rcon, DatabaseHelper.MainConnection).ExecuteReader();
             var lrecords = new List<LoanBalance>();
             while (dr.Read())
