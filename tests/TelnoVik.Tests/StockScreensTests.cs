@@ -82,6 +82,21 @@ namespace TelnoVik.Tests
             }
         }
 
+        // The product list shows a product of its saved query under each column, the row-number
+        // column (two words, no currency) included, with its code as the row's tag.
+        [Fact]
+        public void ProductListShowsTheProduct()
+        {
+            Execute("DROP VIEW vProductList",
+                "CREATE VIEW vProductList AS SELECT 3.0 AS [Balance], 7 AS [Code], 1.0 AS [CountD], 1.0 AS [CountX], 'note' AS [Des], 90.0 AS [FinCostRial], 'P-7' AS [Id], 0 AS [KindCode], 'Goods' AS [KindName], 95.0 AS [LastChangePriceRial], 'Pen' AS [Name], 1 AS [R], 1 AS [Row], 80.0 AS [SBuyPriceRial], 0 AS [SegmentCode], 'Office' AS [SegmentName], 'True' AS [Show], 5.0 AS [SSalePrice], 100.0 AS [SSalePriceRial], 1.0 AS [SubArzesh], 'box' AS [SubUnit], 'B9' AS [TaxPayId], 9.0 AS [TaxPer], 'pc' AS [Unit]");
+            using (var form = new Products.ProductListForm())
+            {
+                form.Show();
+                ListViewItem row = Member<ListView>(form, "productListView").Items[0];
+                Assert.Equal(new object[] { 7, "7", "Pen", "P-7", Utils.ToNumberStringList(95, true) }, new object[] { row.Tag, row.SubItems[0].Text, row.SubItems[3].Text, row.SubItems[4].Text, row.SubItems[13].Text });
+            }
+        }
+
         // The party list shows a group in its tree and a party in its list, with its id as the
         // row's tag.
         [Fact]

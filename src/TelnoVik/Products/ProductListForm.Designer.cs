@@ -315,7 +315,7 @@ namespace TelnoVik.Products
             // 
             // lastChangePriceColumn
             // 
-            this.lastChangePriceColumn.Text = "قیمت\tاخرين تغییر" + "(" + CurrencyLabel.Currency + ")";
+            this.lastChangePriceColumn.Text = "قيمت\tاخرين تغییر" + "(" + CurrencyLabel.Currency + ")";
             this.lastChangePriceColumn.Width = 105;
             // 
             // descriptionColumn

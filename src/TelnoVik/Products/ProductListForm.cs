@@ -383,7 +383,7 @@ namespace TelnoVik.Products
 
                     // Price headers carry a currency suffix such as "(…)". The part before the
                     // parenthesis is the key GetFieldName expects.
-                    if (h.Contains("\t"))
+                    if (h.Contains("("))
                     {
                         int len = h.IndexOf('(');
 
@@ -406,11 +406,11 @@ namespace TelnoVik.Products
                     }
                     else if (h == "موجودی" || h == "توليد" || h == "مصرف" || h == "مانده")
                     {
-                        // Quantity columns are formatted with the false flag. Tab-headed columns,
-                        // such as prices, use the true flag below.
+                        // Quantity columns are formatted with the false flag. The price columns, whose
+                        // headers carry the currency, use the true flag below.
                         s[k++] = Utils.ToNumberStringList(double.Parse(rd[d].ToString()), false);
                     }
-                    else if (productListView.Columns[i].Text.Contains("\t"))
+                    else if (productListView.Columns[i].Text.Contains("("))
                     {
                         s[k++] = Utils.ToNumberStringList(double.Parse(rd[d].ToString()), true);
                     }
@@ -586,7 +586,7 @@ namespace TelnoVik.Products
                 {
                     string h = productListView.Columns[i].Text;
 
-                    if (h.Contains("\t"))
+                    if (h.Contains("("))
                     {
                         int len = h.IndexOf('(');
 
@@ -607,7 +607,7 @@ namespace TelnoVik.Products
                     {
                         s[k++] = Utils.ToNumberStringList(double.Parse(rd[d].ToString()), false);
                     }
-                    else if (productListView.Columns[i].Text.Contains("\t"))
+                    else if (productListView.Columns[i].Text.Contains("("))
                     {
                         s[k++] = Utils.ToNumberStringList(double.Parse(rd[d].ToString()), true);
                     }
@@ -1312,21 +1312,21 @@ namespace TelnoVik.Products
 
             switch (StringHasher.ComputeStringHash(header))
             {
-                case 156880474:
+                case 214812057:
                     if (header == "نام\tکالا")
                     {
                         c = "Name";
                     }
 
                     break;
-                case 397505996:
+                case 4206265151u:
                     if (header == "موجودی")
                     {
                         c = "PrBalance";
                     }
 
                     break;
-                case 464274622:
+                case 1328585865:
                     if (header == "شماره\tردیف")
                     {
                         // The row-number field differs by edition. The list fill above shows Code
@@ -1346,70 +1346,70 @@ namespace TelnoVik.Products
                     }
 
                     break;
-                case 742986225:
+                case 966255116:
                     if (header == "ضریب")
                     {
                         c = "SubArzesh";
                     }
 
                     break;
-                case 1034237700:
+                case 1811944024:
                     if (header == "واحد")
                     {
                         c = "Unit";
                     }
 
                     break;
-                case 1135834146:
+                case 1410147537:
                     if (header == "درصد\tعوارض")
                     {
                         c = "TaxPer";
                     }
 
                     break;
-                case 1662926184:
+                case 2858602077u:
                     if (header == "قیمت\tخريد")
                     {
                         c = "SBuyPriceRial";
                     }
 
                     break;
-                case 1811944024:
+                case 3554237463u:
                     if (header == "کد\tشخصی")
                     {
                         c = "Id";
                     }
 
                     break;
-                case 2060995921:
+                case 532469048:
                     if (header == "قیمت\tتمام شده")
                     {
                         c = "FinCostRial";
                     }
 
                     break;
-                case 2763373801:
+                case 4083552796u:
                     if (header == "کد\tقبض")
                     {
                         c = "TaxPayId";
                     }
 
                     break;
-                case 2811118599:
+                case 3592989002u:
                     if (header == "توليد")
                     {
                         c = "SSalePrice";
                     }
 
                     break;
-                case 2856413752:
+                case 1946093537:
                     if (header == "مصرف")
                     {
                         c = "Balance";
                     }
 
                     break;
-                case 2889597587u:
+                case 1184177371:
                     if (header == "واحد فرعی")
                     {
                         if (SoftwareSetup.SelectedSoftware == Constants.Softwares.Order)
@@ -1423,7 +1423,7 @@ namespace TelnoVik.Products
                     }
 
                     break;
-                case 3337752248u:
+                case 1194361888:
                     if (header == "نوع\tکالا")
                     {
                         if (SoftwareSetup.SelectedSoftware == Constants.Softwares.Order)
@@ -1437,14 +1437,14 @@ namespace TelnoVik.Products
                     }
 
                     break;
-                case 3856214458u:
+                case 3170907713u:
                     if (header == "قیمت\tفروش")
                     {
                         c = "SSalePriceRial";
                     }
 
                     break;
-                case 4057091079u:
+                case 3337752248u:
                     if (header == "گروه")
                     {
                         if (SoftwareSetup.SelectedSoftware == Constants.Softwares.Order)
@@ -1458,7 +1458,7 @@ namespace TelnoVik.Products
                     }
 
                     break;
-                case 4179070155u:
+                case 3679326316u:
                     if (header == "قيمت\tاخرين تغییر")
                     {
                         c = "LastChangePriceRial";
