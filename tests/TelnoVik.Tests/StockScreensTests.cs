@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using TelnoVik.Factor;
 using TelnoVik.Report;
@@ -95,6 +96,32 @@ namespace TelnoVik.Tests
                 ListViewItem row = Member<ListView>(form, "productListView").Items[0];
                 Assert.Equal(new object[] { 7, "7", "Pen", "P-7", Utils.ToNumberStringList(95, true) }, new object[] { row.Tag, row.SubItems[0].Text, row.SubItems[3].Text, row.SubItems[4].Text, row.SubItems[13].Text });
             }
+        }
+
+        // A receipt chosen on a request already received asks first; answering no opens no receipt.
+        [Fact]
+        public void RequestReceiptAsksWhenAlreadyReceived()
+        {
+            string day = DateTime.Today.AddDays(-2).ToString("yyyy-MM-dd") + " 10:30:00";
+            Execute("INSERT INTO StorReq (reqID, reqNumber, reqDetail, reqDate, reqDateInt, reqPriority, statR) VALUES (1, 'R-1', 'ten boxes', '" + day + "', '" + day + "', 0, 'True')");
+            var shown = new List<string>();
+            using (var answer = new Timer { Interval = 50 })
+            using (var form = new Storehouse.RequestListForm())
+            {
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is ValdaLor.Controls.MessageBoxFa || f is Storehouse.EnterAddForm).ToList())
+                    {
+                        shown.Add(f.GetType().Name);
+                        if (f.CancelButton is Button no) no.PerformClick(); else f.Close();
+                    }
+                };
+                form.Show();
+                Member<ListView>(form, "lvwResList").Items[0].Selected = true;
+                answer.Start();
+                Member<ToolStripButton>(form, "receiptToolStripButton").PerformClick();
+            }
+            Assert.Equal(new[] { "MessageBoxFa" }, shown);
         }
 
         // The party list shows a group in its tree and a party in its list, with its id as the

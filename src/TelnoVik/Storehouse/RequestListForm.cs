@@ -404,7 +404,7 @@ namespace TelnoVik.Storehouse
                 .HasAccess(AccessRules.Add, true))
                 return;
             //
-            if (lvwResList.SelectedItems[0].SubItems[4].Text == "True" &&
+            if (lvwResList.SelectedItems[0].SubItems[5].Text == "True" &&
                 MessageBoxFa.Show("MsgRequestReceipt",
                 "TelnoVik", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.No)
                 return;
