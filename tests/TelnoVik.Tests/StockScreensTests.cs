@@ -56,7 +56,8 @@ namespace TelnoVik.Tests
 
         // The stock report lists a product with its barcode, company and stand-by money; the
         // 'equal to zero' filter drops its amount of 5 (its order point, 0, read as zero) and the
-        // 'positive' filter keeps it.
+        // 'positive' filter keeps it. The Excel export button, pressed before a report, says that
+        // there is nothing to export to Excel.
         [Fact]
         public void ProductInvReportListsTheProduct()
         {
@@ -71,6 +72,14 @@ namespace TelnoVik.Tests
             using (var form = new ProductInvReportForm())
             {
                 form.Show();
+                var said = new List<string>();
+                using (var closer = new Timer { Interval = 50 })
+                {
+                    closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.OfType<ValdaLor.Controls.MessageBoxFa>().ToList()) { said.Add(f.Controls[0].Controls.OfType<Label>().Single().Text); f.Close(); } };
+                    closer.Start();
+                    Member<ToolStripButton>(form, "toolStripButton6").PerformClick();
+                }
+                Assert.Contains("اکسل", said.Single());
                 Member<ToolStripButton>(form, "toolStripButton4").PerformClick();
                 string[] row = Member<List<string[]>>(form, "reportRows").ToArray()[0];
                 Assert.Equal(new[] { "B-1", "Pen", "Acme", Utils.ToNumberString(50, true) }, new[] { row[3], row[4], row[10], row[row.Length - 1] });

@@ -1005,7 +1005,7 @@ namespace TelnoVik.Report
             HtmlToolStripButton.Size = new System.Drawing.Size(102, 22);
             HtmlToolStripButton.Text = "خروجی تصویر";
             HtmlToolStripButton.ToolTipText = "خروجی تصویر";
-            HtmlToolStripButton.Click += new System.EventHandler(ExcelToolStripButton_Click);
+            HtmlToolStripButton.Click += new System.EventHandler(HtmlToolStripButton_Click);
             //
             // toolStripButton6
             //
@@ -1015,7 +1015,7 @@ namespace TelnoVik.Report
             toolStripButton6.Size = new System.Drawing.Size(92, 22);
             toolStripButton6.Text = "خروجی اکسل";
             toolStripButton6.ToolTipText = "خروجی اکسل";
-            toolStripButton6.Click += new System.EventHandler(HtmlToolStripButton_Click);
+            toolStripButton6.Click += new System.EventHandler(ExcelToolStripButton_Click);
             //
             // btSaveSerchParametrs
             //
