@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using TelnoVik.Factor;
 using TelnoVik.Report;
@@ -55,7 +56,8 @@ namespace TelnoVik.Tests
 
         // The stock report lists a product with its barcode, company and stand-by money; the
         // 'equal to zero' filter drops its amount of 5 (its order point, 0, read as zero) and the
-        // 'positive' filter keeps it.
+        // 'positive' filter keeps it. The Excel export button, pressed before a report, says that
+        // there is nothing to export to Excel.
         [Fact]
         public void ProductInvReportListsTheProduct()
         {
@@ -70,6 +72,14 @@ namespace TelnoVik.Tests
             using (var form = new ProductInvReportForm())
             {
                 form.Show();
+                var said = new List<string>();
+                using (var closer = new Timer { Interval = 50 })
+                {
+                    closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.OfType<ValdaLor.Controls.MessageBoxFa>().ToList()) { said.Add(f.Controls[0].Controls.OfType<Label>().Single().Text); f.Close(); } };
+                    closer.Start();
+                    Member<ToolStripButton>(form, "toolStripButton6").PerformClick();
+                }
+                Assert.Contains("اکسل", said.Single());
                 Member<ToolStripButton>(form, "toolStripButton4").PerformClick();
                 string[] row = Member<List<string[]>>(form, "reportRows").ToArray()[0];
                 Assert.Equal(new[] { "B-1", "Pen", "Acme", Utils.ToNumberString(50, true) }, new[] { row[3], row[4], row[10], row[row.Length - 1] });
@@ -80,6 +90,47 @@ namespace TelnoVik.Tests
                 Member<ToolStripButton>(form, "toolStripButton4").PerformClick();
                 Assert.Single(Member<List<string[]>>(form, "reportRows"));
             }
+        }
+
+        // The product list shows a product of its saved query under each column, the row-number
+        // column (two words, no currency) included, with its code as the row's tag.
+        [Fact]
+        public void ProductListShowsTheProduct()
+        {
+            Execute("DROP VIEW vProductList",
+                "CREATE VIEW vProductList AS SELECT 3.0 AS [Balance], 7 AS [Code], 1.0 AS [CountD], 1.0 AS [CountX], 'note' AS [Des], 90.0 AS [FinCostRial], 'P-7' AS [Id], 0 AS [KindCode], 'Goods' AS [KindName], 95.0 AS [LastChangePriceRial], 'Pen' AS [Name], 1 AS [R], 1 AS [Row], 80.0 AS [SBuyPriceRial], 0 AS [SegmentCode], 'Office' AS [SegmentName], 'True' AS [Show], 5.0 AS [SSalePrice], 100.0 AS [SSalePriceRial], 1.0 AS [SubArzesh], 'box' AS [SubUnit], 'B9' AS [TaxPayId], 9.0 AS [TaxPer], 'pc' AS [Unit]");
+            using (var form = new Products.ProductListForm())
+            {
+                form.Show();
+                ListViewItem row = Member<ListView>(form, "productListView").Items[0];
+                Assert.Equal(new object[] { 7, "7", "Pen", "P-7", Utils.ToNumberStringList(95, true) }, new object[] { row.Tag, row.SubItems[0].Text, row.SubItems[3].Text, row.SubItems[4].Text, row.SubItems[13].Text });
+            }
+        }
+
+        // A receipt chosen on a request already received asks first; answering no opens no receipt.
+        [Fact]
+        public void RequestReceiptAsksWhenAlreadyReceived()
+        {
+            string day = DateTime.Today.AddDays(-2).ToString("yyyy-MM-dd") + " 10:30:00";
+            Execute("INSERT INTO StorReq (reqID, reqNumber, reqDetail, reqDate, reqDateInt, reqPriority, statR) VALUES (1, 'R-1', 'ten boxes', '" + day + "', '" + day + "', 0, 'True')");
+            var shown = new List<string>();
+            using (var answer = new Timer { Interval = 50 })
+            using (var form = new Storehouse.RequestListForm())
+            {
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is ValdaLor.Controls.MessageBoxFa || f is Storehouse.EnterAddForm).ToList())
+                    {
+                        shown.Add(f.GetType().Name);
+                        if (f.CancelButton is Button no) no.PerformClick(); else f.Close();
+                    }
+                };
+                form.Show();
+                Member<ListView>(form, "lvwResList").Items[0].Selected = true;
+                answer.Start();
+                Member<ToolStripButton>(form, "receiptToolStripButton").PerformClick();
+            }
+            Assert.Equal(new[] { "MessageBoxFa" }, shown);
         }
 
         // The party list shows a group in its tree and a party in its list, with its id as the
