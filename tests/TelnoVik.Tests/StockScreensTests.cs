@@ -114,5 +114,28 @@ namespace TelnoVik.Tests
                 Assert.Equal(new[] { Utils.ToNumberStringList(140, true), Utils.ToNumberStringList(40, true) }, new[] { rows[4].SubItems[1].Text, rows[4].SubItems[2].Text });
             }
         }
+
+        // In the Order build the service report lists a service with its plate and, last, its
+        // price less tax (500 - 40).
+        [Fact]
+        public void ServiceReportListsTheServiceInTheOrderBuild()
+        {
+            Execute("INSERT INTO Car (id, density) VALUES ('1', 1)",
+                "INSERT INTO Area (id, gheymat_khadamat, tax_number) VALUES ('4', 100, 9)",
+                "INSERT INTO ServiceReport (car_id, area_id, date, plak, total_price, tax_number) VALUES ('1', '4', '2025-01-05 00:00:00', '12A345', 500, 40)");
+            var software = Launcher2.SoftwareSetup.SelectedSoftware;
+            Launcher2.SoftwareSetup.SelectedSoftware = ValdaLor.Classes.Constants.Softwares.Order;
+            try
+            {
+                using (var form = new ServiceReportForm())
+                {
+                    form.Show();
+                    Member<Button>(form, "reportBtn").PerformClick();
+                    string[] row = Member<List<string[]>>(form, "Datas")[0];
+                    Assert.Equal(new object[] { "12A345", 460.0 }, new object[] { row[3], double.Parse(row[row.Length - 1]) });
+                }
+            }
+            finally { Launcher2.SoftwareSetup.SelectedSoftware = software; }
+        }
     }
 }

@@ -289,11 +289,11 @@ namespace TelnoVik.Report
             // Each text column is concatenated with space(9999), so the provider returns it as a
             // long text field; the reading loop calls ToString on every column, so the padding
             // travels with the value.
-            string query0 = "select c.date as A1,c.id as A2,c.ser_faktor_no as A3,c.plak as A4,cs.name as A5,c.type as A6,(IIF(c.no_is_paid=true,'?????? ??? ????','????? ???')&space(9999)) as A7, (IIF(c.type=1,'????','?????')&space(9999)) as A8,c.code_cartable as A9,c.cartable as A10,p.name as A11,a.km as A12,c.niaz as A13, (I.tedad_mohlat_day&space(9999)) as A14,(IIF(c.no_vat=true,300,900)&space(9999)) as A15, (iif(a.gheymat_khadamat>c.total_price,a.gheymat_khadamat,c.total_price)&space(9999)) as A16";
+            string query0 = "select c.date as A1,c.id as A2,c.ser_faktor_no as A3,c.plak as A4,cs.name as A5,c.type as A6,(IIF(c.no_is_paid=true,'?????? ??? ????','????? ???')&space(9999)) as A7, (IIF(c.type=1,'????','?????')&space(9999)) as A8,c.code_cartable as A9,c.cartable as A10,p.name as A11,a.km as A12,c.niaz as A13, (I.tedad_mohlat_day&space(9999)) as A14,(IIF(c.no_vat=true,300,900)&space(9999)) as A15, (iif(a.gheymat_khadamat>c.total_price,a.gheymat_khadamat,c.total_price)&space(9999)) as A16,(IIF(c.associated_taxincome=true,round(a.gheymat_khadamat,0)-a.tax_number,c.total_price-c.tax_number)&space(9999)) as A17,c.sal as A19";
             if (SoftwareSetup.SelectedSoftware != Constants.Softwares.Order)
             {
                 query0 +=
-                 ",(IIF(c.associated_taxincome=true,round(a.gheymat_khadamat,0)-a.tax_number,c.total_price-c.tax_number)&space(9999)) as A17 ,(IIF(c.associated_taxincome=true,0,a.tax_number)&space(9999)) as A18,c.sal as A19";
+                 ",(IIF(c.associated_taxincome=true,0,a.tax_number)&space(9999)) as A18";
             }
 
             string build = @" from (((((((((ServiceReport as c left join Personnell as p on p.id=c.personell_id) left join independentServicePersoCost as I on c.contractdate=I.application_date)inner join Car as cc on c.car_id=cc.id) left join Project as prj on c.project_id=prj.id) left join Carservice as cs on c.service = cs.sconumber) left join Area as a on a.id=c.area_id) left join AreaAdmin as a_s on c.area_admin_id=a_s.id) left join CarOwner as o on c.idowner=o.ID) inner join car as k on k.id=c.car_id) 
@@ -330,8 +330,8 @@ where cc.density=true ";
                     datas[index++] = oconn["A17"].ToString();
                     datas[index++] = oconn["A18"].ToString();
                 }
-                // A19 is only selected when the software is not Order, so this read depends on
-                // that column being in the query.
+                // A19 and A17 are read in every build, so query0 selects them; only A18 depends on
+                // the build.
                 if (bool.Parse(oconn["A19"].ToString()))
                     datas[index++] = "???";
                 else
