@@ -836,8 +836,6 @@ namespace TelnoVik.Report
             if (z1 != "")
             {
                 h += z1;
-                // GetSortColumn values already end in DESC, so a descending level ends up with two
-                // DESC words after the column.
                 if (!Level1Ascending)
                 {
                     h += " DESC ";
@@ -1255,47 +1253,47 @@ namespace TelnoVik.Report
             string e = "";
             if (r == "")
             {
-                e = "p.Id_Product DESC";
+                e = "p.Id_Product ";
             }
             else if (r == "")
             {
-                e = "pcat.NamePCat DESC";
+                e = "pcat.NamePCat ";
             }
             else if (r == "")
             {
-                e = "p.Nick_Product DESC";
+                e = "p.Nick_Product ";
             }
             else if (r == "")
             {
-                e = "fw.Express DESC";
+                e = "fw.Express ";
             }
             else if (r == "")
             {
-                e = "pcatx.Number_PCat DESC";
+                e = "pcatx.Number_PCat ";
             }
             else if (r == "")
             {
-                e = "v.Remain_Debt DESC";
+                e = "v.Remain_Debt ";
             }
             else if (r == "")
             {
-                e = "ds.dsSeries DESC";
+                e = "ds.dsSeries ";
             }
             else if (r == "")
             {
-                e = "fw.Id_Way DESC";
+                e = "fw.Id_Way ";
             }
             else if (r == "")
             {
-                e = "p.Ncheck DESC";
+                e = "p.Ncheck ";
             }
             else if (r == "")
             {
-                e = "pcatz.ShortName_PCat DESC";
+                e = "pcatz.ShortName_PCat ";
             }
             else if (r == "")
             {
-                e = "k.index_Product DESC";
+                e = "k.index_Product ";
             }
             return e;
         }
@@ -1331,7 +1329,7 @@ namespace TelnoVik.Report
         }
 
         /// <summary>
-        /// Returns mapping for sort names. Unlike GetSortColumn, these values carry no direction of
+        /// Returns mapping for sort names. As in GetSortColumn, these values carry no direction of
         /// their own; the direction comes only from the ascending flags.
         /// </summary>
         string GetReturnsSortColumn(string r)
