@@ -50,6 +50,29 @@ namespace TelnoVik.Tests
             Assert.Equal(2525, info.BackupWebPort);
         }
 
+        // Closing the theme page saves the background (model, colour, layout) and the font into the
+        // settings rows Read takes them from, so the choice outlasts the reload that follows.
+        [Fact]
+        public void ClosingTheThemePageSavesTheBackgroundAndFont()
+        {
+            Utils.ReadDisplayInfo();
+            WithMainWindow(main =>
+            {
+                Launcher.Bootstrapper.MainWindow = main;
+                typeof(MainForm).GetMethod("OpenMainSettings", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(main, new object[] { main, System.EventArgs.Empty });
+                var theme = Member<UserControl>(main.MdiChildren.OfType<ValdaLor.Forms.MainSettingsForm>().Single(), "themeSettings");
+                ((TabControl)theme.Parent.Parent).SelectedTab = (TabPage)theme.Parent;
+                Member<ComboBox>(theme, "cboSoftwareFont").SelectedIndex = 1;
+                Member<Button>(theme, "btnBgColor").BackColor = System.Drawing.Color.FromArgb(10, 20, 30);
+                Member<ComboBox>(theme, "cboBgLayout").SelectedIndex = 2;
+                Member<Button>(theme, "btnClose").PerformClick();
+                Launcher.Bootstrapper.MainWindow = null;
+            });
+            Assert.Equal("0#10#20#30#2", Row(11));
+            Assert.Equal("1", Row(13));
+            Assert.Equal(2, Utils.DisplayData.BackgroundLayoutIndex);
+        }
+
         // The A4 invoice (as the settings preview builds it) prints a footer's prior debt when it
         // holds the amount alone, its in-words entry missing, though both are switched on.
         [Fact]

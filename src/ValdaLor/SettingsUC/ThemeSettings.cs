@@ -238,20 +238,20 @@ namespace ValdaLor.SettingsUC
         {
             Utils.OpenConnection();
 
-            // The font index is written to the database and to the in-memory data so the main
-            // window can apply it at once.
+            // The font index is written to the database (the settings row Read takes it from, id
+            // 13) and to the in-memory data so the main window can apply it at once.
             Utils.DisplayData.SoftwareFontIndex = this.cboSoftwareFont.SelectedIndex;
             Utils.DisplayData.SoftwareFont = Utils.GetSoftwareFont(this.cboSoftwareFont.SelectedIndex);
-            DatabaseHelper.ExecuteMainNonQuery("UPDATE DisplayData SET SoftwareFontIndex=" + this.cboSoftwareFont.SelectedIndex.ToString());
+            DatabaseHelper.ExecuteMainNonQuery("UPDATE stii SET values1='" + this.cboSoftwareFont.SelectedIndex.ToString() + "' WHERE id=13");
 
             Utils.DisplayData.BackgroundIndex = this.cboBgModel.SelectedIndex;
             Utils.DisplayData.BackgroundColor = this.btnBgColor.BackColor;
             Utils.DisplayData.BackgroundLayoutIndex = this.cboBgLayout.SelectedIndex;
 
             // The values are joined in the order BackgroundIndex, R, G, B, layout index, e.g.
-            // "3,0,50,100,1", and follow "BackgroundIndex=" in one SET clause.
-            string commandText = this.cboBgModel.SelectedIndex.ToString() + "," + this.btnBgColor.BackColor.R.ToString() + "," + this.btnBgColor.BackColor.G.ToString() + "," + this.btnBgColor.BackColor.B.ToString() + "," + this.cboBgLayout.SelectedIndex.ToString();
-            DatabaseHelper.ExecuteMainNonQuery("UPDATE DisplayData SET BackgroundIndex=" + commandText);
+            // "3#0#50#100#1", the form Read parses from the background settings row (id 11).
+            string commandText = this.cboBgModel.SelectedIndex.ToString() + "#" + this.btnBgColor.BackColor.R.ToString() + "#" + this.btnBgColor.BackColor.G.ToString() + "#" + this.btnBgColor.BackColor.B.ToString() + "#" + this.cboBgLayout.SelectedIndex.ToString();
+            DatabaseHelper.ExecuteMainNonQuery("UPDATE stii SET values1='" + commandText + "' WHERE id=11");
 
             DatabaseHelper.MainConnection.Close();
 
