@@ -68,6 +68,13 @@ namespace TelnoVik.Tests
                 DatabaseHelper.MainConnection.Open();
                 Assert.Contains(Convert.ToInt32(DatabaseHelper.ExecuteMainScalar("SELECT EntryTime FROM Work")), new[] { before, after });
                 DatabaseHelper.MainConnection.Close();
+                // The second swipe, once the five-second lock is over, updates the day's row.
+                typeof(WorkListForm).GetField("SyncBusy", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, false);
+                Member<ToolStripTextBox>(form, "txtCardNo").Text = "55";
+                typeof(WorkListForm).GetMethod("txtCardNo_KeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, new KeyEventArgs(Keys.Enter) });
+                DatabaseHelper.MainConnection.Open();
+                Assert.Equal(2, Convert.ToInt32(DatabaseHelper.ExecuteMainScalar("SELECT Device_II FROM Work WHERE No=1")));
+                DatabaseHelper.MainConnection.Close();
             }
         }
 

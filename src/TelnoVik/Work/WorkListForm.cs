@@ -834,10 +834,12 @@ namespace TelnoVik.Work
                     
                     Cmd = new OleDbCommand("UPDATE Work SET Date1=@TimeInt, InDate1=@Date, InUser1=@UID, Miss=@I2, Device_II=@DevNo WHERE No=@No", DatabaseHelper.MainConnection);
                     Cmd.Parameters.AddWithValue("@TimeInt", TimeInt);
-                    Cmd.Parameters.AddWithValue("@I1", I1);
-                    Cmd.Parameters.AddWithValue("@I2", I2);
+                    Cmd.Parameters.AddWithValue("@Date", DateTime.Today);
                     Cmd.Parameters.AddWithValue("@UID", User.CurrentUser.ID);
+                    Cmd.Parameters.AddWithValue("@I2", I2);
+                    Cmd.Parameters.AddWithValue("@DevNo", DevNo);
                     Cmd.Parameters.AddWithValue("@No", WorkNo);
+                    Cmd.Parameters.AddWithValue("@I1", I1);
                     Cmd.ExecuteNonQuery();
 
                     tsbResult.Text = "Saved Entry 2";
