@@ -236,13 +236,11 @@ namespace ValdaLor.SettingsUC
         /// </summary>
         private void btnClose_Click(object sender, EventArgs e)
         {
-            Utils.OpenConnection();
-
             // The font index is written to the database (the settings row Read takes it from, id
             // 13) and to the in-memory data so the main window can apply it at once.
             Utils.DisplayData.SoftwareFontIndex = this.cboSoftwareFont.SelectedIndex;
             Utils.DisplayData.SoftwareFont = Utils.GetSoftwareFont(this.cboSoftwareFont.SelectedIndex);
-            DatabaseHelper.ExecuteMainNonQuery("UPDATE stii SET values1='" + this.cboSoftwareFont.SelectedIndex.ToString() + "' WHERE id=13");
+            PaperSettings.WriteRow(13, this.cboSoftwareFont.SelectedIndex.ToString());
 
             Utils.DisplayData.BackgroundIndex = this.cboBgModel.SelectedIndex;
             Utils.DisplayData.BackgroundColor = this.btnBgColor.BackColor;
@@ -251,9 +249,7 @@ namespace ValdaLor.SettingsUC
             // The values are joined in the order BackgroundIndex, R, G, B, layout index, e.g.
             // "3#0#50#100#1", the form Read parses from the background settings row (id 11).
             string commandText = this.cboBgModel.SelectedIndex.ToString() + "#" + this.btnBgColor.BackColor.R.ToString() + "#" + this.btnBgColor.BackColor.G.ToString() + "#" + this.btnBgColor.BackColor.B.ToString() + "#" + this.cboBgLayout.SelectedIndex.ToString();
-            DatabaseHelper.ExecuteMainNonQuery("UPDATE stii SET values1='" + commandText + "' WHERE id=11");
-
-            DatabaseHelper.MainConnection.Close();
+            PaperSettings.WriteRow(11, commandText);
 
             // Combo index 0 is stored as 1 and index 1 as 2, matching the minus one in Init.
             int toolbarSize = this.cboToolbarImageSize.SelectedIndex + 1;
