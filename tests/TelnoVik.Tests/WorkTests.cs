@@ -59,9 +59,13 @@ namespace TelnoVik.Tests
                 Member<System.Collections.IList>(form, "DevDataSet").Add(group);
                 Member<ToolStripComboBox>(form, "tsDevice").Items.Add(group);
                 Member<ToolStripComboBox>(form, "tsDevice").SelectedIndex = 0;
-                Member<ToolStripTextBox>(form, "txtCardNo").Text = "55";
+                Action swipe = () =>
+                {
+                    Member<ToolStripTextBox>(form, "txtCardNo").Text = "55";
+                    typeof(WorkListForm).GetMethod("txtCardNo_KeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, new KeyEventArgs(Keys.Enter) });
+                };
                 int before = ValdaLor.Classes.Zaman.SetTime(DateTime.Now.ToString("HH:mm"));
-                typeof(WorkListForm).GetMethod("txtCardNo_KeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, new KeyEventArgs(Keys.Enter) });
+                swipe();
                 int after = ValdaLor.Classes.Zaman.SetTime(DateTime.Now.ToString("HH:mm"));
                 Assert.Equal("Gate", ((ListView)form.Controls.Find("lv", true).Single()).Items.Cast<ListViewItem>().Single().SubItems[3].Text);
                 // The entry column shows the time through a hidden format, so the stored minutes are read.
@@ -70,8 +74,7 @@ namespace TelnoVik.Tests
                 DatabaseHelper.MainConnection.Close();
                 // The second swipe, once the five-second lock is over, updates the day's row.
                 typeof(WorkListForm).GetField("SyncBusy", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, false);
-                Member<ToolStripTextBox>(form, "txtCardNo").Text = "55";
-                typeof(WorkListForm).GetMethod("txtCardNo_KeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, new KeyEventArgs(Keys.Enter) });
+                swipe();
                 DatabaseHelper.MainConnection.Open();
                 Assert.Equal(2, Convert.ToInt32(DatabaseHelper.ExecuteMainScalar("SELECT Device_II FROM Work WHERE No=1")));
                 DatabaseHelper.MainConnection.Close();
