@@ -54,5 +54,17 @@ namespace TelnoVik.Tests
             Assert.False(Accepts(0, "barcodeTextBox", "111"));
             Assert.True(Accepts(0, "barcodeTextBox", "222"));
         }
+
+        // With the retail and purchase price boxes blank, a wholesale, member, cost or lowest
+        // price is taken as it stands; the blank box's own check refuses it.
+        [Fact]
+        public void ProductWindowChecksPricesWhileRetailIsBlank()
+        {
+            Assert.False(Accepts(0, "maxPriceBox", ""));
+            Assert.True(Accepts(0, "minPriceBox", "5"));
+            Assert.True(Accepts(0, "discountTextBox", "5"));
+            Assert.True(Accepts(0, "costBox", "5"));
+            Assert.True(Accepts(0, "minStockBox", "5"));
+        }
     }
 }

@@ -160,14 +160,15 @@ namespace TelnoVik.Products
                     e.ValidateOK = false;
                     return;
                 }
-                // Once numeric, the wholesale price is also compared with the retail price box.
+                // Once numeric, the wholesale price is also compared with the retail price box,
+                // when that holds a number too (else the retail box's own check reports it).
                 // For example, 12 against a retail price of 10 fails, and 10 against 10 passes.
                 if (!double.TryParse(minPriceBox.Text.Trim(), out P))
                 {
                     e.ErrorString = "商品的批发价必须为数值";
                     e.ValidateOK = false;
                 }
-                else if (double.Parse(minPriceBox.Text.Trim()) > double.Parse(maxPriceBox.Text.Trim()))
+                else if (double.TryParse(maxPriceBox.Text.Trim(), out double R) && P > R)
                 {
                     e.ErrorString = "批发价不能大于零售价";
                     e.ValidateOK = false;
@@ -183,14 +184,14 @@ namespace TelnoVik.Products
                     e.ValidateOK = false;
                     return;
                 }
-                // Once numeric, the member price must not exceed the retail price. Equal values
-                // are allowed.
+                // Once numeric, the member price must not exceed a numeric retail price. Equal
+                // values are allowed.
                 if (!double.TryParse(discountTextBox.Text.Trim(), out P))
                 {
                     e.ErrorString = "商品的会员价必须为数值";
                     e.ValidateOK = false;
                 }
-                else if (double.Parse(discountTextBox.Text.Trim()) > double.Parse(maxPriceBox.Text.Trim()))
+                else if (double.TryParse(maxPriceBox.Text.Trim(), out double R) && P > R)
                 {
                     e.ErrorString = "会员价不能大于零售价";
                     e.ValidateOK = false;
@@ -206,14 +207,14 @@ namespace TelnoVik.Products
                     e.ValidateOK = false;
                     return;
                 }
-                // Once numeric, the cost price is compared with the purchase price box. For
-                // example, 8.5 against 8 fails.
+                // Once numeric, the cost price is compared with the purchase price box, when that
+                // holds a number too. For example, 8.5 against 8 fails.
                 if (!double.TryParse(costBox.Text.Trim(), out P))
                 {
                     e.ErrorString = "商品的成本价必须为数值";
                     e.ValidateOK = false;
                 }
-                else if (double.Parse(costBox.Text.Trim()) > double.Parse(maxCostBox.Text.Trim()))
+                else if (double.TryParse(maxCostBox.Text.Trim(), out double R) && P > R)
                 {
                     e.ErrorString = "成本价不能大于进货价";
                     e.ValidateOK = false;
@@ -229,14 +230,14 @@ namespace TelnoVik.Products
                     e.ValidateOK = false;
                     return;
                 }
-                // This value is bounded by the purchase price box, not by a stock figure. For
-                // example, 30 against a purchase price of 25 fails.
+                // This value is bounded by the purchase price box, when that holds a number, not
+                // by a stock figure. For example, 30 against a purchase price of 25 fails.
                 if (!double.TryParse(minStockBox.Text.Trim(), out P))
                 {
                     e.ErrorString = "该项必须为数值";
                     e.ValidateOK = false;
                 }
-                else if (double.Parse(minStockBox.Text.Trim()) > double.Parse(maxCostBox.Text.Trim()))
+                else if (double.TryParse(maxCostBox.Text.Trim(), out double R) && P > R)
                 {
                     e.ErrorString = "该数值不能大于进货价";
                     e.ValidateOK = false;
