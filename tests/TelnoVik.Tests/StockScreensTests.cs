@@ -93,17 +93,26 @@ namespace TelnoVik.Tests
         }
 
         // The product list shows a product of its saved query under each column, the row-number
-        // column (two words, no currency) included, with its code as the row's tag.
+        // column (two words, no currency) included, with its code as the row's tag. A product
+        // edited while a search shows it alone takes its own row back, not the first one.
         [Fact]
         public void ProductListShowsTheProduct()
         {
             Execute("DROP VIEW vProductList",
-                "CREATE VIEW vProductList AS SELECT 3.0 AS [Balance], 7 AS [Code], 1.0 AS [CountD], 1.0 AS [CountX], 'note' AS [Des], 90.0 AS [FinCostRial], 'P-7' AS [Id], 0 AS [KindCode], 'Goods' AS [KindName], 95.0 AS [LastChangePriceRial], 'Pen' AS [Name], 1 AS [R], 1 AS [Row], 80.0 AS [SBuyPriceRial], 0 AS [SegmentCode], 'Office' AS [SegmentName], 'True' AS [Show], 5.0 AS [SSalePrice], 100.0 AS [SSalePriceRial], 1.0 AS [SubArzesh], 'box' AS [SubUnit], 'B9' AS [TaxPayId], 9.0 AS [TaxPer], 'pc' AS [Unit]");
+                "CREATE VIEW vProductList AS SELECT 3.0 AS [Balance], 7 AS [Code], 1.0 AS [CountD], 1.0 AS [CountX], 'note' AS [Des], 90.0 AS [FinCostRial], 'P-7' AS [Id], 0 AS [KindCode], 'Goods' AS [KindName], 95.0 AS [LastChangePriceRial], 'Pen' AS [Name], 1 AS [R], 1 AS [Row], 80.0 AS [SBuyPriceRial], 0 AS [SegmentCode], 'Office' AS [SegmentName], 'True' AS [Show], 5.0 AS [SSalePrice], 100.0 AS [SSalePriceRial], 1.0 AS [SubArzesh], 'box' AS [SubUnit], 'B9' AS [TaxPayId], 9.0 AS [TaxPer], 'pc' AS [Unit]"
+                + " UNION ALL SELECT 1.0, 9, 1.0, 1.0, '', 90.0, 'C-9', 0, 'Goods', 95.0, 'Cup', 1, 2, 80.0, 0, 'Office', 'True', 5.0, 100.0, 1.0, 'box', '', 9.0, 'pc'",
+                "CREATE TABLE GoodsTypesIp (Id INTEGER, Name TEXT)", "CREATE TABLE cSupplierNames (libcode INTEGER, Libfname TEXT)", "CREATE TABLE cGoodNames (GoodMainID INTEGER)");
             using (var form = new Products.ProductListForm())
             {
                 form.Show();
-                ListViewItem row = Member<ListView>(form, "productListView").Items[0];
+                ListView list = Member<ListView>(form, "productListView");
+                ListViewItem row = list.Items[0];
                 Assert.Equal(new object[] { 7, "7", "Pen", "P-7", Utils.ToNumberStringList(95, true) }, new object[] { row.Tag, row.SubItems[0].Text, row.SubItems[3].Text, row.SubItems[4].Text, row.SubItems[13].Text });
+                Member<ToolStripTextBox>(form, "searchTextBox").Text = "Cup";
+                list.Items[0].Selected = true;
+                Assert.True(FillWhenShown(Member<ToolStripButton>(form, "editButton"), f => f is Products.ProductAddForm, f => f.DialogResult = DialogResult.OK));
+                Member<ToolStripTextBox>(form, "searchTextBox").Text = "";
+                Assert.Equal(new object[] { 7, 9 }, list.Items.Cast<ListViewItem>().Select(i => i.Tag).ToArray());
             }
         }
 

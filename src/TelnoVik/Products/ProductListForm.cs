@@ -625,13 +625,12 @@ namespace TelnoVik.Products
                     lvi.BackColor = Color.Silver;
                 }
 
-                // Replacement uses the selected item's index for both allItems and the view. The
-                // two lists must therefore be in the same order, as they are right after an
-                // unfiltered load.
+                // The selected item is replaced where it stands in allItems and in the view, which
+                // differ in order while a search filter or a column sort is on.
                 if (t)
                 {
                     int j = productListView.SelectedItems[0].Index;
-                    allItems[j] = lvi;
+                    allItems[allItems.IndexOf(productListView.Items[j])] = lvi;
 
                     productListView.Items[j] = lvi;
                     productListView.Items[j].Selected = true;
