@@ -803,6 +803,7 @@ namespace TelnoVik.Products
 
                 DatabaseHelper.MainConnection.Close();
 
+                allItems.Remove(productListView.SelectedItems[0]);
                 productListView.SelectedItems[0].Remove();
             }
         }
