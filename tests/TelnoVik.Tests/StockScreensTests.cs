@@ -18,14 +18,17 @@ namespace TelnoVik.Tests
         }
 
         // The sales profit report lists an invoice of the last month: its sale value (2 at 2500
-        // less 2 at the fixed 2000), its remaining debt and its paid mark as text.
+        // less 2 at the fixed 2000), its remaining debt and its paid mark as text; a second one,
+        // 5 percent off and paid in full, shows its discount as "5% " and its debt as zero.
         [Fact]
         public void ProfitFactorReportListsTheSale()
         {
             string day = DateTime.Today.AddDays(-2).ToString("yyyy-MM-dd");
             Execute("INSERT INTO cu5h3sYexGRB4Hbh7crW8xtZwCwUYJgNEZd (cuName, Id_Customer, Id_User, No_User) VALUES ('Ali', 1, '7', 'U7')",
                 "INSERT INTO fw4V80WxvVXZjULEzkqimQ6NCdo5Iniui (dsId, dsDate, Id_Customer, Cancel_Ds, Accepted_Fa, Diverse_Value, dsBuySellType, dsValue, dsValuePaid, dsdiscount, dsdiscountType, PreFaktor, bought, dspaid) VALUES ('11', '" + day + "', '7', 0, 1, 0, 1, '5000', '1000', '10', 0, 1, 1, 1)",
-                "INSERT INTO dsXg6iFjSk1P3KfqMseabbdIJ6XWk1gdX68lSd13ivKUG (Id_Ds, dsCountCService, dsValueSell, dsCFixedPrice, dsdiscount) VALUES ('11', '2', '2500', '2000', '0')");
+                "INSERT INTO dsXg6iFjSk1P3KfqMseabbdIJ6XWk1gdX68lSd13ivKUG (Id_Ds, dsCountCService, dsValueSell, dsCFixedPrice, dsdiscount) VALUES ('11', '2', '2500', '2000', '0')",
+                "INSERT INTO fw4V80WxvVXZjULEzkqimQ6NCdo5Iniui (dsId, dsDate, Id_Customer, Cancel_Ds, Accepted_Fa, Diverse_Value, dsBuySellType, dsValue, dsValuePaid, dsdiscount, dsdiscountType, PreFaktor, bought, dspaid) VALUES ('12', '" + day + "', '7', 0, 1, 0, 1, '2000', '2000', '5', 1, 1, 1, 1)",
+                "INSERT INTO dsXg6iFjSk1P3KfqMseabbdIJ6XWk1gdX68lSd13ivKUG (Id_Ds, dsCountCService, dsValueSell, dsCFixedPrice, dsdiscount) VALUES ('12', '1', '2000', '1500', '0')");
             using (var form = new ProfitFactorReportForm(0))
             {
                 form.Show();
@@ -33,6 +36,8 @@ namespace TelnoVik.Tests
                 Member<Button>(form, "showReportButton").PerformClick();
                 string[] row = Member<List<string[]>>(form, "reportRows").ToArray()[0];
                 Assert.Equal(new[] { "Ali", Utils.ToNumberString(1000, true), Utils.ToNumberString(4000, true), " " }, new[] { row[3], row[7], row[10], row[11] });
+                row = Member<List<string[]>>(form, "reportRows")[1];
+                Assert.Equal(new[] { "5% ", Utils.ToNumberString(0, true) }, new[] { row[9], row[10] });
             }
         }
 
