@@ -305,12 +305,12 @@ namespace TelnoVik.Report
 			{
 				if (subGroup.Id == 0)
 				{
-					filter = " AND MainParent=" + mainGroup.Id.ToString();
+					filter = " WHERE MainParent=" + mainGroup.Id.ToString();
 					mainGroupTitle = " شاخه " + mainGroup.Name;
 				}
 				else
 				{
-					filter = " AND SubParent=" + subGroup.Id.ToString();
+					filter = " WHERE SubParent=" + subGroup.Id.ToString();
 					subGroupTitle = " زیر شاخه " + subGroup.Name;
 				}
 			}
@@ -370,7 +370,7 @@ namespace TelnoVik.Report
 			// group filter.
 			if (productId != 0)
 			{
-				filter = " AND minproduct_ix=" + productId.ToString();
+				filter = " WHERE minproduct_ix=" + productId.ToString();
 			}
 			string stockFilter = "";
 			// The stock condition starts with WHERE only when no filter text precedes it.
