@@ -340,7 +340,7 @@ namespace TelnoVik.Report
                 try
                 {
                     ReportOption option = (ReportOption)this.stationGroupComboBox.SelectedItem;
-                    stationGroupFilter = " StationGroupID = " + option.Id.ToString() + ")";
+                    stationGroupFilter = " and (StationGroupID = " + option.Id.ToString() + ")";
                     stationGroupTitle = ",(" + option.Title;
                 }
                 catch { }
@@ -352,7 +352,7 @@ namespace TelnoVik.Report
                 try
                 {
                     ReportOption option = (ReportOption)this.stationComboBox.SelectedItem;
-                    stationFilter = " StationID = " + option.Id.ToString() + ")";
+                    stationFilter = " and (StationID = " + option.Id.ToString() + ")";
                     stationTitle = ",(" + option.Title;
                 }
                 catch { }
@@ -369,7 +369,7 @@ namespace TelnoVik.Report
                     try
                     {
                         ReportOption option = (ReportOption)this.transitStationComboBox.SelectedItem;
-                        transitFilter = " TransitStationId = " + option.Id.ToString() + ")";
+                        transitFilter = " and (TransitStationId = " + option.Id.ToString() + ")";
                         transitStationTitle = ",(" + option.Title;
                     }
                     catch { }
@@ -379,7 +379,7 @@ namespace TelnoVik.Report
                     try
                     {
                         ReportOption option = (ReportOption)this.transitComboBox.SelectedItem;
-                        transitFilter = " TransitID = " + option.Id.ToString() + ")";
+                        transitFilter = " and (TransitID = " + option.Id.ToString() + ")";
                         transitTitle = ",(" + option.Title;
                     }
                     catch { }
@@ -403,7 +403,7 @@ namespace TelnoVik.Report
                     {
                         unionId = -1;
                     }
-                    unionFilter = " UnionId = " + unionId.ToString() + ")";
+                    unionFilter = " and (UnionId = " + unionId.ToString() + ")";
                 }
             }
             else if (this.filterTypeComboBox.SelectedIndex == 1)
@@ -419,16 +419,16 @@ namespace TelnoVik.Report
                     {
                         unionId = -1;
                     }
-                    unionFilter = " TaxUnionId = " + unionId.ToString() + ")";
+                    unionFilter = " and (TaxUnionId = " + unionId.ToString() + ")";
                 }
             }
             else if (!string.IsNullOrEmpty(this.numberTextBox.Text))
             {
                 unionTitle = ",(" + this.numberTextBox.Text.Trim();
                 // Single quotes are doubled so the typed number stays inside its string literal.
-                unionFilter = " BuelNumber = '" + this.numberTextBox.Text.Trim().Replace("'", "''") + "')";
+                unionFilter = " and (BuelNumber = '" + this.numberTextBox.Text.Trim().Replace("'", "''") + "')";
             }
-            string reportTitle = " where Event = 0 and (State = 3 or State = 4) and (" + stationGroupTitle + stationTitle + transitTitle + transitStationTitle + unionTitle;
+            string reportTitle = stationGroupTitle + stationTitle + transitTitle + transitStationTitle + unionTitle;
             if (fromDate != null)
             {
                 reportTitle = reportTitle + " and Date >= " + PersianDateHelper.ToPersianDigits(PersianDateHelper.LocalizeDate(fromDate.Value));
@@ -447,7 +447,7 @@ namespace TelnoVik.Report
             }
             Code.Utils.OpenConnection();
             double totalAmount = 0;
-            reader = Code.Utils.GetDateCmd("select " + unionFilter + stationGroupFilter + stationFilter + transitFilter + "," + GetOrderBy(),
+            reader = Code.Utils.GetDateCmd("select where Event = 0 and (State = 3 or State = 4)" + unionFilter + stationGroupFilter + stationFilter + transitFilter + GetOrderBy(),
                 "TransitFicheView", fromDate, toDate).ExecuteReader();
             // sameOwner stays true only while every row has the same BusStr as the first row. The
             // footer total is kept only in that case.
