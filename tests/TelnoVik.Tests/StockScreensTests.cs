@@ -108,6 +108,7 @@ namespace TelnoVik.Tests
         }
 
         // A receipt chosen on a request already received asks first; answering no opens no receipt.
+        // Copy saves a new request and leaves the one copied as it was.
         [Fact]
         public void RequestReceiptAsksWhenAlreadyReceived()
         {
@@ -129,6 +130,12 @@ namespace TelnoVik.Tests
                 Member<ListView>(form, "lvwResList").Items[0].Selected = true;
                 answer.Start();
                 Member<ToolStripButton>(form, "receiptToolStripButton").PerformClick();
+                Assert.True(FillWhenShown(Member<ToolStripButton>(form, "toolStripButton13"), f => f is Storehouse.RequestAddForm, f =>
+                {
+                    Member<TextBox>(f, "numberBox").Text = "R-2";
+                    ((Button)f.AcceptButton).PerformClick();
+                }));
+                Assert.Equal(new[] { "R-1", "R-2" }, Member<ListView>(form, "lvwResList").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).OrderBy(n => n));
             }
             Assert.Equal(new[] { "MessageBoxFa" }, shown);
         }

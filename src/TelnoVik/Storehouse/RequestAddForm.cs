@@ -11,7 +11,7 @@ namespace TelnoVik.Storehouse
     {
         private readonly TextBox numberBox;
 
-        public RequestAddForm(int id, int itemId, string mode) : base("StorReq", "reqID", id, false)
+        public RequestAddForm(int id, int itemId, string mode) : base("StorReq", "reqID", id, mode == "copy")
         {
             numberBox = Field("reqNumber", new TextBox());
             Also("reqDateInt", Field("reqDate", new DateTimePicker()));

@@ -389,7 +389,7 @@ namespace TelnoVik.Storehouse
             if (!thisAccess.HasAccess(AccessRules.Add, true))
                 return;
             if (new RequestAddForm(
-                (int)lvwResList.SelectedItems[0].Tag, 0, "frmResReqAdd")
+                (int)lvwResList.SelectedItems[0].Tag, 0, "copy")
                 .ShowDialog() == DialogResult.OK)
                 LoadReqList();
         }
