@@ -123,6 +123,24 @@ namespace TelnoVik.Tests
             }
         }
 
+        // A salary slip reads the loan remain of its month (12 * year + month) in its workshop:
+        // 300 of the 500 lent remain, 200 is paid. (Its page can't be read back here.)
+        [Fact]
+        public void SalarySlipReadsTheLoanRemainOfItsMonthAndWorkshop()
+        {
+            Execute("INSERT INTO AS_EmployeeWorkshop (ID, Title) VALUES (2, 'Hall')",
+                "INSERT INTO AS_Salary (SID, EmployeeID, WorkshopID, BuildYear, BuildMonth, BuildDay, BuildYearMonth, WorkDay, LoanPrice, LoanRemain, TotalAdditional, TotalDecrease, TotalTax, FinalPrice, TotalInc, TotalDecreases) VALUES ('1', '7', '2', '1403', '5', '31', '16841', '30', 500, 300, '0', '0', '0', '0', '0', '0')");
+            string url = Launcher2.SoftwareSetup.ServerUrl;
+            Launcher2.SoftwareSetup.ServerUrl = "";
+            ValdaLor.Code.Utils.DisplayData.FactorDebtor = ValdaLor.Code.Utils.DisplayData.FactorDebtorLetter = 1;
+            try
+            {
+                using (var form = new Salary.SalaryPrintForm(1))
+                    Assert.Equal(new[] { "300", "200" }, Member<List<string>>(form, "values").Skip(17).Take(2));
+            }
+            finally { Launcher2.SoftwareSetup.ServerUrl = url; }
+        }
+
         // The selling bill prints each of its 18 fields once, the buyer number (entry 8) too.
         [Fact]
         public void SellingBillPrintsEveryFieldOnce()

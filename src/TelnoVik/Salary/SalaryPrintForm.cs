@@ -116,13 +116,15 @@ namespace TelnoVik.Salary
 			List<string> employeeTitles = new List<string>();
 			List<double> employeeValues = new List<double>();
 
-			command = new OleDbCommand("SELECT EmployeeWorkshop.Title, EmployeeWorkshop.Store FROM AS_Salary INNER JOIN AS_EmployeeWorkshop AS EmployeeWorkshop ON (AS_Salary.WorkshopID = EmployeeWorkshop.ID) WHERE AS_Salary.SID = @1", DatabaseHelper.MainConnection);
+			command = new OleDbCommand("SELECT EmployeeWorkshop.Title, EmployeeWorkshop.Store, AS_Salary.EmployeeID, AS_Salary.WorkshopID, AS_Salary.BuildYear, AS_Salary.BuildMonth, AS_Salary.BuildDay, AS_Salary.LoanPrice FROM AS_Salary INNER JOIN AS_EmployeeWorkshop AS EmployeeWorkshop ON (AS_Salary.WorkshopID = EmployeeWorkshop.ID) WHERE AS_Salary.SID = @1", DatabaseHelper.MainConnection);
 			command.Parameters.AddWithValue("@1", this.salaryId);
 			reader = command.ExecuteReader();
 			reader.Read();
 			int month = int.Parse(reader["BuildMonth"].ToString());
 			int year = int.Parse(reader["BuildYear"].ToString());
 			int day = int.Parse(reader["BuildDay"].ToString());
+			int employeeId = int.Parse(reader["EmployeeID"].ToString());
+			int workshopId = int.Parse(reader["WorkshopID"].ToString());
 			int yearMonth = 12 * year + month;
 			string loanNote = "";
 			// An empty LoanPrice leaves loanNote as "", so no loan sentence is appended to the
@@ -135,7 +137,7 @@ namespace TelnoVik.Salary
 			if (SoftwareSetup.ServerUrl.Contains("PE"))
 			{
 				command = new OleDbCommand("SELECT AS_SalaryItemEmployee.Title, AS_SalaryItemEmployee.Value FROM AS_SalaryItemEmployee INNER JOIN AS_Salary ON AS_SalaryItemEmployee.SID = AS_Salary.SID WHERE (AS_SalaryItemEmployee.EmployeeID = @1) AND (AS_Salary.BuildYearMonth = @2) ORDER BY AS_SalaryItemEmployee.Ordering", DatabaseHelper.MainConnection);
-				command.Parameters.AddWithValue("@1", month);
+				command.Parameters.AddWithValue("@1", employeeId);
 				command.Parameters.AddWithValue("@2", yearMonth);
 				reader = command.ExecuteReader();
 				while (reader.Read())
@@ -149,7 +151,7 @@ namespace TelnoVik.Salary
 			{
 				DateTime date = PersianDateHelper.GetLastDayOfPersianMonth(year, month);
 				command = new OleDbCommand("SELECT Title, Value FROM AS_SalaryItemEmployee WHERE EmployeeID = @1 AND BuildYearMonth = @2 ORDER BY Ordering", DatabaseHelper.MainConnection);
-				command.Parameters.AddWithValue("@1", month);
+				command.Parameters.AddWithValue("@1", employeeId);
 				command.Parameters.AddWithValue("@2", date);
 				reader = command.ExecuteReader();
 				while (reader.Read())
@@ -161,13 +163,13 @@ namespace TelnoVik.Salary
 			}
 			double loanRemain = 0.0;
 			command = new OleDbCommand("SELECT LoanRemain FROM AS_Salary WHERE BuildYearMonth = @1 AND WorkshopID = @2", DatabaseHelper.MainConnection);
-			command.Parameters.AddWithValue("@1", year);
-			command.Parameters.AddWithValue("@2", month);
+			command.Parameters.AddWithValue("@1", yearMonth);
+			command.Parameters.AddWithValue("@2", workshopId);
 			reader = command.ExecuteReader();
 			reader.Read();
 			loanRemain = double.Parse(reader["LoanRemain"].ToString());
 			reader.Close();
-			command = new OleDbCommand("SELECT LoanPrice, TotalIncome, TotalDecrease, TotalTax FROM AS_Salary WHERE SID = @1", DatabaseHelper.MainConnection);
+			command = new OleDbCommand("SELECT LoanPrice, TotalIncome, TotalDecrease, TotalTax, EmployeeID, WorkDay, EmpName, BuildYearMonth, FrontNOs, ItemsCount, JobTitle, Title, BKTitle, BKAccountNO, BKSubsetslNO, TotalAdditional, FinalPrice, TotalInc, TotalDecreases, TotalPrice, HandName FROM AS_Salary WHERE SID = @1", DatabaseHelper.MainConnection);
 			command.Parameters.AddWithValue("@1", this.salaryId);
 			reader = command.ExecuteReader();
 			reader.Read();
