@@ -78,6 +78,18 @@ namespace TelnoVik.Tests
                 DatabaseHelper.MainConnection.Open();
                 Assert.Equal(2, Convert.ToInt32(DatabaseHelper.ExecuteMainScalar("SELECT Device_II FROM Work WHERE No=1")));
                 DatabaseHelper.MainConnection.Close();
+                // With the second shift, the exit swipes (reached once InDate2, then OutDate2, are set; no swipe
+                // sets them, so they are entered here) store the swiping user in the row.
+                Member<ToolStripCheckBox>(form, "chkSecondShift").Checked = true;
+                foreach (string column in new[] { "InDate2", "OutDate2" })
+                {
+                    Execute("UPDATE Work SET " + column + "='600' WHERE No=1");
+                    typeof(WorkListForm).GetField("SyncBusy", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, false);
+                    swipe();
+                }
+                DatabaseHelper.MainConnection.Open();
+                Assert.Equal("1|1", DatabaseHelper.ExecuteMainScalar("SELECT InUser2 || '|' || ExitUser FROM Work WHERE No=1"));
+                DatabaseHelper.MainConnection.Close();
             }
         }
 

@@ -860,12 +860,13 @@ namespace TelnoVik.Work
                         if (chkLateAbs.Checked) I2 = MinutesAfterEnd(TimeInt, DevNo);
                         
                         Cmd = new OleDbCommand("UPDATE Work SET InDate2=@Date, Device_II=@No, InTime2=@TimeInt, InUser2=@UID WHERE No=@FI", DatabaseHelper.MainConnection);
-                        Cmd.Parameters.AddWithValue("@TimeInt", TimeInt);
-                        Cmd.Parameters.AddWithValue("@I1", I1);
-                        Cmd.Parameters.AddWithValue("@I2", I2);
+                        Cmd.Parameters.AddWithValue("@Date", DateTime.Today);
                         Cmd.Parameters.AddWithValue("@No", DevNo);
+                        Cmd.Parameters.AddWithValue("@TimeInt", TimeInt);
                         Cmd.Parameters.AddWithValue("@UID", User.CurrentUser.ID);
                         Cmd.Parameters.AddWithValue("@FI", WorkNo);
+                        Cmd.Parameters.AddWithValue("@I1", I1);
+                        Cmd.Parameters.AddWithValue("@I2", I2);
 
                         Cmd.ExecuteNonQuery();
 
@@ -889,10 +890,11 @@ namespace TelnoVik.Work
                         Cmd = new OleDbCommand("UPDATE Work SET ExitTime=@TimeInt, Device=@No, InTime1=@TimeInt, ExitUser=@UID WHERE No=@FI", DatabaseHelper.MainConnection);
                         Cmd.Parameters.AddWithValue("@TimeInt", TimeInt);
                         Cmd.Parameters.AddWithValue("@No", DevNo);
-                        Cmd.Parameters.AddWithValue("@I1", I1);
-                        Cmd.Parameters.AddWithValue("@I2", I2);
+                        Cmd.Parameters.AddWithValue("@TimeInt", TimeInt);
                         Cmd.Parameters.AddWithValue("@UID", User.CurrentUser.ID);
                         Cmd.Parameters.AddWithValue("@FI", WorkNo);
+                        Cmd.Parameters.AddWithValue("@I1", I1);
+                        Cmd.Parameters.AddWithValue("@I2", I2);
 
                         Cmd.ExecuteNonQuery();
 
