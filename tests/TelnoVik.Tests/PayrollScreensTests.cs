@@ -123,6 +123,29 @@ namespace TelnoVik.Tests
             }
         }
 
+        // A checked employee's detail line is saved under the month's taxation record, the
+        // entered government share and the box after it in the line's gov_cost and gov_ten.
+        [Fact]
+        public void TaxationGroupSavesTheEnteredShares()
+        {
+            int year = new System.Globalization.PersianCalendar().GetYear(DateTime.Today);
+            Execute("INSERT INTO Employee (ID, firstname, lastname, FatherName, NationalID, banknumber, sssid, childcount, birthplace, BirthDate, authoritybirthdate) VALUES (9, 'Reza', 'Ahmadi', 'Ali', '0012345678', '12', '55', '1', 'Tehran', #1990-01-01#, #1990-02-01#)",
+                "INSERT INTO Imported (ID, name, company, showEmployee) VALUES (9, 'Ahmadi', '', 0)",
+                "INSERT INTO Taxation (ID, SectionID, themonth, thyear) VALUES (1, 9, 2, '" + year + "')");
+            using (var form = new TaxationDetailGroupForm(1))
+            {
+                form.Show();
+                int n = 1;
+                foreach (string box in new[] { "txtSalary", "txtPrice", "txtHouse", "txtPerks", "txtWife", "txtIDH", "txtFawt", "txtDivorced", "txtHandi", "txtExempt", "txtGov", "txtpen", "txtIns", "txtSaving", "txtDonation", "txtStudies", "txtInsNetta", "txtOthers", "txtDebit", "txtManual" })
+                    Member<Control>(form, box).Text = (10 * n++).ToString();
+                Member<ValdaLor.Controls.EasyListCheckedBox>(form, "clbEmp").CheckedList.SetItemChecked(0, true);
+                typeof(TaxationDetailGroupForm).GetMethod("BtnOkClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+            DatabaseHelper.MainConnection.Open();
+            Assert.Equal("1|9|110|120", DatabaseHelper.ExecuteMainScalar("SELECT TaxationID || '|' || SectionID || '|' || gov_cost || '|' || gov_ten FROM TaxationDetail"));
+            DatabaseHelper.MainConnection.Close();
+        }
+
         // The selling bill prints each of its 18 fields once, the buyer number (entry 8) too.
         [Fact]
         public void SellingBillPrintsEveryFieldOnce()

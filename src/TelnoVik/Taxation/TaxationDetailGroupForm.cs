@@ -229,6 +229,8 @@ namespace TelnoVik.Taxation
                     if (cbCheckEmployee.Checked)
                     {
                         var data = NanhGov(detailEmp[j].Code);
+                        cmd.Parameters.AddWithValue("@gov", 0);
+                        cmd.Parameters.AddWithValue("@pen", 0);
                         // Each double goes through Numeral.ToNumberStringDouble before being
                         // bound, so it is stored in the same text form as the entered fields.
                         cmd.Parameters.AddWithValue("@salary",Numeral.ToNumberStringDouble(data.RowAmount,true));
@@ -241,8 +243,6 @@ namespace TelnoVik.Taxation
                         cmd.Parameters.AddWithValue("@divorced", 0);
                         cmd.Parameters.AddWithValue("@handi",Numeral.ToNumberStringDouble(data.ReliefTotal,true));
                         cmd.Parameters.AddWithValue("@exempt",Numeral.ToNumberStringDouble(data.ExemptTotal,true));
-                        cmd.Parameters.AddWithValue("@gov", 0);
-                        cmd.Parameters.AddWithValue("@pen", 0);
                         cmd.Parameters.AddWithValue("@ins",Numeral.ToNumberStringDouble(data.CreditTotal,true));
                         cmd.Parameters.AddWithValue("@saving",Numeral.ToNumberStringDouble(data.ReturnTotal,true));
                         cmd.Parameters.AddWithValue("@donation", 0);
@@ -254,6 +254,8 @@ namespace TelnoVik.Taxation
                     }
                     else
                     {
+                        cmd.Parameters.AddWithValue("@gov", txtGov.Text);
+                        cmd.Parameters.AddWithValue("@pen", txtpen.Text);
                         cmd.Parameters.AddWithValue("@salary", txtSalary.Text);
                         cmd.Parameters.AddWithValue("@price", txtPrice.Text);
                         cmd.Parameters.AddWithValue("@house", txtHouse.Text);
@@ -264,8 +266,6 @@ namespace TelnoVik.Taxation
                         cmd.Parameters.AddWithValue("@divorced", txtDivorced.Text);
                         cmd.Parameters.AddWithValue("@handi", txtHandi.Text);
                         cmd.Parameters.AddWithValue("@exempt", txtExempt.Text);
-                        cmd.Parameters.AddWithValue("@gov", txtGov.Text);
-                        cmd.Parameters.AddWithValue("@pen", txtpen.Text);
                         cmd.Parameters.AddWithValue("@ins", txtIns.Text);
                         cmd.Parameters.AddWithValue("@saving", txtSaving.Text);
                         cmd.Parameters.AddWithValue("@donation", txtDonation.Text);
