@@ -123,6 +123,31 @@ namespace TelnoVik.Tests
             }
         }
 
+        // The insurance group window's benefits of a person: a field it doesn't name goes to the
+        // share that the setting's seventh flag picks (the six-flag setting reads it as 0, the
+        // other share). (The save goes on to hidden number text.)
+        [Fact]
+        public void InsuranceGroupSplitsAnUnnamedBenefit()
+        {
+            var software = Launcher2.SoftwareSetup.SelectedSoftware;
+            Launcher2.SoftwareSetup.SelectedSoftware = ValdaLor.Classes.Constants.Softwares.Salary;
+            try
+            {
+                Execute("INSERT INTO sysprm (code, value_str) VALUES ('100', '101010')", "INSERT INTO sysprm (code, value_str) VALUES ('102', '7')");
+                using (var form = new BimehDetailGroupForm(0))
+                {
+                    form.Show();
+                    Execute("INSERT INTO PersonsBimehMazaya (Code, Fieldname, Fieldvalue, Sanavat, Mah, MeloviatRankJob, SabeghehRankJob, MeloviatRankJobMazaya) VALUES ('5', 'Other', '300', '"
+                        + Member<ComboBox>(form, "cmbYear").Text + "', '" + (Member<ComboBox>(form, "cmbMonth").SelectedIndex + 1).ToString("00") + "', '0', '0', '0')");
+                    DatabaseHelper.MainConnection.Open();
+                    object shares = typeof(BimehDetailGroupForm).GetMethod("GetMazaya", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { 5 });
+                    DatabaseHelper.MainConnection.Close();
+                    Assert.Equal(new object[] { 0.0, 300.0 }, new[] { "insurerShare", "thirdPartyShare" }.Select(f => shares.GetType().GetField(f).GetValue(shares)));
+                }
+            }
+            finally { Launcher2.SoftwareSetup.SelectedSoftware = software; }
+        }
+
         // A checked employee's detail line is saved under the month's taxation record, the
         // entered government share and the box after it in the line's gov_cost and gov_ten.
         [Fact]

@@ -840,7 +840,7 @@ namespace TelnoVik.Insurance
                 }
                 else if (dr["Fieldname"].ToString() != "")
                 {
-                    if (Boolean.Parse(dr["Fieldname"].ToString()))
+                    if (Sansevat6Review[6] == '1')
                     {
                         L.insurerShare += Double.Parse(dr["Fieldvalue"].ToString());
                     }
