@@ -141,6 +141,54 @@ namespace TelnoVik.Tests
             finally { Launcher2.SoftwareSetup.ServerUrl = url; }
         }
 
+        // The insurance group window's benefits of a person: a field it doesn't name goes to the
+        // share that the setting's seventh flag picks (the six-flag setting reads it as 0, the
+        // other share). (The save goes on to hidden number text.)
+        [Fact]
+        public void InsuranceGroupSplitsAnUnnamedBenefit()
+        {
+            var software = Launcher2.SoftwareSetup.SelectedSoftware;
+            Launcher2.SoftwareSetup.SelectedSoftware = ValdaLor.Classes.Constants.Softwares.Salary;
+            try
+            {
+                Execute("INSERT INTO sysprm (code, value_str) VALUES ('100', '101010')", "INSERT INTO sysprm (code, value_str) VALUES ('102', '7')");
+                using (var form = new BimehDetailGroupForm(0))
+                {
+                    form.Show();
+                    Execute("INSERT INTO PersonsBimehMazaya (Code, Fieldname, Fieldvalue, Sanavat, Mah, MeloviatRankJob, SabeghehRankJob, MeloviatRankJobMazaya) VALUES ('5', 'Other', '300', '"
+                        + Member<ComboBox>(form, "cmbYear").Text + "', '" + (Member<ComboBox>(form, "cmbMonth").SelectedIndex + 1).ToString("00") + "', '0', '0', '0')");
+                    DatabaseHelper.MainConnection.Open();
+                    object shares = typeof(BimehDetailGroupForm).GetMethod("GetMazaya", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { 5 });
+                    DatabaseHelper.MainConnection.Close();
+                    Assert.Equal(new object[] { 0.0, 300.0 }, new[] { "insurerShare", "thirdPartyShare" }.Select(f => shares.GetType().GetField(f).GetValue(shares)));
+                }
+            }
+            finally { Launcher2.SoftwareSetup.SelectedSoftware = software; }
+        }
+
+        // A checked employee's detail line is saved under the month's taxation record, the
+        // entered government share and the box after it in the line's gov_cost and gov_ten.
+        [Fact]
+        public void TaxationGroupSavesTheEnteredShares()
+        {
+            int year = new System.Globalization.PersianCalendar().GetYear(DateTime.Today);
+            Execute("INSERT INTO Employee (ID, firstname, lastname, FatherName, NationalID, banknumber, sssid, childcount, birthplace, BirthDate, authoritybirthdate) VALUES (9, 'Reza', 'Ahmadi', 'Ali', '0012345678', '12', '55', '1', 'Tehran', #1990-01-01#, #1990-02-01#)",
+                "INSERT INTO Imported (ID, name, company, showEmployee) VALUES (9, 'Ahmadi', '', 0)",
+                "INSERT INTO Taxation (ID, SectionID, themonth, thyear) VALUES (1, 9, 2, '" + year + "')");
+            using (var form = new TaxationDetailGroupForm(1))
+            {
+                form.Show();
+                int n = 1;
+                foreach (string box in new[] { "txtSalary", "txtPrice", "txtHouse", "txtPerks", "txtWife", "txtIDH", "txtFawt", "txtDivorced", "txtHandi", "txtExempt", "txtGov", "txtpen", "txtIns", "txtSaving", "txtDonation", "txtStudies", "txtInsNetta", "txtOthers", "txtDebit", "txtManual" })
+                    Member<Control>(form, box).Text = (10 * n++).ToString();
+                Member<ValdaLor.Controls.EasyListCheckedBox>(form, "clbEmp").CheckedList.SetItemChecked(0, true);
+                typeof(TaxationDetailGroupForm).GetMethod("BtnOkClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+            DatabaseHelper.MainConnection.Open();
+            Assert.Equal("1|9|110|120", DatabaseHelper.ExecuteMainScalar("SELECT TaxationID || '|' || SectionID || '|' || gov_cost || '|' || gov_ten FROM TaxationDetail"));
+            DatabaseHelper.MainConnection.Close();
+        }
+
         // The selling bill prints each of its 18 fields once, the buyer number (entry 8) too.
         [Fact]
         public void SellingBillPrintsEveryFieldOnce()
