@@ -1,4 +1,4 @@
-// Stand-in for the Sadad PC-POS SDK (PcPosClassLibrary), which can't be had here, nor can a
+// Stand-in for the Saman PC-POS SDK (PcPosClassLibrary), which can't be had here, nor can a
 // terminal. A sale returns RecievedData with HasError set and a message saying no terminal is
 // connected at the LAN/serial target. No payment is ever approved.
 namespace PcPosClassLibrary

@@ -1,4 +1,4 @@
-// Stand-in for the Saman/Sadad PC-POS SDK (Sadad.PcPos.Core), which can't be had here, nor can a
+// Stand-in for the Sadad PC-POS SDK (Sadad.PcPos.Core), which can't be had here, nor can a
 // terminal. A sale returns a PosResult whose status says no terminal is connected at the set
 // LAN/serial target. No payment is ever approved.
 namespace Sadad.PcPos.Core

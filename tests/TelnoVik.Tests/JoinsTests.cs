@@ -93,6 +93,24 @@ namespace TelnoVik.Tests
             }
         }
 
+        // A sale on device 5 or 6 goes through that device's own terminal library: device 6's
+        // (Sadad.PcPos.Core) takes LAN port 8888 by default, device 5's port 7000.
+        [Fact]
+        public void SaleOnDevice5Or6DrivesItsOwnLibrary()
+        {
+            Utils.DisplayData.Currency = "ریال";
+            foreach (var (device, port) in new[] { (5, "7000"), (6, "8888") })
+            {
+                var pos = new Pos { IP = "127.0.0.1", ConType = 1, DeviceID = device };
+                string answer = null;
+                var got = new ManualResetEvent(false);
+                pos.ResultReceived += r => { answer = r; got.Set(); };
+                pos.PosSend(1000);
+                Assert.True(got.WaitOne(5000));
+                Assert.EndsWith("127.0.0.1:" + port + ")", answer);
+            }
+        }
+
         // A LAN terminal's reply framed as the request is (its 4-digit prefix gives the body's
         // length) and sent in two pieces is read whole, prefix and body.
         [Fact]

@@ -570,20 +570,20 @@ namespace ValdaLor.Classes
         #region سامان
         private void run_Pos_Saman(double price)
         {
-            SadadSaleContext PT = new SadadSaleContext();
+            PcPosSaleContext PT = new PcPosSaleContext();
             PT.Owner = this;
             PT.Amount = price;
-            Thread t = new Thread(new ThreadStart(PT.RunSadadSale));
+            Thread t = new Thread(new ThreadStart(PT.RunPcPosSale));
             t.Start();
         }
         #endregion
         #region سداد
         private void run_Pos_Sadad(double price)
         {
-            PcPosSaleContext PT = new PcPosSaleContext();
+            SadadSaleContext PT = new SadadSaleContext();
             PT.Owner = this;
             PT.Amount = price;
-            Thread t = new Thread(new ThreadStart(PT.RunPcPosSale));
+            Thread t = new Thread(new ThreadStart(PT.RunSadadSale));
             t.Start();
         }
         /// <summary>
