@@ -79,14 +79,13 @@ namespace ValdaLor.Classes
         private static int serialPosTerminalNo = 0;
         private PcPosFactory posFactory;
         private PCPos RahyabPcPosService;
-        private int rahyabPort = 17000;
+        private int rahyabPort;
         private TerminalClient MellatPcPosService;
         private string logpathSuccess = Strings.GetString2(-492266871 >> 3 ^ -60925991);
         private string logpathError = Strings.GetString2(523185688 ^ 522480342);
         /// <summary>
-        /// Every instance opens a Rahyab listener on port 17000 and registers handlers, even when
-        /// that device is not used. Creating several instances means several listeners on the same
-        /// port.
+        /// No Rahyab listener is opened here: an instance's first Rahyab sale opens it
+        /// (run_Pos_Rahyab), so the instances made for a list or a copy open none.
         /// </summary>
         public Pos(int id, string name)
         {
@@ -99,9 +98,6 @@ namespace ValdaLor.Classes
 
             posFactory = new PcPosFactory();
             posFactory.PosResultReceived += new SSPPosResultReceivedDelegate(posFactory_PosResultReceived);
-
-            RahyabPcPosService = new PCPos(17000);
-            RahyabPcPosService.ListenPos(this);
 
             MellatPcPosService = new TerminalClient();
             MellatPcPosService.AddResponseReceived(new TerminalClient.ResponseReceivedHandler(MellatPcPosService_ResultReceived));
@@ -397,8 +393,9 @@ namespace ValdaLor.Classes
         #endregion
         #region رهیاب
         /// <summary>
-        /// A new PCPos is built only when the port from IP, or 17000 by default, differs from the
-        /// one already listening. Otherwise the existing one is reused.
+        /// A new PCPos is built on the first Rahyab sale, and again only when the port from IP, or
+        /// 17000 by default, differs from the one already listening. Otherwise the existing one is
+        /// reused.
         /// </summary>
         private void run_Pos_Rahyab(double price)
         {
