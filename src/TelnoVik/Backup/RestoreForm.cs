@@ -301,6 +301,7 @@ namespace TelnoVik.Backup {
                 if (!this.ValidateBackupAccess(backupFile)) {
                     return;
                 }
+                string safetyBackupFile = "";
                 try {
                     // The device codes are captured here, before the database file is copied over.
                     // They are written back into the restored file further down.
@@ -321,7 +322,7 @@ namespace TelnoVik.Backup {
                     reader.Close();
                     DatabaseHelper.MainConnection.Close();
                     //osBʕℬ渒
-                    DatabaseHelper.CreateBackup(DatabaseHelper.BackupKind.BeforeRestore, true);
+                    safetyBackupFile = DatabaseHelper.CreateBackup(DatabaseHelper.BackupKind.BeforeRestore, true);
                     //埫遱穨孯誻现懜搣
                     sourceFile = Path.Combine(this.pathTextBox.Text, SoftwareSetup.DatabaseFilePrefix + "DNQ.mdb");
                     string targetFile = Path.Combine(SoftwareSetup.AppDirectory, SoftwareSetup.DatabaseFilePrefix + "DNQ.mdb");
@@ -438,10 +439,15 @@ namespace TelnoVik.Backup {
                     MessageBoxFa.Show("戶畮羽潳歳澥灵毥⠯\n烿䒵看嶀䶨烿剧૩", "澥灳᾽ᝁᝂ");
                     ValdaLor.Code.Utils.RestartApp();
                 } catch {
-                    // The message language follows whether the source path is all English
-                    // characters. The message is chosen by the path text, not by the kind of error
-                    // that occurred.
-                    if (StringTools.IsEnglishString(sourceFile)) {
+                    // Once the copy of the live database is taken, it is copied back over the main
+                    // database file and the convert path's failure message is shown. Before that,
+                    // the message language follows whether the source path is all English
+                    // characters; it is chosen by the path text, not by the kind of error.
+                    if (safetyBackupFile != "") {
+                        DatabaseHelper.MainConnection.Close();
+                        System.IO.File.Copy(safetyBackupFile, Path.Combine(SoftwareSetup.AppDirectory, SoftwareSetup.DatabaseFilePrefix + "DNQ.mdb"), true);
+                        MessageBoxFa.Show("戶畮羽潳歳澥灵毥९\n瓳毥牰歨瓦頯羽澥灳᾽", "餒甥戶孯範甌嬯牟");
+                    } else if (StringTools.IsEnglishString(sourceFile)) {
                         MessageBoxFa.Show("\u6b64\u5907\u4efd\u6587\u4ef6\u4e0d\u662f\u672c\u8f6f\u4ef6\u7684MDB\u6587\u4ef6", "\u9519\u8bef");
                     }else {
                         MessageBoxFa.Show("\u6B64\u5907\u4EFD\u6A94\u4E0D\u662F\u672C\u8EDF\u4EF6\u7684MDB\u6A94", "\u932F\u8AA4");
