@@ -445,7 +445,7 @@ namespace TelnoVik.Backup {
                     // characters; it is chosen by the path text, not by the kind of error.
                     if (safetyBackupFile != "") {
                         DatabaseHelper.MainConnection.Close();
-                        System.IO.File.Copy(safetyBackupFile, Path.Combine(SoftwareSetup.AppDirectory, SoftwareSetup.DatabaseFilePrefix + "DNQ.mdb"), true);
+                        System.IO.File.Copy(safetyBackupFile, DatabaseHelper.MainDatabaseFile, true);
                         MessageBoxFa.Show("戶畮羽潳歳澥灵毥९\n瓳毥牰歨瓦頯羽澥灳᾽", "餒甥戶孯範甌嬯牟");
                     } else if (StringTools.IsEnglishString(sourceFile)) {
                         MessageBoxFa.Show("\u6b64\u5907\u4efd\u6587\u4ef6\u4e0d\u662f\u672c\u8f6f\u4ef6\u7684MDB\u6587\u4ef6", "\u9519\u8bef");

@@ -445,7 +445,7 @@ namespace TelnoVik.Report
                 t[7] = ValdaLor.Code.Utils.ToNumberString(double.Parse(fu["Value_Ds"].ToString()), true);
                 t[8] = ValdaLor.Code.Utils.ToNumberString(double.Parse(fu["Profit_Ds"].ToString()), false);
                 t[9] = double.TryParse(fu["Value_Discount"].ToString(), out double discount) ? ValdaLor.Code.Utils.ToNumberString(discount, true) : fu["Value_Discount"].ToString();
-                t[10] = ValdaLor.Code.Utils.ToNumberString(fu["Last_Debt"].ToString() == "" ? 0 : double.Parse(fu["Last_Debt"].ToString()), true);
+                t[10] = ValdaLor.Code.Utils.ToNumberString(Numeral.ToDouble(fu["Last_Debt"].ToString()), true);
                 t[11] = fu["Paid"].ToString();
                 f += double.Parse(fu["Profit_Ds"].ToString());
                 g += discount;
@@ -680,7 +680,7 @@ namespace TelnoVik.Report
                     catch
                     { t[9] = "(غیر عددی)"; }
                 }
-                t[10] = ValdaLor.Code.Utils.ToNumberString(fu["Last_Debt"].ToString() == "" ? 0 : double.Parse(fu["Last_Debt"].ToString()), true);
+                t[10] = ValdaLor.Code.Utils.ToNumberString(Numeral.ToDouble(fu["Last_Debt"].ToString()), true);
                 // When Paid is empty, column 11 shows Value_Bargasht instead. That row then adds
                 // to h but not to f, so the Paid total counts only rows with a Paid value.
                 if (fu["Paid"].ToString() == "")
