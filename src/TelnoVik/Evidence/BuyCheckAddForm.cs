@@ -477,7 +477,9 @@ namespace TelnoVik.Evidence
 			}
 			oleDbCommand = new OleDbCommand("SELECT MAX(IDX) FROM BuyChecks WHERE ID <= " + this.checkId.ToString(), DatabaseHelper.MainConnection);
 			oleDbCommand.ExecuteNonQuery();
-			if (this.registerTransactionCheckBox.Checked)
+			// The register row is written with the cheque's insert only, as the payment is; an
+			// edit leaves the row its insert wrote.
+			if (isNew && this.registerTransactionCheckBox.Checked)
 			{
 				// The register IDX is COUNT+1, not MAX+1. For example, 7 rows give 8. An empty or
 				// failing query leaves 1.
