@@ -171,11 +171,14 @@ namespace TelnoVik.Tests
         }
 
         // The product list's price window shows the average and the highest price of an item,
-        // each with its profit over the item's buy price.
+        // each with its profit over the item's buy price, and the supplier's and lowest buy price,
+        // each with its sale's profit over it.
         [Fact]
         public void PriceWindowShowsAverageAndMaxProfit()
         {
             Execute("INSERT INTO moueinSellByFinanceId (finance_id, SellPriceForUser, BuyPriceForUser) VALUES ('5', 150, 100)",
+                "INSERT INTO MoueinBuyPriceRowsByFinanceId (finance_id, buy_price_for_user, sell_price_for_user) VALUES ('5', 90, 150)",
+                "INSERT INTO MoueinImportDetails (finance_id, buy_price_for_user, sell_price_for_user) VALUES ('5', 80, 150)",
                 "INSERT INTO SellPriceRow (id, finance_id, dom_import, SellPriceForUser, created_at) VALUES ('1', '5', '0', 120, '2025-01-05 00:00:00')",
                 "INSERT INTO SellPriceRow (id, finance_id, dom_import, SellPriceForUser, created_at) VALUES ('2', '5', '0', 140, '2025-01-06 00:00:00')");
             using (var form = new ShowPriceForm(5))
@@ -184,6 +187,7 @@ namespace TelnoVik.Tests
                 ListView.ListViewItemCollection rows = Member<ListView>(form, "ListViewPrice").Items;
                 Assert.Equal(new[] { Utils.ToNumberStringList(130, true), Utils.ToNumberStringList(30, true) }, new[] { rows[1].SubItems[1].Text, rows[1].SubItems[2].Text });
                 Assert.Equal(new[] { Utils.ToNumberStringList(140, true), Utils.ToNumberStringList(40, true) }, new[] { rows[4].SubItems[1].Text, rows[4].SubItems[2].Text });
+                Assert.Equal(new[] { Utils.ToNumberStringList(60, true), Utils.ToNumberStringList(70, true) }, new[] { rows[2].SubItems[2].Text, rows[5].SubItems[2].Text });
             }
         }
 

@@ -99,7 +99,7 @@ namespace TelnoVik.Factor
             if (dr.Read() && dr["buy_price_for_user"].ToString() != "")
             {
                 importedBuyPrice = double.Parse(dr["buy_price_for_user"].ToString());
-                importedBuyProfit = double.Parse(dr["buy_price_for_user"].ToString()) - double.Parse(dr["sell_price_for_user"].ToString());
+                importedBuyProfit = double.Parse(dr["sell_price_for_user"].ToString()) - double.Parse(dr["buy_price_for_user"].ToString());
             }
             dr.Close();
 
@@ -107,7 +107,7 @@ namespace TelnoVik.Factor
             if (dr.Read() && dr["buy_price_for_user"].ToString() != "")
             {
                 minBuyPrice = double.Parse(dr["buy_price_for_user"].ToString());
-                minBuyProfit = double.Parse(dr["buy_price_for_user"].ToString()) - double.Parse(dr["sell_price_for_user"].ToString());
+                minBuyProfit = double.Parse(dr["sell_price_for_user"].ToString()) - double.Parse(dr["buy_price_for_user"].ToString());
             }
             dr.Close(); 
 
