@@ -62,12 +62,13 @@ namespace TelnoVik.Tests
             Assert.Equal(new[] { 70.0 }, Finance.FinanceFill("Doc", 6).Select(f => f.FinancePrice));
         }
 
-        // A cheque's edit is saved with no bank register row of its own: that row is its insert's.
+        // A cheque's edit keeps its holder and is saved with no bank register row of its own: that
+        // row is its insert's.
         [Fact]
         public void ChequeEditAddsNoRegisterRow()
         {
             Execute("INSERT INTO PcPosCustomers (ID, Name, Country) VALUES (1, 'Ali', '')",
-                "INSERT INTO BuyChecks (ID, IDX, CustomerID, Cost, EntryDate, ChequeDate) VALUES ('1', '1', 1, '500', '2025-01-05 00:00:00', '2025-01-05 00:00:00')");
+                "INSERT INTO BuyChecks (ID, IDX, Holder, CustomerID, Cost, EntryDate, ChequeDate) VALUES ('1', '1', 'Reza', 1, '500', '2025-01-05 00:00:00', '2025-01-05 00:00:00')");
             using (var form = new Evidence.BuyCheckAddForm(1, Constants.EditMode))
             {
                 form.Show();
@@ -75,7 +76,7 @@ namespace TelnoVik.Tests
                 Member<Button>(form, "okButton").PerformClick();
             }
             DatabaseHelper.MainConnection.Open();
-            Assert.Equal("7", DatabaseHelper.ExecuteMainScalar("SELECT Number FROM BuyChecks"));
+            Assert.Equal("7Reza", DatabaseHelper.ExecuteMainScalar("SELECT Number || Holder FROM BuyChecks"));
             Assert.Equal(0, DatabaseHelper.ExecuteMainScalar("SELECT COUNT(*) FROM PcPosDocumentTotalRegister"));
         }
 

@@ -253,7 +253,8 @@ namespace TelnoVik.Evidence
 				// bankChequeId is set in edit and view modes. It becomes the lower bound of the
 				// leaf query and the "previous leaf" in SaveCheck.
 				this.bankChequeId = (subjectId = int.Parse(reader["LorryrentBankId"].ToString()));
-				if (this.mode == "ViewBuyChecks")
+				// The list's edit (Constants.EditMode) loads them too, as its update writes both back.
+				if (this.mode == "ViewBuyChecks" || this.mode == ValdaLor.Classes.Constants.EditMode)
 				{
 					this.numberTextBox.Text = reader["Number"].ToString();
 					this.holderTextBox.Text = reader["Holder"].ToString();
