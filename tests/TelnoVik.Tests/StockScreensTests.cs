@@ -97,6 +97,31 @@ namespace TelnoVik.Tests
             }
         }
 
+        // Sorted by group, the stock report lists Hall A's product first; a subgroup picked
+        // together with a branch keeps the subgroup's condition and lists its product alone.
+        [Fact]
+        public void ProductInvReportSortsByGroupAndFiltersBySubgroupAndBranch()
+        {
+            Execute("INSERT INTO Mahaleha (Code, namespareh) VALUES ('1', 'Hall A')", "INSERT INTO Mahaleha (Code, namespareh) VALUES ('2', 'Hall B')",
+                "INSERT INTO sub2 (code, namespareh) VALUES (2, 'Hall B')", "INSERT INTO shobe (ActiveShobe, codeshobe, shobe) VALUES (1, 1, 'Main')",
+                "INSERT INTO Mahseollist (CodeVahed) VALUES (1)", "INSERT INTO Vahed (Code, CodeVahed) VALUES (1, 1)", "INSERT INTO tbltab (tab_id) VALUES (1)");
+            foreach (string k in new[] { "1", "2" })
+                Execute("INSERT INTO Mojody (autonumber, codekala) VALUES (" + k + ", 'K" + k + "')", "INSERT INTO mojody_tab (mojody_id, tab_id) VALUES (" + k + ", 1)",
+                    "INSERT INTO tblPrices (p14, p15, p16, referenceIdProduct) VALUES (1, '0', '0', 'K" + k + "')",
+                    "INSERT INTO KALA (codekala, code_sub1, code_sub2, Vahed, MainVahedForosh, [date]) VALUES ('K" + k + "', 1, " + (3 - int.Parse(k)) + ", 1, 1, '2025-01-05 00:00:00')");
+            using (var form = new ProductInvReportForm())
+            {
+                form.Show();
+                Member<ComboBox>(form, "cmb_first").SelectedItem = "گروه";
+                Member<ToolStripButton>(form, "toolStripButton4").PerformClick();
+                Assert.Equal(new[] { "K2", "K1" }, Member<List<string[]>>(form, "reportRows").Select(r => r[2]));
+                Member<ToolStripComboBox>(form, "cmb_tumfilter2").SelectedIndex = 1;
+                Member<ToolStripComboBox>(form, "comboBox3").SelectedIndex = 1;
+                Member<ToolStripButton>(form, "toolStripButton4").PerformClick();
+                Assert.Equal("K1", Member<List<string[]>>(form, "reportRows").Single()[2]);
+            }
+        }
+
         // The product list shows a product of its saved query under each column, the row-number
         // column (two words, no currency) included, with its code as the row's tag. A product
         // edited while a search shows it alone takes its own row back, not the first one.

@@ -262,7 +262,7 @@ namespace TelnoVik.Report
                     text = "moneykala";
                     break;
                 case "گروه":
-                    text = "l0.namespareh";
+                    text = "l2.namespareh";
                     break;
                 case "تعداد دارای کالا حسابداری":
                     text = "a2.TedadNmojodBack";
@@ -390,7 +390,7 @@ namespace TelnoVik.Report
 
                 if (num != 0)
                 {
-                    str5 = " and [l1].code=" + num.ToString();
+                    str5 += " and [l1].code=" + num.ToString();
                 }
 
                 string str9 = "";
