@@ -41,14 +41,18 @@ namespace TelnoVik.Tests
             }
         }
 
-        // Picking a guide in the sales profit report lists the customers the guide brings.
+        // Picking a guide in the sales profit report lists the customers the guide brings; picking
+        // one of them too lists that customer's sales alone.
         [Fact]
         public void ProfitFactorReportListsTheGuidesCustomers()
         {
+            string day = DateTime.Today.AddDays(-2).ToString("yyyy-MM-dd");
             Execute("INSERT INTO cu5h3sYexGRB4Hbh7crW8xtZwCwUYJgNEZd (No_Customer, Id_Customer) VALUES ('Hasan', 3)",
-                "INSERT INTO cu5h3sYexGRB4Hbh7crW8xtZwCwUYJgNEZd (No_Customer, Id_Customer) VALUES ('Ali', 7)",
-                "INSERT INTO cu5h3sYexGRB4Hbh7crW8xtZwCwUYJgNEZd (No_Customer, Id_Customer) VALUES ('Sara', 8)",
-                "INSERT INTO t08rhMsahjBTXphrpHsGYhzVMrtSDAN436m (Id_Guide, Id_User) VALUES ('3', '7')");
+                "INSERT INTO cu5h3sYexGRB4Hbh7crW8xtZwCwUYJgNEZd (No_Customer, cuName, Id_Customer, Id_User) VALUES ('Ali', 'Ali', 7, '7')",
+                "INSERT INTO cu5h3sYexGRB4Hbh7crW8xtZwCwUYJgNEZd (No_Customer, cuName, Id_Customer, Id_User) VALUES ('Sara', 'Sara', 8, '8')",
+                "INSERT INTO t08rhMsahjBTXphrpHsGYhzVMrtSDAN436m (Id_Guide, Id_User) VALUES ('3', '7')",
+                "INSERT INTO fw4V80WxvVXZjULEzkqimQ6NCdo5Iniui (dsId, dsDate, Id_Customer, Cancel_Ds) VALUES ('21', '" + day + "', '7', 0), ('22', '" + day + "', '8', 0)",
+                "INSERT INTO dsXg6iFjSk1P3KfqMseabbdIJ6XWk1gdX68lSd13ivKUG (Id_Ds, dsCountCService, dsValueSell, dsCFixedPrice, dsdiscount) VALUES ('21', '1', '10', '5', '0'), ('22', '1', '10', '5', '0')");
             using (var form = new ProfitFactorReportForm(0))
             {
                 form.Show();
@@ -56,6 +60,10 @@ namespace TelnoVik.Tests
                 var customers = Member<ValdaLor.Controls.EasyCompletionToolStripComboBox>(form, "customerComboBox").Items;
                 Assert.Equal(2, customers.Count);
                 Assert.Equal("Ali", customers[1].ToString());
+                Member<ValdaLor.Controls.EasyCompletionToolStripComboBox>(form, "customerComboBox").SelectedIndex = 1;
+                Member<ToolStripComboBox>(form, "reportTypeComboBox").SelectedIndex = 0;
+                Member<Button>(form, "showReportButton").PerformClick();
+                Assert.Equal(new[] { "Ali" }, Member<List<string[]>>(form, "reportRows").Select(r => r[3]));
             }
         }
 

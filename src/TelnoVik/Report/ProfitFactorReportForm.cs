@@ -360,7 +360,7 @@ namespace TelnoVik.Report
                             LookupItem b = (LookupItem)customerComboBox.SelectedItem;
                             // Only the integer id is concatenated into the SQL, so this fragment
                             // holds digits only.
-                            a = " AND fw.Id_Customer=" + b.Id.ToString() + " ";
+                            a = " AND ds.Id_Customer=" + b.Id.ToString() + " ";
                             appq = "   " + b.Name;
                         }
                         catch { }
@@ -573,7 +573,7 @@ namespace TelnoVik.Report
                         try
                         {
                             LookupItem b = (LookupItem)customerComboBox.SelectedItem;
-                            a = " AND fw.Id_Customer=" + b.Id.ToString() + " ";
+                            a = " AND ds.Id_Customer=" + b.Id.ToString() + " ";
                             appq = "   " + b.Name;
                         }
                         catch { }
