@@ -129,6 +129,27 @@ namespace TelnoVik.Tests
             }
         }
 
+        // In the Order build the column settings, once confirmed, keep the sale and last-change
+        // prices the list opens with.
+        [Fact]
+        public void ProductListKeepsItsColumnsInTheOrderBuild()
+        {
+            var software = Launcher2.SoftwareSetup.SelectedSoftware;
+            Launcher2.SoftwareSetup.SelectedSoftware = ValdaLor.Classes.Constants.Softwares.Order;
+            try
+            {
+                using (var form = new Products.ProductListForm())
+                {
+                    form.Show();
+                    var columns = Member<ListView>(form, "productListView").Columns;
+                    string[] shown = columns.Cast<ColumnHeader>().Select(c => c.Text).OrderBy(t => t).ToArray();
+                    Assert.True(FillWhenShown(Member<ToolStripButton>(form, "columnsButton"), f => f is ValdaLor.Forms.ShowSettingsForm, f => f.AcceptButton.PerformClick()));
+                    Assert.Equal(shown, columns.Cast<ColumnHeader>().Select(c => c.Text).OrderBy(t => t));
+                }
+            }
+            finally { Launcher2.SoftwareSetup.SelectedSoftware = software; }
+        }
+
         // A receipt chosen on a request already received asks first; answering no opens no receipt.
         // Copy saves a new request and leaves the one copied as it was.
         [Fact]

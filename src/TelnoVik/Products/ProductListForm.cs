@@ -1277,19 +1277,19 @@ namespace TelnoVik.Products
 
             if (SoftwareSetup.SelectedSoftware != Constants.Softwares.Inventory)
             {
-                if (SoftwareSetup.SelectedSoftware != Constants.Softwares.Order)
-                {
-                    productListView.Columns.Add("قيمت\tاخرين تغییر" + "(" + CurrencyLabel.Currency + ")", 105);
-                }
-
-                productListView.Columns.Add("قیمت\tخريد" + "(" + CurrencyLabel.Currency + ")", 105);
+                productListView.Columns.Add("قيمت\tاخرين تغییر" + "(" + CurrencyLabel.Currency + ")", 105);
 
                 if (SoftwareSetup.SelectedSoftware != Constants.Softwares.Order)
                 {
-                    productListView.Columns.Add("قیمت\tفروش" + "(" + CurrencyLabel.Currency + ")", 105);
+                    productListView.Columns.Add("قیمت\tخريد" + "(" + CurrencyLabel.Currency + ")", 105);
                 }
 
-                productListView.Columns.Add("قیمت\tتمام شده" + "(" + CurrencyLabel.Currency + ")", 105);
+                productListView.Columns.Add("قیمت\tفروش" + "(" + CurrencyLabel.Currency + ")", 105);
+
+                if (SoftwareSetup.SelectedSoftware != Constants.Softwares.Order)
+                {
+                    productListView.Columns.Add("قیمت\tتمام شده" + "(" + CurrencyLabel.Currency + ")", 105);
+                }
             }
 
             productListView.Columns.Add("توضیحات", 120);
