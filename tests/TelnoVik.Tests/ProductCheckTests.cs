@@ -55,6 +55,20 @@ namespace TelnoVik.Tests
             Assert.True(Accepts(0, "barcodeTextBox", "222"));
         }
 
+        // In the Order build a second barcode that is another product's barcode is refused too.
+        [Fact]
+        public void ProductWindowRefusesATakenSecondBarcodeInTheOrderBuild()
+        {
+            var software = Launcher2.SoftwareSetup.SelectedSoftware;
+            Launcher2.SoftwareSetup.SelectedSoftware = ValdaLor.Classes.Constants.Softwares.Order;
+            try
+            {
+                Assert.False(Accepts(0, "barcodeTextBox2", "111"));
+                Assert.True(Accepts(0, "barcodeTextBox2", "222"));
+            }
+            finally { Launcher2.SoftwareSetup.SelectedSoftware = software; }
+        }
+
         // With the retail and purchase price boxes blank, a wholesale, member, cost or lowest
         // price is taken as it stands; the blank box's own check refuses it.
         [Fact]

@@ -314,8 +314,8 @@ namespace TelnoVik.Products
                 {
                     e.PerformDefault = false;//不执行基类验证
                     // In this variant the duplicate lookup runs only when the second barcode is
-                    // non-blank and equal to the first.
-                    if ((barcodeTextBox2.Text.Trim() != "") && (barcodeTextBox.Text.Trim() == barcodeTextBox2.Text.Trim()))
+                    // non-blank and differs from the first; two equal ones are refused below.
+                    if ((barcodeTextBox2.Text.Trim() != "") && (barcodeTextBox.Text.Trim() != barcodeTextBox2.Text.Trim()))
                     {
                         string tablename = "Products", feldname1 = "PName", feldvalue1 = barcodeTextBox2.Text.Trim(), feldname2 = "BarCode", feldvalue2 = barcodeTextBox2.Text.Trim(), feldtype = "TEXT";
                         if (DatabaseHelper.ExistsInTable(tablename, feldname1, feldvalue1, feldname2, feldvalue2, feldtype, branchId))
