@@ -113,7 +113,14 @@ namespace TelnoVik.Insurance
                     cmb_E_Year.Text = VRead["EYear"].ToString();
                     cmb_E_Month.SelectedIndex = (int)VRead["EMonth"] - 1;
                     txt_Haghash.Text = int.Parse(VRead["FromDay"].ToString()).ToString("00");
-                    cmb_Bimegar.Text = VRead["BimegarID"].ToString();
+                    foreach (ComboItem b in cmb_Bimegar.Items)
+                    {
+                        if (b.Id == int.Parse(VRead["BimegarID"].ToString()))
+                        {
+                            cmb_Bimegar.SelectedItem = b;
+                            break;
+                        }
+                    }
                     txt_VDay.Text = VRead["BimePrice"].ToString();
                     txt_BPrice.Text = VRead["Haghash"].ToString();
                     txt_Fee.Text = VRead["LimitedPrice"].ToString();
