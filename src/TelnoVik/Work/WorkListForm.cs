@@ -1035,8 +1035,8 @@ namespace TelnoVik.Work
             // the setup list.
             if (Array.Find(SoftwareSetup.SmsSections, q => q.ID == 25).AutoSend)
             {
-                string[] s = new string[] { "اصفهان", "نام نمونه", "100000000", "27 اردیبهشت", "user@mail.example", "مدیر کل", "شرکت نمونه", "35550100" };
-                To = "09120000000," + P;
+                string[] s = new string[] { Strings.GetString2(~830851839 ^ -830987034), Strings.GetString2(~1449846254 ^ -1449718801), Strings.GetString2(~1967697360 ^ -1967833063), Strings.GetString2(unchecked(-1482147772 - 641397732) ^ -2123987170), Strings.GetString2(102677060 >> 1 ^ 50630042), Strings.GetString2(-566376396 ^ -566550780), Strings.GetString2(unchecked(1245393705 + 358627757) ^ 1603317600), Strings.GetString2(unchecked(830306330 - -655362845) ^ 1485203817) };
+                To = Strings.GetString2(~830851839 ^ -831398036) + P;
                 S = "";
                 ValdaLor.Code.SMS.SendAutoSectionSMS(25, To, s, out S);
             }
@@ -1054,8 +1054,8 @@ namespace TelnoVik.Work
 
             if (Array.Find(SoftwareSetup.SmsSections, q => q.ID == 26).AutoSend)
             {
-                string[] s = new string[] { "اصفهان", "نام نمونه", "100000000", "27 اردیبهشت", "user@mail.example", "مدیر کل", "شرکت نمونه", "35550100", "09120000000" };
-                To = "09120000000," + P;
+                string[] s = new string[] { Strings.GetString2(1314539880 ^ 1314412686), Strings.GetString2(1080837847 ^ 1080973097), Strings.GetString2(-1283141262 ^ -1283013820), Strings.GetString2(960977845 ^ 961321163), Strings.GetString2(-1747812338 ^ -1747365706), Strings.GetString2(-844885141 ^ -844119131), Strings.GetString2(740378338 ^ 740790738), Strings.GetString2(1485183426 ^ 1485691508), Strings.GetString2(1133865176 ^ 1134461574) };
+                To = Strings.GetString2(unchecked(1171175830 - -1366863289) ^ -1756587653) + P;
                 S = "";
                 ValdaLor.Code.SMS.SendAutoSectionSMS(26, To, s, out S);
             }
@@ -1070,8 +1070,8 @@ namespace TelnoVik.Work
 
             if (Array.Find(SoftwareSetup.SmsSections, q => q.ID == 25).AutoSend)
             {
-                string[] s = new string[] { "اصفهان", "نام نمونه", "100000000", "27 اردیبهشت", "user@mail.example", "مدیر کل", "شرکت نمونه", "35550100" };
-                To = "09120000000," + P;
+                string[] s = new string[] { Strings.GetString2(-668339857 ^ 766590919 ^ -174399666), Strings.GetString2(-1073899485 ^ -1073772067), Strings.GetString2(844479089 ^ 844605511), Strings.GetString2(unchecked(830306330 - -655362845) ^ 1485193289), Strings.GetString2(~1362406075 ^ -1363101488), Strings.GetString2(1208235251 ^ 1208148931), Strings.GetString2(-1617412706 ^ -1617691096), Strings.GetString2(1084379799 >> 6 ^ 17392404) };
+                To = Strings.GetString2(unchecked(-1960410022 + 1388889195) ^ -572212895) + P;
                 S = "";
                 ValdaLor.Code.SMS.SendAutoSectionSMS(25, To, s, out S);
             }
@@ -1086,8 +1086,8 @@ namespace TelnoVik.Work
 
             if (Array.Find(SoftwareSetup.SmsSections, q => q.ID == 26).AutoSend)
             {
-                string[] s = new string[] { "اصفهان", "نام نمونه", "100000000", "27 اردیبهشت", "user@mail.example", "مدیر کل", "شرکت نمونه", "35550100", "09120000000" };
-                To = "09120000000," + P;
+                string[] s = new string[] { Strings.GetString2(690454965 << 6 ^ 1239579814), Strings.GetString2(121189729 ^ 121316511), Strings.GetString2(508958356 << 6 ^ -1786267850), Strings.GetString2(650809123 >> 3 ^ 80908954), Strings.GetString2(unchecked(-(2029386765)) ^ -2029916569), Strings.GetString2(-1239388477 ^ -1238601735), Strings.GetString2(1243953438 ^ 1243868718), Strings.GetString2(508958356 << 6 ^ -1785829706), Strings.GetString2(341681863 ^ 341200025) };
+                To = Strings.GetString2(783123034 ^ 782337844) + P;
                 S = "";
                 ValdaLor.Code.SMS.SendAutoSectionSMS(26, To, s, out S);
             }
