@@ -409,32 +409,41 @@ namespace PosTerminal
                 string s3 = this.BuildMessage(1);
                 bytes = Encoding.ASCII.GetBytes(s3);
                 byte[] array = new byte[1024];
-                int bytes3 = this.socket.Receive(array);
-                char[] chars2 = new char[bytes3];
-                Decoder decoder = Encoding.UTF8.GetDecoder();
-                decoder.GetChars(array, 0, bytes3, chars2, 0);
-                string text = new string(chars2);
-                NovinPosResponse novinPosResponse2 = this.ParseResponse(text);
-                // An unparsable reply or code 99 stops the exchange before the type 1 message is
-                // sent.
-                if (!novinPosResponse2.Valid || novinPosResponse2.ResponseCode == 99)
+                try
                 {
-                    MessageBox.Show(text);
-                    if (this.socket.Connected)
+                    int bytes3 = this.socket.Receive(array);
+                    char[] chars2 = new char[bytes3];
+                    Decoder decoder = Encoding.UTF8.GetDecoder();
+                    decoder.GetChars(array, 0, bytes3, chars2, 0);
+                    string text = new string(chars2);
+                    NovinPosResponse novinPosResponse2 = this.ParseResponse(text);
+                    // An unparsable reply or code 99 stops the exchange before the type 1 message is
+                    // sent.
+                    if (!novinPosResponse2.Valid || novinPosResponse2.ResponseCode == 99)
                     {
-                        this.socket.Disconnect(false);
-                        this.socket.Close();
+                        MessageBox.Show(text);
+                        if (this.socket.Connected)
+                        {
+                            this.socket.Disconnect(false);
+                            this.socket.Close();
+                        }
+                        return;
                     }
+                    this.socket.Send(bytes);
+                    bytes3 = this.socket.Receive(array);
+                    // The second reply is decoded into a buffer of its own length.
+                    chars2 = new char[bytes3];
+                    decoder.GetChars(array, 0, bytes3, chars2, 0);
+                    this.responseBuffer = new string(chars2);
+                    novinPosResponse2 = this.ParseResponse(this.responseBuffer);
+                    this.RaiseResponse(novinPosResponse2.ResponseText);
+                }
+                catch (SocketException ex)
+                {
+                    MessageBox.Show(ex.Message);
+                    this.socket.Close();
                     return;
                 }
-                this.socket.Send(bytes);
-                bytes3 = this.socket.Receive(array);
-                // The second reply is decoded into a buffer of its own length.
-                chars2 = new char[bytes3];
-                decoder.GetChars(array, 0, bytes3, chars2, 0);
-                this.responseBuffer = new string(chars2);
-                novinPosResponse2 = this.ParseResponse(this.responseBuffer);
-                this.RaiseResponse(novinPosResponse2.ResponseText);
             }
             if (this.socket.Connected)
             {

@@ -167,6 +167,34 @@ namespace TelnoVik.Tests
             Assert.NotNull(answer);
         }
 
+        // A terminal that resets the line during a type 2 exchange is reported, not thrown, and the
+        // socket is closed.
+        [Fact]
+        public void ResetDuringTypeTwoExchangeIsReported()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var client = new PosClient { Amount = "1000" };
+            client.SetMessageType(2);
+            client.SetHost("127.0.0.1");
+            client.SetPortNumber(((IPEndPoint)listener.LocalEndpoint).Port);
+            var terminal = new Thread(() =>
+            {
+                Socket socket = listener.AcceptSocket();
+                socket.Receive(new byte[1024]);
+                socket.LingerState = new LingerOption(true, 0);
+                socket.Close();
+            }) { IsBackground = true };
+            terminal.Start();
+            var closer = new System.Windows.Forms.Timer { Interval = 100 };
+            closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close(); };
+            closer.Start();
+            client.SendRequest();
+            closer.Stop();
+            listener.Stop();
+            Assert.Throws<System.ObjectDisposedException>(() => Member<Socket>(client, "socket").Available);
+        }
+
         // The quick sale window's barcode box, checked as its line validator checks it: a
         // product's barcode picks that product, as its name does, and other text is refused. The
         // window's load stops on its hidden quick-button query, so its products are read here as
