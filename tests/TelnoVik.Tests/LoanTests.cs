@@ -53,5 +53,20 @@ namespace TelnoVik.Tests
                 Assert.Equal(new[] { "C-1", "C-2" }, Contracts(list));
             }
         }
+
+        // A refresh drops the picked row, so Print, Installments and SMS are off again, as Edit is.
+        [Fact]
+        public void RefreshTurnsOffTheButtonsForAPickedFile()
+        {
+            using (var list = new LoanPersonListForm())
+            {
+                list.Show();
+                Member<ToolStripComboBox>(list, "have").SelectedIndex = 0;
+                Add(list, 0, "C-1", DateTime.Today);
+                Member<ListView>(list, "mainlist").Items[0].Selected = true;
+                Contracts(list);
+                Assert.All(new[] { "docBtn", "printfolderBtn", "moreBtn", "smsBtn" }, b => Assert.False(Member<ToolStripButton>(list, b).Enabled));
+            }
+        }
     }
 }

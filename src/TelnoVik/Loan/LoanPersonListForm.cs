@@ -306,7 +306,7 @@ namespace TelnoVik.Loan
             countSLbl.Text = mainlist.Items.Count.ToString();
             // Refilling drops the selection, so the buttons that act on one file are disabled
             // until a row is picked.
-            deleteBtn.Enabled = docBtn.Enabled = detailBtn.Enabled = false;
+            deleteBtn.Enabled = docBtn.Enabled = detailBtn.Enabled = moreBtn.Enabled = printfolderBtn.Enabled = smsBtn.Enabled = false;
             mainlist.Visible = true;
             // When the result is larger than SearchCount, typing no longer filters live. The Show
             // button must be used instead.
