@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using TelnoVik.Loan;
 using ValdaLor;
 using ValdaLor.Controls;
+using ValdaLor.Forms;
 using Xunit;
 
 namespace TelnoVik.Tests
@@ -66,6 +67,34 @@ namespace TelnoVik.Tests
                 Member<ListView>(list, "mainlist").Items[0].Selected = true;
                 Contracts(list);
                 Assert.All(new[] { "docBtn", "printfolderBtn", "moreBtn", "smsBtn" }, b => Assert.False(Member<ToolStripButton>(list, b).Enabled));
+            }
+        }
+
+        // The seller filter keeps the files saved with that seller, and SMS reads the picked
+        // file's instalments and opens the sending window.
+        [Fact]
+        public void SellerFilterAndSmsFindThePickedFiles()
+        {
+            Execute("UPDATE Person SET IsSeller = '1' WHERE ID = 2");
+            using (var list = new LoanPersonListForm())
+            {
+                list.Show();
+                Member<ToolStripComboBox>(list, "have").SelectedIndex = 0;
+                Add(list, 0, "C-1", DateTime.Today);
+                Execute("UPDATE Loan SET Seller_fk = 2");
+                Member<ToolStripComboBox>(list, "SellerTstCmb").SelectedIndex = 1;
+                Assert.Equal(new[] { "C-1" }, Contracts(list));
+                Member<ListView>(list, "mainlist").Items[0].Selected = true;
+                Assert.True(FillWhenShown(Member<ToolStripButton>(list, "smsBtn"), f => f is SMSSendingForm, f =>
+                {
+                    // The sending thread ends on its notice; the window is closed after it.
+                    while (!((SMSSendingForm)f).btnClose.Enabled)
+                    {
+                        foreach (Form m in Application.OpenForms.OfType<MessageBoxFa>().ToList()) m.Close();
+                        Application.DoEvents();
+                    }
+                    f.Close();
+                }));
             }
         }
     }

@@ -125,7 +125,7 @@ namespace TelnoVik.Loan
                 try
                 {
                     var i = (PersonItem)SellerTstCmb.SelectedItem;
-                    seller = " and cheBide_fk = " + i.Id + " ";
+                    seller = " and A.Seller_fk = " + i.Id + " ";
                 }
                 catch (Exception)
                 {
@@ -481,10 +481,10 @@ namespace TelnoVik.Loan
             msg.Clear();
             id = "";
             // Builds one OR condition over the selected files. For example, ids 5 and 7 give
-            // "(Loan_fk=5) or(Loan_fk=7) or", and the trailing " or" is then cut off.
+            // "(LoanID=5) or(LoanID=7) or", and the trailing " or" is then cut off.
             for (int i = 0; i < mainlist.SelectedItems.Count; i++)
             {
-                id = id + "(Loan_fk=" + mainlist.SelectedItems[i].Tag + ") or";
+                id = id + "(LoanID=" + mainlist.SelectedItems[i].Tag + ") or";
             }
 
             // This needs at least one selected row. The button and Ctrl+M are only reachable with
