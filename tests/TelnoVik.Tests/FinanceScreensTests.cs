@@ -73,6 +73,7 @@ namespace TelnoVik.Tests
             {
                 form.Show();
                 Member<TextBox>(form, "numberTextBox").Text = "7";
+                Member<TextBox>(form, "transactionCostTextBox").Text = "5000";
                 Member<Button>(form, "okButton").PerformClick();
             }
             DatabaseHelper.MainConnection.Open();

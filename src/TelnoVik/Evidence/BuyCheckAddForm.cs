@@ -704,7 +704,7 @@ namespace TelnoVik.Evidence
 					return;
 				}
 				int num2;
-				if (!int.TryParse(this.transactionCostTextBox.Text, out num2))
+				if (!int.TryParse(this.transactionCostTextBox.Text, System.Globalization.NumberStyles.AllowThousands, null, out num2))
 				{
 					e.ErrorString = "مبلغ چک وارد شده در سند تراگنش صحیح نمی باشد.";
 					e.ValidateOK = false;
