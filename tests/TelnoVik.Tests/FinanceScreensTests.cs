@@ -62,8 +62,8 @@ namespace TelnoVik.Tests
             Assert.Equal(new[] { 70.0 }, Finance.FinanceFill("Doc", 6).Select(f => f.FinancePrice));
         }
 
-        // A cheque's edit keeps its holder and is saved with no bank register row of its own: that
-        // row is its insert's.
+        // A cheque's edit keeps its holder, takes a bank amount shown grouped (5,000), and is saved
+        // with no bank register row of its own: that row is its insert's.
         [Fact]
         public void ChequeEditAddsNoRegisterRow()
         {
